@@ -1,0 +1,854 @@
+using System;
+
+internal partial class Module1
+{
+    internal static unsafe int CompareBytes(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        uint remaining = _Count;
+        sbyte* current = _First2;
+        int result = 0;
+        if (0u < _Count)
+        {
+            byte left = *(byte*)_First1;
+            byte right = *(byte*)_First2;
+            if (left >= right)
+            {
+                nint offset = (nint)_First1 - (nint)_First2;
+                do
+                {
+                    if (left > right)
+                    {
+                        return 1;
+                    }
+                    if (remaining == 1u)
+                    {
+                        return 0;
+                    }
+                    remaining = remaining - 1;
+                    current = current + 1;
+                    left = *(byte*)(offset + (nint)current);
+                    right = *(byte*)current;
+                } while (left >= right);
+            }
+            result = -1;
+        }
+        return result;
+    }
+
+    internal static unsafe void ReleaseNodeHolder(std.cak* self)
+    {
+        uint node = (uint)*(int*)((nint)self + 4);
+        if (node != 0)
+        {
+            delete(node, 32u);
+        }
+    }
+
+    internal static unsafe std.ans* GetFirst(std.anr* self) => (std.ans*)self;
+
+    internal static unsafe std.cag* GetAllocator(std.cal* self) => (std.cag*)self;
+
+    internal static unsafe std.cag* GetAllocator(std.bgs* self) => (std.cag*)self;
+
+    internal static unsafe uint MaxSize(std.cag* allocator) => 134217727u;
+
+    internal static unsafe std.afi* GetAllocator(std.up* self) => (std.afi*)self;
+
+    internal static unsafe void MoveRange(std.up* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.hm __unnamed003) => ksv(_First, _Last, _Dest, (std.afi*)self);
+
+    internal static unsafe uint Capacity(std.up* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 52);
+
+    internal static unsafe uint MaxSize(std.afi* allocator) => 82595524u;
+
+    internal static unsafe std.afj* GetAllocator(std.uq* self) => (std.afj*)self;
+
+    internal static unsafe void MoveRange(std.uq* self, std.kc* _First, std.kc* _Last, std.kc* _Dest, std.hm __unnamed003) => ksy(_First, _Last, _Dest, (std.afj*)self);
+
+    internal static unsafe uint Capacity(std.uq* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 24);
+
+    internal static unsafe uint MaxSize(std.afj* allocator) => 178956970u;
+
+    internal static unsafe std.cag* GetConstAllocator(std.cal* self) => (std.cag*)self;
+
+    internal static unsafe std.afi* GetAllocator(std.agw* self) => (std.afi*)self;
+
+    internal static unsafe std.afj* GetAllocator(std.agx* self) => (std.afj*)self;
+
+    internal static unsafe void ReleaseBuffers(std.aos* self)
+    {
+        int address = *(int*)self;
+        if (address == 0)
+        {
+            return;
+        }
+        std.zq* buffers = (std.zq*)address;
+        free(*(int*)((nint)buffers + 8));
+        free(*(int*)((nint)buffers + 16));
+        free(*(int*)((nint)buffers + 20));
+    }
+
+    internal static unsafe int CompareWith(eka.types.mg* self, g.bym* other) => kvl(self, (char*)other);
+
+    internal static unsafe std.amq* InitFacetHolder(std.amq* self, std._Facet_base* _Ptr)
+    {
+        *(int*)self = (int)_Ptr;
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool TryConvert(int* arg, std.kb* result)
+    {
+        return ktw(arg, result);
+    }
+
+    internal static unsafe eka.types.ly* Forward(eka.types.ly* _Arg) => _Arg;
+
+    internal static unsafe std.bzh* Forward(std.bzh* _Arg) => _Arg;
+
+    internal static unsafe zalsalio.ui.FavoriteAccountData** Forward(zalsalio.ui.FavoriteAccountData** _Arg) => _Arg;
+
+    internal static unsafe std.kc* Forward(std.kc* _Arg) => _Arg;
+
+    internal static unsafe zalsalio.statistics.IUiStatistics* Forward(zalsalio.statistics.IUiStatistics* @object) => @object;
+
+    internal static unsafe void* VoidifyIterator(zalsalio.ui.RecentAccountData* _It) => _It;
+
+    internal static unsafe std.afi* Forward(std.afi* _Arg) => _Arg;
+
+    internal static unsafe zalsalio.ui.RecentAccountData** Forward(zalsalio.ui.RecentAccountData** _Arg) => _Arg;
+
+    internal static unsafe void* VoidifyIterator(std.kc* _It) => _It;
+
+    internal static unsafe zalsalio.ui.IUiProvider* Forward(zalsalio.ui.IUiProvider* @object) => @object;
+
+    internal static unsafe std.bzi* Forward(std.bzi* _Arg) => _Arg;
+
+    internal static unsafe zalsalio.ui.tray.Submenu* GetUnwrapped(zalsalio.ui.tray.Submenu** _It) => *_It;
+
+    internal static unsafe std.bzk* Forward(std.bzk* _Arg) => _Arg;
+
+    internal static unsafe HICON__** UninitializedMove(HICON__** _First, HICON__** _Last, HICON__** _Dest, std.bzk* _Al)
+    {
+        int byteCount = (int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, (uint)byteCount);
+        return (HICON__**)((byteCount >> 2) * 4 + (nint)_Dest);
+    }
+
+    internal static unsafe HICON__** GetUnwrapped(HICON__*** _It) => *_It;
+
+    internal static unsafe std.bzm* Forward(std.bzm* _Arg) => _Arg;
+
+    internal static unsafe HBITMAP__** UninitializedMove(HBITMAP__** _First, HBITMAP__** _Last, HBITMAP__** _Dest, std.bzm* _Al)
+    {
+        int byteCount = (int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, (uint)byteCount);
+        return (HBITMAP__**)((byteCount >> 2) * 4 + (nint)_Dest);
+    }
+
+    internal static unsafe HBITMAP__** GetUnwrapped(HBITMAP__*** _It) => *_It;
+
+    internal static unsafe zalsalio.ui.FavoriteAccountData* Unfancy(zalsalio.ui.FavoriteAccountData* _Ptr) => _Ptr;
+
+    internal static unsafe zalsalio.ui.tray.Submenu* Unfancy(zalsalio.ui.tray.Submenu* _Ptr) => _Ptr;
+
+    internal static unsafe void Destroy(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr) => ktg(_Ptr, 0u);
+
+    internal static unsafe void Construct(std.cae** _Obj, std.cae** value) => *(int*)_Obj = *(int*)value;
+
+    internal static unsafe std._Facet_base* Exchange(std._Facet_base** _Val, void** _New_val)
+    {
+        int previous = *(int*)_Val;
+        *(int*)_Val = *(int*)_New_val;
+        return (std._Facet_base*)previous;
+    }
+
+    internal static unsafe zalsalio.ui.RecentAccountData* GetUnwrapped(zalsalio.ui.RecentAccountData** _It) => *_It;
+
+    internal static uint GetRecentAccountByteCount(uint _Count)
+    {
+        if (_Count > 82595524u)
+        {
+            fib();
+        }
+        return unchecked(_Count * 52u);
+    }
+
+    internal static unsafe std.kc* GetUnwrapped(std.kc** _It) => *_It;
+
+    internal static uint GetEntryByteCount(uint _Count)
+    {
+        if (_Count > 178956970u)
+        {
+            fib();
+        }
+        return unchecked(_Count * 24u);
+    }
+
+    internal static unsafe sbyte NarrowByte(sbyte _Byte, sbyte* __unnamed001, _Cvtvec* __unnamed002) => _Byte;
+
+    internal static unsafe std.kc* Release(std.cao* self)
+    {
+        std.kc* last = (std.kc*)*(int*)((nint)self + 4);
+        *(int*)self = (int)last;
+        return last;
+    }
+
+    internal static unsafe std.cao* InitBackout(std.cao* self, std.kc* _Dest, std.afj* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((nint)self + 4) = (int)_Dest;
+        *(int*)((nint)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe zalsalio.ui.RecentAccountData* Release(std.cap* self)
+    {
+        zalsalio.ui.RecentAccountData* last = (zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4);
+        *(int*)self = (int)last;
+        return last;
+    }
+
+    internal static unsafe std.cap* InitBackout(std.cap* self, zalsalio.ui.RecentAccountData* _Dest, std.afi* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((nint)self + 4) = (int)_Dest;
+        *(int*)((nint)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe HBITMAP__** Release(std.caq* self)
+    {
+        HBITMAP__** last = (HBITMAP__**)*(int*)((nint)self + 4);
+        *(int*)self = (int)last;
+        return last;
+    }
+
+    internal static unsafe void DestroyBackout(std.caq* self)
+    {
+    }
+
+    internal static unsafe std.caq* InitBackout(std.caq* self, HBITMAP__** _Dest, std.bzm* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((nint)self + 4) = (int)_Dest;
+        *(int*)((nint)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe HICON__** Release(std.car* self)
+    {
+        HICON__** last = (HICON__**)*(int*)((nint)self + 4);
+        *(int*)self = (int)last;
+        return last;
+    }
+
+    internal static unsafe void DestroyBackout(std.car* self)
+    {
+    }
+
+    internal static unsafe std.car* InitBackout(std.car* self, HICON__** _Dest, std.bzk* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((nint)self + 4) = (int)_Dest;
+        *(int*)((nint)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe zalsalio.ui.tray.Submenu* Release(std.cas* self)
+    {
+        zalsalio.ui.tray.Submenu* last = (zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4);
+        *(int*)self = (int)last;
+        return last;
+    }
+
+    internal static unsafe void DestroyBackout(std.cas* self)
+    {
+        zalsalio.ui.tray.Submenu* current;
+        zalsalio.ui.tray.Submenu* last = (zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4);
+        current = (zalsalio.ui.tray.Submenu*)*(int*)self;
+        while ((nint)current != (nint)last)
+        {
+            ktg(current, 0u);
+            current = (zalsalio.ui.tray.Submenu*)((nint)current + 44);
+        }
+    }
+
+    internal static unsafe std.cas* InitBackout(std.cas* self, zalsalio.ui.tray.Submenu* _Dest, std.bzi* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((nint)self + 4) = (int)_Dest;
+        *(int*)((nint)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe void AllocateNodeHolder(std.cak* self)
+    {
+        *(int*)((nint)self + 4) = 0;
+        int allocator = *(int*)self;
+        *(int*)((nint)self + 4) = (int)Allocate((std.cag*)allocator, 1u);
+    }
+
+    internal static unsafe std.cak* InitNodeHolder(std.cak* self, std.cag* _Al_)
+    {
+        *(int*)self = (int)_Al_;
+        *(int*)((nint)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe boost.detail.lcast.cau* InitRange(boost.detail.lcast.cau* self, sbyte* begin, sbyte* end)
+    {
+        *(int*)self = (int)begin;
+        *(int*)((nint)self + 4) = (int)end;
+        return self;
+    }
+
+    internal static unsafe sbyte* GetFinish(boost.detail.lcast.cav* self) => (sbyte*)*(int*)((nint)self + 28);
+
+    internal static unsafe sbyte* GetStart(boost.detail.lcast.cav* self) => (sbyte*)*(int*)((nint)self + 24);
+
+    internal static unsafe boost.detail.lcast.cav* InitBuffer(boost.detail.lcast.cav* self)
+    {
+        *(int*)((nint)self + 24) = (int)self;
+        *(int*)((nint)self + 28) = (int)((nint)self + 21);
+        return self;
+    }
+
+    internal static unsafe std.cae* Allocate(std.cag* self, uint _Count)
+    {
+        if (_Count > 134217727u)
+        {
+            fib();
+        }
+        uint byteCount = unchecked(_Count * 32u);
+        void* memory = (byteCount >= 4096u) ? hhs(byteCount) : ((byteCount != 0) ? @new(byteCount) : null);
+        return (std.cae*)memory;
+    }
+
+    internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.mg* self, g.bym* other) => kvl(self, (char*)other);
+
+    internal static unsafe std.anr* InitCompressedPair(std.anr* self, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** facet)
+    {
+        *(int*)self = *(int*)facet;
+        return self;
+    }
+
+    internal static unsafe zalsalio.statistics.IUiStatistics* AsInterface(std.hm __unnamed000, zalsalio.statistics.IUiStatistics* @object, eka.mpl_v2.byr __unnamed002) => @object;
+
+    internal static unsafe zalsalio.ui.IUiProvider* AsInterface(std.hm __unnamed000, zalsalio.ui.IUiProvider* @object, eka.mpl_v2.bys __unnamed002) => @object;
+
+    internal static unsafe void EmplaceBack(std.cas* self, zalsalio.ui.tray.Submenu* value)
+    {
+        khx((zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4), value);
+        *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 44;
+    }
+
+    internal static unsafe HICON__** Unfancy(HICON__** _Ptr) => _Ptr;
+
+    internal static unsafe HICON__** CopyMemmove(HICON__** _First, HICON__** _Last, HICON__** _Dest)
+    {
+        uint byteCount = (uint)(int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, byteCount);
+        return (HICON__**)((int)byteCount + (nint)_Dest);
+    }
+
+    internal static unsafe HICON__** ReadValue(HICON__*** _Val) => *_Val;
+
+    internal static unsafe HBITMAP__** Unfancy(HBITMAP__** _Ptr) => _Ptr;
+
+    internal static unsafe HBITMAP__** CopyMemmove(HBITMAP__** _First, HBITMAP__** _Last, HBITMAP__** _Dest)
+    {
+        uint byteCount = (uint)(int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, byteCount);
+        return (HBITMAP__**)((int)byteCount + (nint)_Dest);
+    }
+
+    internal static unsafe HBITMAP__** ReadValue(HBITMAP__*** _Val) => *_Val;
+
+    internal static unsafe sbyte* ReadValue(sbyte** _Val) => *_Val;
+
+    internal static unsafe std.cae** Move(std.cae** _Val) => _Val;
+
+    internal static unsafe void* VoidifyIterator(std.cae** _It) => _It;
+
+    internal static unsafe std.cae** Forward(std.cae** _Arg) => _Arg;
+
+    internal static unsafe zalsalio.ui.RecentAccountData* Move(zalsalio.ui.RecentAccountData* _Arg) => _Arg;
+
+    internal static unsafe void EmplaceBack(std.cap* self, zalsalio.ui.RecentAccountData* value)
+    {
+        pmc((zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4), value);
+        *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 52;
+    }
+
+    internal static unsafe int CompareWith(eka.types.mg* self, char* other) => kvl(self, other);
+
+    internal static unsafe void Discard(boost.caw* self, void* argument)
+    {
+    }
+
+    internal static unsafe eka.ja* ToView(eka.types.mg* self, eka.ja* result)
+    {
+        *(int*)result = *(int*)self;
+        *(int*)((nint)result + 4) = *(int*)((nint)self + 4);
+        return result;
+    }
+
+    internal static unsafe eka.ja* InitView(eka.ja* self, char* data)
+    {
+        uint length = fxs(data);
+        *(int*)self = (int)data;
+        *(int*)((nint)self + 4) = (int)length;
+        return self;
+    }
+
+    internal static unsafe char* GetData(eka.types.mg* self) => *(char**)self;
+
+    internal static unsafe std._Facet_base** Forward(std._Facet_base** _Arg) => _Arg;
+
+    internal static unsafe eka.types.cax* ConstructRange(eka.types.cax* self, std.kb* r)
+    {
+        kxo((std.fl*)self, r);
+        kxp((std.fl*)((nint)self + 4), r);
+        return self;
+    }
+
+    internal static unsafe zalsalio.ui.tray.Submenu* Forward(zalsalio.ui.tray.Submenu* _Arg) => _Arg;
+
+    internal static unsafe void Construct(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr, zalsalio.ui.tray.Submenu* value) => khx(_Ptr, value);
+
+    internal static unsafe HICON__** Forward(HICON__** _Arg) => _Arg;
+
+    internal static unsafe void Construct(std.bzk* __unnamed000, HICON__** _Ptr, HICON__** value) => *(int*)_Ptr = *(int*)value;
+
+    internal static unsafe HBITMAP__** Forward(HBITMAP__** _Arg) => _Arg;
+
+    internal static unsafe void Construct(std.bzm* __unnamed000, HBITMAP__** _Ptr, HBITMAP__** value) => *(int*)_Ptr = *(int*)value;
+
+    internal static unsafe zalsalio.ui.RecentAccountData* Forward(zalsalio.ui.RecentAccountData* _Arg) => _Arg;
+
+    internal static unsafe void Construct(std.afi* __unnamed000, zalsalio.ui.RecentAccountData* _Ptr, zalsalio.ui.RecentAccountData* value) => pmc(_Ptr, value);
+
+    internal static unsafe sbyte* DereferenceIterator(sbyte** _It) => *_It;
+
+    internal static unsafe boost.detail.caz* InitUnsignedWriter(boost.detail.caz* self, uint n_param, sbyte* finish)
+    {
+        *(int*)self = (int)n_param;
+        *(int*)((nint)self + 4) = (int)finish;
+        *(sbyte*)((nint)self + 8) = 48;
+        *(int*)((nint)self + 12) = 48;
+        return self;
+    }
+
+    internal static unsafe int CompareChars(eka.ja.compare_chars_3way* comparer, char left, char right)
+    {
+        int result = 0;
+        if (left != right)
+        {
+            int sign = -1;
+            if (!((uint)left < (uint)right))
+            {
+                sign = -sign;
+            }
+            result = sign;
+        }
+        return result;
+    }
+
+    internal static unsafe void Resize(eka.types.ly* self, uint n) => kwi(self, n, (sbyte)0);
+
+    internal static unsafe sbyte* GetData(eka.types.ly* self) => *(sbyte**)self;
+
+    internal static unsafe sbyte* Convert(boost.detail.caz* self)
+    {
+        while (kwl(self))
+        {
+        }
+        return *(sbyte**)((nint)self + 4);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool CharLess(char left, char right) => (uint)left < (uint)right;
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool CharEqual(char left, char right) => left == right;
+
+    internal static uint ToUnsignedAbs(int value)
+    {
+        int magnitude = 0;
+        magnitude = ((value >= 0) ? value : unchecked(-value));
+        return unchecked((uint)magnitude);
+    }
+
+    internal static unsafe eka.types.cax* ConstructConstRange(eka.types.cax* self, std.kb* r)
+    {
+        kxo((std.fl*)self, r);
+        kxp((std.fl*)((nint)self + 4), r);
+        return self;
+    }
+
+    internal static unsafe void* VoidifyIterator(zalsalio.ui.tray.Submenu* _It) => _It;
+
+    internal static unsafe void* VoidifyIterator(HICON__** _It) => _It;
+
+    internal static unsafe void* VoidifyIterator(HBITMAP__** _It) => _It;
+
+    internal static unsafe char* Begin(eka.ja* _Cont) => *(char**)_Cont;
+
+    internal static unsafe char* End(eka.ja* _Cont) => (char*)(*(int*)((nint)_Cont + 4) * 2 + *(int*)_Cont);
+
+    internal static unsafe int Difference(std.fl* self, std.fl* _Right) => *(int*)self - *(int*)_Right;
+
+    internal static unsafe char* GetDataEnd(eka.ja* self) => (char*)(*(int*)((nint)self + 4) * 2 + *(int*)self);
+
+    internal static unsafe char* GetData(eka.ja* self) => *(char**)self;
+
+    internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.kb* r)
+    {
+        kxo((std.fl*)self, r);
+        kxp((std.fl*)((nint)self + 4), r);
+        return self;
+    }
+
+    internal static unsafe sbyte* GetUnwrapped(std.fl* _It) => *(sbyte**)_It;
+
+    internal static unsafe int Distance(sbyte** _First, sbyte** _Last) => *(int*)_Last - *(int*)_First;
+
+    internal static unsafe sbyte* GetUnwrapped(sbyte** _It, int _Off) => *_It;
+
+    internal static unsafe sbyte* GetRawPointer(std.fl* self) => *(sbyte**)self;
+
+    internal static unsafe void VerifyRange(std.fl* _First, std.fl* _Last)
+    {
+    }
+
+    internal static unsafe sbyte* CopyMemmove(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    {
+        uint byteCount = (uint)(int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, byteCount);
+        return (sbyte*)((int)byteCount + (nint)_Dest);
+    }
+
+    internal static unsafe void Seek(sbyte** _It, sbyte** _UIt) => *(int*)_It = *(int*)_UIt;
+
+    internal static unsafe sbyte* Unfancy(sbyte* _Ptr) => _Ptr;
+
+    internal static unsafe std.fl* InitBegin(std.fl* self, std.kb* r)
+    {
+        sbyte* data = (sbyte*)r;
+        int isLarge = (16u <= (uint)*(int*)((nint)r + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)r;
+        }
+        *(int*)self = (int)data;
+        return self;
+    }
+
+    internal static unsafe std.fl* InitEnd(std.fl* self, std.kb* r)
+    {
+        sbyte* data = (sbyte*)r;
+        int isLarge = (16u <= (uint)*(int*)((nint)r + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)r;
+        }
+        *(int*)self = (int)(*(int*)((nint)r + 16) + (nint)data);
+        return self;
+    }
+
+    internal static unsafe sbyte* MoveMemmove(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    {
+        uint byteCount = (uint)(int)((nint)_Last - (nint)_First);
+        memmove(_Dest, _First, byteCount);
+        return (sbyte*)((int)byteCount + (nint)_Dest);
+    }
+
+    internal static unsafe sbyte* ReadStoredValue(sbyte** _Val) => *_Val;
+
+    internal static unsafe sbyte** Forward(sbyte** _Arg) => _Arg;
+
+    internal static unsafe std.fl* InitConstBegin(std.fl* self, std.kb* c)
+    {
+        sbyte* data = (sbyte*)c;
+        int isLarge = (16u <= (uint)*(int*)((nint)c + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)c;
+        }
+        *(int*)self = (int)data;
+        return self;
+    }
+
+    internal static unsafe std.fl* InitConstEnd(std.fl* self, std.kb* c)
+    {
+        sbyte* data = (sbyte*)c;
+        int isLarge = (16u <= (uint)*(int*)((nint)c + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)c;
+        }
+        *(int*)self = (int)(*(int*)((nint)c + 16) + (nint)data);
+        return self;
+    }
+
+    internal static unsafe std.fl* End(std.kb* self, std.fl* result)
+    {
+        sbyte* data = (sbyte*)self;
+        int isLarge = (16u <= (uint)*(int*)((nint)self + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)self;
+        }
+        *(int*)result = (int)(*(int*)((nint)self + 16) + (nint)data);
+        return result;
+    }
+
+    internal static unsafe std.fl* Begin(std.kb* self, std.fl* result)
+    {
+        sbyte* data = (sbyte*)self;
+        int isLarge = (16u <= (uint)*(int*)((nint)self + 20)) ? 1 : 0;
+        if (isLarge != 0)
+        {
+            data = *(sbyte**)self;
+        }
+        *(int*)result = (int)data;
+        return result;
+    }
+
+    internal static unsafe sbyte* ToAddress(sbyte* _Ptr) => _Ptr;
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, ag.__clr_placement_new_t __unnamed002) => _Where;
+
+    internal static float ceilf(float _X) => (float)Math.Ceiling((double)_X);
+
+    internal static unsafe void RegisterExitHandler()
+    {
+        _atexit_m((delegate*<void>)(&kzs));
+    }
+
+    internal static unsafe uint ComputeHash(void* memory, uint bytes_count) => kzv(memory, bytes_count, 3339675911u);
+
+    internal static uint RoundUp(uint _Value) => unchecked(pdl(_Value - 1u) + 1u);
+
+    internal static int LastErrorToResult() => fpe(GetLastError());
+
+    internal static unsafe eka.source_location* InitSourceLocation(eka.source_location* self, sbyte* srcFile, int srcLine)
+    {
+        *(int*)self = (int)srcFile;
+        *(int*)((nint)self + 4) = srcLine;
+        return self;
+    }
+
+    internal static unsafe byte GetNumberBase(eka.detail.TraceStream2* self)
+    {
+        uint flags = (uint)(*(int*)((nint)self + 16) & 3584);
+        byte result;
+        if (flags != 1024)
+        {
+            result = ((flags != 2048) ? ((byte)10) : ((byte)16));
+        }
+        else
+        {
+            result = 8;
+        }
+        return result;
+    }
+
+    internal static unsafe eka.detail.TraceStream2* WriteUnsigned(eka.detail.TraceStream2* os, uint n)
+    {
+        byte numberBase;
+        uint flags = (uint)(*(int*)((nint)os + 16) & 3584);
+        if (flags != 1024)
+        {
+            numberBase = ((flags != 2048) ? ((byte)10) : ((byte)16));
+        }
+        else
+        {
+            numberBase = 8;
+        }
+        lcs(os, n, numberBase, 0, 0u);
+        return os;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsReleased(eka.scope_guard_base_t* self) => *(byte*)self != 0;
+
+    internal static unsafe eka.scope_guard_base_t* InitScopeGuard(eka.scope_guard_base_t* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool released)
+    {
+        *(bool*)self = released;
+        return self;
+    }
+
+    internal static unsafe int GetKnownFolderPath(_GUID* id, int csidl, eka.types.mg* path)
+    {
+        int hr = lae(id, csidl, path);
+        if (hr < 0)
+        {
+            return hr;
+        }
+        if (!ldb(path))
+        {
+            return -2147417847;
+        }
+        iki(path, 2u, '\0');
+        return 0;
+    }
+
+    internal static unsafe int GetStartImagePath(eka.types.mg* path)
+    {
+        return liz(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
+    }
+
+    internal static unsafe int GetStartDirectory(eka.types.mg* path)
+    {
+        return lja(path, default(eka.windows.filesystem.detail.GetStartDirectoryImpl));
+    }
+
+    internal static unsafe void ReleaseBuffer(eka.text.detail.ccv* self)
+    {
+        uint buffer = (uint)*(int*)self;
+        if (buffer != 0)
+        {
+            fky(buffer);
+        }
+    }
+
+    internal static unsafe eka.text.detail.ccv* InitEmpty(eka.text.detail.ccv* self)
+    {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.ccw* self, std.ccw* _Right) => *(int*)self != *(int*)_Right;
+
+    internal static unsafe std.ccx* GetValuePointer(std.ccw* self) => (std.ccx*)(*(int*)self + 8);
+
+    internal static unsafe std.ccs* Assign(std.ccs* self, std.ccs* _Right)
+    {
+        lbo((std.cct*)self, (std.cct*)_Right);
+        return self;
+    }
+
+    internal static unsafe void Tidy(std.ccy* self)
+    {
+        lbn(self);
+    }
+
+    internal static unsafe std.ccw* GetHead(std.cct* self, std.ccw* result)
+    {
+        *(int*)result = *(int*)((nint)self + 4);
+        return result;
+    }
+
+    internal static unsafe void Tidy(std.ccz* self)
+    {
+        lbp(self);
+    }
+
+    internal static unsafe zalsalio.ui.ag.WellKnownVariable* GetValue(std.cda* self) => (zalsalio.ui.ag.WellKnownVariable*)((nint)self + 208);
+
+    internal static unsafe zalsalio.ui.ag.WellKnownVariable* GetKey(std.cda* self) => (zalsalio.ui.ag.WellKnownVariable*)self;
+
+    internal static unsafe eka.xe* InitEmpty(eka.xe* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    internal static unsafe eka.types.mg* Assign(eka.types.mg* self, char* s)
+    {
+        lbv(self, s, fxs(s));
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool Equal(std.ccw* self, std.ccw* _Right) => *(int*)self == *(int*)_Right;
+
+    internal static unsafe std.ccw* GetHead(std.ccz* self, std.ccw* result)
+    {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe std.cde* GetAllocator(std.cde* self) => self;
+
+    internal static unsafe std.cdd* InitEmpty(std.cdd* self)
+    {
+        *(float*)self = 0f;
+        return self;
+    }
+
+    internal static unsafe std.ccw* InitIterator(std.ccw* self, std.cdk* _Pnode, std.cdl* _Plist)
+    {
+        *(int*)self = (int)_Pnode;
+        return self;
+    }
+
+    internal static unsafe std.cdn* GetAllocator(std.cdm* self) => (std.cdn*)self;
+
+    internal static unsafe void Swap(std.cdo* self, std.cdo* _Right)
+    {
+        std.cce* first = *(std.cce**)self;
+        *(int*)self = *(int*)_Right;
+        *(int*)_Right = (int)first;
+        std.cce* last = *(std.cce**)((nint)self + 4);
+        *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_Right + 4) = (int)last;
+        std.cce* end = *(std.cce**)((nint)self + 8);
+        *(int*)((nint)self + 8) = *(int*)((nint)_Right + 8);
+        *(int*)((nint)_Right + 8) = (int)end;
+    }
+
+    internal static unsafe uint Size(std.ccy* self) => (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
+
+    internal static unsafe float* GetMaxLoadFactor(std.cct* self) => (float*)self;
+
+    internal static unsafe std.cce* GetHead(std.cct* self, std.cce* result)
+    {
+        *(int*)result = *(int*)((nint)self + 4);
+        return result;
+    }
+
+    internal static unsafe std.cdp* GetAllocator(std.ccz* self) => (std.cdp*)self;
+
+    internal static unsafe std.cce* GetHead(std.ccz* self, std.cce* result)
+    {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe void Swap(std.ccz* self, std.ccz* _Right)
+    {
+        std.cdk* head = *(std.cdk**)self;
+        *(int*)self = *(int*)_Right;
+        *(int*)_Right = (int)head;
+        uint size = (uint)*(int*)((nint)self + 4);
+        *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_Right + 4) = (int)size;
+    }
+
+    internal static unsafe std.ccz* InitList(std.ccz* self, std.cde* _Al)
+    {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        lcm(self);
+        return self;
+    }
+
+    internal static unsafe char** GetData(std.cdr* self) => *(char***)self;
+
+    internal static unsafe void Resize(eka.types.mg* self, uint new_size)
+    {
+        uint size = (uint)*(int*)((nint)self + 4);
+        if (new_size > size)
+        {
+            lco(self, 0, new_size - size, 0u, size);
+        }
+        else
+        {
+            *(int*)((nint)self + 4) = (int)new_size;
+        }
+    }
+}

@@ -1,0 +1,994 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal unsafe partial class Module1
+{
+    [DllImport("msvcrt.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* memmove(void* p0, void* p1, uint p2);
+    [DllImport("msvcrt.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void free(void* p0);
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kim(std.byx * a, std.byx * _Right)
+    {
+        return ((*((uint *) a) == *((uint *) _Right)) == false);
+    }
+    internal static std.byx * kin(std.byx * a)
+    {
+        *(uint *) a = *((uint *) a) + 52;
+        return a;
+    }
+    internal static zalsalio.ui.RecentAccountData * kio(std.byx * a)
+    {
+        return (zalsalio.ui.RecentAccountData *) *((uint *) a);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kip(std.byy * a, std.byy * _Right)
+    {
+        return ((*((uint *) a) == *((uint *) _Right)) == false);
+    }
+    internal static std.byy * kiq(std.byy * a)
+    {
+        *(uint *) a = *((uint *) a) + 28;
+        return a;
+    }
+    internal static zalsalio.ui.FavoriteAccountData * kir(std.byy * a)
+    {
+        return (zalsalio.ui.FavoriteAccountData *) *((uint *) a);
+    }
+    internal static uint kis(std.bgr * a)
+    {
+        return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 28);
+    }
+    internal static std.byz * kit(std.bgr * a, std.byz * b)
+    {
+        *(uint *) b = *((uint *) ((nint) a + 4));
+        return b;
+    }
+    internal static std.byz * kiu(std.bgr * a, std.byz * b)
+    {
+        *(uint *) b = *((uint *) a);
+        return b;
+    }
+    internal static void kiv(std.bgr * a)
+    {
+        kle(a);
+    }
+    internal static std.bgr * kiw(std.bgr * a, std.bgr * _Right)
+    {
+        zalsalio.ui.FavoriteAccountData * _Myfirst;
+        zalsalio.ui.FavoriteAccountData * _Myend = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 8));
+        *(uint *) ((nint) _Right + 8) = (uint) 0;
+        zalsalio.ui.FavoriteAccountData * _Mylast = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 4));
+        *(uint *) ((nint) _Right + 4) = (uint) 0;
+        _Myfirst = (zalsalio.ui.FavoriteAccountData *) *((uint *) _Right);
+        *(uint *) _Right = (uint) 0;
+        *(uint *) a = (uint) _Myfirst;
+        *(uint *) ((nint) a + 4) = (uint) _Mylast;
+        *(uint *) ((nint) a + 8) = (uint) _Myend;
+        return a;
+    }
+    internal static void kix(std.bgs * a, std.kc * _Val)
+    {
+        koc(a, *((uint *) a), _Val);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kiy(eka.uo * a)
+    {
+        return ((*((uint *) a) == (uint) 0) == false);
+    }
+    internal static zalsalio.statistics.IUiStatistics * kiz(eka.uo * a)
+    {
+        return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
+    }
+    internal static zalsalio.ui.RecentAccountData * kjc(std.up * a, uint _Pos)
+    {
+        return (zalsalio.ui.RecentAccountData *) (((nint) (_Pos * 52)) + (*((uint *) a)));
+    }
+    internal static uint kjd(std.up * a)
+    {
+        return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 52);
+    }
+    internal static std.bza * kje(std.up * a, std.bza * b)
+    {
+        *(uint *) b = *((uint *) ((nint) a + 4));
+        return b;
+    }
+    internal static std.bza * kjf(std.up * a, std.bza * b)
+    {
+        *(uint *) b = *((uint *) a);
+        return b;
+    }
+    internal static void kjh(std.up * a, zalsalio.ui.RecentAccountData * _Val)
+    {
+        kji(a, _Val);
+    }
+    internal static zalsalio.ui.RecentAccountData * kji(std.up * a, zalsalio.ui.RecentAccountData * b)
+    {
+        uint _Last = *((uint *) ((nint) a + 4));
+        if (_Last != *((uint *) ((nint) a + 8)))
+        {
+            return kjj(a, b);
+        }
+        int _Count;
+        _Count = (int) _Last;
+        return koj(a, _Count, b);
+    }
+    internal static zalsalio.ui.RecentAccountData * kjj(std.up * a, zalsalio.ui.RecentAccountData * b)
+    {
+        kie(*((uint *) ((nint) a + 4)), b);
+        uint _Idest = *((uint *) ((nint) a + 4));
+        uint __ireturn = _Idest;
+        *(uint *) ((nint) a + 4) = _Idest + 52;
+        return (zalsalio.ui.RecentAccountData *) __ireturn;
+    }
+    internal static void kjk(std.up * a)
+    {
+        kli(a);
+    }
+    internal static std.up * kjl(std.up * a, std.up * _Right)
+    {
+        zalsalio.ui.RecentAccountData * _Myfirst;
+        zalsalio.ui.RecentAccountData * _Myend = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 8));
+        *(uint *) ((nint) _Right + 8) = (uint) 0;
+        zalsalio.ui.RecentAccountData * _Mylast = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 4));
+        *(uint *) ((nint) _Right + 4) = (uint) 0;
+        _Myfirst = (zalsalio.ui.RecentAccountData *) *((uint *) _Right);
+        *(uint *) _Right = (uint) 0;
+        *(uint *) a = (uint) _Myfirst;
+        *(uint *) ((nint) a + 4) = (uint) _Mylast;
+        *(uint *) ((nint) a + 8) = (uint) _Myend;
+        return a;
+    }
+    internal static std.up * kjl(std.up * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static std.kc * kjm(std.uq * a, uint _Pos)
+    {
+        return (std.kc *) (((nint) (_Pos * 24)) + (*((uint *) a)));
+    }
+    internal static uint kjn(std.uq * a)
+    {
+        return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 24);
+    }
+    internal static void kjp(std.uq * a, std.kc * _Val)
+    {
+        kjq(a, _Val);
+    }
+    internal static std.kc * kjq(std.uq * a, std.kc * b)
+    {
+        uint _Last = *((uint *) ((nint) a + 4));
+        if (_Last != *((uint *) ((nint) a + 8)))
+        {
+            return kjr(a, b);
+        }
+        int _Count;
+        _Count = (int) _Last;
+        return kor(a, _Count, b);
+    }
+    internal static void kjs(std.uq * a)
+    {
+        klm(a);
+    }
+    internal static std.uq * kjt(std.uq * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static zalsalio.ui.tray.ProductState * kju(boost.uj * a)
+    {
+        return (zalsalio.ui.tray.ProductState *) *((uint *) a);
+    }
+    internal static zalsalio.ui.IUiProvider * kjw(eka.ur * a)
+    {
+        return (zalsalio.ui.IUiProvider *) *((uint *) a);
+    }
+    internal static zalsalio.product_helper.Localizer * kjz(boost.bfa * a)
+    {
+        return (zalsalio.product_helper.Localizer *) *((uint *) a);
+    }
+    internal static void kkb(std.bzb * a)
+    {
+        klq(a);
+    }
+    internal static void kkd(std.bzc * a)
+    {
+        klu(a);
+    }
+    internal static void kkf(std.bzd * a)
+    {
+        kly(a);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kki(eka.types.ly * a)
+    {
+        return ((*((uint *) ((nint) a + 4)) == (uint) 0) == false);
+    }
+    internal static eka.types.ly * pjb(eka.types.ly * a, eka.types.ly * other)
+    {
+        ges((eka.types.aav *) a, (eka.types.aav *) other);
+        return a;
+    }
+    internal static eka.ja * kkj(eka.ja * a, char * data, uint size)
+    {
+        *(uint *) a = (uint) data;
+        *(uint *) ((nint) a + 4) = (uint) size;
+        return a;
+    }
+    internal static sbyte kkn(std.zq * a)
+    {
+        return (sbyte) *((byte *) ((nint) a + 13));
+    }
+    internal static sbyte kko(std.zq * a)
+    {
+        return (sbyte) *((byte *) ((nint) a + 12));
+    }
+    internal static uint kkq(std.kc * a)
+    {
+        return *((uint *) ((nint) a + 16));
+    }
+    internal static int kkr(std.kb * a, sbyte * _Ptr)
+    {
+        sbyte * _UFirst = _Ptr;
+        if (*(_Ptr) != (sbyte) 0)
+        {
+            do
+            {
+                ++_UFirst;
+            }
+            while (*(_UFirst) != (sbyte) 0);
+        }
+        int _UNewN = (int) (nint) ((_UFirst - _Ptr));
+        uint _UOldSize = *((uint *) ((nint) a + 16));
+        sbyte * _UOldPtr = (sbyte *) a;
+        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        {
+            _UOldPtr = (sbyte *) *((uint *) a);
+        }
+        return kpc(_UOldPtr, _UOldSize, _Ptr, (uint) _UNewN);
+    }
+    internal static int kkr(std.kb * a, std.kb * _Right)
+    {
+        uint _Rightsize = *((uint *) ((nint) _Right + 16));
+        sbyte * _Rightptr = (sbyte *) _Right;
+        if ((uint) 16 <= *((uint *) ((nint) _Right + 20)))
+        {
+            _Rightptr = (sbyte *) *((uint *) _Right);
+        }
+        uint _UOldSize = *((uint *) ((nint) a + 16));
+        sbyte * _UOldPtr = (sbyte *) a;
+        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        {
+            _UOldPtr = (sbyte *) *((uint *) a);
+        }
+        return kpc(_UOldPtr, _UOldSize, _Rightptr, _Rightsize);
+    }
+    internal static std.aae * kks(std.aae * a)
+    {
+        return a;
+    }
+    internal static std.byz * kkt(std.byz * a, zalsalio.ui.FavoriteAccountData * A_0, std._Container_base0 * A_1)
+    {
+        *(uint *) a = (uint) A_0;
+        return a;
+    }
+    internal static std.bza * kku(std.bza * a, zalsalio.ui.RecentAccountData * A_0, std._Container_base0 * A_1)
+    {
+        *(uint *) a = (uint) A_0;
+        return a;
+    }
+    internal static void kkw(std.bze * a)
+    {
+        uint _Src = *((uint *) a);
+        if (_Src != (uint) 0)
+        {
+            kly(_Src);
+        }
+    }
+    internal static void kkx(std.bzf * a)
+    {
+        uint _Src = *((uint *) a);
+        if (_Src != (uint) 0)
+        {
+            klu(_Src);
+        }
+    }
+    internal static void kky(std.bzg * a)
+    {
+        uint _Src = *((uint *) a);
+        if (_Src != (uint) 0)
+        {
+            klq(_Src);
+        }
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kkz(std.byx * a, std.byx * _Right)
+    {
+        return (*((uint *) a) == *((uint *) _Right));
+    }
+    internal static std.byx * kla(std.byx * a, zalsalio.ui.RecentAccountData * _Parg, std._Container_base0 * _Pvector)
+    {
+        *(uint *) a = (uint) _Parg;
+        return a;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool klb(std.byy * a, std.byy * _Right)
+    {
+        return (*((uint *) a) == *((uint *) _Right));
+    }
+    internal static std.byy * klc(std.byy * a, zalsalio.ui.FavoriteAccountData * _Parg, std._Container_base0 * _Pvector)
+    {
+        *(uint *) a = (uint) _Parg;
+        return a;
+    }
+    internal static std.bzh * kld(std.bgr * a)
+    {
+        return (std.bzh *) a;
+    }
+    internal static zalsalio.statistics.IUiStatistics * klf(eka.uo * a)
+    {
+        return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
+    }
+    internal static std.afi * klg(std.up * a)
+    {
+        return (std.afi *) a;
+    }
+    internal static void klh(std.up * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
+    {
+    }
+    internal static std.afj * klk(std.uq * a)
+    {
+        return (std.afj *) a;
+    }
+    internal static void kll(std.uq * a, std.kc * A_0, std.kc * A_1)
+    {
+    }
+    internal static zalsalio.ui.IUiProvider * klo(eka.ur * a)
+    {
+        return (zalsalio.ui.IUiProvider *) *((uint *) a);
+    }
+    internal static std.bzi * klp(std.bzb * a)
+    {
+        return (std.bzi *) a;
+    }
+    internal static void klr(std.bzb * a, uint _Newcapacity)
+    {
+        zalsalio.ui.tray.Submenu * _Newvec = kmu((std.bzi *) (a), _Newcapacity);
+        *(uint *) a = (uint) _Newvec;
+        *(uint *) ((nint) a + 4) = (uint) _Newvec;
+        *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 44);
+    }
+    internal static std.bzi * kls(std.bzi * a, std.bzi * _Al)
+    {
+        return a;
+    }
+    internal static std.bzk * klt(std.bzc * a)
+    {
+        return (std.bzk *) a;
+    }
+    internal static void klv(std.bzc * a, uint _Newcapacity)
+    {
+        HICON__ * * _Newvec = kmy((std.bzk *) (a), _Newcapacity);
+        *(uint *) a = (uint) _Newvec;
+        *(uint *) ((nint) a + 4) = (uint) _Newvec;
+        *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
+    }
+    internal static std.bzk * klw(std.bzk * a, std.bzk * _Al)
+    {
+        return a;
+    }
+    internal static std.bzm * klx(std.bzd * a)
+    {
+        return (std.bzm *) a;
+    }
+    internal static void klz(std.bzd * a, uint _Newcapacity)
+    {
+        HBITMAP__ * * _Newvec = knc((std.bzm *) (a), _Newcapacity);
+        *(uint *) a = (uint) _Newvec;
+        *(uint *) ((nint) a + 4) = (uint) _Newvec;
+        *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
+    }
+    internal static std.bzm * kma(std.bzm * a, std.bzm * _Al)
+    {
+        return a;
+    }
+    internal static uint kmb(eka.types.ly * a)
+    {
+        return *((uint *) ((nint) a + 8));
+    }
+    internal static void kmc(std.zq * a)
+    {
+        free((void*) *((uint *) ((nint) a + 8)));
+        free((void*) *((uint *) ((nint) a + 16)));
+        free((void*) *((uint *) ((nint) a + 20)));
+    }
+    internal static uint kmd(std.kb * a)
+    {
+        return *((uint *) ((nint) a + 16));
+    }
+    internal static sbyte * kme(std.kb * a, uint _Off)
+    {
+        sbyte * _Ptr = (sbyte *) a;
+        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        {
+            _Ptr = (sbyte *) *((uint *) a);
+        }
+        return (sbyte *) ((nint) _Ptr + (int) _Off);
+    }
+    internal static std.kb * kmf(std.kb * a, sbyte * _Ptr)
+    {
+        sbyte * _UFirst = _Ptr;
+        if (*(_Ptr) != (sbyte) 0)
+        {
+            do
+            {
+                ++_UFirst;
+            }
+            while (*(_UFirst) != (sbyte) 0);
+        }
+        int _UNewN = (int) (nint) ((_UFirst - _Ptr));
+        return kmf(a, _Ptr, (uint) _UNewN);
+    }
+    internal static sbyte * pjg(std.abk * a)
+    {
+        sbyte * _Ptr = (sbyte *) a;
+        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        {
+            _Ptr = (sbyte *) *((uint *) a);
+        }
+        return _Ptr;
+    }
+    internal static int kmh(sbyte * _Ch)
+    {
+        return *((byte *) _Ch);
+    }
+    internal static sbyte kmi(int * _Meta)
+    {
+        return (sbyte) *((uint *) _Meta);
+    }
+    internal static void kmj(std.byx * a, std.byx * _Right)
+    {
+    }
+    internal static void kmk(std.byy * a, std.byy * _Right)
+    {
+    }
+    internal static std.bzh * kml(std.bzt * a)
+    {
+        return (std.bzh *) a;
+    }
+    internal static std.afi * kmo(std.agw * a)
+    {
+        return (std.afi *) a;
+    }
+    internal static std.afj * kmq(std.agx * a)
+    {
+        return (std.afj *) a;
+    }
+    internal static std.bzi * kms(std.bzu * a)
+    {
+        return (std.bzi *) a;
+    }
+    internal static std.bzi * pmj(std.bzb * a)
+    {
+        return (std.bzi *) a;
+    }
+    internal static void kmt(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last)
+    {
+        zalsalio.ui.tray.Submenu * _Val = _First;
+        if (_First != _Last)
+        {
+            do
+            {
+                ktg(_Val, (uint) 0);
+                _Val = (zalsalio.ui.tray.Submenu *) ((nint) _Val + 44);
+            }
+            while (_Val != _Last);
+        }
+    }
+    internal static zalsalio.ui.tray.Submenu * kmu(std.bzi * a, uint _Count)
+    {
+        if (_Count > 97612893)
+        {
+            fib();
+        }
+        uint _Bytes = _Count * 44;
+        void * _Ptr;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = hhs(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != (uint) 0)
+            {
+                _Ptr = @new(_Bytes);
+            }
+            else
+            {
+                _Ptr = null;
+            }
+        }
+        return (zalsalio.ui.tray.Submenu *) _Ptr;
+    }
+    internal static std.bzk * kmw(std.bzv * a)
+    {
+        return (std.bzk *) a;
+    }
+    internal static std.bzk * pmk(std.bzc * a)
+    {
+        return (std.bzk *) a;
+    }
+    internal static void kmx(std.bzc * a, HICON__ * * _First, HICON__ * * _Last)
+    {
+    }
+    internal static HICON__ * * kmy(std.bzk * a, uint _Count)
+    {
+        if (_Count > 1073741823)
+        {
+            fib();
+        }
+        uint _Bytes = _Count * 4;
+        void * _Ptr;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = hhs(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != (uint) 0)
+            {
+                _Ptr = @new(_Bytes);
+            }
+            else
+            {
+                _Ptr = null;
+            }
+        }
+        return (HICON__ * *) _Ptr;
+    }
+    internal static std.bzm * kna(std.bzw * a)
+    {
+        return (std.bzm *) a;
+    }
+    internal static std.bzm * pml(std.bzd * a)
+    {
+        return (std.bzm *) a;
+    }
+    internal static void knb(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last)
+    {
+    }
+    internal static HBITMAP__ * * knc(std.bzm * a, uint _Count)
+    {
+        if (_Count > 1073741823)
+        {
+            fib();
+        }
+        uint _Bytes = _Count * 4;
+        void * _Ptr;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = hhs(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != (uint) 0)
+            {
+                _Ptr = @new(_Bytes);
+            }
+            else
+            {
+                _Ptr = null;
+            }
+        }
+        return (HBITMAP__ * *) _Ptr;
+    }
+    internal static std.kc * kng(std.kc * _Left, std.kc * _Right)
+    {
+        uint _Len = *((uint *) ((nint) _Right + 16));
+        char * _UNew_ptr = (char *) _Right;
+        if ((uint) 8 <= *((uint *) ((nint) _Right + 20)))
+        {
+            _UNew_ptr = (char *) *((uint *) _Right);
+        }
+        return kng(_Left, _UNew_ptr, _Len);
+    }
+    internal static sbyte * knh(sbyte * _First1, sbyte * _First2, uint _Count)
+    {
+        memmove((void*) _First1, (void*) _First2, _Count);
+        return _First1;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool kni(std.fl * a, std.fl * _Right)
+    {
+        return (*((uint *) a) == *((uint *) _Right));
+    }
+    internal static std.fl * knj(std.fl * a, sbyte * _Parg, std._Container_base0 * _Pstring)
+    {
+        *(uint *) a = (uint) _Parg;
+        return a;
+    }
+    internal static std.bzi * pmp(std.bzu * a)
+    {
+        return (std.bzi *) a;
+    }
+    internal static std.bzk * pmq(std.bzv * a)
+    {
+        return (std.bzk *) a;
+    }
+    internal static std.bzm * pms(std.bzw * a)
+    {
+        return (std.bzm *) a;
+    }
+    internal static void knl(std.fl * a, std.fl * _Right)
+    {
+    }
+    internal static std.fl * knm(std.fl * a, int _Off)
+    {
+        *(uint *) a = *((uint *) a) + (uint) _Off;
+        return a;
+    }
+    internal static void knn(sbyte * * _First, sbyte * * _Last)
+    {
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool knq(eka.types.mg * a, g.bym * b)
+    {
+        return kvl(a, (char*) b) != 0;
+    }
+    internal static eka.detail.TraceStream2 * kns(eka.detail.TraceStream2 * os, eka.types.ly * str)
+    {
+        gpp(os, null, (uint) 0, *((uint *) str), *((uint *) ((nint) str + 4)));
+        return os;
+    }
+    internal static eka.detail.TraceStream2 * knt(eka.detail.TraceSubmitter * a, eka.detail.TraceStream2 * traceStream)
+    {
+        frf(traceStream);
+        return traceStream;
+    }
+    internal static std.cad * knx(std.cad * _Val)
+    {
+        return _Val;
+    }
+    internal static std.bzh * kny(std.bzh * _Arg)
+    {
+        return _Arg;
+    }
+    internal static zalsalio.ui.FavoriteAccountData * knz(zalsalio.ui.FavoriteAccountData * * _Val, void * * _New_val)
+    {
+        zalsalio.ui.FavoriteAccountData * _Old_val = *(_Val);
+        *(uint *) _Val = (uint) *(_New_val);
+        return _Old_val;
+    }
+    internal static std.bzt * koa(std.bzt * a, std._One_then_variadic_args_t __unnamed000, std.bzh * _Val1, zalsalio.ui.FavoriteAccountData * * b, zalsalio.ui.FavoriteAccountData * * c, zalsalio.ui.FavoriteAccountData * * d)
+    {
+        *(uint *) a = (uint) *(b);
+        *(uint *) ((nint) a + 4) = (uint) *(c);
+        *(uint *) ((nint) a + 8) = (uint) *(d);
+        return a;
+    }
+    internal static std.kc * kob(std.kc * _Arg)
+    {
+        return _Arg;
+    }
+    internal static std.bfs * kof(std.bfs * _Val)
+    {
+        return _Val;
+    }
+    internal static zalsalio.ui.RecentAccountData * kog(zalsalio.ui.RecentAccountData * _Arg)
+    {
+        return _Arg;
+    }
+    internal static zalsalio.ui.RecentAccountData * koh(zalsalio.ui.RecentAccountData * _Ptr)
+    {
+        return _Ptr;
+    }
+    internal static void koi(std.afi * __unnamed000, zalsalio.ui.RecentAccountData * _Ptr, zalsalio.ui.RecentAccountData * a)
+    {
+        kie(_Ptr, a);
+    }
+    internal static std.afi * kok(std.afi * _Arg)
+    {
+        return _Arg;
+    }
+    internal static zalsalio.ui.RecentAccountData * kol(zalsalio.ui.RecentAccountData * * _Val, void * * _New_val)
+    {
+        zalsalio.ui.RecentAccountData * _Old_val = *(_Val);
+        *(uint *) _Val = (uint) *(_New_val);
+        return _Old_val;
+    }
+    internal static std.agw * kom(std.agw * a, std._One_then_variadic_args_t __unnamed000, std.afi * _Val1, zalsalio.ui.RecentAccountData * * b, zalsalio.ui.RecentAccountData * * c, zalsalio.ui.RecentAccountData * * d)
+    {
+        *(uint *) a = (uint) *(b);
+        *(uint *) ((nint) a + 4) = (uint) *(c);
+        *(uint *) ((nint) a + 8) = (uint) *(d);
+        return a;
+    }
+    internal static std.agw * kon(std.agw * a, std._Zero_then_variadic_args_t A_0)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static std.kc * koo(std.kc * _Arg)
+    {
+        return _Arg;
+    }
+    internal static std.kc * kop(std.kc * _Ptr)
+    {
+        return _Ptr;
+    }
+    internal static std.agx * kos(std.agx * a, std._Zero_then_variadic_args_t A_0)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static std.bzu * kov(std.bzu * a, std._One_then_variadic_args_t __unnamed000, std.bzi * _Val1)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static zalsalio.ui.tray.Submenu * kow(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
+    {
+        return kse(_First, _Last, _Dest, (std.bzi *) (a));
+    }
+    internal static std.bzv * kox(std.bzv * a, std._One_then_variadic_args_t __unnamed000, std.bzk * _Val1)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static HICON__ * * koy(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
+    {
+        return ksh(_First, _Last, _Dest, (std.bzk *) (a));
+    }
+    internal static std.bzw * koz(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static HBITMAP__ * * kpa(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
+    {
+        return ksk(_First, _Last, _Dest, (std.bzm *) (a));
+    }
+    internal static void kpi(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.bzi * _Al)
+    {
+        if (_First != _Last)
+        {
+            do
+            {
+                ktg(_First, (uint) 0);
+                _First = (zalsalio.ui.tray.Submenu *) ((nint) _First + 44);
+            }
+            while (_First != _Last);
+        }
+    }
+    internal static uint kpj(uint _Count)
+    {
+        if (_Count > 97612893)
+        {
+            fib();
+        }
+        return (uint) (_Count * 44);
+    }
+    internal static void kpk(HICON__ * * _First, HICON__ * * _Last, std.bzk * _Al)
+    {
+    }
+    internal static uint kpl(uint _Count)
+    {
+        if (_Count > 1073741823)
+        {
+            fib();
+        }
+        return (uint) (_Count * 4);
+    }
+    internal static void kpn(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.bzm * _Al)
+    {
+    }
+    internal static std.kc * kpo(std.kc * _Val)
+    {
+        return _Val;
+    }
+    internal static std._Facet_base * kps(std.amq * a)
+    {
+        std._Facet_base * _Psave = (std._Facet_base *) *((uint *) a);
+        *(uint *) a = (uint) 0;
+        return _Psave;
+    }
+    internal static std.cad * kpu(std.cad * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
+    {
+        *(uint *) a = (uint) _First;
+        *(uint *) ((nint) a + 4) = (uint) _Last;
+        *(uint *) ((nint) a + 8) = (uint) _End;
+        return a;
+    }
+    internal static std.cag * kpv(std.bgs * a)
+    {
+        return (std.cag *) a;
+    }
+    internal static uint kpw(std.bgs * a)
+    {
+        return 134217727;
+    }
+    internal static std.bfs * kpx(std.bfs * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _End)
+    {
+        *(uint *) a = (uint) _First;
+        *(uint *) ((nint) a + 4) = (uint) _Last;
+        *(uint *) ((nint) a + 8) = (uint) _End;
+        return a;
+    }
+    internal static std.bfs * kpx(std.bfs * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static uint kqa(std.up * a, uint _Newsize)
+    {
+        uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 52);
+        if (_Oldcapacity > 82595524 - (uint) (_Oldcapacity >> 1))
+        {
+            return 82595524;
+        }
+        uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
+        return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
+    }
+    internal static void kqb(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    {
+        ksv(_First, _Last, _Dest, (std.afi *) (a));
+    }
+    internal static zalsalio.ui.RecentAccountData * kqc(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    {
+        return ksv(_First, _Last, _Dest, (std.afi *) (a));
+    }
+    internal static uint kqd(std.up * a)
+    {
+        return 82595524;
+    }
+    internal static zalsalio.ui.RecentAccountData * kqe(std.afi * a, uint _Count)
+    {
+        if (_Count > 82595524)
+        {
+            fib();
+        }
+        uint _Bytes = _Count * 52;
+        void * _Ptr;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = hhs(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != (uint) 0)
+            {
+                _Ptr = @new(_Bytes);
+            }
+            else
+            {
+                _Ptr = null;
+            }
+        }
+        return (zalsalio.ui.RecentAccountData *) _Ptr;
+    }
+    internal static std.afi * kqf(std.afi * a)
+    {
+        return a;
+    }
+    internal static std.bdu * kqg(std.bdu * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static uint kqj(std.uq * a, uint _Newsize)
+    {
+        uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 24);
+        if (_Oldcapacity > 178956970 - (uint) (_Oldcapacity >> 1))
+        {
+            return 178956970;
+        }
+        uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
+        return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
+    }
+    internal static void kqk(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    {
+        ksy(_First, _Last, _Dest, (std.afj *) (a));
+    }
+    internal static std.kc * kql(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    {
+        return ksy(_First, _Last, _Dest, (std.afj *) (a));
+    }
+    internal static uint kqm(std.uq * a)
+    {
+        return 178956970;
+    }
+    internal static std.kc * kqn(std.afj * a, uint _Count)
+    {
+        if (_Count > 178956970)
+        {
+            fib();
+        }
+        uint _Bytes = _Count * 24;
+        void * _Ptr;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = hhs(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != (uint) 0)
+            {
+                _Ptr = @new(_Bytes);
+            }
+            else
+            {
+                _Ptr = null;
+            }
+        }
+        return (std.kc *) _Ptr;
+    }
+    internal static std.afj * kqo(std.afj * a)
+    {
+        return a;
+    }
+    internal static std.cah * kqp(std.cah * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static std.cai * kqq(std.cai * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static std.caj * kqr(std.caj * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static eka.types.ly * kqs(eka.types.ly * a, sbyte * s)
+    {
+        sbyte * _Ptr = s;
+        if (*(s) != (sbyte) 0)
+        {
+            do
+            {
+                ++_Ptr;
+            }
+            while (*(_Ptr) != (sbyte) 0);
+        }
+        uint _Count = (uint) (nint) ((_Ptr - s));
+        gey(a, s, (uint) _Count);
+        return a;
+    }
+    internal static eka.types.ly * kqs(eka.types.ly * a, eka.types.ly * str)
+    {
+        gey(a, *((uint *) str), *((uint *) ((nint) str + 4)));
+        return a;
+    }
+}

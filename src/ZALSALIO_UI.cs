@@ -1,0 +1,1129 @@
+using DaldarioLab.UI.Common.Extensions;
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+
+internal partial class Module1
+{
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool RangeIsEmpty(eka.types.mg* r)
+	{
+		int begin = *(int*)r;
+		return begin == *(int*)((byte*)r + 4) * 2 + begin;
+	}
+
+	internal unsafe static char* RangeEnd(eka.types.mg* c)
+	{
+		return *(char**)c + *(int*)((byte*)c + 4);
+	}
+
+	internal unsafe static char* RangeBegin(eka.types.mg* r)
+	{
+		return *(char**)r;
+	}
+
+	internal unsafe static char** Forward(char** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static char** AddressOf(std.iy* self)
+	{
+		return (char**)self;
+	}
+
+	internal unsafe static std.iy* Forward(std.iy* _Arg)
+	{
+		return _Arg;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsRangeEmpty(eka.types.mg* r)
+	{
+		int begin = *(int*)r;
+		return begin == *(int*)((byte*)r + 4) * 2 + begin;
+	}
+
+	internal unsafe static char* RangeData(eka.types.mg* c)
+	{
+		return *(char**)c;
+	}
+
+	internal unsafe static void* @new(uint size, void* _Where, k.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal unsafe static void @delete(void* memory, void* place, k.__clr_placement_new_t tag)
+	{
+	}
+
+	internal unsafe static int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
+	{
+		return MessageBoxW(hWnd, lpText, lpCaption, uType);
+	}
+
+	internal unsafe static char* wmemset(char* _S, [MarshalAs(UnmanagedType.U2)] char _C, uint _N)
+	{
+		char* result = _S;
+		if (0 < _N)
+		{
+			do
+			{
+				*(sbyte*)result = (sbyte)(byte)(_C & 0xFF);
+				*(sbyte*)((byte*)result + 1) = (sbyte)(byte)(_C >> 8);
+				result += 1;
+				_N--;
+			}
+			while (0 < _N);
+		}
+		return _S;
+	}
+
+	internal unsafe static void RegisterExitHandler1()
+	{
+		_atexit_m((delegate*<void>)(&lni));
+	}
+
+	internal unsafe static int SetWindowLongPtrW(HWND__* hWnd, int nIndex, int dwNewLong)
+	{
+		return SetWindowLongW(hWnd, nIndex, dwNewLong);
+	}
+
+	internal unsafe static int GetWindowLongPtrW(HWND__* hWnd, int nIndex)
+	{
+		return GetWindowLongW(hWnd, nIndex);
+	}
+
+	internal static void DoNothing()
+	{
+	}
+
+	internal unsafe static uint AtomicIncrement(uint* ptr)
+	{
+		return pbq(ptr, 1u);
+	}
+
+	internal unsafe static uint AtomicDecrement(uint* ptr)
+	{
+		return pdm(ptr, 1u);
+	}
+
+	internal static void CheckMemoryOrder(std.memory_order _Order)
+	{
+		switch (_Order)
+		{
+			case std.memory_order.memory_order_relaxed:
+				break;
+			case std.memory_order.memory_order_consume:
+				break;
+			case std.memory_order.memory_order_acquire:
+				break;
+			case std.memory_order.memory_order_release:
+				break;
+			case std.memory_order.memory_order_acq_rel:
+				break;
+			case std.memory_order.memory_order_seq_cst:
+				break;
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsIntResource(int code)
+	{
+		return (byte)((code < 65536) ? 1u : 0u) != 0;
+	}
+
+	internal unsafe static eka.guid_t* InitGuid(eka.guid_t* self, uint l1, ushort w1, ushort w2, byte b1, byte b2, byte b3, byte b4, byte b5, byte b6, byte b7, byte b8)
+	{
+		byte* bytes = (byte*)self;
+		*(sbyte*)bytes = (sbyte)(l1 >> 24);
+		*(sbyte*)(bytes + 1) = (sbyte)(l1 >> 16);
+		*(sbyte*)(bytes + 2) = (sbyte)(l1 >> 8);
+		*(sbyte*)(bytes + 3) = (sbyte)l1;
+		*(sbyte*)(bytes + 4) = (sbyte)(w1 >> 8);
+		*(sbyte*)(bytes + 5) = (sbyte)w1;
+		*(sbyte*)(bytes + 6) = (sbyte)(w2 >> 8);
+		*(sbyte*)(bytes + 7) = (sbyte)w2;
+		*(bytes + 8) = b1;
+		*(bytes + 9) = b2;
+		*(bytes + 10) = b3;
+		*(bytes + 11) = b4;
+		*(bytes + 12) = b5;
+		*(bytes + 13) = b6;
+		*(bytes + 14) = b7;
+		*(bytes + 15) = b8;
+		return self;
+	}
+
+	internal unsafe static byte* GuidEnd(eka.guid_t* self)
+	{
+		return (byte*)self + 16;
+	}
+
+	internal unsafe static byte* GuidBegin(eka.guid_t* self)
+	{
+		return (byte*)self;
+	}
+
+	internal static eka.rtti.type_traits_t CombineTypeTraits(eka.rtti.type_traits_t first, eka.rtti.type_traits_t second)
+	{
+		return (eka.rtti.type_traits_t)((byte)first | (byte)second);
+	}
+
+	internal unsafe static eka.ku* make_result_errinfo(eka.ku* self, int rc)
+	{
+		*(int*)self = rc;
+		return self;
+	}
+
+	internal unsafe static void* FindInterface(void* @object, uint requestedIid, uint* iids, int* offsets, uint size)
+	{
+		for (uint index = 0u; index != size; index++)
+		{
+			if (requestedIid == iids[index])
+			{
+				return (byte*)@object + offsets[index];
+			}
+		}
+		return null;
+	}
+
+	internal unsafe static uint GetResultCode(eka.windows.system_result_t* self)
+	{
+		return *(uint*)self;
+	}
+
+	internal unsafe static int ToResult(eka.windows.system_result_t* self)
+	{
+		return fpe(*(uint*)self);
+	}
+
+	internal unsafe static eka.windows.system_result_t* FromLastError(eka.windows.system_result_t* self)
+	{
+		*(int*)self = (int)GetLastError();
+		return self;
+	}
+
+	internal unsafe static int ToResult(eka.windows.detail.implicit_system_result_cast* self)
+	{
+		return fpe(*(uint*)self);
+	}
+
+	internal unsafe static eka.lr* ConstructFrom(eka.lr* self, eka.dc value)
+	{
+		lyx((eka.detail.xm*)self, value);
+		return self;
+	}
+
+	internal unsafe static void* OffsetPointer(void* ptr, ulong size)
+	{
+		return (byte*)ptr + size;
+	}
+
+	internal unsafe static eka.guid_t* GuidFromWin32(eka.guid_t* self, _GUID* guid)
+	{
+		byte* bytes = (byte*)guid;
+		InitGuid(self, *(uint*)bytes, *(ushort*)(bytes + 4), *(ushort*)(bytes + 6), *(bytes + 8), *(bytes + 9), *(bytes + 10), *(bytes + 11), *(bytes + 12), *(bytes + 13), *(bytes + 14), *(bytes + 15));
+		return self;
+	}
+
+	internal unsafe static eka.windows.system_result_t* GetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, eka.types.ly* name)
+	{
+		uint bufferSize = 260u;
+		los(self, module, 260u, name);
+		if (fpe(*(uint*)self) == 122)
+		{
+			do
+			{
+				bufferSize <<= 1;
+				los(self, module, bufferSize, name);
+			}
+			while (fpe(*(uint*)self) == 122);
+		}
+		return self;
+	}
+
+	internal unsafe static int GetNtHeaders(HINSTANCE__* module, _IMAGE_NT_HEADERS** nt_headers)
+	{
+		if (*(ushort*)module != 23117)
+		{
+			return -2147483558;
+		}
+		_IMAGE_NT_HEADERS* headers = (_IMAGE_NT_HEADERS*)((byte*)module + *(int*)((byte*)module + 60));
+		if (*(int*)headers != 17744)
+		{
+			return -2147483558;
+		}
+		if (*(ushort*)((byte*)headers + 24) != 267)
+		{
+			return -2147483558;
+		}
+		*nt_headers = headers;
+		return 0;
+	}
+
+	internal unsafe static eka.call_stack* ConstructCallStack(eka.call_stack* self, eka.types.lt* frames, eka.types.lu* modules)
+	{
+		loi((eka.call_stack_context*)self, frames, modules);
+		return self;
+	}
+
+	internal unsafe static eka.property_bag* GetExceptionPropertyBag(eka.exception* self)
+	{
+		return (eka.property_bag*)((byte*)lpa(self) + 56);
+	}
+
+	internal unsafe static eka.call_stack* CopyCallStack(eka.call_stack* self, eka.call_stack* other)
+	{
+		CopyCallStackContext((eka.call_stack_context*)self, (eka.call_stack_context*)other);
+		return self;
+	}
+
+	internal unsafe static eka.call_stack_context* CopyCallStackContext(eka.call_stack_context* self, eka.call_stack_context* other)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+		mcf((eka.types.lt*)self, (eka.types.lt*)other);
+		eka.types.lu* modules = (eka.types.lu*)((byte*)self + 16);
+		gdf(modules);
+		mca(modules, (eka.types.lu*)((byte*)other + 16));
+		return self;
+	}
+
+	internal unsafe static eka.detail.TraceStream2* WriteInt(eka.detail.TraceStream2* os, int n)
+	{
+		mjn(os, n);
+		return os;
+	}
+
+	internal unsafe static eka.detail.TraceStream2* WriteUnsigned(eka.detail.TraceStream2* os, uint n)
+	{
+		byte radix;
+		uint baseFlags = (uint)(*(int*)((byte*)os + 16) & 3584);
+		if (baseFlags != 1024u)
+		{
+			byte otherRadix;
+			if (baseFlags == 2048u)
+			{
+				otherRadix = 16;
+			}
+			else
+			{
+				otherRadix = 10;
+			}
+			radix = otherRadix;
+		}
+		else
+		{
+			radix = 8;
+		}
+		lcs(os, n, radix, 0, 0u);
+		return os;
+	}
+
+	internal unsafe static eka.ITracer* Forward(eka.ITracer* self)
+	{
+		return self;
+	}
+
+	internal unsafe static eka.beh* ConstructWithServiceLocator(eka.beh* self, eka.IServiceLocator* serviceLocator)
+	{
+		return self;
+	}
+
+	internal unsafe static eka.windows.system_result_t* GetModuleHandleResult(eka.windows.system_result_t* self, char* fileName, HINSTANCE__** handle)
+	{
+		uint error = 0u;
+		HINSTANCE__* module = GetModuleHandleW(fileName);
+		*handle = module;
+		if (module == null)
+		{
+			error = GetLastError();
+		}
+		*(int*)self = (int)error;
+		return self;
+	}
+
+	internal unsafe static eka.windows.system_result_t* ConstructSuccess(eka.windows.system_result_t* self, HINSTANCE__* handle)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static void DestroyContainer(std.sx* self)
+	{
+		mms((std.aan*)self, (std.acy*)self);
+	}
+
+	internal unsafe static void DestroyContainer(std.sy* self)
+	{
+		mmr((std.acw*)self, (std.acx*)self);
+	}
+
+	internal unsafe static boost.signals2.detail.scope_guard_impl_base* InitScopeGuard(boost.signals2.detail.scope_guard_impl_base* self)
+	{
+		*(sbyte*)self = 0;
+		return self;
+	}
+
+	internal unsafe static void DestroyScopeGuard(boost.signals2.detail.scope_guard_impl_base* self)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CheckConnectionState(boost.signals2.detail.connection_body_base* self)
+	{
+		bool state;
+		if (*((byte*)self + 12) != 0 && !lpq(self))
+		{
+			state = false;
+		}
+		else
+		{
+			state = true;
+		}
+		return state;
+	}
+
+	internal unsafe static void DestroyContainer(std.tk* self)
+	{
+		mmq((std.acp*)self, (std.acq*)self);
+	}
+
+	internal unsafe static void DestroyContainer(std.tl* self)
+	{
+		mmp((std.acm*)self, (std.acn*)self);
+	}
+
+	internal unsafe static void ResetOptional(boost.tn* self)
+	{
+		if (*(byte*)self != 0)
+		{
+			*(sbyte*)self = 0;
+		}
+	}
+
+	internal unsafe static void PostProcessEvent(zalsalio.ui.NativeProcessEventPublisher* self)
+	{
+		PostMessageW(*(HWND__**)((byte*)self + 4), 32772u, 0u, 0);
+	}
+
+	internal unsafe static void PostProcessExited(zalsalio.ui.NativeProcessEventPublisher* self, int exitCode)
+	{
+		PostMessageW(*(HWND__**)((byte*)self + 4), 32770u, (uint)exitCode, 0);
+	}
+
+	internal unsafe static void ReleaseSharedCount(boost.cfr* self)
+	{
+		uint count = *(uint*)((byte*)self + 4);
+		if (count != 0)
+		{
+			fil(count);
+		}
+	}
+
+	internal unsafe static void ReleaseSharedCount(boost.cfs* self)
+	{
+		uint count = *(uint*)((byte*)self + 4);
+		if (count != 0)
+		{
+			fil(count);
+		}
+	}
+
+	internal unsafe static void PostDatabaseEventA(zalsalio.ui.NativeDatabaseEventPublisher* self)
+	{
+		PostMessageW(*(HWND__**)((byte*)self + 4), 32776u, 0u, 0);
+	}
+
+	internal unsafe static void PostDatabaseEventB(zalsalio.ui.NativeDatabaseEventPublisher* self)
+	{
+		PostMessageW(*(HWND__**)((byte*)self + 4), 32777u, 0u, 0);
+	}
+
+	internal unsafe static void ReleaseSharedCount(boost.cft* self)
+	{
+		uint count = *(uint*)((byte*)self + 4);
+		if (count != 0)
+		{
+			fil(count);
+		}
+	}
+
+	internal unsafe static eka.su* InitEmpty(eka.su* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static void CheckModuleHolder(eka.su* self)
+	{
+		if (*(int*)self != 0)
+		{
+			fpe(0u);
+		}
+	}
+
+	internal unsafe static int GetBuildNumber(uint* build)
+	{
+		return lre(build);
+	}
+
+	internal unsafe static eka.ITracer* GetPrefetcherTracer(zalsalio.ui.NativeMemoryPrefetcher* self)
+	{
+		return *(eka.ITracer**)((byte*)self + 56);
+	}
+
+	internal unsafe static void DestroyContainer(std.civ* self)
+	{
+		mmi((std.cli*)self, (std.clj*)self);
+	}
+
+	internal unsafe static eka.types.ly* GetPrefix(eka.trace.PrefixTracer* self)
+	{
+		return (eka.types.ly*)((byte*)self + 12);
+	}
+
+	internal unsafe static eka.ITracer* GetInnerTracer(eka.trace.PrefixTracer* self)
+	{
+		return *(eka.ITracer**)((byte*)self + 4);
+	}
+
+	internal unsafe static uint AddPrefixSize(eka.trace.PrefixTracer* self, uint size)
+	{
+		return *(uint*)((byte*)self + 20) + size;
+	}
+
+	internal unsafe static sbyte* MessageToBuffer(eka.trace.PrefixTracer* self, sbyte* message)
+	{
+		return message - *(int*)((byte*)self + 20);
+	}
+
+	internal unsafe static sbyte* BufferToMessage(eka.trace.PrefixTracer* self, sbyte* buffer)
+	{
+		return buffer + *(int*)((byte*)self + 20);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsLevelEnabled(eka.trace.PrefixTracer* self, uint level)
+	{
+		int currentLevel = *(int*)((byte*)self + 12);
+		bool enabled;
+		if (level <= (uint)pdo(currentLevel, std.memory_order.memory_order_relaxed))
+		{
+			enabled = true;
+		}
+		else
+		{
+			enabled = false;
+		}
+		return enabled;
+	}
+
+	internal unsafe static eka.@object.cjf* Forward(eka.@object.cjf* self)
+	{
+		return self;
+	}
+
+	internal unsafe static eka.detail.cjg* Forward(eka.detail.cjg* self)
+	{
+		return self;
+	}
+
+	internal unsafe static eka.detail.cjh* Forward(eka.detail.cjh* self)
+	{
+		return self;
+	}
+
+	internal unsafe static eka.trace.IPrefixTracer* Forward(eka.trace.IPrefixTracer* self)
+	{
+		return self;
+	}
+
+	internal unsafe static void RegisterExitHandler2()
+	{
+		_atexit_m((delegate*<void>)(&ltd));
+	}
+
+	internal unsafe static void RegisterExitHandler3()
+	{
+		_atexit_m((delegate*<void>)(&ltf));
+	}
+
+	internal unsafe static void RegisterExitHandler4()
+	{
+		_atexit_m((delegate*<void>)(&lth));
+	}
+
+	internal unsafe static void RegisterExitHandler5()
+	{
+		_atexit_m((delegate*<void>)(&ltj));
+	}
+
+	internal static DaldarioLab.Platform.NativeInterop.IProductInfo CreateProductInfo()
+	{
+		return new DaldarioLab.Platform.NativeInterop.ProductInfo();
+	}
+
+	internal unsafe static void RegisterServices(void* unityContainerGcRoot)
+	{
+		DaldarioLab.UI.Framework.IoC.IUnityContainer unityContainer = GetUnityContainer((msclr.cjn*)unityContainerGcRoot);
+		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IServiceLocator>(ltk);
+		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IRemoteServiceLocator>(ltl);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher>(ltm);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher>(ltn);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher>(lto);
+		unityContainer.RegisterSingleton<DaldarioLab.Platform.NativeInterop.IProductInfo>(CreateProductInfo);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ContainsPattern(std.kc* str, std.kc* pattern)
+	{
+		bool found;
+		if (lzf(str, pattern, 0u) == uint.MaxValue)
+		{
+			found = false;
+		}
+		else
+		{
+			found = true;
+		}
+		return found;
+	}
+
+	internal unsafe static eka.ITracer* GetTracer()
+	{
+		return *(eka.ITracer**)ltu();
+	}
+
+	internal unsafe static void OnTrayMenuCommand(zalsalio.ui.ay.__l2.chj* self, uint wParam, int lParam)
+	{
+		lut(*(zalsalio.ui.UiCoreImpl**)self, (zalsalio.ui.tray.tray_menu_command.Type)(int)wParam);
+	}
+
+	internal unsafe static zalsalio.ui.ay.__l2.chj* InitTrayCallback(zalsalio.ui.ay.__l2.chj* self, zalsalio.ui.UiCoreImpl* _This)
+	{
+		*(zalsalio.ui.UiCoreImpl**)self = _This;
+		return self;
+	}
+
+	internal unsafe static void ApplyLayoutDirection(zalsalio.ui.UiCoreImpl* self)
+	{
+		HWND__* window = *(HWND__**)((byte*)self + 20);
+		if (IsWindow(window) != 0)
+		{
+			int style = GetWindowLongW(window, -20);
+			int value;
+			if (pdv(*(int*)((byte*)self + 104)))
+			{
+				value = (int)((uint)style | 0x400000u);
+			}
+			else
+			{
+				value = (int)((uint)style & 0xFFBFFFFFu);
+			}
+			SetWindowLongW(window, -20, value);
+		}
+	}
+
+	internal unsafe static void SetSettingsMigrated(zalsalio.ui.UiCoreImpl* self, [MarshalAs(UnmanagedType.U1)] bool isSettingsMigrated)
+	{
+		*(bool*)((byte*)self + 124) = isSettingsMigrated;
+	}
+
+	internal unsafe static void Quit(zalsalio.ui.UiCoreImpl* self, int exitCode)
+	{
+		PostQuitMessage(exitCode);
+	}
+
+	internal unsafe static eka.ITracer* GetTracer(zalsalio.ui.UiCoreImpl* self)
+	{
+		return *(eka.ITracer**)ltu();
+	}
+
+	internal unsafe static int GetStateValue(zalsalio.ui.UiCoreImpl* self)
+	{
+		return pdp((std.ckj*)((byte*)self + 132));
+	}
+
+	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics* GetPluginInstallStatistics(eka.cjm* self)
+	{
+		return *(zalsalio.bl.statistics.IPluginInstallStatistics**)self;
+	}
+
+	internal unsafe static zalsalio.bl.IDatabase** AddressOf(eka.cjl* self)
+	{
+		return (zalsalio.bl.IDatabase**)self;
+	}
+
+	internal unsafe static eka.cjl* InitEmpty(eka.cjl* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static DaldarioLab.UI.Framework.IoC.IUnityContainer GetUnityContainer(msclr.cjn* self)
+	{
+		IntPtr value = new IntPtr(*(int*)self);
+		GCHandle gCHandle = (GCHandle)value;
+		return (DaldarioLab.UI.Framework.IoC.IUnityContainer)gCHandle.Target;
+	}
+
+	internal unsafe static zalsalio.service.IClient* GetClient(eka.cjo* self)
+	{
+		return *(zalsalio.service.IClient**)self;
+	}
+
+	internal unsafe static zalsalio.service.IClient** AddressOf(eka.cjo* self)
+	{
+		return (zalsalio.service.IClient**)self;
+	}
+
+	internal unsafe static eka.cjo* InitEmpty(eka.cjo* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static int QueryInterface(eka.detail.cjq* self, uint iid, void** @object)
+	{
+		void* found = mmc(self, iid);
+		if (found != null)
+		{
+			pbq((uint*)((byte*)self + 48), 1u);
+			*@object = found;
+			return 0;
+		}
+		return -2147483647;
+	}
+
+	internal unsafe static uint Release(eka.detail.cjq* self)
+	{
+		uint count = pdm((uint*)((byte*)self + 48), 1u);
+		if (count == 0)
+		{
+			lzx((eka.detail.cjs*)self);
+		}
+		return count;
+	}
+
+	internal unsafe static uint AddRef(eka.detail.cjq* self)
+	{
+		return pbq((uint*)((byte*)self + 48), 1u);
+	}
+
+	internal unsafe static eka.detail.cjs* Detach(eka.cjr* self)
+	{
+		eka.detail.cjs* result = *(eka.detail.cjs**)self;
+		*(int*)self = 0;
+		return result;
+	}
+
+	internal unsafe static void ReleaseObject(eka.cjr* self)
+	{
+		eka.detail.cjq* target = *(eka.detail.cjq**)self;
+		if (target != null)
+		{
+			Release(target);
+		}
+	}
+
+	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* GetTraceStateProvider(eka.cjt* self)
+	{
+		return *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)self;
+	}
+
+	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* PeekTraceStateProvider(eka.cjt* self)
+	{
+		return *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)self;
+	}
+
+	internal unsafe static void FreeBuffer(boost.algorithm.detail.cja* self)
+	{
+		bool isInline;
+		if (*(uint*)((byte*)self + 16) <= 8u)
+		{
+			isInline = true;
+		}
+		else
+		{
+			isInline = false;
+		}
+		if (!isInline)
+		{
+			uint buffer = *(uint*)self;
+			if (buffer != 0)
+			{
+				pcc(buffer);
+			}
+		}
+	}
+
+	internal unsafe static std.cgh* InitRange(std.cgh* self, std.cgi* _First_arg, std.cgi* _Last_arg)
+	{
+		*(std.cgi**)self = _First_arg;
+		*(std.cgi**)((byte*)self + 4) = _Last_arg;
+		return self;
+	}
+
+	internal unsafe static void DestroyContainer(std.ckb* self)
+	{
+		mmi((std.cli*)self, (std.clj*)self);
+	}
+
+	internal unsafe static zalsalio.ui.VirtualMemoryArea* GetVirtualMemoryArea(std.ciq* self, uint _Pos)
+	{
+		return (zalsalio.ui.VirtualMemoryArea*)(*(byte**)self + _Pos * 8);
+	}
+
+	internal unsafe static uint VirtualMemoryAreaCount(std.ciq* self)
+	{
+		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 3);
+	}
+
+	internal unsafe static void ClearVirtualMemoryAreas(std.ciq* self)
+	{
+		mah(self);
+	}
+
+	internal unsafe static std.cki* Forward(std.cki* self)
+	{
+		return self;
+	}
+
+	internal unsafe static zalsalio.ui.IMemoryPrefetcher* GetMemoryPrefetcher(boost.cft* self)
+	{
+		return *(zalsalio.ui.IMemoryPrefetcher**)self;
+	}
+
+	internal unsafe static boost.cft* InitEmpty(boost.cft* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	internal unsafe static int ReadState(std.cji* self)
+	{
+		return pdp((std.ckj*)self);
+	}
+
+	internal unsafe static void DeleteModuleLoader(std.ckk* self)
+	{
+		zalsalio.EkaModuleLoader* loader = *(zalsalio.EkaModuleLoader**)self;
+		if (loader != null)
+		{
+			mcu(loader);
+			@delete(loader, 56u);
+		}
+	}
+
+	internal unsafe static zalsalio.ui.MessageLoop* GetMessageLoop(std.ckl* self)
+	{
+		return *(zalsalio.ui.MessageLoop**)self;
+	}
+
+	internal unsafe static void DeleteMessageLoop(std.ckl* self)
+	{
+		void* loop = *(void**)self;
+		if (loop != null)
+		{
+			@delete(loop, 1u);
+		}
+	}
+
+	internal unsafe static boost.cfs* InitEmpty(boost.cfs* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	internal unsafe static boost.cfr* InitEmpty(boost.cfr* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	internal unsafe static zalsalio.ui.InterprocessMessaging* GetInterprocessMessaging(boost.ckm* self)
+	{
+		return *(zalsalio.ui.InterprocessMessaging**)self;
+	}
+
+	internal unsafe static void DestroyInterprocessMessaging(boost.ckm* self)
+	{
+		mml(*(zalsalio.ui.InterprocessMessaging**)self);
+	}
+
+	internal unsafe static boost.ckm* InitInterprocessMessaging(boost.ckm* self, zalsalio.ui.InterprocessMessaging* p)
+	{
+		*(zalsalio.ui.InterprocessMessaging**)self = p;
+		return self;
+	}
+
+	internal unsafe static zalsalio.ui.tray.ProductTrayIcon* GetTrayIcon(boost.ckn* self)
+	{
+		return *(zalsalio.ui.tray.ProductTrayIcon**)self;
+	}
+
+	internal unsafe static boost.ckn* InitTrayIcon(boost.ckn* self, zalsalio.ui.tray.ProductTrayIcon* p)
+	{
+		*(zalsalio.ui.tray.ProductTrayIcon**)self = p;
+		return self;
+	}
+
+	internal unsafe static zalsalio.IServiceHolder** AddressOf(eka.cko* self)
+	{
+		return (zalsalio.IServiceHolder**)self;
+	}
+
+	internal unsafe static eka.cko* InitEmpty(eka.cko* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static eka.ane* ConstructWithServiceLocator(eka.ane* self, eka.IServiceLocator* sl)
+	{
+		mec((eka.ang*)self, sl);
+		return self;
+	}
+
+	internal unsafe static boost.uj* InitEmpty(boost.uj* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	internal unsafe static zalsalio.ui.IUiProvider** AddressOf(eka.ur* self)
+	{
+		return (zalsalio.ui.IUiProvider**)self;
+	}
+
+	internal unsafe static eka.ur* InitEmpty(eka.ur* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static boost.bfa* InitEmpty(boost.bfa* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasValue(boost.tn* self)
+	{
+		return *(byte*)self != 0;
+	}
+
+	internal unsafe static boost.tj* GetStorage(boost.tn* self)
+	{
+		return (boost.tj*)((byte*)self + 4);
+	}
+
+	internal unsafe static void ResetOptional(boost.optional_detail.vl* self)
+	{
+		if (*(byte*)self != 0)
+		{
+			*(sbyte*)self = 0;
+		}
+	}
+
+	internal unsafe static void ForwardCall(boost.signals2.vn* self, uint first, int second)
+	{
+		mbc(*(int*)((byte*)self + 8), first, second);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasValue(boost.tj* self)
+	{
+		return *(byte*)self != 0;
+	}
+
+	internal unsafe static int* GetValuePointer(boost.tj* self)
+	{
+		return (int*)((byte*)self + 4);
+	}
+
+	internal unsafe static std.tl* ConstructList(std.tl* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)mok((std.acn*)self);
+		return self;
+	}
+
+	internal unsafe static void DestroyContainer(std.vo* self)
+	{
+		mmp((std.acm*)self, (std.acn*)self);
+	}
+
+	internal unsafe static std.tk* ConstructList(std.tk* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)mol((std.acq*)self);
+		return self;
+	}
+
+	internal unsafe static void DestroyContainer(std.vp* self)
+	{
+		mmq((std.acp*)self, (std.acq*)self);
+	}
+
+	internal unsafe static void DestroyContainer(std.vy* self)
+	{
+		mmr((std.acw*)self, (std.acx*)self);
+	}
+
+	internal unsafe static void DestroyContainer(std.vz* self)
+	{
+		mms((std.aan*)self, (std.acy*)self);
+	}
+
+	internal unsafe static void SetModuleHandle(eka.detail.wa* self, HINSTANCE__* h)
+	{
+		*(HINSTANCE__**)self = h;
+	}
+
+	internal unsafe static void CheckModuleHolder(eka.detail.wa* self)
+	{
+		if (*(int*)self != 0)
+		{
+			fpe(0u);
+		}
+	}
+
+	internal unsafe static eka.detail.wa* InitModuleHandle(eka.detail.wa* self, HINSTANCE__* h)
+	{
+		*(HINSTANCE__**)self = h;
+		return self;
+	}
+
+	internal unsafe static int GetModuleHolderValue(eka.su* self)
+	{
+		return mbo((eka.detail.wa*)self);
+	}
+
+	internal unsafe static eka.IServiceLocator** AddressOf(eka.mn* self)
+	{
+		return (eka.IServiceLocator**)self;
+	}
+
+	internal unsafe static eka.IServiceLocator* GetServiceLocator(eka.mn* self)
+	{
+		return *(eka.IServiceLocator**)self;
+	}
+
+	internal unsafe static eka.mn* InitEmpty(eka.mn* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal unsafe static eka.ITracer* GetTracer(eka.mr* self)
+	{
+		return *(eka.ITracer**)self;
+	}
+
+	internal unsafe static eka.ITracer* Detach(eka.mr* self)
+	{
+		eka.ITracer* result = *(eka.ITracer**)self;
+		*(int*)self = 0;
+		return result;
+	}
+
+	internal unsafe static eka.ITracer* PeekTracer(eka.mr* self)
+	{
+		return *(eka.ITracer**)self;
+	}
+
+	internal unsafe static eka.ww* InitValue(eka.ww* self, uint value)
+	{
+		*(int*)self = (int)value;
+		return self;
+	}
+
+	internal unsafe static eka.wy* InitValue(eka.wy* self, uint value)
+	{
+		*(int*)self = (int)value;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsNull(eka.xe* self)
+	{
+		return *(int*)self == 0;
+	}
+
+	internal unsafe static eka.xf* GetTarget(eka.xe* self)
+	{
+		return *(eka.xf**)self;
+	}
+
+	internal unsafe static sbyte* GetChars(std.dd* self)
+	{
+		return *(sbyte**)self;
+	}
+
+	internal unsafe static std.dd* InitChars(std.dd* self, sbyte* _Right)
+	{
+		*(sbyte**)self = _Right;
+		return self;
+	}
+
+	internal unsafe static void Reserve(eka.detail.lw* self, uint n)
+	{
+		mbv((eka.xg*)self, n);
+	}
+
+	internal unsafe static uint GetInlineCapacity(eka.detail.lw* self)
+	{
+		return 36u;
+	}
+
+	internal unsafe static sbyte* GetAlignedStorage(eka.detail.lw* self)
+	{
+		return (sbyte*)self - *((byte*)self + 36) + 36;
+	}
+
+	internal unsafe static sbyte* GetBuffer(eka.detail.lw* self)
+	{
+		return (sbyte*)self;
+	}
+
+	internal unsafe static sbyte* ElementAt(std.xi* self, uint _Pos)
+	{
+		return (sbyte*)self + _Pos;
+	}
+
+	internal unsafe static eka.module_information* ModulesEnd(eka.types.lu* self)
+	{
+		return *(eka.module_information**)((byte*)self + 4);
+	}
+
+	internal unsafe static eka.module_information* ModulesBegin(eka.types.lu* self)
+	{
+		return *(eka.module_information**)self;
+	}
+
+	internal unsafe static eka.types.lu* AssignModules(eka.types.lu* self, eka.types.lu* x)
+	{
+		gdf(self);
+		mca(self, x);
+		return self;
+	}
+
+	internal unsafe static eka.types.lu* MoveModules(eka.types.lu* self, eka.types.lu* other)
+	{
+		mbz((eka.types.aao*)self, (eka.types.aao*)other);
+		return self;
+	}
+}

@@ -1,0 +1,1017 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    internal static eka.types.lt* lyv(eka.types.lt* a, eka.types.lt* x)
+    {
+        ((int*)a)[1] = ((int*)a)[0];
+        mcf(a, x);
+        return a;
+    }
+    internal static eka.types.lt* lyw(eka.types.lt* a, eka.types.lt* other)
+    {
+        mce(((eka.types.aap*)(a)), ((eka.types.aap*)(other)));
+        return a;
+    }
+    internal static eka.typeid_t lza(eka.mpl_v2.xo* a)
+    {
+        return default(eka.typeid_t);
+    }
+    internal static eka.ku* lzb(eka.ku* a, int value)
+    {
+        *((int*)a) =  value;
+        return a;
+    }
+    internal static char* lzc(eka.types.ait* a)
+    {
+        return ((char*)(((int*)(a))[0]));
+    }
+    internal static eka.lz* lzd(eka.detail.ma* a, sbyte* data)
+    {
+        mcn(a, data);
+        return ((eka.lz*)(a));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool lze(eka.dc* a)
+    {
+        return ((int*)(a))[1] == 0;
+    }
+    internal static eka.dc* fpt(eka.dc* a, sbyte* data)
+    {
+        sbyte * b = data;
+        do
+        {
+            if (*b == 0)
+            {
+                break;
+            }
+
+            b = ((sbyte*)(((nint)b) + 1));
+        } while (true);
+
+        int c = checked(((int)(((nint)b) - ((nint)data))));
+        ((int*)(a))[0] = ((int)(data));
+        ((int*)(a))[1] = c;
+        return a;
+    }
+    internal static uint lzf(std.kc* a, std.kc* _Right, uint _Off)
+    {
+        char * b;
+        uint d;
+        char * c = (char*)_Right;
+        if (((((((uint)((int)(((int*)_Right)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            c = ((char*)(((int*)(_Right))[0]));
+        }
+
+        uint e = (((uint)((int)(((int*)_Right)[4]))));
+        b = (char*)a;
+        if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            b = ((char*)(((int*)(a))[0]));
+        }
+
+        uint f = (((uint)((int)(((int*)a)[4]))));
+        d = mnd(b, f, _Off, c, e);
+        return d;
+    }
+    internal static void* lzh(boost.cft* a, uint A_0)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+
+        if ((A_0 & 1) != 0)
+        {
+            delete(a, 8U);
+        }
+
+        return a;
+    }
+    internal static void* lzi(boost.cfs* a, uint A_0)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+
+        if ((A_0 & 1) != 0)
+        {
+            delete(a, 8U);
+        }
+
+        return a;
+    }
+    internal static void* lzj(boost.cfr* a, uint A_0)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+
+        if ((A_0 & 1) != 0)
+        {
+            delete(a, 8U);
+        }
+
+        return a;
+    }
+    internal static void lzl(boost.aal* a)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool lzn(eka.abu* a)
+    {
+        return (((int*)(a))[0]) != 0;
+    }
+    internal static eka.vector_detail.abv* lzq(eka.vector_detail.abv* a, ulong* element)
+    {
+        ((int*)a)[0] = (int)element;
+        return a;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool lzr(eka.abw* a)
+    {
+        return (((int*)(a))[0]) != 0;
+    }
+    internal static eka.vector_detail.abx* lzu(eka.vector_detail.abx* a, eka.module_information* element)
+    {
+        ((int*)a)[0] = (int)element;
+        return a;
+    }
+    internal static zalsalio.bl.statistics.IPluginInstallStatistics* lzv(eka.cjm* a)
+    {
+        return ((zalsalio.bl.statistics.IPluginInstallStatistics*)(((int*)(a))[0]));
+    }
+    internal static zalsalio.service.IClient* lzw(eka.cjo* a)
+    {
+        return ((zalsalio.service.IClient*)(((int*)(a))[0]));
+    }
+    internal static eka.detail.cjs* lzy(eka.detail.cjs** val, eka.detail.cjs* newVal)
+    {
+        eka.detail.cjs * result = *val;
+        *val = newVal;
+
+        eka.detail.cjs * old_value = result;
+        return old_value;
+    }
+    internal static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* lzz(eka.cjt* a)
+    {
+        return ((eka.trace.dont_ever_use_this_namespace.ITraceStateProvider*)(((int*)(a))[0]));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool maa(uint size)
+    {
+        bool result = size <= 8U;
+        return result;
+    }
+    internal static std.cka* mab(std.cka* a, std.clh* _Pnode, std.cli* _Plist)
+    {
+        ((int*)a)[0] = (int)_Pnode;
+        return a;
+    }
+    internal static std.cli* mad(std.ckb* a)
+    {
+        return ((std.cli*)(a));
+    }
+    internal static std.cli* pnp(std.ckb* a)
+    {
+        return ((std.cli*)(a));
+    }
+    internal static std.clj* mae(std.ckb* a)
+    {
+        return ((std.clj*)(a));
+    }
+    internal static std.ckb* mag(std.ckb* a, std.clk* _Parg)
+    {
+        ((int*)(a))[0] = 0;
+        ((int*)(a))[1] = 0;
+        ((int*)(a))[0] = moi(((std.clj*)(a)));
+        return a;
+    }
+    internal static zalsalio.ui.IMemoryPrefetcher* mai(boost.cft* a)
+    {
+        return ((zalsalio.ui.IMemoryPrefetcher*)(((int*)(a))[0]));
+    }
+    internal static std.clp* mak(std.clo* a)
+    {
+        return ((std.clp*)(a));
+    }
+    internal static void mal(std.clp* a, zalsalio.EkaModuleLoader* _Ptr)
+    {
+        if (_Ptr != null)
+        {
+            mcu(_Ptr);
+            delete(_Ptr, 56U);
+        }
+    }
+    internal static std.clr* mam(std.clq* a)
+    {
+        return ((std.clr*)(a));
+    }
+    internal static void man(std.clr* a, zalsalio.ui.MessageLoop* _Ptr)
+    {
+        delete(_Ptr, 1U);
+    }
+    internal static void mao(boost.cfs* a, boost.cfs* other)
+    {
+        boost.detail.sp_counted_base* b;
+        zalsalio.ui.INativeDatabaseEventPublisher* c = ((zalsalio.ui.INativeDatabaseEventPublisher*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    internal static zalsalio.ui.INativeDatabaseEventPublisher* maq(boost.cfs* a)
+    {
+        return ((zalsalio.ui.INativeDatabaseEventPublisher*)(((int*)(a))[0]));
+    }
+    internal static void mar(boost.cfr* a, boost.cfr* other)
+    {
+        boost.detail.sp_counted_base* b;
+        zalsalio.ui.INativeProcessEventPublisher* c = ((zalsalio.ui.INativeProcessEventPublisher*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    internal static zalsalio.ui.INativeProcessEventPublisher* mas(boost.cfr* a)
+    {
+        return ((zalsalio.ui.INativeProcessEventPublisher*)(((int*)(a))[0]));
+    }
+    internal static void mat(boost.ckm* a, boost.ckm* b)
+    {
+        zalsalio.ui.InterprocessMessaging * c = ((zalsalio.ui.InterprocessMessaging*)(((int*)(b))[0]));
+        ((int*)(b))[0] = ((int*)(a))[0];
+        ((int*)(a))[0] = (int)c;
+    }
+    internal static void mau(boost.ckn* a, boost.ckn* b)
+    {
+        zalsalio.ui.tray.ProductTrayIcon * c = ((zalsalio.ui.tray.ProductTrayIcon*)(((int*)(b))[0]));
+        ((int*)(b))[0] = ((int*)(a))[0];
+        ((int*)(a))[0] = (int)c;
+    }
+    internal static eka.anf* mav(eka.anf* a, eka.IServiceLocator* locator)
+    {
+        mec(((eka.ang*)(a)), locator);
+        return a;
+    }
+    internal static void maw(boost.bfa* a, boost.bfa* other)
+    {
+        boost.detail.sp_counted_base* b;
+        zalsalio.product_helper.Localizer* c = ((zalsalio.product_helper.Localizer*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool max(boost.tn* a)
+    {
+        return (((byte*)(a))[0]) == 0;
+    }
+    internal static boost.tj* may(boost.tn* a)
+    {
+        return ((boost.tj*)((nint)a + 4));
+    }
+    internal static void maz(boost.optional_detail.vl* a)
+    {
+        if (((sbyte*)(a))[0] != 0)
+        {
+            ((sbyte*)(a))[0] = 0;
+        }
+    }
+    internal static boost.signals2.detail.ack* mbb(boost.aal* a)
+    {
+        return ((boost.signals2.detail.ack*)(((int*)(a))[0]));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool mbd(boost.tj* a)
+    {
+        return (((byte*)(a))[0]) == 0;
+    }
+    internal static int* mbe(boost.tj* a)
+    {
+        return ((int*)((nint)a + 4));
+    }
+    internal static std.acm* mbf(std.vo* a)
+    {
+        return ((std.acm*)(a));
+    }
+    internal static std.acn* mbg(std.vo* a)
+    {
+        return ((std.acn*)(a));
+    }
+    internal static std.vo* mbh(std.vo* a, std.aco* _Parg)
+    {
+        ((int*)(a))[0] = 0;
+        ((int*)(a))[1] = 0;
+        ((int*)(a))[0] = mok(((std.acn*)(a)));
+        return a;
+    }
+    internal static std.vp* mbi(std.vp* a, std.aco* _Parg)
+    {
+        ((int*)(a))[0] = 0;
+        ((int*)(a))[1] = 0;
+        ((int*)(a))[0] = mol(((std.acq*)(a)));
+        return a;
+    }
+    internal static std.acw* mbj(std.vy* a)
+    {
+        return ((std.acw*)(a));
+    }
+    internal static std.acx* mbk(std.vy* a)
+    {
+        return ((std.acx*)(a));
+    }
+    internal static std.aan* mbl(std.vz* a)
+    {
+        return ((std.aan*)(a));
+    }
+    internal static std.acy* mbm(std.vz* a)
+    {
+        return ((std.acy*)(a));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool mbn(eka.detail.wa* a)
+    {
+        return (((int*)(a))[0]) != 0;
+    }
+    internal static int mbo(eka.detail.wa* a)
+    {
+        int result;
+        if (((((((int*)(a))[0]) != 0) ? 1 : 0) != 0))
+        {
+            ((int*)(a))[0] = 0;
+            result = fpe(0);
+        }
+        else
+        {
+            result = 0;
+        }
+
+
+        return result;
+    }
+    internal static int mbp(HINSTANCE__* h)
+    {
+        return fpe(0);
+    }
+    internal static void mbq(eka.mn* a, eka.mn* other)
+    {
+        eka.IServiceLocator * b = ((eka.IServiceLocator*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)b;
+    }
+    internal static eka.IServiceLocator* mbr(eka.mn* a)
+    {
+        return ((eka.IServiceLocator*)(((int*)(a))[0]));
+    }
+    internal static eka.ITracer* mbs(eka.ITracer** val, eka.ITracer* newVal)
+    {
+        eka.ITracer * result = *val;
+        *val = newVal;
+
+        eka.ITracer * old_value = result;
+        return old_value;
+    }
+    internal static void mbt(eka.mr* a, eka.mr* other)
+    {
+        eka.ITracer * b = ((eka.ITracer*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)b;
+    }
+    internal static eka.ITracer* mbu(eka.mr* a)
+    {
+        return ((eka.ITracer*)(((int*)(a))[0]));
+    }
+    internal static void mbv(eka.xg* a, uint size)
+    {
+        ((sbyte*)a)[(int)size] = 0;
+        ((sbyte*)a)[36] = (sbyte)(36 - (int)size);
+    }
+    internal static uint mbw(eka.xg* a)
+    {
+        uint result = 36U;
+        return result;
+    }
+    internal static sbyte* mbx(eka.xg* a)
+    {
+        return ((sbyte*)((nint)a - ((byte*)a)[36] + 36));
+    }
+    internal static sbyte* mby(eka.xg* a)
+    {
+        return ((sbyte*)(a));
+    }
+    internal static void mca(eka.types.lu* a, eka.types.lu* other)
+    {
+        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        eka.module_information * b;
+        eka.module_information * c;
+        eka.module_information * d = ((eka.module_information*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)d;
+        c = ((eka.module_information*)(((int*)(a))[1]));
+        ((int*)(a))[1] = ((int*)(other))[1];
+        ((int*)(other))[1] = (int)c;
+        b = ((eka.module_information*)(((int*)(a))[2]));
+        ((int*)(a))[2] = ((int*)(other))[2];
+        ((int*)(other))[2] = (int)b;
+    }
+    internal static uint mcb(eka.types.lu* a)
+    {
+        uint result = checked((uint)((((int)((((nint)((((int*)(a))[2])) - ((nint)((((int*)(a))[0])))))))) / 80));
+        return result;
+    }
+    internal static uint mcc(eka.types.lu* a)
+    {
+        uint result = 53687091U;
+        return result;
+    }
+    internal static void mcd(eka.types.lu* a)
+    {
+    }
+    internal static void mcf(eka.types.lt* a, eka.types.lt* other)
+    {
+        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        ulong * b;
+        ulong * c;
+        ulong * d = ((ulong*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)d;
+        c = ((ulong*)(((int*)(a))[1]));
+        ((int*)(a))[1] = ((int*)(other))[1];
+        ((int*)(other))[1] = (int)c;
+        b = ((ulong*)(((int*)(a))[2]));
+        ((int*)(a))[2] = ((int*)(other))[2];
+        ((int*)(other))[2] = (int)b;
+    }
+    internal static uint mcg(eka.types.lt* a)
+    {
+        uint result = checked((uint)(((int)((((int*)(a))[2])) - ((int)((((int*)(a))[0])))) >> 3));
+        return result;
+    }
+    internal static uint mch(eka.types.lt* a)
+    {
+        uint result = 536870911U;
+        return result;
+    }
+    internal static void mci(eka.types.lt* a)
+    {
+    }
+    internal static uint mcl(eka.detail.cly* a)
+    {
+        return pdm(((uint*)a), 1U);
+    }
+    internal static uint mcm(eka.detail.cly* a)
+    {
+        return pbq(((uint*)a), 1U);
+    }
+    internal static void mco(std.kc* a, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    {
+        uint b = ((uint)((int)(((int*)(a))[4])));
+        if (_Newsize <= b)
+        {
+            mff(a, _Newsize);
+            return;
+        }
+        else
+        {
+            kng(a, checked((uint)(_Newsize - b)), _Ch);
+        }
+    }
+    internal static void* mcr(zalsalio.EkaModuleLoader* a, uint A_0)
+    {
+        mcu(a);
+        if ((A_0 & 1) != 0)
+        {
+            delete(a, 56U);
+        }
+
+        return a;
+    }
+    internal static void mcs(boost.aeq* a)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+    }
+    internal static std.fi* glj(std.fi* a)
+    {
+        ((int*)(a))[0] = 0;
+        return a;
+    }
+    internal static boost.signals2.detail.ack.invocation_janitor* mdb(boost.signals2.detail.ack.invocation_janitor* a, boost.signals2.detail.aev* cache, boost.signals2.detail.ack* sig, boost.signals2.detail.aew* connection_bodies)
+    {
+        ((int*)a)[0] = (int)cache;
+        ((int*)a)[1] = (int)sig;
+        ((int*)a)[2] = (int)connection_bodies;
+        return a;
+    }
+    internal static void mdd(boost.signals2.detail.aex* a)
+    {
+        LeaveCriticalSection(((int*)a)[7]);
+    }
+    internal static void mde(boost.signals2.detail.aex* a)
+    {
+        EnterCriticalSection(((int*)a)[7]);
+    }
+    internal static boost.signals2.detail.aey* gjm(boost.signals2.detail.aey* a, uint* b, int* c)
+    {
+        ((int*)a)[0] = (int)c;
+        ((int*)a)[1] = (int)b;
+        return a;
+    }
+    internal static boost.signals2.aez* mdj(boost.signals2.detail.ack.invocation_state* a)
+    {
+        return ((boost.signals2.aez*)(((int*)(a))[2]));
+    }
+    internal static boost.signals2.detail.aew* mdk(boost.signals2.detail.ack.invocation_state* a)
+    {
+        return ((boost.signals2.detail.aew*)(((int*)(a))[0]));
+    }
+    internal static boost.signals2.detail.acj.invocation_janitor* mdn(boost.signals2.detail.acj.invocation_janitor* a, boost.signals2.detail.afa* cache, boost.signals2.detail.acj* sig, boost.signals2.detail.afb* connection_bodies)
+    {
+        ((int*)a)[0] = (int)cache;
+        ((int*)a)[1] = (int)sig;
+        ((int*)a)[2] = (int)connection_bodies;
+        return a;
+    }
+    internal static boost.signals2.detail.afd* gjp(boost.signals2.detail.afd* a, uint* b, int* c)
+    {
+        ((int*)a)[0] = (int)c;
+        ((int*)a)[1] = (int)b;
+        return a;
+    }
+    internal static boost.signals2.afe* mdq(boost.signals2.detail.acj.invocation_state* a)
+    {
+        return ((boost.signals2.afe*)(((int*)(a))[2]));
+    }
+    internal static std.cgi* mds(std.cgh* a)
+    {
+        return ((std.cgi*)(((int*)(a))[1]));
+    }
+    internal static std.cgi* mdt(std.cgh* a)
+    {
+        return ((std.cgi*)(((int*)(a))[0]));
+    }
+    internal static std.clj* mdu(std.cmd* a)
+    {
+        return ((std.clj*)(a));
+    }
+    internal static void mdv(std.ckb* a)
+    {
+        ((int*)(a))[0] = moi(((std.clj*)(a)));
+    }
+    internal static std.cki* mdw(std.ciq* a)
+    {
+        return ((std.cki*)(a));
+    }
+    internal static void mdx(std.ciq* a, zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last)
+    {
+    }
+    internal static void med(boost.optional_detail.vl* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+    }
+    internal static boost.tj* mee(boost.optional_detail.vl* a)
+    {
+        return ((boost.tj*)((nint)a + 4));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool mef(boost.optional_detail.vl* a)
+    {
+        return ((byte*)(a))[0] != 0;
+    }
+    internal static boost.aeo* gka(boost.aeo* a)
+    {
+        ((int*)a)[0] = 0;
+        ((int*)a)[1] = 0;
+        return a;
+    }
+    internal static boost.signals2.detail.ack.invocation_state* meh(boost.aeq* a)
+    {
+        return ((boost.signals2.detail.ack.invocation_state*)(((int*)(a))[0]));
+    }
+    internal static boost.aeq* gkd(boost.aeq* a)
+    {
+        ((int*)(a))[0] = 0;
+        ((int*)(a))[1] = 0;
+        return a;
+    }
+    internal static std.fi* mek(boost.signals2.detail.aew* a, std.fi* b)
+    {
+        ((int*)(b))[0] = ((int*)(a))[0];
+        return b;
+    }
+    internal static int* men(boost.optional_detail.acl* a)
+    {
+        return ((int*)((nint)a + 4));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool meo(boost.optional_detail.acl* a)
+    {
+        return ((byte*)(a))[0] != 0;
+    }
+    internal static std.acn* mep(std.afv* a)
+    {
+        return ((std.acn*)(a));
+    }
+    internal static void meq(std.vo* a)
+    {
+        ((int*)(a))[0] = mok(((std.acn*)(a)));
+    }
+    internal static void mer(std.vp* a)
+    {
+        ((int*)(a))[0] = mol(((std.acq*)(a)));
+    }
+    internal static std.acx* met(std.agb* a)
+    {
+        return ((std.acx*)(a));
+    }
+    internal static std.acy* meu(std.agc* a)
+    {
+        return ((std.acy*)(a));
+    }
+    internal static uint mew(eka.xg* a)
+    {
+        uint result = 36U - ((byte*)a)[36];
+        return result;
+    }
+    internal static uint mex(eka.mpl_v2.agd* a)
+    {
+        uint result = 36U;
+        return result;
+    }
+    internal static void mez(eka.types.aao* a)
+    {
+        ((int*)a)[0] = 0;
+        ((int*)a)[1] = 0;
+        ((int*)((nint)a + 8))[0] = 0;
+    }
+    internal static void mfc(eka.types.aap* a)
+    {
+        ((int*)a)[0] = 0;
+        ((int*)a)[1] = 0;
+        ((int*)((nint)a + 8))[0] = 0;
+    }
+    internal static void mfe(eka.adu* a, uint size)
+    {
+        ((sbyte*)a)[(int)size] = 0;
+        ((sbyte*)a)[31] = (sbyte)(31 - (int)size);
+    }
+    internal static void mff(std.kc* a, uint _Newsize)
+    {
+        char * b = (char*)a;
+        if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            b = ((char*)(((int*)(a))[0]));
+        }
+
+        ((int*)(a))[4] = ((int)(_Newsize));
+        ((short*)(((nint)b + checked((int)((_Newsize * 2U))))))[0] = 0;
+    }
+    internal static std.aet* mfg(std.kc* a, std.aet* b)
+    {
+        char * c = (char*)a;
+        if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            c = ((char*)(((int*)(a))[0]));
+        }
+
+        ((int*)(b))[0] = ((int)(c));
+        return b;
+    }
+    internal static char* gjj(char* _First, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    {
+        char * c;
+        uint b;
+        b = _Count;
+        c = _First;
+        if (0 < _Count)
+        {
+            do
+            {
+                ((short*)c)[0] = ((short)(_Ch));
+                c = ((char*)((nint)c + 2));
+                b -= 1U;
+            }
+            while (0 < b);
+        }
+
+        return _First;
+    }
+    internal static void mfi(boost.agm* a)
+    {
+        uint b = ((uint)((int)(((int*)(a))[1])));
+        if (b != 0)
+        {
+            fil(b);
+        }
+    }
+    internal static void mfj(boost.agn* a)
+    {
+        if (((sbyte*)(a))[0] != 0)
+        {
+            ((sbyte*)(a))[0] = 0;
+        }
+    }
+    internal static std.aet* mfk(std.aet* a, char* A_0, std._Container_base0* A_1)
+    {
+        ((int*)a)[0] = (int)A_0;
+        return a;
+    }
+    internal static std.aet* mfl(std.aet* a, int _Off)
+    {
+        ((int*)(a))[0] = checked(((int)(((int)(((nint)((int*)(a))[0]) + (_Off * 2))))));
+        return a;
+    }
+    internal static boost.agn* mfo(boost.agn* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+        return a;
+    }
+    internal static void mfp(boost.optional_detail.agr* a)
+    {
+        if (((sbyte*)(a))[0] != 0)
+        {
+            ((sbyte*)(a))[0] = 0;
+        }
+    }
+    internal static boost.signals2.aez* mfq(boost.ags* a)
+    {
+        return ((boost.signals2.aez*)(((int*)(a))[0]));
+    }
+    internal static boost.signals2.detail.aew* mfr(boost.agt* a)
+    {
+        return ((boost.signals2.detail.aew*)(((int*)(a))[0]));
+    }
+    internal static boost.signals2.afe* mft(boost.agu* a)
+    {
+        return ((boost.signals2.afe*)(((int*)(a))[0]));
+    }
+    internal static void mfu(eka.detail.cmf* a)
+    {
+    }
+    internal static std.fk* mfv(std.fk* a, char* _Parg, std._Container_base0* _Pstring)
+    {
+        ((int*)a)[0] = (int)_Parg;
+        return a;
+    }
+    internal static std.cki* mfw(std.cmm* a)
+    {
+        return ((std.cki*)(a));
+    }
+    internal static void mfx(boost.cft* a, boost.cft* other)
+    {
+        boost.detail.sp_counted_base* b;
+        zalsalio.ui.IMemoryPrefetcher* c = ((zalsalio.ui.IMemoryPrefetcher*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    internal static boost.tn* mga(boost.tn* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+        return a;
+    }
+    internal static boost.tj* mgb(boost.optional_detail.agy* a)
+    {
+        return ((boost.tj*)(a));
+    }
+    internal static boost.tj* mgc(boost.optional_detail.agy* a)
+    {
+        return ((boost.tj*)(a));
+    }
+    internal static void mge(boost.aeq* a, boost.aeq* other)
+    {
+        boost.detail.sp_counted_base* b;
+        boost.signals2.detail.ack.invocation_state* c = ((boost.signals2.detail.ack.invocation_state*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    internal static std.fi* haz(std.aha* a, std.fi* b)
+    {
+        ((int*)(b))[0] = ((int*)(a))[0];
+        return b;
+    }
+    internal static uint mgj(eka.xg* a)
+    {
+        uint result = ((byte*)a)[36];
+        return result;
+    }
+    internal static void mgl(eka.types.adr* a, eka.module_information* storage, uint n)
+    {
+        ((int*)a)[0] = (int)storage;
+        ((int*)a)[1] = (int)storage;
+        ((int*)((nint)a + 8))[0] = (int)((int)(n * 80U) + (nint)storage);
+    }
+    internal static void mgn(eka.types.ads* a, ulong* storage, uint n)
+    {
+        ((int*)a)[0] = (int)storage;
+        ((int*)a)[1] = (int)storage;
+        ((int*)((nint)a + 8))[0] = (int)((int)(n * 8U) + (nint)storage);
+    }
+    internal static void mgo(boost.signals2.detail.ahb.members_type* a)
+    {
+    }
+    internal static void mgq(boost.agm* a, boost.agm* other)
+    {
+        boost.detail.sp_counted_base* b;
+        boost.signals2.ajy* c = ((boost.signals2.ajy*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)c;
+        b = ((boost.detail.sp_counted_base*)(((int*)(other))[1]));
+        ((int*)(other))[1] = ((int*)(a))[1];
+        ((int*)(a))[1] = (int)b;
+    }
+    internal static boost.agm* mgr(boost.agm* a)
+    {
+        ((int*)(a))[0] = 0;
+        ((int*)(a))[1] = 0;
+        return a;
+    }
+    internal static std.ahs* mgs(boost.signals2.detail.aex* a)
+    {
+        return ((std.ahs*)((nint)a + 36));
+    }
+    internal static boost.signals2.detail.aex* mgt(boost.aht* a)
+    {
+        return ((boost.signals2.detail.aex*)(((int*)(a))[0]));
+    }
+    internal static boost.signals2.detail.aex* mgu(boost.aht* a)
+    {
+        return ((boost.signals2.detail.aex*)(((int*)(a))[0]));
+    }
+    internal static void mgv(boost.optional_detail.agr* a)
+    {
+        if (((sbyte*)(a))[0] != 0)
+        {
+            ((sbyte*)(a))[0] = 0;
+        }
+    }
+    internal static boost.optional_detail.agr* mgw(boost.optional_detail.agr* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+        return a;
+    }
+    internal static boost.signals2.detail.afc* mgy(boost.ahu* a)
+    {
+        return ((boost.signals2.detail.afc*)(((int*)(a))[0]));
+    }
+    internal static std.fk* mgz(std.fk* a, int _Off)
+    {
+        ((int*)(a))[0] = checked(((int)(((int)(((nint)((int*)(a))[0]) + (_Off * 2))))));
+        return a;
+    }
+    internal static eka.ank* mha(eka.ank* a, eka.IServiceLocator* locator)
+    {
+        lpg(((eka.anl*)(a)), locator);
+        return a;
+    }
+    internal static void* mhc(boost.optional_detail.agy* a)
+    {
+        return ((void*)(a));
+    }
+    internal static boost.optional_detail.vl* mhd(boost.optional_detail.vl* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+        return a;
+    }
+    internal static boost.aht* mhe(std.fi* a)
+    {
+        return ((boost.aht*)(((int*)(a))[0] + 8));
+    }
+    internal static boost.signals2.detail.ack.invocation_state* mhf(boost.aeq* a)
+    {
+        return ((boost.signals2.detail.ack.invocation_state*)(((int*)(a))[0]));
+    }
+    internal static void* mhh(boost.signals2.detail.ahb.members_type* a)
+    {
+        return ((void*)(a));
+    }
+    internal static void mhj(boost.ahv* a)
+    {
+    }
+    internal static std.acs* mhm(std.acs* a)
+    {
+        return a;
+    }
+    internal static void mhn(eka.types.adr* a, eka.module_information* storage, uint size, uint capacity)
+    {
+        ((int*)a)[0] = (int)storage;
+        ((int*)((nint)a + 4))[0] = (int)((int)(size * 80U) + (nint)storage);
+        ((int*)((nint)a + 8))[0] = (int)((int)(capacity * 80U) + (nint)storage);
+    }
+    internal static void mho(eka.types.ads* a, ulong* storage, uint size, uint capacity)
+    {
+        ((int*)a)[0] = (int)storage;
+        ((int*)((nint)a + 4))[0] = (int)((int)(size * 8U) + (nint)storage);
+        ((int*)((nint)a + 8))[0] = (int)((int)(capacity * 8U) + (nint)storage);
+    }
+    internal static boost.signals2.detail.aex* mhp(boost.aht* a)
+    {
+        return ((boost.signals2.detail.aex*)(((int*)(a))[0]));
+    }
+    internal static void mhq(boost.optional_detail.agr* a)
+    {
+        ((sbyte*)(a))[0] = 0;
+    }
+    internal static boost.signals2.detail.afc* mhr(boost.ahu* a)
+    {
+        return ((boost.signals2.detail.afc*)(((int*)(a))[0]));
+    }
+    internal static eka.cmp* mhs(eka.cmp* a, eka.IServiceLocator* locator)
+    {
+        return a;
+    }
+    internal static boost.aht* mht(std.gh* a)
+    {
+        return ((boost.aht*)(((int*)(a))[0] + 8));
+    }
+    internal static void* mhy(boost.ahv* a)
+    {
+        return ((void*)(a));
+    }
+    internal static boost.ahv* mhz(boost.ahv* a)
+    {
+        return a;
+    }
+    internal static boost.signals2.detail.void_type* mib(boost.optional_detail.aij* a)
+    {
+        return ((boost.signals2.detail.void_type*)(a));
+    }
+    internal static std.fi* mie(std.aha* a, std.fi* b, std.ahp* _Where)
+    {
+        ((int*)(b))[0] = (int)_Where;
+        return b;
+    }
+    internal static void* mif(boost.detail.aligned_storage.aim* a)
+    {
+        return ((void*)(a));
+    }
+    internal static void* mii(boost.optional_detail.aij* a)
+    {
+        return ((void*)(a));
+    }
+    internal static std.gg* hab(std.hz* a, std.gg* b)
+    {
+        ((int*)(b))[0] = ((int*)((nint)a + 4))[0];
+        return b;
+    }
+    internal static void mij(std.ahq* a, std.ahp* _Ptr)
+    {
+    }
+    internal static std.acs* mik(boost.signals2.detail.ahb* a)
+    {
+        return ((std.acs*)(a));
+    }
+    internal static eka.ld* hnn(eka.ld* a, eka.ld* p)
+    {
+        eka.IObject * t = ((eka.IObject*)(((int*)(p))[0]));
+        ((int*)(p))[0] = 0;
+
+        ((int*)a)[0] = (int)t;
+        return a;
+    }
+    internal static eka.rtti.any_storage_t* mio(eka.rtti.any_storage_t* _Arg)
+    {
+        return _Arg;
+    }
+    internal static void miq(void** _Left, void** _Right)
+    {
+        void * _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+    internal static eka.rtti.any_t* mis(eka.rtti.any_t* _Arg)
+    {
+        return _Arg;
+    }
+    internal static void mit(eka.typeid_t* _Left, eka.typeid_t* _Right)
+    {
+        eka.typeid_t _Tmp = *_Left;
+        *_Left = *_Right;
+        *_Right = _Tmp;
+    }
+}

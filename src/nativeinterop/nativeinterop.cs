@@ -1,0 +1,1071 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    private const uint ShortStringCapacity = 8u;
+    private const uint ErrorAccessDenied = 5u;
+    private const int ErrorInvalidParameter = 87;
+    private const uint ErrorAlreadyExists = 183u;
+    private const uint Synchronize = 0x100000u;
+    private const int HwndBroadcast = 0xFFFF;
+    private const uint ExceptionArrayBoundsExceeded = 0xC000008Cu;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool SharedCountIsEmpty(boost.detail.shared_count* count)
+    {
+        return *(int*)count == 0;
+    }
+
+    internal static unsafe boost.detail.weak_count* NullConstruct(boost.detail.weak_count* count)
+    {
+        *(int*)count = 0;
+        return count;
+    }
+
+    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* DuplicateProcessGuardConstruct(zalsalio.product_helper.DuplicateProcessGuard* guard, std.kc* mutexName)
+    {
+        *(int*)guard = (int)CreateSingleInstanceMutex(mutexName);
+        return guard;
+    }
+
+    internal static unsafe void DuplicateProcessGuardDestroy(zalsalio.product_helper.DuplicateProcessGuard* guard)
+    {
+        CloseHandle((void*)*(int*)guard);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool DuplicateProcessGuardOwnsMutex(zalsalio.product_helper.DuplicateProcessGuard* guard)
+    {
+        return *(int*)guard != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsDuplicateProcessRunning(std.kc* mutexName)
+    {
+        return MutexExists(mutexName);
+    }
+
+    internal static unsafe void* CreateSingleInstanceMutex(std.kc* mutexName)
+    {
+        char* name = (char*)mutexName;
+        if (*(uint*)((nint)mutexName + 20) >= ShortStringCapacity)
+        {
+            name = (char*)*(int*)mutexName;
+        }
+
+        void* mutex = CreateMutexW(null, 0, name);
+        if (GetLastError() == ErrorAlreadyExists)
+        {
+            CloseHandle(mutex);
+            mutex = null;
+        }
+
+        return mutex;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool MutexExists(std.kc* mutexName)
+    {
+        char* name = (char*)mutexName;
+        if (*(uint*)((nint)mutexName + 20) >= ShortStringCapacity)
+        {
+            name = (char*)*(int*)mutexName;
+        }
+
+        void* mutex = OpenMutexW(Synchronize, 0, name);
+        if (mutex != null)
+        {
+            CloseHandle(mutex);
+            return true;
+        }
+
+        return GetLastError() == ErrorAccessDenied;
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.tq* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.tb* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe std.tc* SlotTrackedObjects(boost.signals2.slot_base* slot)
+    {
+        return (std.tc*)slot;
+    }
+
+    internal static unsafe boost.signals2.detail.tracked_objects_visitor* TrackedObjectsVisitorConstruct(boost.signals2.detail.tracked_objects_visitor* visitor, boost.signals2.slot_base* slot)
+    {
+        *(int*)visitor = (int)slot;
+        return visitor;
+    }
+
+    internal static unsafe void TrackedObjectsVisit(boost.signals2.detail.tracked_objects_visitor* visitor, void* trackedObject)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ConnectionBodyIsConnected(boost.signals2.detail.connection_body_base* body)
+    {
+        return *(byte*)((nint)body + 12) != 0;
+    }
+
+    internal static unsafe void ConnectionDestroy(boost.signals2.connection* connection)
+    {
+        fvw((boost.tg*)connection);
+    }
+
+    internal static unsafe boost.signals2.mutex* MutexConstruct(boost.signals2.mutex* mutex)
+    {
+        InitializeCriticalSection((_RTL_CRITICAL_SECTION*)mutex);
+        return mutex;
+    }
+
+    internal static unsafe void MutexDestroy(boost.signals2.mutex* mutex)
+    {
+        DeleteCriticalSection((_RTL_CRITICAL_SECTION*)mutex);
+    }
+
+    internal static unsafe void MutexLock(boost.signals2.mutex* mutex)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)mutex);
+    }
+
+    internal static unsafe void MutexUnlock(boost.signals2.mutex* mutex)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)mutex);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool SystemResultSucceeded(eka.windows.system_result_t* result)
+    {
+        return *(int*)result == 0;
+    }
+
+    internal static unsafe void CriticalSectionEnter(eka.windows.CriticalSection* section)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
+    }
+
+    internal static unsafe void CriticalSectionLeave(eka.windows.CriticalSection* section)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
+    }
+
+    internal static unsafe void CriticalSectionEnter(eka.CriticalSection* section)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
+    }
+
+    internal static unsafe void CriticalSectionLeave(eka.CriticalSection* section)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
+    }
+
+    internal static unsafe HWND__* MessageWindowHandle(zalsalio.ui.tray.MessageWindow* window)
+    {
+        return (HWND__*)*(int*)window;
+    }
+
+    internal static unsafe eka.windows.system_result_t* SystemResultConstruct(eka.windows.system_result_t* result)
+    {
+        *(int*)result = ErrorInvalidParameter;
+        return result;
+    }
+
+    internal static unsafe eka.windows.system_result_t* LoadLibraryChecked(eka.windows.system_result_t* result, char* fileName, HINSTANCE__** handle)
+    {
+        HINSTANCE__* module = LoadLibraryW(fileName);
+        *handle = module;
+        *(int*)result = module != null ? 0 : (int)GetLastError();
+        return result;
+    }
+
+    internal static unsafe eka.windows.system_result_t* FreeLibraryChecked(eka.windows.system_result_t* result, HINSTANCE__* handle)
+    {
+        *(int*)result = FreeLibrary(handle) != 0 ? 0 : (int)GetLastError();
+        return result;
+    }
+
+    internal static unsafe void PostInterprocessCommand(zalsalio.ui.InterprocessMessaging* messaging, uint interproccessCommand, uint parameter)
+    {
+        if (interproccessCommand != 0u)
+        {
+            PostMessageW((HWND__*)HwndBroadcast, *(uint*)((nint)messaging + 4), interproccessCommand, (int)parameter);
+        }
+    }
+
+    internal static unsafe eka.sw* NullConstruct(eka.sw* library)
+    {
+        *(int*)library = 0;
+        return library;
+    }
+
+    internal static unsafe void LibraryDestroy(eka.sw* library)
+    {
+        ScopedLibraryDestroy((eka.detail.ada*)library);
+    }
+
+    internal static unsafe void ScopedLibraryDestroy(eka.detail.ada* library)
+    {
+        uint module = *(uint*)library;
+        if (module != 0u)
+        {
+            int error = FreeLibrary((HINSTANCE__*)module) != 0 ? 0 : (int)GetLastError();
+            fpe((uint)error);
+        }
+    }
+
+    internal static unsafe eka.detail.ada* ScopedLibraryConstruct(eka.detail.ada* library, HINSTANCE__* h)
+    {
+        *(int*)library = (int)h;
+        return library;
+    }
+
+    internal static unsafe HINSTANCE__* NullModuleHandle()
+    {
+        return null;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsModuleHandleValid(HINSTANCE__* h)
+    {
+        return h != null;
+    }
+
+    internal static unsafe boost.tj* OptionalConstruct(boost.tj* optional, int* val)
+    {
+        *(byte*)optional = 1;
+        *(int*)((nint)optional + 4) = *val;
+        return optional;
+    }
+
+    internal static unsafe boost.tj* OptionalConstruct(boost.tj* optional)
+    {
+        *(byte*)optional = 0;
+        return optional;
+    }
+
+    internal static unsafe boost.te* SharedPtrConstruct(boost.te* pointer)
+    {
+        *(int*)pointer = 0;
+        *(int*)((nint)pointer + 4) = 0;
+        return pointer;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorNotEqual(std.vs* iterator, std.vs* _Right)
+    {
+        return *(int*)iterator != *(int*)_Right;
+    }
+
+    internal static unsafe std.vs* IteratorIncrement(std.vs* iterator)
+    {
+        *(int*)iterator = *(int*)iterator + 12;
+        return iterator;
+    }
+
+    internal static unsafe boost.hu* IteratorDereference(std.vs* iterator)
+    {
+        return (boost.hu*)*(int*)iterator;
+    }
+
+    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator)
+    {
+        *(int*)iterator = 0;
+        return iterator;
+    }
+
+    internal static unsafe std.vs* TrackedObjectsEnd(std.tc* trackedObjects, std.vs* result)
+    {
+        *(int*)result = *(int*)((nint)trackedObjects + 4);
+        return result;
+    }
+
+    internal static unsafe std.vs* TrackedObjectsBegin(std.tc* trackedObjects, std.vs* result)
+    {
+        *(int*)result = *(int*)trackedObjects;
+        return result;
+    }
+
+    internal static unsafe boost.tb* SharedPtrConstruct(boost.tb* pointer)
+    {
+        *(int*)pointer = 0;
+        *(int*)((nint)pointer + 4) = 0;
+        return pointer;
+    }
+
+    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* SharedPtrGet(boost.tq* pointer)
+    {
+        return (zalsalio.product_helper.DuplicateProcessGuard*)*(int*)pointer;
+    }
+
+    internal static unsafe ushort* AtlArrayElementAt(ATL.bos* array, int nIndex)
+    {
+        if (nIndex >= 0 && nIndex < *(int*)((nint)array + 4))
+        {
+            return (ushort*)*(int*)array + nIndex;
+        }
+
+        ixf(ExceptionArrayBoundsExceeded, 1u);
+        return null;
+    }
+
+    internal static unsafe void AtlArrayRemoveAll(ATL.bos* array)
+    {
+        uint data = *(uint*)array;
+        if (data != 0u)
+        {
+            free((void*)data);
+            *(int*)array = 0;
+        }
+
+        *(int*)((nint)array + 4) = 0;
+        *(int*)((nint)array + 8) = 0;
+    }
+
+    internal static unsafe int AtlArrayGetCount(ATL.bos* array)
+    {
+        return *(int*)((nint)array + 4);
+    }
+
+    internal static unsafe ATL.bos* AtlArrayConstruct(ATL.bos* array)
+    {
+        *(int*)array = 0;
+        *(int*)((nint)array + 4) = 0;
+        *(int*)((nint)array + 8) = 0;
+        return array;
+    }
+
+    internal static unsafe char* WideStringData(std.kc* text)
+    {
+        char* data = (char*)text;
+        if (*(uint*)((nint)text + 20) >= ShortStringCapacity)
+        {
+            data = (char*)*(int*)text;
+        }
+
+        return data;
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.aak* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe void MembersDestroy(boost.signals2.detail.vr.members_type* members)
+    {
+    }
+
+    internal static unsafe void OptionalDestroy(eka.bpe* optional)
+    {
+        jef((eka.optional_detail.bpv*)optional);
+    }
+
+    internal static unsafe void OptionalDestroy(eka.bpf* optional)
+    {
+        jee((eka.optional_detail.bps*)optional);
+    }
+
+    internal static unsafe void OptionalDestroy(eka.bpg* optional)
+    {
+        SystemLogChannelOptionalReset((eka.optional_detail.bpq*)optional);
+    }
+
+    internal static unsafe void OptionalDestroy(eka.optional_detail.bph* optional)
+    {
+        jef((eka.optional_detail.bpv*)optional);
+    }
+
+    internal static unsafe void OptionalDestroy(eka.optional_detail.bpi* optional)
+    {
+        jee((eka.optional_detail.bps*)optional);
+    }
+
+    internal static unsafe void OptionalDestroy(eka.optional_detail.bpj* optional)
+    {
+        SystemLogChannelOptionalReset((eka.optional_detail.bpq*)optional);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ScopedLibraryIsLoaded(eka.detail.ada* library)
+    {
+        return *(int*)library != 0;
+    }
+
+    internal static unsafe void SystemLogChannelOptionalReset(eka.optional_detail.bpq* optional)
+    {
+        if (*(byte*)((nint)optional + 44) != 0)
+        {
+            gad((eka.types.ly*)((nint)optional + 8));
+        }
+    }
+
+    internal static unsafe int FreeLibraryResult(HINSTANCE__* h)
+    {
+        int error = FreeLibrary(h) != 0 ? 0 : (int)GetLastError();
+        return fpe((uint)error);
+    }
+
+    internal static unsafe boost.signals2.detail.acj* SharedPtrGet(boost.aak* pointer)
+    {
+        return (boost.signals2.detail.acj*)*(int*)pointer;
+    }
+
+    internal static unsafe boost.optional_detail.acl* OptionalConstruct(boost.optional_detail.acl* optional, boost.optional_detail.init_value_tag tag, int* val)
+    {
+        *(byte*)optional = 1;
+        *(int*)((nint)optional + 4) = *val;
+        return optional;
+    }
+
+    internal static unsafe boost.optional_detail.acl* OptionalConstruct(boost.optional_detail.acl* optional)
+    {
+        *(byte*)optional = 0;
+        return optional;
+    }
+
+    internal static unsafe std.acp* VectorAllocator(std.vp* vector)
+    {
+        return (std.acp*)vector;
+    }
+
+    internal static unsafe std.acq* VectorValue(std.vp* vector)
+    {
+        return (std.acq*)vector;
+    }
+
+    internal static unsafe void TrivialDestroy(boost.acr* value)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorEqual(std.vs* iterator, std.vs* _Right)
+    {
+        return *(int*)iterator == *(int*)_Right;
+    }
+
+    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator, boost.hu* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)iterator = (int)_Parg;
+        return iterator;
+    }
+
+    internal static unsafe void VariantDestroy(boost.hv* variant)
+    {
+        boost.hv* storage = (boost.hv*)((nint)variant + 4);
+        int which = *(int*)variant;
+        if (which < 0)
+        {
+            which = -1 - which;
+        }
+
+        switch (which)
+        {
+            case 0:
+            {
+                uint counter = *(uint*)((nint)storage + 4);
+                if (counter != 0u)
+                {
+                    fil(counter);
+                }
+
+                break;
+            }
+            case 1:
+                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                break;
+            default:
+                inu();
+                break;
+        }
+    }
+
+    internal static unsafe void* SystemLogChannelConfigDelete(app_core.tracer_controller.SystemLogChannelConfig* config, uint flags)
+    {
+        gad((eka.types.ly*)((nint)config + 8));
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)config, 44u);
+        }
+
+        return (void*)config;
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.aeo* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe std.fg* NullConstruct(std.fg* iterator)
+    {
+        *(int*)iterator = 0;
+        return iterator;
+    }
+
+    internal static unsafe void SystemLogChannelConfigDestroy(app_core.tracer_controller.SystemLogChannelConfig* config)
+    {
+        gad((eka.types.ly*)((nint)config + 8));
+    }
+
+    internal static unsafe void ConnectionBodyUnlock(boost.signals2.detail.afc* body)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)((nint)body + 28));
+    }
+
+    internal static unsafe void ConnectionBodyLock(boost.signals2.detail.afc* body)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)((nint)body + 28));
+    }
+
+    internal static unsafe boost.signals2.detail.afb* InvocationStateConnectionBodies(boost.signals2.detail.acj.invocation_state* state)
+    {
+        return (boost.signals2.detail.afb*)*(int*)state;
+    }
+
+    internal static unsafe void UniqueLockDestroy(boost.signals2.detail.aff* @lock)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)@lock);
+    }
+
+    internal static unsafe app_core.tracer_controller.ConsoleChannelConfig* OptionalValue(eka.bpp* optional)
+    {
+        return (app_core.tracer_controller.ConsoleChannelConfig*)optional;
+    }
+
+    internal static unsafe app_core.tracer_controller.SystemLogChannelConfig* OptionalValue(eka.bpg* optional)
+    {
+        return (app_core.tracer_controller.SystemLogChannelConfig*)optional;
+    }
+
+    internal static unsafe app_core.tracer_controller.RotationFileChannelConfig* OptionalValue(eka.bpf* optional)
+    {
+        return (app_core.tracer_controller.RotationFileChannelConfig*)optional;
+    }
+
+    internal static unsafe app_core.tracer_controller.MemoryChannelConfig* OptionalValue(eka.bpu* optional)
+    {
+        return (app_core.tracer_controller.MemoryChannelConfig*)optional;
+    }
+
+    internal static unsafe app_core.tracer_controller.FileChannelConfig* OptionalValue(eka.bpe* optional)
+    {
+        return (app_core.tracer_controller.FileChannelConfig*)optional;
+    }
+
+    internal static unsafe void OptionalAssign(eka.optional_detail.bph* optional, app_core.tracer_controller.FileChannelConfig* x)
+    {
+        jgx((app_core.tracer_controller.FileChannelConfig*)optional, x);
+    }
+
+    internal static unsafe boost.signals2.detail.acj.invocation_state* SharedPtrGet(boost.aeo* pointer)
+    {
+        return (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+    }
+
+    internal static unsafe std.fg* ConnectionListBegin(boost.signals2.detail.afb* list, std.fg* result)
+    {
+        *(int*)result = *(int*)list;
+        return result;
+    }
+
+    internal static unsafe boost.signals2.mutex* SharedPtrGet(boost.afu* pointer)
+    {
+        return (boost.signals2.mutex*)*(int*)pointer;
+    }
+
+    internal static unsafe std.acq* ListValue(std.afw* list)
+    {
+        return (std.acq*)list;
+    }
+
+    internal static unsafe void* MembersAddress(boost.signals2.detail.vr.members_type* members)
+    {
+        return (void*)members;
+    }
+
+    internal static unsafe std.afy* AllocatorSelf(std.afy* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe void IteratorCompatible(std.vs* iterator, std.vs* _Right)
+    {
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.afu* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.agq* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe boost.iterators.fz* IteratorSelf(boost.iterators.fz* iterator)
+    {
+        return iterator;
+    }
+
+    internal static unsafe boost.signals2.detail.afb* SharedPtrGet(boost.agv* pointer)
+    {
+        return (boost.signals2.detail.afb*)*(int*)pointer;
+    }
+
+    internal static unsafe boost.signals2.detail.aff* UniqueLockConstruct(boost.signals2.detail.aff* @lock, boost.signals2.mutex* m)
+    {
+        *(int*)@lock = (int)m;
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)m);
+        return @lock;
+    }
+
+    internal static unsafe void SharedPtrSwap(boost.aeo* pointer, boost.aeo* other)
+    {
+        boost.signals2.detail.acj.invocation_state* target = (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+        *(int*)pointer = *(int*)other;
+        *(int*)other = (int)target;
+        boost.detail.sp_counted_base* counter = (boost.detail.sp_counted_base*)*(int*)((nint)other + 4);
+        *(int*)((nint)other + 4) = *(int*)((nint)pointer + 4);
+        *(int*)((nint)pointer + 4) = (int)counter;
+    }
+
+    internal static unsafe std.fg* ListHead(std.agz* list, std.fg* result)
+    {
+        *(int*)result = *(int*)list;
+        return result;
+    }
+
+    internal static unsafe boost.signals2.mutex* SharedPtrArrow(boost.afu* pointer)
+    {
+        return (boost.signals2.mutex*)*(int*)pointer;
+    }
+
+    internal static unsafe void* StorageAddress(boost.acr* storage)
+    {
+        return (void*)storage;
+    }
+
+    internal static unsafe boost.acr* StorageSelf(boost.acr* storage)
+    {
+        return storage;
+    }
+
+    internal static unsafe void AutoBufferDestroyBack(boost.signals2.detail.vr* buffer, uint n, boost.afx* tag)
+    {
+        nint element = *(int*)((nint)buffer + 84) + *(int*)((nint)buffer + 88) * 8 - 8;
+        nint stop = element - (int)(n << 3);
+        while (element > stop)
+        {
+            uint counter = *(uint*)(element + 4);
+            if (counter != 0u)
+            {
+                fil(counter);
+            }
+
+            element -= 8;
+        }
+    }
+
+    internal static unsafe void SharedPtrSwap(boost.agq* pointer, boost.agq* other)
+    {
+        boost.signals2.ajx* target = (boost.signals2.ajx*)*(int*)pointer;
+        *(int*)pointer = *(int*)other;
+        *(int*)other = (int)target;
+        boost.detail.sp_counted_base* counter = (boost.detail.sp_counted_base*)*(int*)((nint)other + 4);
+        *(int*)((nint)other + 4) = *(int*)((nint)pointer + 4);
+        *(int*)((nint)pointer + 4) = (int)counter;
+    }
+
+    internal static unsafe boost.agq* SharedPtrConstruct(boost.agq* pointer)
+    {
+        *(int*)pointer = 0;
+        *(int*)((nint)pointer + 4) = 0;
+        return pointer;
+    }
+
+    internal static unsafe std.ahs* ConnectionBodySlot(boost.signals2.detail.afc* body)
+    {
+        return (std.ahs*)((nint)body + 36);
+    }
+
+    internal static unsafe boost.signals2.detail.afc* SharedPtrGet(boost.ahu* pointer)
+    {
+        return (boost.signals2.detail.afc*)*(int*)pointer;
+    }
+
+    internal static unsafe boost.ahu* ListIteratorValue(std.fg* iterator)
+    {
+        return (boost.ahu*)(*(int*)iterator + 8);
+    }
+
+    internal static unsafe boost.signals2.detail.acj.invocation_state* SharedPtrArrow(boost.aeo* pointer)
+    {
+        return (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+    }
+
+    internal static unsafe void* AlignedStorageAddress(boost.detail.aligned_storage.ahw* storage)
+    {
+        return (void*)storage;
+    }
+
+    internal static unsafe std.afy* AutoBufferAllocator(boost.signals2.detail.vr* buffer)
+    {
+        return (std.afy*)buffer;
+    }
+
+    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.vr* buffer, boost.tb* @where)
+    {
+        uint counter = *(uint*)((nint)@where + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe boost.ahu* ListIteratorValue(std.gf* iterator)
+    {
+        return (boost.ahu*)(*(int*)iterator + 8);
+    }
+
+    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.vr* buffer, boost.tb* @where, boost.afx* tag)
+    {
+        uint counter = *(uint*)((nint)@where + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe void* SharedPtrDelete(boost.tb* pointer, uint flags)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)pointer, 8u);
+        }
+
+        return (void*)pointer;
+    }
+
+    internal static unsafe std.fg* ListMakeIterator(std.agz* list, std.fg* result, std.ahn* _Where)
+    {
+        *(int*)result = (int)_Where;
+        return result;
+    }
+
+    internal static unsafe std.ge* ContainerEnd(std.hy* container, std.ge* result)
+    {
+        *(int*)result = *(int*)((nint)container + 4);
+        return result;
+    }
+
+    internal static unsafe void ListNodeDestroy(std.aho* allocator, std.ahn* _Ptr)
+    {
+    }
+
+    internal static unsafe ATL.bqt* AtlTraceCategoryConstruct(ATL.bqt* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bqv* AtlTraceCategoryConstruct(ATL.bqv* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bqx* AtlTraceCategoryConstruct(ATL.bqx* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bqz* AtlTraceCategoryConstruct(ATL.bqz* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brb* AtlTraceCategoryConstruct(ATL.brb* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brd* AtlTraceCategoryConstruct(ATL.brd* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brf* AtlTraceCategoryConstruct(ATL.brf* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brh* AtlTraceCategoryConstruct(ATL.brh* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brj* AtlTraceCategoryConstruct(ATL.brj* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brl* AtlTraceCategoryConstruct(ATL.brl* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brn* AtlTraceCategoryConstruct(ATL.brn* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brp* AtlTraceCategoryConstruct(ATL.brp* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brr* AtlTraceCategoryConstruct(ATL.brr* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brt* AtlTraceCategoryConstruct(ATL.brt* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brv* AtlTraceCategoryConstruct(ATL.brv* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brx* AtlTraceCategoryConstruct(ATL.brx* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.brz* AtlTraceCategoryConstruct(ATL.brz* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsb* AtlTraceCategoryConstruct(ATL.bsb* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsd* AtlTraceCategoryConstruct(ATL.bsd* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsf* AtlTraceCategoryConstruct(ATL.bsf* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsh* AtlTraceCategoryConstruct(ATL.bsh* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsj* AtlTraceCategoryConstruct(ATL.bsj* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe ATL.bsl* AtlTraceCategoryConstruct(ATL.bsl* category, char* pszCategoryName)
+    {
+        return category;
+    }
+
+    internal static unsafe void AtlArrayDestroy(ATL.bos* array)
+    {
+        AtlArrayRemoveAll(array);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ExpiredWeakPtrVisit(boost.signals2.detail.expired_weak_ptr_visitor* visitor, boost.hu* visitable)
+    {
+        return jno(visitable, visitor);
+    }
+
+    internal static unsafe boost._bi.bsu* BindListConstruct(boost._bi.bsu* list, g.bic f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    {
+        boost._mfi.bif function = f;
+        jnh(list, function, a1, a2, a3);
+        return list;
+    }
+
+    internal static unsafe boost.signals2.slot_base* SlotBaseConstruct(boost.signals2.slot_base* slot)
+    {
+        *(int*)slot = 0;
+        *(int*)((nint)slot + 4) = 0;
+        *(int*)((nint)slot + 8) = 0;
+        return slot;
+    }
+
+    internal static unsafe int* AddressOf(int* t)
+    {
+        return t;
+    }
+
+    internal static unsafe std.akk* Forward(std.akk* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.acp* Forward(std.acp* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void VariantApplyDestroyer(boost.hv* variant, boost.detail.variant.destroyer* visitor)
+    {
+        boost.hv* storage = (boost.hv*)((nint)variant + 4);
+        int which = *(int*)variant;
+        if (which < 0)
+        {
+            which = -1 - which;
+        }
+
+        switch (which)
+        {
+            case 0:
+            {
+                uint counter = *(uint*)((nint)storage + 4);
+                if (counter != 0u)
+                {
+                    fil(counter);
+                }
+
+                break;
+            }
+            case 1:
+                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                break;
+            default:
+                inu();
+                break;
+        }
+    }
+
+    internal static unsafe std.ago* IteratorConstruct(std.ago* iterator, uint* _This_arg, int* pointer)
+    {
+        *(int*)iterator = (int)pointer;
+        *(int*)((nint)iterator + 4) = (int)_This_arg;
+        return iterator;
+    }
+
+    internal static unsafe app_core.tracer_controller.ConsoleChannelConfig* Forward(app_core.tracer_controller.ConsoleChannelConfig* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe app_core.tracer_controller.SystemLogChannelConfig* Forward(app_core.tracer_controller.SystemLogChannelConfig* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe app_core.tracer_controller.RotationFileChannelConfig* Forward(app_core.tracer_controller.RotationFileChannelConfig* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe app_core.tracer_controller.MemoryChannelConfig* Forward(app_core.tracer_controller.MemoryChannelConfig* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe app_core.tracer_controller.FileChannelConfig* Forward(app_core.tracer_controller.FileChannelConfig* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void SwapPointers(boost.signals2.detail.acj.invocation_state** _Left, boost.signals2.detail.acj.invocation_state** _Right)
+    {
+        boost.signals2.detail.acj.invocation_state* left = *_Left;
+        *_Left = *_Right;
+        *_Right = left;
+    }
+
+    internal static unsafe void ConnectionBodyDisconnectIfExpired(boost.signals2.detail.afc* body, boost.signals2.detail.aep* lock_arg)
+    {
+        uint slot = *(uint*)((nint)body + 20);
+        if (slot != 0u && jbd(slot) && *(byte*)((nint)body + 12) != 0)
+        {
+            *(byte*)((nint)body + 12) = 0;
+            jrv((boost.signals2.detail.connection_body_base*)body, lock_arg);
+        }
+    }
+
+    internal static unsafe void SwapPointers(boost.signals2.ajx** _Left, boost.signals2.ajx** _Right)
+    {
+        boost.signals2.ajx* left = *_Left;
+        *_Left = *_Right;
+        *_Right = left;
+    }
+
+    internal static unsafe void SharedPtrDestroy(boost.alm* pointer)
+    {
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u)
+        {
+            fil(counter);
+        }
+    }
+
+    internal static unsafe boost.arh* NullConstruct(boost.arh* value)
+    {
+        *(int*)value = 0;
+        return value;
+    }
+
+    internal static unsafe boost.ark* NullConstruct(boost.ark* value)
+    {
+        *(int*)value = 0;
+        return value;
+    }
+
+    internal static unsafe void ListDestroy(std.alq* list)
+    {
+        gxo((std.alr*)list);
+    }
+
+    internal static unsafe void SetFlag(boost.detail.alt* flag)
+    {
+        *(byte*)flag = 1;
+    }
+}

@@ -1,0 +1,1174 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    internal static extern unsafe void delete(void* p0, uint p1);
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+    internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", EntryPoint="EnterCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+    internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    internal static extern unsafe void delete(void* p0);
+
+    internal static unsafe void* jku(boost.detail.alt* self)
+    {
+        return (void*)((byte*)self + 4);
+    }
+
+    internal static unsafe eka.detail.bsv* jkv(eka.detail.bsv* self, eka.remoting.Endpoint** value)
+    {
+        *(void**)self = value;
+        *(void**)((byte*)self + 4) = *(void**)value;
+        return self;
+    }
+
+    internal static unsafe eka.detail.bsw* jkw(eka.detail.bsw* self, eka.remoting.ClientSecurity** value)
+    {
+        *(void**)self = value;
+        *(void**)((byte*)self + 4) = *(void**)value;
+        return self;
+    }
+
+    internal static unsafe eka.detail.alu* jkx(eka.detail.alu* self, uint* value)
+    {
+        *(void**)self = value;
+        *(void**)((byte*)self + 4) = *(void**)value;
+        return self;
+    }
+
+    internal static unsafe void jky(eka.amf* self)
+    {
+        LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)self);
+    }
+
+    internal static unsafe eka.amf* jkz(eka.amf* self, eka.CriticalSection* mxLock)
+    {
+        *(eka.CriticalSection**)self = mxLock;
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)mxLock);
+        return self;
+    }
+
+    internal static unsafe std.amt* jla(std.ge* self, std.amt* b)
+    {
+        *(int*)b = *(int*)self;
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jlb(boost.alm* self)
+    {
+        return *(int*)self == 0;
+    }
+
+    internal static unsafe boost.signals2.vm* jlc(boost.alm* self)
+    {
+        return *(boost.signals2.vm**)self;
+    }
+
+    internal static unsafe boost.iterators.fz* jle(boost.iterators.fz* self, int unused)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.iterators.fz.output_proxy* jlf(boost.iterators.fz* self, boost.iterators.fz.output_proxy* b)
+    {
+        *(boost.iterators.fz**)b = self;
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jlg(boost.agq* self)
+    {
+        return *(int*)self == 0;
+    }
+
+    internal static unsafe boost.signals2.ajx* jlh(boost.signals2.detail.afc* self)
+    {
+        return *(boost.signals2.ajx**)((byte*)self + 20);
+    }
+
+    internal static unsafe boost.signals2.ajx* plr(boost.signals2.detail.afc* self)
+    {
+        return *(boost.signals2.ajx**)((byte*)self + 20);
+    }
+
+    internal static unsafe void jlj(eka.detail.ada* self, HINSTANCE__* h)
+    {
+        *(HINSTANCE__**)self = h;
+    }
+
+    internal static unsafe HINSTANCE__* jlk(eka.detail.ada* self)
+    {
+        return *(HINSTANCE__**)self;
+    }
+
+    internal static unsafe void jlo(std.hy* self)
+    {
+        if (0x7FFFFFF == *(int*)((byte*)self + 8))
+        {
+            jau();
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jlq(boost.signals2.detail.amv* self, std.ahs* key1, std.ahs* key2)
+    {
+        int left = *(int*)key1;
+        int right = *(int*)key2;
+        if (left != right)
+        {
+            return left < right;
+        }
+        switch (left)
+        {
+            case 1:
+            {
+                return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
+            }
+            default:
+            {
+                return false;
+            }
+        }
+    }
+
+    internal static unsafe std.ala* jls(std.acq* self, uint _Count)
+    {
+        if (_Count > 0x9241249)
+        {
+            fib();
+        }
+        uint byteCount = _Count*28u;
+        void* _Ptr;
+        if (byteCount >= 0x1000)
+        {
+            _Ptr = hhs(byteCount);
+        }
+        else if (byteCount != 0u)
+        {
+            _Ptr = (void*)@new(byteCount);
+        }
+        else
+        {
+            _Ptr = null;
+        }
+        return (std.ala*)_Ptr;
+    }
+
+    internal static unsafe std.tc* hmg(std.tc* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void jlt(std.anb* self)
+    {
+        gxo((std.alr*)self);
+    }
+
+    internal static unsafe std.amt* jlu(std.amt* self, std.aib* node, std.aic* container)
+    {
+        *(std.aib**)self = node;
+        return self;
+    }
+
+    internal static unsafe void jlv(boost.agv* self)
+    {
+        uint _Size = (uint)*(int*)((byte*)self + 4);
+        if (_Size != 0)
+        {
+            fil(_Size);
+        }
+    }
+
+    internal static unsafe void jlw(boost.agu* self)
+    {
+        uint _Size = (uint)*(int*)((byte*)self + 4);
+        if (_Size != 0)
+        {
+            fil(_Size);
+        }
+    }
+
+    internal static unsafe boost.iterators.fz.output_proxy* jlx(boost.iterators.fz.output_proxy* self, boost.signals2.detail.does_nothing* f)
+    {
+        *(boost.signals2.detail.does_nothing**)self = f;
+        return self;
+    }
+
+    internal static unsafe void jly(boost.alm* self, boost.alm* other)
+    {
+        boost.signals2.vm* pointee = *(boost.signals2.vm**)self;
+        *(boost.signals2.vm**)self = *(boost.signals2.vm**)other;
+        *(boost.signals2.vm**)other = pointee;
+        boost.detail.sp_counted_base* counter = *(boost.detail.sp_counted_base**)((byte*)other + 4);
+        *(boost.detail.sp_counted_base**)((byte*)other + 4) = *(boost.detail.sp_counted_base**)((byte*)self + 4);
+        *(boost.detail.sp_counted_base**)((byte*)self + 4) = counter;
+    }
+
+    internal static unsafe int* jma(boost.ant* self)
+    {
+        return (int*)((byte*)self + 4);
+    }
+
+    internal static unsafe boost.signals2.ajx* jmb(boost.agq* self)
+    {
+        return *(boost.signals2.ajx**)self;
+    }
+
+    internal static unsafe HINSTANCE__* jmc(eka.detail.ada* self)
+    {
+        return *(HINSTANCE__**)self;
+    }
+
+    internal static unsafe uint jmh(std.hy* self)
+    {
+        return 0x7FFFFFFu;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jmi(std.aod* self, int* _Left, int* _Right)
+    {
+        return *_Left < *_Right;
+    }
+
+    internal static unsafe std.acp* pln(std.vp* self)
+    {
+        return (std.acp*)self;
+    }
+
+    internal static unsafe void jmj(eka.CriticalSection* sync)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)sync);
+    }
+
+    internal static unsafe void jmk(eka.CriticalSection* sync)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)sync);
+    }
+
+    internal static unsafe void jml(boost.signals2.detail.vr* self, boost.tb* x)
+    {
+        uint size = (uint)*(int*)((byte*)self + 88);
+        if ((int)size != *(int*)((byte*)self + 80))
+        {
+            jmq(self, x);
+            return;
+        }
+        jmp(self, size + 1);
+        jmq(self, x);
+    }
+
+    internal static unsafe int* jmm(boost.optional_detail.aoj* self)
+    {
+        return (int*)((byte*)self + 4);
+    }
+
+    internal static unsafe uint jmo(std.amu* allocator)
+    {
+        return 0x7FFFFFFu;
+    }
+
+    internal static unsafe std.ge* gme(std.ge* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    internal static unsafe boost.tb* jmz(boost.signals2.detail.vr* self, uint new_capacity, boost.aox* allocatorTag)
+    {
+        boost.tb* storage;
+        if (new_capacity > 10)
+        {
+            storage = jnf((std.afy*)self, new_capacity);
+        }
+        else
+        {
+            storage = (boost.tb*)self;
+        }
+        boost.tb* begin = *(boost.tb**)((byte*)self + 84);
+        kbh(begin, (boost.tb*)((byte*)begin + *(int*)((byte*)self + 88)*8), storage);
+        return storage;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jna(boost.signals2.detail.afb* self, std.ahs* arg1, std.ahs* arg2)
+    {
+        int key1 = *(int*)arg1;
+        int key2 = *(int*)arg2;
+        bool firstLess = key1 != key2
+            ? key1 < key2
+            : key1 == 1 && *(int*)((byte*)arg1 + 8) < *(int*)((byte*)arg2 + 8);
+        if (firstLess)
+        {
+            return false;
+        }
+        bool secondLess = key2 != key1
+            ? key2 < key1
+            : key2 == 1 && *(int*)((byte*)arg2 + 8) < *(int*)((byte*)arg1 + 8);
+        return !secondLess;
+    }
+
+    internal static unsafe boost.tb* jnc(boost.signals2.detail.vr* self)
+    {
+        return (boost.tb*)((byte*)*(boost.tb**)((byte*)self + 84) + *(int*)((byte*)self + 88)*8);
+    }
+
+    internal static unsafe boost.tb* jnd(boost.signals2.detail.vr* self)
+    {
+        return *(boost.tb**)((byte*)self + 84);
+    }
+
+    internal static unsafe boost.tb* jne(boost.signals2.detail.vr* self, uint capacity_arg)
+    {
+        if (capacity_arg > 10)
+        {
+            return jnf((std.afy*)self, capacity_arg);
+        }
+        return (boost.tb*)self;
+    }
+
+    internal static unsafe boost.tb* jnf(std.afy* self, uint _Count)
+    {
+        if (_Count > 0x1FFFFFFF)
+        {
+            fib();
+        }
+        uint byteCount = _Count*8u;
+        void* _Ptr;
+        if (byteCount >= 0x1000)
+        {
+            _Ptr = hhs(byteCount);
+        }
+        else if (byteCount != 0u)
+        {
+            _Ptr = (void*)@new(byteCount);
+        }
+        else
+        {
+            _Ptr = null;
+        }
+        return (boost.tb*)_Ptr;
+    }
+
+    internal static unsafe std.ahs* jni(std.ahs* self)
+    {
+        *(int*)self = 0;
+        *(sbyte*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe boost.tb* jnk(boost.tb* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe boost.hu* jnm(boost.hu* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void** jnp(void** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe char* jnr(char* path)
+    {
+        return path;
+    }
+
+    internal static unsafe int jnt(g.bid* inPath, char** outPath)
+    {
+        *(void**)outPath = inPath;
+        return 0;
+    }
+
+    internal static void jnx()
+    {
+    }
+
+    internal static unsafe std._Zero_then_variadic_args_t* jny(std._Zero_then_variadic_args_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void jnz(int internal_which, int logical_which, boost.detail.variant.destroyer* visitor, void* storage)
+    {
+        uint _Size;
+        switch (logical_which)
+        {
+            case 0:
+            {
+                _Size = (uint)*(int*)((byte*)storage + 4);
+                if (_Size == 0)
+                {
+                    break;
+                }
+                fil(_Size);
+                break;
+            }
+            case 1:
+            {
+                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                break;
+            }
+            default:
+            {
+                int pending = logical_which >= 2 && logical_which <= 19 ? 20 - logical_which : 0;
+                for (; pending > 0; pending--)
+                {
+                    inu();
+                }
+                boost.mpl.il fallback = *(boost.mpl.il*)dtg;
+                inu();
+                break;
+            }
+        }
+    }
+
+    internal static unsafe void joa(boost.signals2.detail.connection_body_base* self, boost.signals2.detail.aep* lock_arg)
+    {
+        if (*(byte*)((byte*)self + 12) != 0)
+        {
+            *(sbyte*)((byte*)self + 12) = 0;
+            jrv(self, lock_arg);
+        }
+    }
+
+    internal static unsafe boost.iterators.fz.output_proxy* job(boost.iterators.fz.output_proxy* self, boost.hv* value)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ago* joc(std.ago* self, std._Exact_args_t exactArgs, uint* _This_arg, int* b)
+    {
+        *(int**)self = b;
+        *(uint**)((byte*)self + 4) = _This_arg;
+        return self;
+    }
+
+    internal static void jod()
+    {
+    }
+
+    internal static unsafe boost.signals2.detail.acj.invocation_state** joe(boost.signals2.detail.acj.invocation_state** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe boost.signals2.detail.acj.invocation_state* jog(boost.signals2.detail.acj.invocation_state* t)
+    {
+        return t;
+    }
+
+    internal static unsafe boost.signals2.detail.afb* joh(boost.signals2.detail.afb* t)
+    {
+        return t;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* joi(boost.detail.sp_any_pointer* self, boost.aeo* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* joj(boost.detail.sp_any_pointer* self, boost.signals2.detail.acj.invocation_state* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.signals2.ajx** jol(boost.signals2.ajx** _Arg)
+    {
+        return _Arg;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jom(std.hy* self, std.aib* _Bound, std.ahs* _Keyval)
+    {
+        if (*(sbyte*)((byte*)_Bound + 13) != 0)
+        {
+            return false;
+        }
+        int key = *(int*)_Keyval;
+        int boundKey = *(int*)((byte*)_Bound + 16);
+        bool keyLess = key != boundKey
+            ? key < boundKey
+            : key == 1 && *(int*)((byte*)_Keyval + 8) < *(int*)((byte*)_Bound + 24);
+        return !keyLess;
+    }
+
+    internal static unsafe std.ald* jon(std.ald* self, std.aib** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *(byte*)((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.ahs* joo(std.ahs* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.apk* jop(std.apk* self, std.ahs* b)
+    {
+        *(std.ahs**)self = b;
+        return self;
+    }
+
+    internal static unsafe std.ka* joq(std.ka* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ald* jos(std.ald* self, std.aib** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *(byte*)((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.ahs* jot(std.ahy* _Val)
+    {
+        return (std.ahs*)_Val;
+    }
+
+    internal static unsafe eka.remoting.Endpoint** jou(eka.remoting.Endpoint** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe eka.remoting.ClientSecurity** jov(eka.remoting.ClientSecurity** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static uint jox(uint _Count)
+    {
+        if (_Count > 0x9241249)
+        {
+            fib();
+        }
+        return _Count*28u;
+    }
+
+    internal static unsafe std.aga* joz(std.aga* self, std._Zero_then_variadic_args_t tag)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void jpa(boost.signals2.vm** _Left, boost.signals2.vm** _Right)
+    {
+        boost.signals2.vm* held = *_Left;
+        *_Left = *_Right;
+        *_Right = held;
+    }
+
+    internal static unsafe std.acp* jpb(std.acp* _Val)
+    {
+        return _Val;
+    }
+
+    internal static uint jpf(uint capacity)
+    {
+        return capacity << 2;
+    }
+
+    internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where)
+    {
+        kbh(begin, end, where);
+    }
+
+    internal static uint jpk(uint _Count)
+    {
+        if (_Count > 0x1FFFFFFF)
+        {
+            fib();
+        }
+        return _Count << 3;
+    }
+
+    internal static unsafe void jps(boost.detail.apv* self)
+    {
+        *(sbyte*)self = 1;
+    }
+
+    internal static unsafe void* jpt(boost.detail.apv* self)
+    {
+        return (void*)((byte*)self + 4);
+    }
+
+    internal static unsafe std.ala* jpv(std.aqd* self)
+    {
+        std.ala* _Ptr = *(std.ala**)((byte*)self + 4);
+        *(std.ala**)((byte*)self + 4) = null;
+        return _Ptr;
+    }
+
+    internal static unsafe void jpw(boost.detail.aqn* self)
+    {
+        *(sbyte*)self = 1;
+    }
+
+    internal static unsafe void* jpx(boost.detail.aqn* self)
+    {
+        return (void*)((byte*)self + 4);
+    }
+
+    internal static unsafe boost.detail.variant.aqt* jpy(boost.detail.variant.aqt* self, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
+    {
+        *(boost.signals2.detail.expired_weak_ptr_visitor**)self = visitor;
+        return self;
+    }
+
+    internal static unsafe boost.detail.variant.aqu* jpz(boost.detail.variant.aqu* self, boost.signals2.detail.lock_weak_ptr_visitor* visitor)
+    {
+        *(boost.signals2.detail.lock_weak_ptr_visitor**)self = visitor;
+        return self;
+    }
+
+    internal static unsafe int jqc(g.bid* inPath, char** outPath)
+    {
+        *(void**)outPath = inPath;
+        return 0;
+    }
+
+    internal static unsafe boost.ant* jqe(boost.ant* self)
+    {
+        *(sbyte*)self = 0;
+        return self;
+    }
+
+    internal static unsafe boost._bi.big* jqh(boost._bi.big* self, zalsalio.ui.InterprocessMessaging** t)
+    {
+        *(void**)self = *(void**)t;
+        return self;
+    }
+
+    internal static unsafe uint jqk(std.agz* self)
+    {
+        return 0xFFFFFFFu;
+    }
+
+    internal static unsafe void jqm(std.vp* self)
+    {
+        if (0x9241249 == *(int*)((byte*)self + 4))
+        {
+            jau();
+        }
+    }
+
+    internal static unsafe std.act* jqn(std.act* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void jqo(std.ard* self)
+    {
+        jqq((std.aqd*)self);
+    }
+
+    internal static unsafe void jqq(std.aqd* self)
+    {
+        uint _Size = (uint)*(int*)((byte*)self + 4);
+        if (_Size != 0)
+        {
+            uint size_0 = 0x1Cu;
+            delete((void*)_Size, size_0);
+        }
+    }
+
+    internal static unsafe boost.optional_detail.aoj* jqr(boost.optional_detail.aoj* self)
+    {
+        *(sbyte*)self = 0;
+        return self;
+    }
+
+    internal static unsafe uint jqt(std.aik* allocator)
+    {
+        return 0xFFFFFFFu;
+    }
+
+    internal static unsafe uint jqw(std.vp* self)
+    {
+        return 0x9241249u;
+    }
+
+    internal static unsafe boost.signals2.detail.amv* jqy(boost.signals2.detail.amv* self, std.aod* group_compare)
+    {
+        return self;
+    }
+
+    internal static unsafe std.acq* plo(std.vp* self)
+    {
+        return (std.acq*)self;
+    }
+
+    internal static unsafe uint jqz(std.acq* allocator)
+    {
+        return 0x9241249u;
+    }
+
+    internal static unsafe std.agz* gzw(std.agz* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        jrc(self);
+        return self;
+    }
+
+    internal static unsafe std.acq* plp(std.afw* self)
+    {
+        return (std.acq*)self;
+    }
+
+    internal static unsafe void jrc(std.agz* self)
+    {
+        std.ahn* head = hnc((std.aik*)self, 1u);
+        *(std.ahn**)head = head;
+        *(std.ahn**)((byte*)head + 4) = head;
+        *(std.ahn**)self = head;
+    }
+
+    internal static unsafe boost.signals2.detail.amv* jqy(boost.signals2.detail.amv* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void jrd(std.hy* self)
+    {
+        *(std.ahn**)((byte*)self + 4) = (std.ahn*)hyi((std.amu*)((byte*)self + 4));
+    }
+
+    internal static unsafe boost._mfi.bif* jre(boost._mfi.bif* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jrg(boost.detail.sp_any_pointer* self, boost.tq* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jrh(boost.detail.sp_any_pointer* self, zalsalio.product_helper.DuplicateProcessGuard* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jrl(boost.detail.sp_any_pointer* self, boost.alm* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jrm(boost.detail.sp_any_pointer* self, boost.signals2.vm* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe char* jro(char** path)
+    {
+        return *path;
+    }
+
+    internal static unsafe boost.signals2.detail.value_tag jrp(boost._bi.bsu* function)
+    {
+        boost.signals2.detail.value_tag retstr = default;
+        return retstr;
+    }
+
+    internal static unsafe boost._bi.bsu* jrq(boost._bi.bsu* f, boost.signals2.detail.value_tag tag)
+    {
+        return f;
+    }
+
+    internal static unsafe void jrs(boost.signals2.detail.tracked_objects_visitor* visitor, boost._bi.bsu* t)
+    {
+        kaz((boost._bi.bta*)((byte*)t + 4), visitor);
+    }
+
+    internal static unsafe void jrt(std.ala** _Obj)
+    {
+    }
+
+    internal static unsafe void jru(int internal_which, int logical_which, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.go backupPolicy, boost.hv.has_fallback_type_ no_backup_flag, boost.mpl.ast* typeList, boost.detail.variant.asv* tagList)
+    {
+        uint _Size;
+        switch (logical_which)
+        {
+            case 0:
+            {
+                _Size = (uint)*(int*)((byte*)storage + 4);
+                if (_Size == 0)
+                {
+                    break;
+                }
+                fil(_Size);
+                break;
+            }
+            case 1:
+            {
+                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                break;
+            }
+            default:
+            {
+                int pending = logical_which >= 2 && logical_which <= 19 ? 20 - logical_which : 0;
+                for (; pending > 0; pending--)
+                {
+                    inu();
+                }
+                boost.mpl.il fallback = *(boost.mpl.il*)dtg;
+                inu();
+                break;
+            }
+        }
+    }
+
+    internal static unsafe void jrw(boost.signals2.detail.does_nothing* self, boost.hv* value)
+    {
+    }
+
+    internal static unsafe int* jrx(int* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe uint* jry(uint* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.agp* jrz(std.agp* self, std._Exact_args_t exactArgs, int* _This_arg)
+    {
+        *(int**)self = _This_arg;
+        return self;
+    }
+
+    internal static unsafe std.asw* jsa(std.asw* self, uint* _Arg)
+    {
+        *(uint**)self = _Arg;
+        return self;
+    }
+
+    internal static unsafe std.ala** jsb(std.ala** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void* jsc(std.ala** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe std.ala** jsd(std.ala** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void jsf(boost.aeo* ppx, boost.signals2.detail.acj.invocation_state* p)
+    {
+    }
+
+    internal static unsafe bool* jsg(bool* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.apk* jsh(std.apk* self, std.ahs* _This_arg)
+    {
+        *(std.ahs**)self = _This_arg;
+        return self;
+    }
+
+    internal static unsafe std.piecewise_construct_t* jsi(std.piecewise_construct_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.apk* jsj(std.apk* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ka* jsk(std.ka* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.aib** jsm(std.aib** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe uint* jso(uint* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.asz* jsp(std.asz* self, uint* b)
+    {
+        *(uint**)self = b;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jsr(std.vp* self, std.ala* _Bound, uint* _Keyval)
+    {
+        return *(sbyte*)((byte*)_Bound + 13) == 0 && !(*_Keyval < *(uint*)((byte*)_Bound + 16));
+    }
+
+    internal static unsafe std.app* jss(std.app* self, std.ala** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *(byte*)((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.app* jsu(std.app* self, std.ala** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *(byte*)((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe boost.signals2.vm** jsv(boost.signals2.vm** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static void jsw()
+    {
+    }
+
+    internal static unsafe boost.signals2.ajx* jsy(boost.signals2.ajx* t)
+    {
+        return t;
+    }
+
+    internal static unsafe boost.afu* jsz(boost.afu* t)
+    {
+        return t;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jta(boost.detail.sp_any_pointer* self, boost.ahu* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* jtb(boost.detail.sp_any_pointer* self, boost.signals2.detail.afc* pointee)
+    {
+        return self;
+    }
+
+    internal static unsafe std.fg* jtd(std.fg* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.ahy* jte(std.ahy* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where, std.random_access_iterator_tag iteratorCategory)
+    {
+        kbh(begin, end, where);
+    }
+
+    internal static unsafe std.amc* jti(std.amc* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void jtj(std.acq* allocator, std.amc* _Ptr)
+    {
+        uint _Size;
+        boost.alm* held = (boost.alm*)((byte*)_Ptr + 4);
+        _Size = (uint)*(int*)((byte*)held + 4);
+        if (_Size != 0)
+        {
+            fil(_Size);
+        }
+    }
+
+    internal static unsafe std.ala* jtk(std.ala** _Val, void** _New_val)
+    {
+        std.ala* _OldVal = *_Val;
+        *_Val = *(std.ala**)_New_val;
+        return _OldVal;
+    }
+
+    internal static unsafe char* jtl(g.bid* path)
+    {
+        return (char*)path;
+    }
+
+    internal static unsafe std.ain* jtr(std.ain* self, std._Zero_then_variadic_args_t tag)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe void* jtt(std.amc* self, uint flags)
+    {
+        uint _Size;
+        boost.alm* held = (boost.alm*)((byte*)self + 4);
+        _Size = (uint)*(int*)((byte*)held + 4);
+        if (_Size != 0)
+        {
+            fil(_Size);
+        }
+        if ((flags & 1) != 0)
+        {
+            uint size_0 = 0xCu;
+            delete((void*)self, size_0);
+        }
+        return self;
+    }
+
+    internal static unsafe void jtu(std.amc* self)
+    {
+        uint _Size;
+        boost.alm* held = (boost.alm*)((byte*)self + 4);
+        _Size = (uint)*(int*)((byte*)held + 4);
+        if (_Size != 0)
+        {
+            fil(_Size);
+        }
+    }
+
+    internal static unsafe std.ahs* jtv(std.ahy* _Val)
+    {
+        return (std.ahs*)_Val;
+    }
+
+    internal static unsafe void* jtw(boost.detail.atf* self)
+    {
+        return (void*)((byte*)self + 16);
+    }
+
+    internal static unsafe void jtz(boost.detail.atf* self)
+    {
+        juy((boost.detail.alt*)((byte*)self + 16));
+    }
+
+    internal static unsafe void* jub(boost.detail.atg* self)
+    {
+        return null;
+    }
+
+    internal static unsafe void* juc(boost.detail.atg* self, type_info* type)
+    {
+        return null;
+    }
+
+    internal static unsafe void* jud(boost.detail.atg* self, type_info* type)
+    {
+        return null;
+    }
+
+    internal static unsafe void jue(boost.detail.atg* self)
+    {
+        jvd(*(int*)((byte*)self + 12));
+    }
+
+    internal static unsafe void juh(boost.signals2.detail.acj.invocation_state* state)
+    {
+    }
+
+    internal static unsafe void jui(boost.signals2.detail.aep* self, boost.tb* piece_of_trash)
+    {
+        jml((boost.signals2.detail.vr*)self, piece_of_trash);
+    }
+
+    internal static unsafe std.aik* juj(std.aik* self)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jul(std.aco* self, uint* _Left, uint* _Right)
+    {
+        return *_Left < *_Right;
+    }
+
+    internal static unsafe std.aco* jum(std.vp* self)
+    {
+        return (std.aco*)self;
+    }
+
+    internal static unsafe void jur(std.aqd* self)
+    {
+        *(std.ala**)((byte*)self + 4) = null;
+        std.acq* allocator = *(std.acq**)self;
+        *(std.ala**)((byte*)self + 4) = jls(allocator, 1u);
+    }
+
+    internal static unsafe std.aqd* jus(std.aqd* self, std.acq* _Al_)
+    {
+        *(std.acq**)self = _Al_;
+        *(std.ala**)((byte*)self + 4) = null;
+        return self;
+    }
+
+    internal static unsafe void jut(boost.detail.alt* self, boost.signals2.detail.acj.invocation_state* state)
+    {
+        juy(self);
+    }
+
+    internal static unsafe void juu(boost.detail.alt* self)
+    {
+        juy(self);
+    }
+
+    internal static unsafe boost.detail.alt* juv(boost.detail.alt* self)
+    {
+        *(sbyte*)self = 0;
+        return self;
+    }
+
+    internal static unsafe std.aco* jux(std.akv* self)
+    {
+        return (std.aco*)self;
+    }
+
+    internal static unsafe void juy(boost.detail.alt* self)
+    {
+        if (*(byte*)self != 0)
+        {
+            jva((boost.signals2.detail.acj.invocation_state*)((byte*)self + 4));
+            *(sbyte*)self = 0;
+        }
+    }
+
+    internal static unsafe void* juz(boost.signals2.detail.acj.invocation_state* self, uint flags)
+    {
+        jva(self);
+        if ((flags & 1) != 0)
+        {
+            delete((void*)self, 16u);
+        }
+        return self;
+    }
+
+    internal static unsafe std.aoa* jvc(std.aoa* self, std._Zero_then_variadic_args_t tag)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+}
