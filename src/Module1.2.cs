@@ -1,3 +1,6 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
 using System;
 
 internal partial class Module1
@@ -107,7 +110,6 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.FavoriteAccountData** Forward(zalsalio.ui.FavoriteAccountData** _Arg) => _Arg;
 
-    internal static unsafe std.kc* Forward(std.kc* _Arg) => _Arg;
 
     internal static unsafe zalsalio.statistics.IUiStatistics* Forward(zalsalio.statistics.IUiStatistics* @object) => @object;
 
@@ -654,21 +656,6 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe eka.detail.TraceStream2* WriteUnsigned(eka.detail.TraceStream2* os, uint n)
-    {
-        byte numberBase;
-        uint flags = (uint)(*(int*)((nint)os + 16) & 3584);
-        if (flags != 1024)
-        {
-            numberBase = ((flags != 2048) ? ((byte)10) : ((byte)16));
-        }
-        else
-        {
-            numberBase = 8;
-        }
-        lcs(os, n, numberBase, 0, 0u);
-        return os;
-    }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsReleased(eka.scope_guard_base_t* self) => *(byte*)self != 0;
@@ -694,15 +681,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int GetStartImagePath(eka.types.mg* path)
-    {
-        return liz(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
-    }
 
-    internal static unsafe int GetStartDirectory(eka.types.mg* path)
-    {
-        return lja(path, default(eka.windows.filesystem.detail.GetStartDirectoryImpl));
-    }
 
     internal static unsafe void ReleaseBuffer(eka.text.detail.ccv* self)
     {
@@ -803,7 +782,7 @@ internal partial class Module1
 
     internal static unsafe uint Size(std.ccy* self) => (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
 
-    internal static unsafe float* GetMaxLoadFactor(std.cct* self) => (float*)self;
+    internal static unsafe float* GetMaxLoadFactorPointer(std.cct* self) => (float*)self;
 
     internal static unsafe std.cce* GetHead(std.cct* self, std.cce* result)
     {
@@ -850,5 +829,166 @@ internal partial class Module1
         {
             *(int*)((nint)self + 4) = (int)new_size;
         }
+    }
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("msvcrt.dll", EntryPoint = "??3@YAXPAXI@Z", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void delete(void* p0, uint p1);
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("msvcrt.dll", EntryPoint = "??3@YAXPAX@Z", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void delete(void* p0);
+
+	internal static unsafe void fky(void* ptr)
+	{
+		HeapFree(GetProcessHeap(), 0u, ptr);
+	}
+
+	internal static int fpe(uint value)
+	{
+		switch (value)
+		{
+		case 0x10B:
+			return -2147417853;
+
+		case 0x0:
+			return 0;
+
+		case 0x1:
+			return -2147483582;
+
+		case 0x2:
+			return -2147417854;
+
+		case 0x3:
+		case 0x35:
+			return -2147417853;
+
+		case 0x5:
+			return -2147483579;
+
+		case 0x6:
+			return -2147417855;
+
+		case 0x8:
+			return -2147483583;
+
+		case 0x15:
+			return -2147483549;
+
+		case 0x18:
+			return -2147483556;
+
+		case 0x1F:
+			return -2147483573;
+
+		case 0x20:
+		case 0x21:
+			return -2147417852;
+
+		case 0x32:
+			return -2147483582;
+
+		case 0x50:
+			return -2147417851;
+
+		case 0x57:
+			return -2147483578;
+
+		case 0x6F:
+			return -2147483580;
+
+		case 0x70:
+			return -2147483550;
+
+		case 0x7A:
+			return -2147483580;
+
+		case 0x7B:
+			return -2147417847;
+
+		case 0x7E:
+			return -2147417838;
+
+		case 0x7F:
+			return -2147417849;
+
+		case 0xA0:
+			return -2147483578;
+
+		case 0xB7:
+			return -2147417851;
+
+		case 0xC1:
+			return -2147417833;
+
+		case 0xEA:
+			return -2147483580;
+
+		case 0x189:
+			return -2147417836;
+
+		case 0x27D:
+			return -2147417837;
+
+		case 0x3E3:
+			return -2147483567;
+
+		case 0x490:
+			return -2147483572;
+
+		case 0x4DF:
+			return -2147483545;
+
+		case 0x543:
+			return -2147417840;
+
+		case 0x585:
+			return -2147483554;
+
+		case 0x5AA:
+			return -2147483540;
+
+		case 0x5B4:
+			return -2147483103;
+
+		case 0x65E:
+			return -2147483555;
+
+		case 0x36B1:
+			return -2147417848;
+		}
+
+		if (0x0u != (value & 0xFFFF0000))
+		{
+			int result_ = ((int)value < 0)
+				? (((value & 0x0FFF0000U) == 0x70000U) ? (fpe((value & 0x0000FFFFU))) : -2147417856)
+				: 0;
+			return result_;
+		}
+
+		{
+			int result = (((int) value) | -2147024896);
+			return result;
+		}
+	}
+
+    internal static unsafe uint fxs(char* p)
+    {
+        uint a;
+        char* b;
+        b = p;
+        a = 0;
+        if ((*(ushort*)p) != 0)
+        {
+            do
+            {
+                a = (a + 1);
+                b = (char*)((nint)b + 2);
+            }
+            while ((*(ushort*)b) != 0);
+        }
+        return a;
     }
 }

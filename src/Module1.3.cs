@@ -38,12 +38,6 @@ internal partial class Module1
 	internal static unsafe eka.types.mg* ForwardPath(eka.types.mg* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe void WriteUnsigned(eka.detail.TraceStream2* os, uint value) {
-		byte numberBase;
-		uint baseFlags = (uint)(*(int*)((nint)os + 16) & 3584);
-		numberBase = baseFlags == 1024u ? (byte)8 : baseFlags == 2048u ? (byte)16 : (byte)10;
-		lcs(os, value, numberBase, 0, 0u);
-	}
 	internal static unsafe uint* MaxOf(uint* _Left, uint* _Right) {
 		uint* larger;
 		larger = *_Left >= *_Right ? _Left : _Right;
@@ -533,11 +527,6 @@ internal partial class Module1
 	}
 	internal static unsafe int ComparePathTo(eka.types.mg* self, eka.types.mg* other) {
 		return kvl(self, other);
-	}
-	internal static unsafe eka.ja* ToView(eka.types.mg* self, eka.ja* view) {
-		*(int*)view = *(int*)self;
-		*(int*)((nint)view + 4) = *(int*)((nint)self + 4);
-		return view;
 	}
 	internal static unsafe int CopyPathTo(eka.types.mg* inPath, eka.types.mg* outPath) {
 		llg(outPath, inPath);

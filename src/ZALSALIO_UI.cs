@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 
-internal partial class Module1
+internal unsafe partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool RangeIsEmpty(eka.types.mg* r)
@@ -1126,4 +1126,205 @@ internal partial class Module1
 		mbz((eka.types.aao*)self, (eka.types.aao*)other);
 		return self;
 	}
+
+    internal static unsafe std.ala* jls(std.acq* self, uint _Count)
+    {
+        if (_Count > 0x9241249)
+        {
+            fib();
+        }
+        uint byteCount = _Count*28u;
+        void* _Ptr;
+        if (byteCount >= 0x1000)
+        {
+            _Ptr = hhs(byteCount);
+        }
+        else if (byteCount != 0u)
+        {
+            _Ptr = (void*)@new(byteCount);
+        }
+        else
+        {
+            _Ptr = null;
+        }
+        return (std.ala*)_Ptr;
+    }
+
+    internal static uint lzf(std.kc* a, std.kc* _Right, uint _Off)
+    {
+        char * b;
+        uint d;
+        char * c = (char*)_Right;
+        if (((((((uint)((int)(((int*)_Right)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            c = ((char*)(((int*)(_Right))[0]));
+        }
+
+        uint e = (((uint)((int)(((int*)_Right)[4]))));
+        b = (char*)a;
+        if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
+        {
+            b = ((char*)(((int*)(a))[0]));
+        }
+
+        uint f = (((uint)((int)(((int*)a)[4]))));
+        d = mnd(b, f, _Off, c, e);
+        return d;
+    }
+    internal static int mbo(eka.detail.wa* a)
+    {
+        int result;
+        if (((((((int*)(a))[0]) != 0) ? 1 : 0) != 0))
+        {
+            ((int*)(a))[0] = 0;
+            result = fpe(0);
+        }
+        else
+        {
+            result = 0;
+        }
+
+
+        return result;
+    }
+    internal static void mbv(eka.xg* a, uint size)
+    {
+        ((sbyte*)a)[(int)size] = 0;
+        ((sbyte*)a)[36] = (sbyte)(36 - (int)size);
+    }
+    internal static void mca(eka.types.lu* a, eka.types.lu* other)
+    {
+        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        eka.module_information * b;
+        eka.module_information * c;
+        eka.module_information * d = ((eka.module_information*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)d;
+        c = ((eka.module_information*)(((int*)(a))[1]));
+        ((int*)(a))[1] = ((int*)(other))[1];
+        ((int*)(other))[1] = (int)c;
+        b = ((eka.module_information*)(((int*)(a))[2]));
+        ((int*)(a))[2] = ((int*)(other))[2];
+        ((int*)(other))[2] = (int)b;
+    }
+    internal static void mcf(eka.types.lt* a, eka.types.lt* other)
+    {
+        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        ulong * b;
+        ulong * c;
+        ulong * d = ((ulong*)(((int*)(a))[0]));
+        ((int*)(a))[0] = ((int*)(other))[0];
+        ((int*)(other))[0] = (int)d;
+        c = ((ulong*)(((int*)(a))[1]));
+        ((int*)(a))[1] = ((int*)(other))[1];
+        ((int*)(other))[1] = (int)c;
+        b = ((ulong*)(((int*)(a))[2]));
+        ((int*)(a))[2] = ((int*)(other))[2];
+        ((int*)(other))[2] = (int)b;
+    }
+
+	internal unsafe static void mml(zalsalio.ui.InterprocessMessaging* x)
+	{
+		zalsalio.ui.InterprocessMessaging* result = x;
+		if (x != null)
+		{
+			uint num;
+			boost.tq* num2;
+			num2 = (boost.tq*)((nint)x + 8);
+			num = (uint)(*(int*)((nint)num2 + 4));
+			if (num != 0)
+			{
+				fil(num);
+			}
+			delete((void*)result, 16u);
+		}
+	}
+	internal unsafe static uint mnd(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
+	{
+		if (_Needle_size <= _Hay_size)
+		{
+			uint num = _Hay_size - _Needle_size;
+			if (_Start_at <= num)
+			{
+				if (_Needle_size == 0)
+				{
+					return _Start_at;
+				}
+				char* ptr = _Haystack + _Start_at;
+				char* ptr2 = _Haystack + num + 1;
+				char num2 = *_Needle;
+				while (true)
+				{
+					char* ptr4 = null;
+					for (char* ptr3 = ptr; ptr3 < ptr2; ptr3++)
+					{
+						if (*ptr3 == num2)
+						{
+							ptr4 = ptr3;
+							break;
+						}
+					}
+					ptr = ptr4;
+					if (ptr == null)
+					{
+						break;
+					}
+					uint num5 = 1;
+					while (num5 < _Needle_size && ptr[num5] == _Needle[num5])
+					{
+						num5++;
+					}
+					if (num5 == _Needle_size)
+					{
+						return (uint)(ptr - _Haystack);
+					}
+					ptr++;
+				}
+			}
+		}
+		return uint.MaxValue;
+	}
+	internal unsafe static std.akz* mok(std.acn* _Al)
+	{
+		std.akz* result = mrj(_Al, 1u);
+		*(int*)result = (int)result;
+		*(int*)((nint)result + 4) = (int)result;
+		*(int*)((nint)result + 8) = (int)result;
+		*(sbyte*)((nint)result + 12) = 1;
+		*(sbyte*)((nint)result + 13) = 1;
+		return result;
+	}
+	internal unsafe static std.ala* mol(std.acq* _Al)
+	{
+		std.ala* result = jls(_Al, 1u);
+		*(int*)result = (int)result;
+		*(int*)((nint)result + 4) = (int)result;
+		*(int*)((nint)result + 8) = (int)result;
+		*(sbyte*)((nint)result + 12) = 1;
+		*(sbyte*)((nint)result + 13) = 1;
+		return result;
+	}
+
+    internal static unsafe std.akz* mrj(std.acn* a, uint _Count)
+    {
+        if (_Count > 153391689)
+        {
+            fib();
+        }
+        var v1 = _Count * 28;
+        void* v2;
+        if (v1 >= 4096)
+        {
+            v2 = hhs(v1);
+        }
+        else if (v1 != 0)
+        {
+            v2 = @new(v1);
+        }
+        else
+        {
+            v2 = null;
+        }
+        return (std.akz*)v2;
+    }
 }

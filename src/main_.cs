@@ -823,7 +823,7 @@ internal partial class Module1
 
 	internal unsafe static tj* ApplyArguments(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments)
 	{
-		keo(_Left, _Right, default(bij), f, arguments, default(bii));
+		keo(_Left, _Right, default(bij), f, arguments, default(bij));
 		return _Right;
 	}
 
@@ -1132,5 +1132,18 @@ internal partial class Module1
 	internal unsafe static int ToSecondCommandIndex(ProductTrayIcon* self, uint commandResult)
 	{
 		return (int)(commandResult - 2000);
+	}
+
+	internal static unsafe eka.detail.TraceStream2* fre(eka.detail.TraceStream2* self, eka.detail.TraceBufferHolder* bufferHolder)
+	{
+		*((int*)(self)) = ((int)(bufferHolder));
+		*((int*)((((byte*)(self)) + 4))) = *((int*)(bufferHolder));
+		*((int*)((((byte*)(self)) + 8))) = 512;
+		*((int*)(((byte*)(self)) + 12)) = 0;
+		*((int*)((byte*)(self) + 16)) = 513;
+		*((int*)((byte*)(self) + 20)) = 6;
+		*((int*)(((byte*)(self)) + 24)) = 0;
+		*((sbyte*)((byte*)(self) + 28)) = 32;
+		return self;
 	}
 }

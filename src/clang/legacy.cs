@@ -1,27 +1,5 @@
 internal partial class Module1
 {
-    internal static unsafe std.akz* mrj(std.acn* a, uint _Count)
-    {
-        if (_Count > 153391689)
-        {
-            fib();
-        }
-        var v1 = _Count * 28;
-        void* v2;
-        if (v1 >= 4096)
-        {
-            v2 = hhs(v1);
-        }
-        else if (v1 != 0)
-        {
-            v2 = @new(v1);
-        }
-        else
-        {
-            v2 = null;
-        }
-        return (std.akz*)v2;
-    }
 
     internal static unsafe std.amb* mrk(std.vp* a, std.amb* b, uint* _Keyval)
     {

@@ -55,27 +55,6 @@ internal unsafe partial class Module1
         ((int*)(a))[1] = c;
         return a;
     }
-    internal static uint lzf(std.kc* a, std.kc* _Right, uint _Off)
-    {
-        char * b;
-        uint d;
-        char * c = (char*)_Right;
-        if (((((((uint)((int)(((int*)_Right)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
-        {
-            c = ((char*)(((int*)(_Right))[0]));
-        }
-
-        uint e = (((uint)((int)(((int*)_Right)[4]))));
-        b = (char*)a;
-        if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
-        {
-            b = ((char*)(((int*)(a))[0]));
-        }
-
-        uint f = (((uint)((int)(((int*)a)[4]))));
-        d = mnd(b, f, _Off, c, e);
-        return d;
-    }
     internal static void* lzh(boost.cft* a, uint A_0)
     {
         uint b = ((uint)((int)(((int*)(a))[1])));
@@ -350,22 +329,6 @@ internal unsafe partial class Module1
     {
         return (((int*)(a))[0]) != 0;
     }
-    internal static int mbo(eka.detail.wa* a)
-    {
-        int result;
-        if (((((((int*)(a))[0]) != 0) ? 1 : 0) != 0))
-        {
-            ((int*)(a))[0] = 0;
-            result = fpe(0);
-        }
-        else
-        {
-            result = 0;
-        }
-
-
-        return result;
-    }
     internal static int mbp(HINSTANCE__* h)
     {
         return fpe(0);
@@ -398,11 +361,6 @@ internal unsafe partial class Module1
     {
         return ((eka.ITracer*)(((int*)(a))[0]));
     }
-    internal static void mbv(eka.xg* a, uint size)
-    {
-        ((sbyte*)a)[(int)size] = 0;
-        ((sbyte*)a)[36] = (sbyte)(36 - (int)size);
-    }
     internal static uint mbw(eka.xg* a)
     {
         uint result = 36U;
@@ -416,21 +374,6 @@ internal unsafe partial class Module1
     {
         return ((sbyte*)(a));
     }
-    internal static void mca(eka.types.lu* a, eka.types.lu* other)
-    {
-        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
-        eka.module_information * b;
-        eka.module_information * c;
-        eka.module_information * d = ((eka.module_information*)(((int*)(a))[0]));
-        ((int*)(a))[0] = ((int*)(other))[0];
-        ((int*)(other))[0] = (int)d;
-        c = ((eka.module_information*)(((int*)(a))[1]));
-        ((int*)(a))[1] = ((int*)(other))[1];
-        ((int*)(other))[1] = (int)c;
-        b = ((eka.module_information*)(((int*)(a))[2]));
-        ((int*)(a))[2] = ((int*)(other))[2];
-        ((int*)(other))[2] = (int)b;
-    }
     internal static uint mcb(eka.types.lu* a)
     {
         uint result = checked((uint)((((int)((((nint)((((int*)(a))[2])) - ((nint)((((int*)(a))[0])))))))) / 80));
@@ -443,21 +386,6 @@ internal unsafe partial class Module1
     }
     internal static void mcd(eka.types.lu* a)
     {
-    }
-    internal static void mcf(eka.types.lt* a, eka.types.lt* other)
-    {
-        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
-        ulong * b;
-        ulong * c;
-        ulong * d = ((ulong*)(((int*)(a))[0]));
-        ((int*)(a))[0] = ((int*)(other))[0];
-        ((int*)(other))[0] = (int)d;
-        c = ((ulong*)(((int*)(a))[1]));
-        ((int*)(a))[1] = ((int*)(other))[1];
-        ((int*)(other))[1] = (int)c;
-        b = ((ulong*)(((int*)(a))[2]));
-        ((int*)(a))[2] = ((int*)(other))[2];
-        ((int*)(other))[2] = (int)b;
     }
     internal static uint mcg(eka.types.lt* a)
     {

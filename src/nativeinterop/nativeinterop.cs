@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Security;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
@@ -922,7 +924,7 @@ internal partial class Module1
         return jno(visitable, visitor);
     }
 
-    internal static unsafe boost._bi.bsu* BindListConstruct(boost._bi.bsu* list, g.bic f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    internal static unsafe boost._bi.bsu* BindListConstruct(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
     {
         boost._mfi.bif function = f;
         jnh(list, function, a1, a2, a3);
@@ -1068,4 +1070,13 @@ internal partial class Module1
     {
         *(byte*)flag = 1;
     }
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", EntryPoint="EnterCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+    internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
+    internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 }

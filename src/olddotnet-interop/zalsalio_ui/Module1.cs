@@ -4,20 +4,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void delete(void* p0, uint p1);
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
-    internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("kernel32.dll", EntryPoint="EnterCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
-    internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void delete(void* p0);
 
     internal static unsafe void* jku(boost.detail.alt* self)
     {
@@ -141,28 +127,6 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ala* jls(std.acq* self, uint _Count)
-    {
-        if (_Count > 0x9241249)
-        {
-            fib();
-        }
-        uint byteCount = _Count*28u;
-        void* _Ptr;
-        if (byteCount >= 0x1000)
-        {
-            _Ptr = hhs(byteCount);
-        }
-        else if (byteCount != 0u)
-        {
-            _Ptr = (void*)@new(byteCount);
-        }
-        else
-        {
-            _Ptr = null;
-        }
-        return (std.ala*)_Ptr;
-    }
 
     internal static unsafe std.tc* hmg(std.tc* self)
     {

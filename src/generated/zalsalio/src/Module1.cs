@@ -756,23 +756,6 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static unsafe uint fxs(char* p)
-    {
-        uint a;
-        char* b;
-        b = p;
-        a = 0;
-        if ((*(ushort*)p) != 0)
-        {
-            do
-            {
-                a = (a + 1);
-                b = (char*)((nint)b + 2);
-            }
-            while ((*(ushort*)b) != 0);
-        }
-        return a;
-    }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool fxt(eka.mf* a)

@@ -145,7 +145,7 @@ internal partial class Module1
     }
 
     internal static unsafe msclr.cjn* InitContainerHandle(msclr.cjn* handle,
-        NorveVia.UI.Framework.IoC.IUnityContainer t) {
+        DaldarioLab.UI.Framework.IoC.IUnityContainer t) {
       *(int*)handle = (int)(nint)System.Runtime.InteropServices.GCHandle.ToIntPtr(
         System.Runtime.InteropServices.GCHandle.Alloc(t));
       return handle;
@@ -844,10 +844,6 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe char* Forward(char* _Arg)
-    {
-      return _Arg;
-    }
 
     internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, eka.mpl_v2.gm tag, char* b)
     {

@@ -326,22 +326,6 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void mml(zalsalio.ui.InterprocessMessaging* x)
-	{
-		zalsalio.ui.InterprocessMessaging* result = x;
-		if (x != null)
-		{
-			uint num;
-			boost.tq* num2;
-			num2 = (boost.tq*)((nint)x + 8);
-			num = (uint)(*(int*)((nint)num2 + 4));
-			if (num != 0)
-			{
-				fil(num);
-			}
-			delete((void*)result, 16u);
-		}
-	}
 
 	internal unsafe static sbyte** mmt(sbyte** _Arg)
 	{
@@ -391,51 +375,6 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint mnd(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
-	{
-		if (_Needle_size <= _Hay_size)
-		{
-			uint num = _Hay_size - _Needle_size;
-			if (_Start_at <= num)
-			{
-				if (_Needle_size == 0)
-				{
-					return _Start_at;
-				}
-				char* ptr = _Haystack + _Start_at;
-				char* ptr2 = _Haystack + num + 1;
-				char num2 = *_Needle;
-				while (true)
-				{
-					char* ptr4 = null;
-					for (char* ptr3 = ptr; ptr3 < ptr2; ptr3++)
-					{
-						if (*ptr3 == num2)
-						{
-							ptr4 = ptr3;
-							break;
-						}
-					}
-					ptr = ptr4;
-					if (ptr == null)
-					{
-						break;
-					}
-					uint num5 = 1;
-					while (num5 < _Needle_size && ptr[num5] == _Needle[num5])
-					{
-						num5++;
-					}
-					if (num5 == _Needle_size)
-					{
-						return (uint)(ptr - _Haystack);
-					}
-					ptr++;
-				}
-			}
-		}
-		return uint.MaxValue;
-	}
 
 	internal unsafe static std.vw* mng(std.vw* _Val)
 	{
@@ -587,27 +526,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.akz* mok(std.acn* _Al)
-	{
-		std.akz* result = mrj(_Al, 1u);
-		*(int*)result = (int)result;
-		*(int*)((nint)result + 4) = (int)result;
-		*(int*)((nint)result + 8) = (int)result;
-		*(sbyte*)((nint)result + 12) = 1;
-		*(sbyte*)((nint)result + 13) = 1;
-		return result;
-	}
 
-	internal unsafe static std.ala* mol(std.acq* _Al)
-	{
-		std.ala* result = jls(_Al, 1u);
-		*(int*)result = (int)result;
-		*(int*)((nint)result + 4) = (int)result;
-		*(int*)((nint)result + 8) = (int)result;
-		*(sbyte*)((nint)result + 12) = 1;
-		*(sbyte*)((nint)result + 13) = 1;
-		return result;
-	}
 
 	internal unsafe static void** moo(void** _Arg)
 	{

@@ -189,10 +189,6 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void fky(void* ptr)
-	{
-		HeapFree(GetProcessHeap(), 0u, ptr);
-	}
 
 	internal static unsafe void* fkz(uint bytes, uint alignment)
 	{
@@ -649,134 +645,6 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static int fpe(uint value)
-	{
-		switch (value)
-		{
-		case 0x10B:
-			return -2147417853;
-
-		case 0x0:
-			return 0;
-
-		case 0x1:
-			return -2147483582;
-
-		case 0x2:
-			return -2147417854;
-
-		case 0x3:
-		case 0x35:
-			return -2147417853;
-
-		case 0x5:
-			return -2147483579;
-
-		case 0x6:
-			return -2147417855;
-
-		case 0x8:
-			return -2147483583;
-
-		case 0x15:
-			return -2147483549;
-
-		case 0x18:
-			return -2147483556;
-
-		case 0x1F:
-			return -2147483573;
-
-		case 0x20:
-		case 0x21:
-			return -2147417852;
-
-		case 0x32:
-			return -2147483582;
-
-		case 0x50:
-			return -2147417851;
-
-		case 0x57:
-			return -2147483578;
-
-		case 0x6F:
-			return -2147483580;
-
-		case 0x70:
-			return -2147483550;
-
-		case 0x7A:
-			return -2147483580;
-
-		case 0x7B:
-			return -2147417847;
-
-		case 0x7E:
-			return -2147417838;
-
-		case 0x7F:
-			return -2147417849;
-
-		case 0xA0:
-			return -2147483578;
-
-		case 0xB7:
-			return -2147417851;
-
-		case 0xC1:
-			return -2147417833;
-
-		case 0xEA:
-			return -2147483580;
-
-		case 0x189:
-			return -2147417836;
-
-		case 0x27D:
-			return -2147417837;
-
-		case 0x3E3:
-			return -2147483567;
-
-		case 0x490:
-			return -2147483572;
-
-		case 0x4DF:
-			return -2147483545;
-
-		case 0x543:
-			return -2147417840;
-
-		case 0x585:
-			return -2147483554;
-
-		case 0x5AA:
-			return -2147483540;
-
-		case 0x5B4:
-			return -2147483103;
-
-		case 0x65E:
-			return -2147483555;
-
-		case 0x36B1:
-			return -2147417848;
-		}
-
-		if (0x0u != (value & 0xFFFF0000))
-		{
-			int result_ = ((int)value < 0)
-				? (((value & 0x0FFF0000U) == 0x70000U) ? (fpe((value & 0x0000FFFFU))) : -2147417856)
-				: 0;
-			return result_;
-		}
-
-		{
-			int result = (((int) value) | -2147024896);
-			return result;
-		}
-	}
 
 	internal static int fpf(int hr)
 	{
@@ -919,18 +787,6 @@ internal partial class Module1
 		return 512u;
 	}
 
-	internal static unsafe eka.detail.TraceStream2* fre(eka.detail.TraceStream2* self, eka.detail.TraceBufferHolder* bufferHolder)
-	{
-		*((int*)(self)) = ((int)(bufferHolder));
-		*((int*)((((byte*)(self)) + 4))) = *((int*)(bufferHolder));
-		*((int*)((((byte*)(self)) + 8))) = 512;
-		*((int*)(((byte*)(self)) + 12)) = 0;
-		*((int*)((byte*)(self) + 16)) = 513;
-		*((int*)((byte*)(self) + 20)) = 6;
-		*((int*)(((byte*)(self)) + 24)) = 0;
-		*((sbyte*)((byte*)(self) + 28)) = 32;
-		return self;
-	}
 
 	internal static unsafe uint fri(eka.detail.TraceStream2* self)
 	{

@@ -1,0 +1,659 @@
+// Native C++ types (std, eka, boost, ATL ...) that the decompiled code names only as pointer types.
+// Declared empty; a size is given only where the code needs it.
+#pragma warning disable CS8981
+using System.Runtime.InteropServices;
+
+
+internal struct HBITMAP__ { }
+internal struct HICON__ { }
+internal struct HINSTANCE__ { }
+internal struct HWND__ { }
+internal struct _Cvtvec { }
+internal struct _GUID { }
+internal struct _IMAGE_NT_HEADERS { }
+internal struct _RTL_CRITICAL_SECTION { }
+namespace ATL
+{
+    internal struct bos { }
+    internal struct bqt { }
+    internal struct bqv { }
+    internal struct bqx { }
+    internal struct bqz { }
+    internal struct brb { }
+    internal struct brd { }
+    internal struct brf { }
+    internal struct brh { }
+    internal struct brj { }
+    internal struct brl { }
+    internal struct brn { }
+    internal struct brp { }
+    internal struct brr { }
+    internal struct brt { }
+    internal struct brv { }
+    internal struct brx { }
+    internal struct brz { }
+    internal struct bsb { }
+    internal struct bsd { }
+    internal struct bsf { }
+    internal struct bsh { }
+    internal struct bsj { }
+    internal struct bsl { }
+}
+namespace ag
+{
+    internal struct __clr_placement_new_t { }
+}
+namespace aj
+{
+    internal struct __clr_placement_new_t { }
+    internal struct afe { }
+    internal struct agu { }
+    internal struct ahy { }
+    internal struct aib { }
+    internal struct ald { }
+    internal struct amc { }
+    internal struct amu { }
+    internal struct amv { }
+    internal struct apk { }
+    internal struct apv { }
+    internal struct aqn { }
+    internal struct aqt { }
+    internal struct aqu { }
+    internal struct asz { }
+    internal struct auj { }
+    internal struct auk { }
+    internal struct aup { }
+    internal struct auq { }
+    internal struct aut { }
+    internal struct awv { }
+    internal struct awz { }
+    internal struct axb { }
+    internal struct axc { }
+    internal struct axi { }
+    internal struct axj { }
+    internal struct axl { }
+    internal struct bge { }
+    internal struct bid { }
+    internal struct big { }
+    internal struct bij { }
+    internal struct bta { }
+    internal struct btb { }
+    internal struct btc { }
+    internal struct btd { }
+    internal struct btl { }
+    internal struct btm { }
+    internal struct btq { }
+    internal struct btr { }
+    internal struct go { }
+    internal struct il { }
+    internal struct iu { }
+    internal struct iv { }
+    internal struct ka { }
+    internal struct vm { }
+}
+namespace app_core
+{
+    namespace tracer_controller
+    {
+        internal struct ConsoleChannelConfig { }
+        internal struct FileChannelConfig { }
+        internal struct MemoryChannelConfig { }
+        internal struct RotationFileChannelConfig { }
+        internal struct SystemLogChannelConfig { }
+    }
+}
+namespace boost
+{
+    namespace _bi
+    {
+        internal struct bsu { }
+    }
+    namespace _mfi
+    {
+        internal struct bif { }
+    }
+    internal struct aak { }
+    internal struct acr { }
+    internal struct aeo { }
+    internal struct afu { }
+    internal struct afx { }
+    internal struct agq { }
+    internal struct agv { }
+    internal struct ahu { }
+    namespace algorithm
+    {
+        namespace detail
+        {
+            internal struct cja { }
+        }
+    }
+    internal struct alm { }
+    internal struct arh { }
+    internal struct ark { }
+    internal struct bdb { }
+    internal struct bfa { }
+    internal struct bfz { }
+    internal struct caw { }
+    internal struct cfr { }
+    internal struct cfs { }
+    internal struct cft { }
+    internal struct ckm { }
+    internal struct ckn { }
+    namespace detail
+    {
+        namespace aligned_storage
+        {
+            internal struct ahw { }
+        }
+        internal struct alt { }
+        internal struct caz { }
+        namespace function
+        {
+            internal struct function_buffer { }
+            internal struct function_obj_tag { }
+            internal struct functor_manager_operation_type { }
+        }
+        namespace lcast
+        {
+            internal struct cau { }
+            internal struct cav { }
+        }
+        internal struct shared_count { }
+        internal struct sp_any_pointer { }
+        internal struct sp_counted_base { }
+        namespace variant
+        {
+            internal struct apply_visitor_unrolled { }
+            internal struct destroyer { }
+        }
+        internal struct weak_count { }
+    }
+    internal struct hu
+    {
+        internal struct has_fallback_type_ { }
+    }
+    internal struct hv
+    {
+        internal struct has_fallback_type_ { }
+    }
+    namespace iterators
+    {
+        internal struct fz { }
+    }
+    namespace mpl
+    {
+    }
+    namespace optional_detail
+    {
+        internal struct acl { }
+        internal struct init_value_tag { }
+        internal struct vl { }
+    }
+    namespace signals2
+    {
+        internal struct ajx { }
+        internal struct connection { }
+        namespace detail
+        {
+            internal struct acj
+            {
+                internal struct invocation_state { }
+            }
+            internal struct aep { }
+            internal struct afb { }
+            internal struct afc { }
+            internal struct aff { }
+            internal struct connection_body_base { }
+            internal struct expired_weak_ptr_visitor { }
+            internal struct foreign_void_shared_ptr { }
+            internal struct scope_guard_impl_base { }
+            internal struct tracked_objects_visitor { }
+            internal struct vr
+            {
+                internal struct members_type { }
+            }
+        }
+        internal struct mutex { }
+        internal struct slot_base { }
+        internal struct vn { }
+    }
+    internal struct tb { }
+    internal struct te { }
+    internal struct tg { }
+    internal struct tj { }
+    internal struct tn { }
+    internal struct tq { }
+    internal struct uj { }
+}
+namespace eka
+{
+    namespace @object
+    {
+        internal struct cjf { }
+    }
+    internal struct CriticalSection { }
+    internal struct IObject { }
+    internal struct IServiceLocator { }
+    internal struct ITracer { }
+    internal struct abi_v1_allocator { }
+    internal struct abi_v2_allocator { }
+    internal struct ade { }
+    internal struct adf { }
+    internal struct adl { }
+    internal struct ane { }
+    internal struct ang { }
+    internal struct beh { }
+    internal struct bex { }
+    internal struct bey { }
+    internal struct bez { }
+    internal struct bpe { }
+    internal struct bpf { }
+    internal struct bpg { }
+    internal struct bpp { }
+    internal struct bpu { }
+    internal struct call_stack { }
+    internal struct call_stack_context { }
+    internal struct cjl { }
+    internal struct cjm { }
+    internal struct cjo { }
+    internal struct cjr { }
+    internal struct cjt { }
+    internal struct cko { }
+    internal struct cuj { }
+    internal struct cus { }
+    internal struct cuu { }
+    internal struct cuy
+    {
+        internal struct heap_layout_type { }
+        internal struct inplace_layout_type { }
+        internal struct layout_type { }
+    }
+    internal struct cvt { }
+    internal struct dc { }
+    namespace detail
+    {
+        internal struct TraceBufferHolder { }
+        internal struct TraceFinalizer_Ignore { }
+        internal struct TraceLevelTester { }
+        internal struct TraceStream2 { }
+        internal struct TraceStreamProxy { }
+        internal struct TraceSubmitter { }
+        internal struct TracerProvider { }
+        internal struct ada { }
+        internal struct cjg { }
+        internal struct cjh { }
+        internal struct cjq { }
+        internal struct cjs { }
+        internal struct cuq { }
+        internal struct cut { }
+        internal struct lw { }
+        internal struct wa { }
+        internal struct xm { }
+    }
+    internal struct exception { }
+    namespace filesystem
+    {
+        namespace detail
+        {
+            namespace ir
+            {
+                internal struct NameSeparatorCompare { }
+            }
+        }
+    }
+    internal struct gp { }
+    internal struct guid_t { }
+    internal struct ja
+    {
+        internal struct compare_chars_3way { }
+    }
+    internal struct ku { }
+    internal struct ld { }
+    internal struct lr { }
+    internal struct mn { }
+    internal struct module_information { }
+    namespace mpl_v2
+    {
+        internal struct byr { }
+        internal struct bys { }
+        internal struct gk { }
+        internal struct gl { }
+        internal struct gm { }
+        internal struct gn { }
+    }
+    internal struct mr { }
+    namespace optional_detail
+    {
+        internal struct bph { }
+        internal struct bpi { }
+        internal struct bpj { }
+        internal struct bpq { }
+        internal struct bps { }
+        internal struct bpv { }
+    }
+    internal struct property_bag { }
+    namespace rtti
+    {
+        internal enum type_traits_t {  }
+    }
+    internal struct scope_guard_base_t { }
+    internal struct secure_allocator { }
+    internal struct source_location { }
+    namespace stream
+    {
+        internal struct ajn { }
+        namespace detail
+        {
+            internal struct ajm { }
+        }
+        internal struct format_options_t { }
+    }
+    internal struct su { }
+    internal struct sw { }
+    namespace text
+    {
+        internal struct ajw { }
+        namespace detail
+        {
+            internal struct ccv { }
+        }
+        internal struct sv { }
+    }
+    namespace trace
+    {
+        internal struct IPrefixTracer { }
+        internal struct PrefixTracer { }
+        namespace dont_ever_use_this_namespace
+        {
+            internal struct ITraceStateProvider { }
+        }
+    }
+    namespace types
+    {
+        internal struct aao { }
+        internal struct aau { }
+        internal struct aav { }
+        internal struct ait { }
+        internal struct ajv { }
+        internal struct bpm { }
+        internal struct bqo { }
+        internal struct cax { }
+        internal struct cuv { }
+        internal struct cvb { }
+        internal struct cvc { }
+        internal struct cve { }
+        internal struct cvf { }
+        internal struct cvh { }
+        internal struct cvi { }
+        internal struct cvk { }
+        internal struct cvn { }
+        internal struct cvu { }
+        internal struct lj { }
+        internal struct lt { }
+        internal struct lu { }
+        internal struct ly { }
+        internal struct mg { }
+    }
+    internal struct uo { }
+    internal struct ur { }
+    internal struct wf { }
+    internal struct wg { }
+    namespace windows
+    {
+        internal struct CriticalSection { }
+        namespace detail
+        {
+            internal struct implicit_system_result_cast { }
+        }
+        namespace filesystem
+        {
+            namespace detail
+            {
+                internal struct GetStartDirectoryImpl { }
+                internal struct GetStartImagePathImpl { }
+            }
+        }
+        internal struct system_result_t { }
+    }
+    internal struct ws { }
+    internal struct ww { }
+    internal struct wy { }
+    internal struct xe { }
+    internal struct xf { }
+    internal struct xg { }
+}
+namespace g
+{
+    internal struct bym { }
+}
+namespace k
+{
+    internal struct __clr_placement_new_t { }
+}
+namespace msclr
+{
+    internal struct cjn { }
+}
+namespace std
+{
+    internal struct _Container_base0 { }
+    internal struct _Exact_args_t { }
+    internal struct _Facet_base { }
+    internal struct _Move_allocator_tag { }
+    internal struct _One_then_variadic_args_t { }
+    internal struct _Zero_then_variadic_args_t { }
+    internal struct aae { }
+    internal struct aan { }
+    internal struct abk { }
+    internal struct acm { }
+    internal struct acn { }
+    internal struct acp { }
+    internal struct acq { }
+    internal struct acw { }
+    internal struct acx { }
+    internal struct acy { }
+    internal struct aej { }
+    internal struct aet { }
+    internal struct afi { }
+    internal struct afj { }
+    internal struct afw { }
+    internal struct afy { }
+    internal struct ago { }
+    internal struct agw { }
+    internal struct agx { }
+    internal struct agz { }
+    internal struct ahn { }
+    internal struct aho { }
+    internal struct ahs { }
+    internal struct akk { }
+    internal struct akz { }
+    internal struct ala { }
+    internal struct alq { }
+    internal struct alr { }
+    internal struct amq { }
+    internal struct anr { }
+    internal struct ans { }
+    internal struct aos { }
+    internal struct bdu { }
+    internal struct bfs { }
+    internal struct bgr { }
+    internal struct bgs { }
+    internal struct byx { }
+    internal struct byy { }
+    internal struct byz { }
+    internal struct bza { }
+    internal struct bzb { }
+    internal struct bzc { }
+    internal struct bzd { }
+    internal struct bze { }
+    internal struct bzf { }
+    internal struct bzg { }
+    internal struct bzh { }
+    internal struct bzi { }
+    internal struct bzk { }
+    internal struct bzm { }
+    internal struct bzt { }
+    internal struct bzu { }
+    internal struct bzv { }
+    internal struct bzw { }
+    internal struct cad { }
+    internal struct cae { }
+    internal struct cag { }
+    internal struct cah { }
+    internal struct cai { }
+    internal struct caj { }
+    internal struct cak { }
+    internal struct cal { }
+    internal struct cao { }
+    internal struct cap { }
+    internal struct caq { }
+    internal struct car { }
+    internal struct cas { }
+    internal struct cce { }
+    internal struct ccs { }
+    internal struct cct
+    {
+        internal struct _Clear_guard { }
+    }
+    internal struct ccw { }
+    internal struct ccx { }
+    internal struct ccy { }
+    internal struct ccz { }
+    internal struct cda { }
+    internal struct cdd { }
+    internal struct cde { }
+    internal struct cdk { }
+    internal struct cdl { }
+    internal struct cdm { }
+    internal struct cdn { }
+    internal struct cdo { }
+    internal struct cdp { }
+    internal struct cdr { }
+    internal struct cdt { }
+    internal struct cee { }
+    internal struct cef { }
+    internal struct cei { }
+    internal struct cek { }
+    internal struct cem { }
+    internal struct cep { }
+    internal struct ceu { }
+    internal struct cev { }
+    internal struct cgh { }
+    internal struct cgi { }
+    internal struct ciq { }
+    internal struct civ { }
+    internal struct cji { }
+    internal struct ckb { }
+    internal struct cki { }
+    internal struct ckj { }
+    internal struct ckk { }
+    internal struct ckl { }
+    internal struct cli { }
+    internal struct clj { }
+    internal struct dd { }
+    internal struct exception { }
+    internal struct fg { }
+    internal struct fk { }
+    internal struct fl { }
+    internal struct ge { }
+    internal struct gf { }
+    internal struct gx { }
+    internal struct hm { }
+    internal struct hy { }
+    internal struct iy { }
+    internal struct kb { }
+    internal struct kc { }
+    internal struct locale { }
+    internal enum memory_order { memory_order_relaxed, memory_order_consume, memory_order_acquire, memory_order_release, memory_order_acq_rel, memory_order_seq_cst }
+    internal struct piecewise_construct_t { }
+    internal struct sx { }
+    internal struct sy { }
+    internal struct tc { }
+    internal struct tk { }
+    internal struct tl { }
+    internal struct type_info { }
+    internal struct up { }
+    internal struct uq { }
+    internal struct vo { }
+    internal struct vp { }
+    internal struct vs { }
+    internal struct vy { }
+    internal struct vz { }
+    internal struct xi { }
+    internal struct zq { }
+}
+namespace zalsalio
+{
+    internal struct EkaModuleLoader { }
+    internal struct IServiceHolder { }
+    namespace bl
+    {
+        internal struct IDatabase { }
+        namespace statistics
+        {
+            internal struct IPluginInstallStatistics { }
+        }
+    }
+    namespace crypto
+    {
+        internal struct cva { }
+        internal struct cvl { }
+    }
+    namespace product_helper
+    {
+        internal struct DuplicateProcessGuard { }
+        internal struct Localizer { }
+    }
+    namespace service
+    {
+        internal struct IClient { }
+    }
+    namespace statistics
+    {
+        internal struct IUiStatistics { }
+    }
+    namespace trace
+    {
+        internal struct ITracerController { }
+    }
+    namespace ui
+    {
+        internal enum BiometricAuthStatus { BiometricAuthStatusCheck, BiometricAuthStatusCompleted, BiometricAuthStatusDisabled, BiometricAuthStatusFail, BiometricAuthStatusStart }
+        internal enum DocumentsButton { DocumentsButtonAdd }
+        internal struct FavoriteAccountData { }
+        internal struct IMemoryPrefetcher { }
+        internal struct IUiProvider { }
+        internal enum ImportExportSettingsButton { ImportExportSettingsButtonImport }
+        internal struct InterprocessMessaging { }
+        internal struct MessageLoop { }
+        internal struct NativeDatabaseEventPublisher { }
+        internal struct NativeMemoryPrefetcher { }
+        internal struct NativeProcessEventPublisher { }
+        internal struct RecentAccountData { }
+        internal struct UiCoreImpl { }
+        internal struct UiProviderImpl { }
+        internal struct VirtualMemoryArea { }
+        namespace ag
+        {
+            internal struct WellKnownVariable { }
+        }
+        namespace ay
+        {
+            namespace __l2
+            {
+                internal struct chj { }
+            }
+        }
+        namespace tray
+        {
+            internal struct MessageWindow { }
+            internal struct ProductState { }
+            internal struct ProductTrayIcon { }
+            internal struct Submenu { }
+            namespace tray_menu_command
+            {
+                internal enum Type {  }
+            }
+        }
+    }
+}
