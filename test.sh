@@ -29,4 +29,10 @@ dotnet build -nologo -v q -c Release example/ZalsalioHost.csproj -o "$OUT"
 RUN="$MONO32/usr/bin/mono-sgen --config $MONO32/config"
 if [ "${1:-}" = example ]; then shift; cd "$OUT"; exec $RUN ZalsalioHost.exe "$@"; fi
 cd "$OUT"
-exec $RUN xunit.console.exe Zalsalio.Tests.dll -noshadow
+set +e
+$RUN xunit.console.exe Zalsalio.Tests.dll -noshadow | tee xunit.log
+rc=${PIPESTATUS[0]}
+# the plain closing line: "N passed, N failed"
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' xunit.log |
+  awk '{t+=$1; e+=$2; f+=$3; s+=$4} END {printf "%d passed, %d failed, %d skipped\n", t-f-s, f+e, s}'
+exit $rc

@@ -688,7 +688,7 @@ internal partial class Module1
         uint buffer = (uint)*(int*)self;
         if (buffer != 0)
         {
-            fky(buffer);
+            fky((void*)buffer);
         }
     }
 
@@ -990,5 +990,421 @@ internal partial class Module1
             while ((*(ushort*)b) != 0);
         }
         return a;
+    }
+
+    private static readonly object atexitLock = new object();
+
+    private static System.Collections.Generic.List<IntPtr> atexitFunctions;
+
+    internal static unsafe int _atexit_m(delegate*<void> function)
+    {
+        lock (atexitLock)
+        {
+            if (atexitFunctions == null)
+            {
+                atexitFunctions = new System.Collections.Generic.List<IntPtr>();
+                EventHandler runExitFunctions = (sender, e) =>
+                {
+                    for (;;)
+                    {
+                        IntPtr next;
+                        lock (atexitLock)
+                        {
+                            if (atexitFunctions.Count == 0)
+                            {
+                                break;
+                            }
+                            next = atexitFunctions[atexitFunctions.Count - 1];
+                            atexitFunctions.RemoveAt(atexitFunctions.Count - 1);
+                        }
+                        ((delegate*<void>)(void*)next)();
+                    }
+                };
+                if (AppDomain.CurrentDomain.IsDefaultAppDomain())
+                {
+                    AppDomain.CurrentDomain.ProcessExit += runExitFunctions;
+                }
+                else
+                {
+                    AppDomain.CurrentDomain.DomainUnload += runExitFunctions;
+                }
+            }
+            atexitFunctions.Add((IntPtr)(void*)function);
+        }
+        return 0;
+    }
+
+    internal static void kzs()
+    {
+    }
+
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("kernel32.dll", EntryPoint = "HeapAlloc", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    internal static extern unsafe void* HeapAlloc(void* p0, uint p1, uint p2);
+
+    internal static unsafe void lco(eka.types.mg* self, int data, uint count, uint fill, uint pos)
+    {
+        uint size = (uint)*(int*)((nint)self + 4);
+        uint capacity = (uint)*(int*)((nint)self + 8);
+        char* old = *(char**)self;
+        if (count > 1073741822u - size)
+        {
+            throw new InvalidOperationException("string too long");
+        }
+        uint newSize = size + count;
+        uint newCapacity = capacity;
+        char* buffer = old;
+        if (newSize > capacity)
+        {
+            newCapacity = capacity + (capacity >> 1);
+            if (newCapacity < newSize || newCapacity > 1073741822u)
+            {
+                newCapacity = newSize;
+            }
+            buffer = (char*)HeapAlloc(GetProcessHeap(), 0u, (newCapacity + 1u) * 2u);
+            if (buffer == null)
+            {
+                throw new OutOfMemoryException();
+            }
+            memmove(buffer, old, pos * 2u);
+            memmove(buffer + pos + count, old + pos, (size - pos) * 2u);
+        }
+        else
+        {
+            memmove(buffer + pos + count, buffer + pos, (size - pos) * 2u);
+        }
+        if (data != 0)
+        {
+            memmove(buffer + pos, (void*)data, count * 2u);
+        }
+        else
+        {
+            for (uint i = 0u; i < count; i++)
+            {
+                buffer[pos + i] = (char)fill;
+            }
+        }
+        buffer[newSize] = '\0';
+        if (buffer != old)
+        {
+            if (old != null && old != (char*)((nint)self + 16) && *(int*)((nint)self + 12) == 0)
+            {
+                fky(old);
+            }
+            *(int*)self = (int)buffer;
+            *(int*)((nint)self + 8) = (int)newCapacity;
+        }
+        *(int*)((nint)self + 4) = (int)newSize;
+    }
+
+    internal static unsafe eka.types.mg* lbv(eka.types.mg* self, char* s, uint n)
+    {
+        *(int*)((nint)self + 4) = 0;
+        lco(self, (int)s, n, 0u, 0u);
+        return self;
+    }
+
+    internal static unsafe void iki(eka.types.mg* self, uint mode, char ch)
+    {
+        char* data = *(char**)self;
+        uint begin = 0u;
+        uint end = (uint)*(int*)((nint)self + 4);
+        while ((mode & 2u) != 0u && end > begin && data[end - 1u] == ch)
+        {
+            end--;
+        }
+        while ((mode & 1u) != 0u && begin < end && data[begin] == ch)
+        {
+            begin++;
+        }
+        memmove(data, data + begin, (end - begin) * 2u);
+        *(int*)((nint)self + 4) = (int)(end - begin);
+        data[end - begin] = '\0';
+    }
+
+    internal static unsafe void kwi(eka.types.ly* self, uint n, sbyte ch)
+    {
+        uint size = (uint)*(int*)((nint)self + 4);
+        sbyte* data = *(sbyte**)self;
+        if (n > size)
+        {
+            if (n > (uint)*(int*)((nint)self + 8))
+            {
+                if (n > 2147483646u)
+                {
+                    throw new InvalidOperationException("string too long");
+                }
+                sbyte* buffer = (sbyte*)HeapAlloc(GetProcessHeap(), 0u, n + 1u);
+                if (buffer == null)
+                {
+                    throw new OutOfMemoryException();
+                }
+                memmove(buffer, data, size);
+                if (data != null && data != (sbyte*)((nint)self + 16) && *(int*)((nint)self + 12) == 0)
+                {
+                    fky(data);
+                }
+                data = buffer;
+                *(int*)self = (int)buffer;
+                *(int*)((nint)self + 8) = (int)n;
+            }
+            for (uint i = size; i < n; i++)
+            {
+                data[i] = ch;
+            }
+        }
+        data[n] = 0;
+        *(int*)((nint)self + 4) = (int)n;
+    }
+
+    internal static uint pdl(uint value)
+    {
+        value = value | (value >> 1);
+        value = value | (value >> 2);
+        value = value | (value >> 4);
+        value = value | (value >> 8);
+        value = value | (value >> 16);
+        return value;
+    }
+
+    internal static unsafe zalsalio.ui.tray.Submenu* khx(zalsalio.ui.tray.Submenu* self, zalsalio.ui.tray.Submenu* other)
+    {
+        memmove(self, other, 44u);
+        for (int offset = 0; offset < 44; offset += 4)
+        {
+            *(int*)((nint)other + offset) = 0;
+        }
+        return self;
+    }
+
+    internal static unsafe zalsalio.ui.RecentAccountData* pmc(zalsalio.ui.RecentAccountData* self, zalsalio.ui.RecentAccountData* other)
+    {
+        memmove(self, other, 52u);
+        for (int offset = 0; offset < 52; offset += 4)
+        {
+            *(int*)((nint)other + offset) = 0;
+        }
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool kwl(boost.detail.caz* self)
+    {
+        uint value = (uint)*(int*)self;
+        sbyte* finish = (sbyte*)(*(int*)((nint)self + 4) - 1);
+        *(int*)((nint)self + 4) = (int)finish;
+        *finish = (sbyte)(*(int*)((nint)self + 12) + (int)(value % 10u));
+        *(int*)self = (int)(value / 10u);
+        return value / 10u != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ktw(int* arg, std.kb* result)
+    {
+        byte* writer = stackalloc byte[16];
+        sbyte* buffer = stackalloc sbyte[12];
+        sbyte* finish = buffer + 12;
+        InitUnsignedWriter((boost.detail.caz*)writer, ToUnsignedAbs(*arg), finish);
+        sbyte* start = Convert((boost.detail.caz*)writer);
+        if (*arg < 0)
+        {
+            start = start - 1;
+            *start = (sbyte)'-';
+        }
+        kmf(result, start, (uint)(finish - start));
+        return true;
+    }
+
+    internal static unsafe std.fl* kxo(std.fl* self, std.kb* r) => InitConstBegin(self, r);
+
+    internal static unsafe std.fl* kxp(std.fl* self, std.kb* r) => InitConstEnd(self, r);
+
+    internal static unsafe void lcm(std.ccz* self) => CreateListHead(self);
+
+    internal static unsafe void lbn(std.ccy* self)
+    {
+        int first = *(int*)self;
+        if (first != 0)
+        {
+            uint bytes = (uint)(*(int*)((nint)self + 8) - first) & 4294967292u;
+            void* block = (void*)first;
+            if (bytes >= 4096u)
+            {
+                block = (void*)*(int*)(first - 4);
+                bytes += 35u;
+            }
+            delete(block, bytes);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe void lbp(std.ccz* self)
+    {
+        std.cdk* head = *(std.cdk**)self;
+        if (head == null)
+        {
+            return;
+        }
+        std.cdk* node = *(std.cdk**)head;
+        *(std.cdk**)head = head;
+        *(std.cdk**)((nint)head + 4) = head;
+        *(int*)((nint)self + 4) = 0;
+        while (node != head)
+        {
+            std.cdk* next = *(std.cdk**)node;
+            gek((eka.types.aau*)((nint)node + 40), 0);
+            gek((eka.types.aau*)((nint)node + 8), 0);
+            DeallocateNode((std.cdp*)self, node);
+            node = next;
+        }
+        DeallocateNode((std.cdp*)self, head);
+    }
+
+    internal static unsafe std.cct* lbo(std.cct* self, std.cct* _Right)
+    {
+        if (self != _Right)
+        {
+            lgb(self);
+            *(float*)self = *(float*)_Right;
+            Swap((std.ccz*)((nint)self + 4), (std.ccz*)((nint)_Right + 4));
+            Swap((std.cdo*)((nint)self + 12), (std.cdo*)((nint)_Right + 12));
+            int mask = *(int*)((nint)self + 24);
+            *(int*)((nint)self + 24) = *(int*)((nint)_Right + 24);
+            *(int*)((nint)_Right + 24) = mask;
+            int bucketCount = *(int*)((nint)self + 28);
+            *(int*)((nint)self + 28) = *(int*)((nint)_Right + 28);
+            *(int*)((nint)_Right + 28) = bucketCount;
+        }
+        return self;
+    }
+
+    internal static unsafe void lcs(eka.detail.TraceStream2* os, ulong value, byte radix, int prefix, uint prefixLength)
+    {
+        int flags = *(int*)((nint)os + 16);
+        sbyte* digits = stackalloc sbyte[72];
+        sbyte* first = digits + 72;
+        int letter = ((flags & 4) != 0) ? ('A' - 10) : ('a' - 10);
+        ulong rest = value;
+        do
+        {
+            int digit = (int)(rest % radix);
+            first = first - 1;
+            *first = (sbyte)((digit < 10) ? ('0' + digit) : (letter + digit));
+            rest = rest / radix;
+        }
+        while (rest != 0);
+        int baseLength = 0;
+        if ((flags & 8) != 0 && value != 0)
+        {
+            if (radix == 16)
+            {
+                baseLength = 2;
+                first = first - 2;
+                *first = (sbyte)'0';
+                *(first + 1) = (sbyte)(((flags & 4) != 0) ? 'X' : 'x');
+            }
+            else if (radix == 8)
+            {
+                baseLength = 1;
+                first = first - 1;
+                *first = (sbyte)'0';
+            }
+        }
+        int length = (int)prefixLength + (int)((nint)(digits + 72) - (nint)first);
+        int width = *(int*)((nint)os + 24);
+        int padding = (width > length) ? (width - length) : 0;
+        int adjust = flags & 448;
+        int padAt = (adjust == 64) ? length : ((adjust == 256) ? ((int)prefixLength + baseLength) : 0);
+        sbyte fill = *(sbyte*)((nint)os + 28);
+        sbyte* buffer = *(sbyte**)((nint)os + 4);
+        int capacity = *(int*)((nint)os + 8);
+        int position = *(int*)((nint)os + 12);
+        for (int i = 0; i < length + padding && position < capacity; i++)
+        {
+            int j = (i < padAt) ? i : (i - padding);
+            sbyte c;
+            if (i >= padAt && i < padAt + padding)
+            {
+                c = fill;
+            }
+            else if (j < (int)prefixLength)
+            {
+                c = *((sbyte*)prefix + j);
+            }
+            else
+            {
+                c = *(first + (j - (int)prefixLength));
+            }
+            *(buffer + position) = c;
+            position = position + 1;
+        }
+        *(int*)((nint)os + 12) = position;
+        *(int*)((nint)os + 24) = 0;
+    }
+
+    internal static unsafe int lae(_GUID* id, int csidl, eka.types.mg* path)
+    {
+        int hr;
+        if (id != null)
+        {
+            char* folder = null;
+            hr = SHGetKnownFolderPath(id, 0u, null, &folder);
+            if (hr >= 0)
+            {
+                lbv(path, folder, fxs(folder));
+            }
+            CoTaskMemFree(folder);
+            return hr;
+        }
+        char* buffer = stackalloc char[260];
+        hr = SHGetFolderPathW(null, csidl, null, 0u, buffer);
+        if (hr >= 0)
+        {
+            lbv(path, buffer, fxs(buffer));
+        }
+        return hr;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ldb(eka.types.mg* path)
+    {
+        return *(int*)((nint)path + 4) != 0;
+    }
+
+    internal static unsafe int liz(eka.types.mg* path, eka.windows.filesystem.detail.GetStartImagePathImpl __unnamed001)
+    {
+        uint bufferSize = 260u;
+        for (;;)
+        {
+            lku(path, bufferSize);
+            uint length = GetModuleFileNameW(null, *(char**)path, bufferSize);
+            uint error = GetLastError();
+            if (length != 0u && length < bufferSize)
+            {
+                lku(path, length);
+                return 0;
+            }
+            if ((length == 0u && error != 122u) || bufferSize >= 65536u)
+            {
+                lku(path, 0u);
+                return fpe(length == 0u ? error : 122u);
+            }
+            bufferSize <<= 1;
+        }
+    }
+
+    internal static unsafe int lja(eka.types.mg* path, eka.windows.filesystem.detail.GetStartDirectoryImpl __unnamed001)
+    {
+        int hr = liz(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
+        if (hr < 0)
+        {
+            return hr;
+        }
+        liw(path);
+        TrimTrailingSeparator(path);
+        return 0;
     }
 }

@@ -716,4 +716,217 @@ internal partial class Module1
 	internal static unsafe bool IsNameSeparator(eka.filesystem.detail.ir.NameSeparatorCompare* comparer, [MarshalAs(UnmanagedType.U2)] char ch) {
 		return IsPathSeparator(ch);
 	}
+	internal static unsafe void gek(eka.types.aau* self, int keep) {
+		char* data = *(char**)self;
+		char* inplace = (char*)((nint)self + 16);
+		if (data != inplace) {
+			if (keep > 7) {
+				keep = 7;
+			}
+			if (keep > 0) {
+				memmove(inplace, data, (uint)keep * 2u);
+			}
+			if (data != null && *(int*)((nint)self + 12) == 0) {
+				fky(data);
+			}
+			*(char**)self = inplace;
+			*(int*)((nint)self + 8) = 7;
+		}
+		*(int*)((nint)self + 4) = keep;
+		inplace[keep] = '\0';
+	}
+	internal static unsafe void gib(eka.types.aau* self, eka.types.aau* other) {
+		char* data = *(char**)other;
+		char* otherInplace = (char*)((nint)other + 16);
+		uint size = (uint)*(int*)((nint)other + 4);
+		if (data == otherInplace) {
+			char* inplace = (char*)((nint)self + 16);
+			memmove(inplace, otherInplace, (size + 1u) * 2u);
+			*(char**)self = inplace;
+		} else {
+			*(char**)self = data;
+		}
+		*(int*)((nint)self + 4) = (int)size;
+		*(int*)((nint)self + 8) = *(int*)((nint)other + 8);
+		*(char**)other = otherInplace;
+		*(int*)((nint)other + 4) = 0;
+		*(int*)((nint)other + 8) = 7;
+		*otherInplace = '\0';
+	}
+	internal static unsafe eka.abi_v1_allocator* pkq(eka.abi_v1_allocator* self, eka.abi_v1_allocator* other) {
+		*(int*)self = *(int*)other;
+		return self;
+	}
+	internal static unsafe uint kzv(void* data, uint length, uint seed) {
+		byte* bytes = (byte*)data;
+		uint hash = seed ^ length;
+		while (length >= 4u) {
+			uint k = (uint)(bytes[0] | bytes[1] << 8 | bytes[2] << 16 | bytes[3] << 24);
+			k *= 1540483477u;
+			k ^= k >> 24;
+			k *= 1540483477u;
+			hash *= 1540483477u;
+			hash ^= k;
+			bytes += 4;
+			length -= 4u;
+		}
+		switch (length) {
+		case 3u:
+			hash ^= (uint)bytes[2] << 16;
+			goto case 2u;
+		case 2u:
+			hash ^= (uint)bytes[1] << 8;
+			goto case 1u;
+		case 1u:
+			hash ^= bytes[0];
+			hash *= 1540483477u;
+			break;
+		}
+		hash ^= hash >> 13;
+		hash *= 1540483477u;
+		hash ^= hash >> 15;
+		return hash;
+	}
+	internal static unsafe uint lfl(std.cct* self, uint _For_size) {
+		uint oldBuckets = (uint)*(int*)((nint)self + 28);
+		uint minimumBuckets = 8u;
+		uint loadFactorBuckets = GetMinimumBuckets(self, _For_size);
+		uint requiredBuckets = *MaxOf(&minimumBuckets, &loadFactorBuckets);
+		if (oldBuckets >= requiredBuckets) {
+			return oldBuckets;
+		}
+		if (oldBuckets < 512u && oldBuckets * 8u <= 268435456u) {
+			uint grownBuckets = oldBuckets * 8u;
+			return *MaxOf(&grownBuckets, &requiredBuckets);
+		}
+		return requiredBuckets;
+	}
+	internal static unsafe void lfk(std.cct* self, uint buckets) {
+		if (buckets > 268435456u) {
+			throw new InvalidOperationException("invalid hash bucket count");
+		}
+		buckets = RoundUp(buckets);
+		std.cdk* head = *(std.cdk**)((nint)self + 4);
+		uint words = buckets << 1;
+		if (words > (uint)((*(int*)((nint)self + 20) - *(int*)((nint)self + 12)) >> 2)) {
+			lbn((std.ccy*)((nint)self + 12));
+			std.cce* storage = AllocateWords((std.cdn*)((nint)self + 12), words);
+			*(int*)((nint)self + 12) = (int)storage;
+			*(int*)((nint)self + 20) = (int)storage + (int)(words * 4u);
+		}
+		std.cdk** bucketsBegin = *(std.cdk***)((nint)self + 12);
+		*(int*)((nint)self + 16) = (int)bucketsBegin + (int)(words * 4u);
+		for (uint i = 0u; i < words; i++) {
+			bucketsBegin[i] = head;
+		}
+		*(int*)((nint)self + 24) = (int)(buckets - 1u);
+		*(int*)((nint)self + 28) = (int)buckets;
+		std.cdk* node = *(std.cdk**)head;
+		while (node != head) {
+			std.cdk* next = *(std.cdk**)node;
+			std.cdk** bucketLow = bucketsBegin + GetBucketIndex(self, (eka.types.mg*)((nint)node + 8)) * 2u;
+			std.cdk** bucketHigh = bucketLow + 1;
+			if (*bucketLow == head) {
+				*bucketLow = node;
+				*bucketHigh = node;
+			} else {
+				std.cdk* insertBefore = *(std.cdk**)(*bucketHigh);
+				if (insertBefore != node) {
+					SpliceNodes(insertBefore, node, next);
+				}
+				*bucketHigh = node;
+			}
+			node = next;
+		}
+	}
+	internal static unsafe void lgb(std.cct* self) {
+		if (*(int*)((nint)self + 8) == 0) {
+			return;
+		}
+		std.cdk* head = *(std.cdk**)((nint)self + 4);
+		std.cdk* node = *(std.cdk**)head;
+		*(std.cdk**)head = head;
+		*(std.cdk**)((nint)head + 4) = head;
+		*(int*)((nint)self + 8) = 0;
+		while (node != head) {
+			std.cdk* next = *(std.cdk**)node;
+			gek((eka.types.aau*)((nint)node + 40), 0);
+			gek((eka.types.aau*)((nint)node + 8), 0);
+			DeallocateNode((std.cdp*)((nint)self + 4), node);
+			node = next;
+		}
+		std.cdk** bucket = *(std.cdk***)((nint)self + 12);
+		std.cdk** bucketsEnd = *(std.cdk***)((nint)self + 16);
+		while (bucket != bucketsEnd) {
+			*bucket = head;
+			bucket++;
+		}
+	}
+	internal static unsafe void lke(std.ccx* _Ptr, char** key, eka.types.mg* value) {
+		eka.types.mg* first = (eka.types.mg*)_Ptr;
+		*(int*)first = (int)((nint)first + 16);
+		*(int*)((nint)first + 4) = 0;
+		*(int*)((nint)first + 8) = 7;
+		*(int*)((nint)first + 12) = 0;
+		*(char*)((nint)first + 16) = '\0';
+		lbv(first, *key, fxs(*key));
+		eka.types.mg* second = (eka.types.mg*)((nint)_Ptr + 32);
+		*(int*)second = (int)((nint)second + 16);
+		*(int*)((nint)second + 4) = 0;
+		*(int*)((nint)second + 8) = 7;
+		*(int*)((nint)second + 12) = *(int*)((nint)value + 12);
+		*(char*)((nint)second + 16) = '\0';
+		lbv(second, *(char**)value, (uint)*(int*)((nint)value + 4));
+	}
+	internal static unsafe eka.types.ajv* lip(eka.types.ajv* self, eka.types.ajv* other) {
+		*(char**)self = *(char**)other;
+		*(char**)((nint)self + 4) = *(char**)((nint)other + 4);
+		return self;
+	}
+	internal static unsafe char* lkk(char* begin, char* end, eka.filesystem.detail.ir.NameSeparatorCompare compare) {
+		if (end - begin < 3 || !IsNameSeparator(&compare, begin[0]) || !IsNameSeparator(&compare, begin[1]) || IsNameSeparator(&compare, begin[2])) {
+			return begin;
+		}
+		char* nameEnd = begin + 2;
+		while (nameEnd != end && !IsNameSeparator(&compare, *nameEnd)) {
+			nameEnd++;
+		}
+		return nameEnd;
+	}
+	internal static unsafe int lku(eka.types.mg* path, uint size) {
+		uint oldSize = (uint)*(int*)((nint)path + 4);
+		if (size > oldSize) {
+			lco(path, 0, size - oldSize, 0u, oldSize);
+		} else {
+			*(int*)((nint)path + 4) = (int)size;
+			(*(char**)path)[size] = '\0';
+		}
+		return 0;
+	}
+	internal static unsafe void llg(eka.types.mg* outPath, eka.types.mg* inPath) {
+		if (outPath != inPath) {
+			lbv(outPath, *(char**)inPath, (uint)*(int*)((nint)inPath + 4));
+		}
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ljz(eka.types.mg* path) {
+		uint size = (uint)*(int*)((nint)path + 4);
+		if (size == 0u) {
+			return false;
+		}
+		char* begin = *(char**)path;
+		char* last = begin + size - 1;
+		return IsPathSeparator(*last) && last > SkipRootName(begin, begin + size);
+	}
+	internal static unsafe eka.types.mg* liw(eka.types.mg* path) {
+		char* begin = *(char**)path;
+		char* end = begin + *(int*)((nint)path + 4);
+		char* root = SkipRootName(begin, end);
+		char* nameBegin = end;
+		while (nameBegin > root && !IsPathSeparator(*(nameBegin - 1))) {
+			nameBegin--;
+		}
+		lku(path, (uint)(nameBegin - begin));
+		return path;
+	}
 }

@@ -12,6 +12,106 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void free(void* p0);
+    [DllImport("msvcrt.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void free(int p0);
+    [DllImport("msvcrt.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* @new(uint p0);
+    [DllImport("msvcrt.dll", EntryPoint = "??3@YAXPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void delete(uint p0, uint p1);
+    [DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int CloseHandle(void* p0);
+    [DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int CloseHandle(int p0);
+    [DllImport("kernel32.dll", EntryPoint = "CreateMutexW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* CreateMutexW(void* p0, int p1, char* p2);
+    [DllImport("kernel32.dll", EntryPoint = "OpenMutexW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* OpenMutexW(uint p0, int p1, char* p2);
+    [DllImport("kernel32.dll", EntryPoint = "GetLastError", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern uint GetLastError();
+    [DllImport("kernel32.dll", EntryPoint = "InitializeCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    [DllImport("kernel32.dll", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    [DllImport("kernel32.dll", EntryPoint = "GetProcessHeap", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* GetProcessHeap();
+    [DllImport("kernel32.dll", EntryPoint = "HeapFree", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int HeapFree(void* p0, uint p1, void* p2);
+    [DllImport("kernel32.dll", EntryPoint = "LoadLibraryW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern HINSTANCE__* LoadLibraryW(char* p0);
+    [DllImport("kernel32.dll", EntryPoint = "FreeLibrary", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int FreeLibrary(HINSTANCE__* p0);
+    [DllImport("kernel32.dll", EntryPoint = "GetModuleHandleW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern HINSTANCE__* GetModuleHandleW(char* p0);
+    [DllImport("kernel32.dll", EntryPoint = "GetModuleFileNameW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
+    [DllImport("user32.dll", EntryPoint = "IsWindow", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int IsWindow(HWND__* p0);
+    [DllImport("user32.dll", EntryPoint = "GetWindowLongW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int GetWindowLongW(HWND__* p0, int p1);
+    [DllImport("user32.dll", EntryPoint = "SetWindowLongW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int SetWindowLongW(HWND__* p0, int p1, int p2);
+    [DllImport("user32.dll", EntryPoint = "PostMessageW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int PostMessageW(HWND__* p0, uint p1, uint p2, int p3);
+    [DllImport("user32.dll", EntryPoint = "PostQuitMessage", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void PostQuitMessage(int p0);
+    [DllImport("user32.dll", EntryPoint = "MessageBoxW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
+    [DllImport("shell32.dll", EntryPoint = "SHGetKnownFolderPath", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int SHGetKnownFolderPath(_GUID* p0, uint p1, void* p2, char** p3);
+    [DllImport("shell32.dll", EntryPoint = "SHGetFolderPathW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int SHGetFolderPathW(void* p0, int p1, void* p2, uint p3, char* p4);
+    [DllImport("ole32.dll", EntryPoint = "CoTaskMemFree", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void CoTaskMemFree(void* p0);
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool kim(std.byx * a, std.byx * _Right)
     {
@@ -755,7 +855,7 @@ internal unsafe partial class Module1
     }
     internal static HICON__ * * koy(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
     {
-        return ksh(_First, _Last, _Dest, (std.bzk *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.bzk *) (a));
     }
     internal static std.bzw * koz(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
     {
@@ -766,7 +866,7 @@ internal unsafe partial class Module1
     }
     internal static HBITMAP__ * * kpa(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
     {
-        return ksk(_First, _Last, _Dest, (std.bzm *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.bzm *) (a));
     }
     internal static void kpi(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.bzi * _Al)
     {
@@ -990,5 +1090,658 @@ internal unsafe partial class Module1
     {
         gey(a, *((uint *) str), *((uint *) ((nint) str + 4)));
         return a;
+    }
+    internal static void fib()
+    {
+        throw new System.OutOfMemoryException("bad array new length");
+    }
+    internal static void * hhs(uint _Bytes)
+    {
+        uint _Block_size = _Bytes + 35;
+        if (_Block_size <= _Bytes)
+        {
+            fib();
+        }
+        nint _Ptr_container = (nint) @new(_Block_size);
+        void * _Ptr = (void *) ((_Ptr_container + 35) & ~((nint) 31));
+        *(uint *) ((nint) _Ptr - 4) = (uint) _Ptr_container;
+        return _Ptr;
+    }
+    internal static zalsalio.ui.RecentAccountData * kie(zalsalio.ui.RecentAccountData * a, zalsalio.ui.RecentAccountData * _Right)
+    {
+        CopyWideString((std.kc *) a, (std.kc *) _Right, default(std.gx));
+        CopyWideString((std.kc *) ((nint) a + 24), (std.kc *) ((nint) _Right + 24), default(std.gx));
+        *(uint *) ((nint) a + 48) = *((uint *) ((nint) _Right + 48));
+        return a;
+    }
+    internal static zalsalio.ui.RecentAccountData * kie(uint a, zalsalio.ui.RecentAccountData * _Right)
+    {
+        return kie((zalsalio.ui.RecentAccountData *) a, _Right);
+    }
+    internal static std.kc * kjr(std.uq * a, std.kc * b)
+    {
+        std.kc * _Result = (std.kc *) *((uint *) ((nint) a + 4));
+        CopyWideString(_Result, b, default(std.gx));
+        *(uint *) ((nint) a + 4) = (uint) ((nint) _Result + 24);
+        return _Result;
+    }
+    internal static void kle(std.bgr * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            uint _Mylast = *((uint *) ((nint) a + 4));
+            for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 28)
+            {
+                uint _Res = *((uint *) ((nint) _Str + 20));
+                if ((uint) 8 <= _Res)
+                {
+                    uint _Str_bytes = (_Res + 1) * 2;
+                    uint _Str_ptr = *((uint *) _Str);
+                    if (_Str_bytes >= (uint) 4096)
+                    {
+                        _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
+                        _Str_bytes = _Str_bytes + 35;
+                    }
+                    delete((void *) _Str_ptr, _Str_bytes);
+                }
+                *(uint *) ((nint) _Str + 16) = (uint) 0;
+                *(uint *) ((nint) _Str + 20) = (uint) 7;
+                *(char *) _Str = '\0';
+            }
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void kli(std.up * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            uint _Mylast = *((uint *) ((nint) a + 4));
+            for (uint _Elem = _Myfirst; _Elem != _Mylast; _Elem = _Elem + 52)
+            {
+                for (uint _Str = _Elem; _Str != _Elem + 48; _Str = _Str + 24)
+                {
+                    uint _Res = *((uint *) ((nint) _Str + 20));
+                    if ((uint) 8 <= _Res)
+                    {
+                        uint _Str_bytes = (_Res + 1) * 2;
+                        uint _Str_ptr = *((uint *) _Str);
+                        if (_Str_bytes >= (uint) 4096)
+                        {
+                            _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
+                            _Str_bytes = _Str_bytes + 35;
+                        }
+                        delete((void *) _Str_ptr, _Str_bytes);
+                    }
+                    *(uint *) ((nint) _Str + 16) = (uint) 0;
+                    *(uint *) ((nint) _Str + 20) = (uint) 7;
+                    *(char *) _Str = '\0';
+                }
+            }
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void klm(std.uq * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            uint _Mylast = *((uint *) ((nint) a + 4));
+            for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 24)
+            {
+                uint _Res = *((uint *) ((nint) _Str + 20));
+                if ((uint) 8 <= _Res)
+                {
+                    uint _Str_bytes = (_Res + 1) * 2;
+                    uint _Str_ptr = *((uint *) _Str);
+                    if (_Str_bytes >= (uint) 4096)
+                    {
+                        _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
+                        _Str_bytes = _Str_bytes + 35;
+                    }
+                    delete((void *) _Str_ptr, _Str_bytes);
+                }
+                *(uint *) ((nint) _Str + 16) = (uint) 0;
+                *(uint *) ((nint) _Str + 20) = (uint) 7;
+                *(char *) _Str = '\0';
+            }
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void klq(std.bzb * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            kmt(a, (zalsalio.ui.tray.Submenu *) _Myfirst, (zalsalio.ui.tray.Submenu *) *((uint *) ((nint) a + 4)));
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void klq(uint a)
+    {
+        klq((std.bzb *) a);
+    }
+    internal static void klu(std.bzc * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            kmx(a, (HICON__ * *) _Myfirst, (HICON__ * *) *((uint *) ((nint) a + 4)));
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void klu(uint a)
+    {
+        klu((std.bzc *) a);
+    }
+    internal static void kly(std.bzd * a)
+    {
+        uint _Myfirst = *((uint *) a);
+        if (_Myfirst != (uint) 0)
+        {
+            knb(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
+            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+            uint _Ptr = _Myfirst;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Ptr = *((uint *) ((nint) _Myfirst - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Ptr, _Bytes);
+            *(uint *) a = (uint) 0;
+            *(uint *) ((nint) a + 4) = (uint) 0;
+            *(uint *) ((nint) a + 8) = (uint) 0;
+        }
+    }
+    internal static void kly(uint a)
+    {
+        kly((std.bzd *) a);
+    }
+    internal static std.cae * koc(std.bgs * a, uint _Where, std.kc * _Val)
+    {
+        if (*((uint *) ((nint) a + 4)) == kpw(a))
+        {
+            throw new System.InvalidOperationException("list too long");
+        }
+        byte * _Op = stackalloc byte[8];
+        InitNodeHolder((std.cak *) _Op, GetAllocator(a));
+        AllocateNodeHolder((std.cak *) _Op);
+        uint _Newnode = *((uint *) ((nint) _Op + 4));
+        try
+        {
+            CopyWideString((std.kc *) ((nint) _Newnode + 8), _Val, default(std.gx));
+            *(uint *) ((nint) a + 4) = *((uint *) ((nint) a + 4)) + 1;
+            uint _Insert_after = *((uint *) ((nint) _Where + 4));
+            *(uint *) _Newnode = _Where;
+            *(uint *) ((nint) _Newnode + 4) = _Insert_after;
+            *(uint *) ((nint) _Op + 4) = (uint) 0;
+            *(uint *) ((nint) _Where + 4) = _Newnode;
+            *(uint *) _Insert_after = _Newnode;
+        }
+        finally
+        {
+            ReleaseNodeHolder((std.cak *) _Op);
+        }
+        return (std.cae *) _Newnode;
+    }
+    internal static zalsalio.ui.RecentAccountData * koj(std.up * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
+    {
+        zalsalio.ui.RecentAccountData * _Myfirst = (zalsalio.ui.RecentAccountData *) *((uint *) a);
+        zalsalio.ui.RecentAccountData * _Mylast = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4));
+        uint _Whereoff = (uint) ((_Whereptr - (int) _Myfirst) / 52);
+        uint _Oldsize = (uint) (((int) _Mylast - (int) _Myfirst) / 52);
+        if (_Oldsize == kqd(a))
+        {
+            throw new System.InvalidOperationException("vector too long");
+        }
+        uint _Newsize = _Oldsize + 1;
+        uint _Newcapacity = kqa(a, _Newsize);
+        zalsalio.ui.RecentAccountData * _Newvec = kqe(klg(a), _Newcapacity);
+        zalsalio.ui.RecentAccountData * _Newptr = (zalsalio.ui.RecentAccountData *) ((nint) _Newvec + (int) (_Whereoff * 52));
+        koi(klg(a), _Newptr, _Val);
+        if (_Whereptr == (int) _Mylast)
+        {
+            kqb(a, _Myfirst, _Mylast, _Newvec);
+        }
+        else
+        {
+            kqc(a, _Myfirst, (zalsalio.ui.RecentAccountData *) _Whereptr, _Newvec);
+            kqc(a, (zalsalio.ui.RecentAccountData *) _Whereptr, _Mylast, (zalsalio.ui.RecentAccountData *) ((nint) _Newptr + 52));
+        }
+        kli(a);
+        *(uint *) a = (uint) _Newvec;
+        *(uint *) ((nint) a + 4) = (uint) ((nint) _Newvec + (int) (_Newsize * 52));
+        *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) (_Newcapacity * 52));
+        return _Newptr;
+    }
+    internal static std.kc * kor(std.uq * a, int _Whereptr, std.kc * _Val)
+    {
+        std.kc * _Myfirst = (std.kc *) *((uint *) a);
+        std.kc * _Mylast = (std.kc *) *((uint *) ((nint) a + 4));
+        uint _Whereoff = (uint) ((_Whereptr - (int) _Myfirst) / 24);
+        uint _Oldsize = (uint) (((int) _Mylast - (int) _Myfirst) / 24);
+        if (_Oldsize == kqm(a))
+        {
+            throw new System.InvalidOperationException("vector too long");
+        }
+        uint _Newsize = _Oldsize + 1;
+        uint _Newcapacity = kqj(a, _Newsize);
+        std.kc * _Newvec = kqn(klk(a), _Newcapacity);
+        std.kc * _Newptr = (std.kc *) ((nint) _Newvec + (int) (_Whereoff * 24));
+        CopyWideString(_Newptr, _Val, default(std.gx));
+        if (_Whereptr == (int) _Mylast)
+        {
+            kqk(a, _Myfirst, _Mylast, _Newvec);
+        }
+        else
+        {
+            kql(a, _Myfirst, (std.kc *) _Whereptr, _Newvec);
+            kql(a, (std.kc *) _Whereptr, _Mylast, (std.kc *) ((nint) _Newptr + 24));
+        }
+        klm(a);
+        *(uint *) a = (uint) _Newvec;
+        *(uint *) ((nint) a + 4) = (uint) ((nint) _Newvec + (int) (_Newsize * 24));
+        *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) (_Newcapacity * 24));
+        return _Newptr;
+    }
+    internal static int kpc(sbyte * _Left, uint _Left_size, sbyte * _Right, uint _Right_size)
+    {
+        int _Ans = CompareBytes(_Left, _Right, _Left_size < _Right_size ? _Left_size : _Right_size);
+        if (_Ans != 0)
+        {
+            return _Ans;
+        }
+        if (_Left_size < _Right_size)
+        {
+            return -1;
+        }
+        return _Left_size > _Right_size ? 1 : 0;
+    }
+    internal static zalsalio.ui.tray.Submenu * kse(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.bzi * _Al)
+    {
+        byte * _Backout = stackalloc byte[12];
+        InitBackout((std.cas *) _Backout, _Dest, _Al);
+        try
+        {
+            for (; _First != _Last; _First = (zalsalio.ui.tray.Submenu *) ((nint) _First + 44))
+            {
+                EmplaceBack((std.cas *) _Backout, _First);
+            }
+        }
+        catch
+        {
+            DestroyBackout((std.cas *) _Backout);
+            throw;
+        }
+        return Release((std.cas *) _Backout);
+    }
+    internal static zalsalio.ui.RecentAccountData * ksv(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.afi * _Al)
+    {
+        byte * _Backout = stackalloc byte[12];
+        InitBackout((std.cap *) _Backout, _Dest, _Al);
+        for (; _First != _Last; _First = (zalsalio.ui.RecentAccountData *) ((nint) _First + 52))
+        {
+            EmplaceBack((std.cap *) _Backout, _First);
+        }
+        return Release((std.cap *) _Backout);
+    }
+    internal static std.kc * ksy(std.kc * _First, std.kc * _Last, std.kc * _Dest, std.afj * _Al)
+    {
+        byte * _Backout = stackalloc byte[12];
+        InitBackout((std.cao *) _Backout, _Dest, _Al);
+        for (; _First != _Last; _First = (std.kc *) ((nint) _First + 24))
+        {
+            uint _Ptr = *((uint *) ((nint) _Backout + 4));
+            memmove((void *) _Ptr, (void *) _First, (uint) 24);
+            *(uint *) ((nint) _First + 16) = (uint) 0;
+            *(uint *) ((nint) _First + 20) = (uint) 7;
+            *(char *) _First = '\0';
+            *(uint *) ((nint) _Backout + 4) = _Ptr + 24;
+        }
+        return Release((std.cao *) _Backout);
+    }
+    internal static void * ktg(zalsalio.ui.tray.Submenu * a, uint __flags)
+    {
+        kkb((std.bzb *) ((nint) a + 32));
+        kkf((std.bzd *) ((nint) a + 20));
+        kkd((std.bzc *) ((nint) a + 8));
+        if ((__flags & 1) != 0)
+        {
+            delete((void *) a, (uint) 44);
+        }
+        return a;
+    }
+    internal static int kvl(eka.types.mg * a, eka.types.mg * _Right)
+    {
+        char * _Left_ptr = (char *) *((uint *) a);
+        char * _Left_end = _Left_ptr + *((uint *) ((nint) a + 4));
+        char * _Right_ptr = (char *) *((uint *) _Right);
+        char * _Right_end = _Right_ptr + *((uint *) ((nint) _Right + 4));
+        while (_Left_ptr != _Left_end && _Right_ptr != _Right_end)
+        {
+            bool _Left_sep = IsPathSeparator(*_Left_ptr);
+            bool _Right_sep = IsPathSeparator(*_Right_ptr);
+            if (_Left_sep && _Right_sep)
+            {
+                while (_Left_ptr != _Left_end && IsPathSeparator(*_Left_ptr))
+                {
+                    ++_Left_ptr;
+                }
+                while (_Right_ptr != _Right_end && IsPathSeparator(*_Right_ptr))
+                {
+                    ++_Right_ptr;
+                }
+                continue;
+            }
+            if (_Left_sep != _Right_sep)
+            {
+                return _Left_sep ? -1 : 1;
+            }
+            int _Ans = CompareChars(null, *_Left_ptr, *_Right_ptr);
+            if (_Ans != 0)
+            {
+                return _Ans;
+            }
+            ++_Left_ptr;
+            ++_Right_ptr;
+        }
+        if (_Left_ptr != _Left_end)
+        {
+            return 1;
+        }
+        return _Right_ptr != _Right_end ? -1 : 0;
+    }
+    internal static int kvl(eka.types.mg * a, char * s)
+    {
+        byte * _View = stackalloc byte[8];
+        InitView((eka.ja *) _View, s);
+        return kvl(a, (eka.types.mg *) _View);
+    }
+    internal static std.kb * kmf(std.kb * a, sbyte * _Ptr, uint _Count)
+    {
+        uint _Old_capacity = *((uint *) ((nint) a + 20));
+        if (_Count <= _Old_capacity)
+        {
+            sbyte * _Old_ptr = (sbyte *) a;
+            if ((uint) 16 <= _Old_capacity)
+            {
+                _Old_ptr = (sbyte *) *((uint *) a);
+            }
+            *(uint *) ((nint) a + 16) = _Count;
+            knh(_Old_ptr, _Ptr, _Count);
+            *((sbyte *) ((nint) _Old_ptr + (int) _Count)) = (sbyte) 0;
+            return a;
+        }
+        if (_Count > 2147483647)
+        {
+            throw new System.InvalidOperationException("string too long");
+        }
+        uint _New_capacity = _Count | 15;
+        if (_New_capacity > 2147483647 || _Old_capacity > 2147483647 - (_Old_capacity >> 1))
+        {
+            _New_capacity = 2147483647;
+        }
+        else if (_New_capacity < _Old_capacity + (_Old_capacity >> 1))
+        {
+            _New_capacity = _Old_capacity + (_Old_capacity >> 1);
+        }
+        uint _New_bytes = _New_capacity + 1;
+        sbyte * _New_ptr = (sbyte *) (_New_bytes >= (uint) 4096 ? hhs(_New_bytes) : @new(_New_bytes));
+        *(uint *) ((nint) a + 16) = _Count;
+        *(uint *) ((nint) a + 20) = _New_capacity;
+        memmove((void *) _New_ptr, (void *) _Ptr, _Count);
+        *((sbyte *) ((nint) _New_ptr + (int) _Count)) = (sbyte) 0;
+        if ((uint) 16 <= _Old_capacity)
+        {
+            uint _Bytes = _Old_capacity + 1;
+            uint _Old = *((uint *) a);
+            if (_Bytes >= (uint) 4096)
+            {
+                _Old = *((uint *) ((nint) _Old - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Old, _Bytes);
+        }
+        *(uint *) a = (uint) _New_ptr;
+        return a;
+    }
+    internal static std.kc * kng(std.kc * a, char * _Ptr, uint _Count)
+    {
+        uint _Old_size = *((uint *) ((nint) a + 16));
+        uint _Old_capacity = *((uint *) ((nint) a + 20));
+        char * _Old_ptr = (char *) a;
+        if ((uint) 8 <= _Old_capacity)
+        {
+            _Old_ptr = (char *) *((uint *) a);
+        }
+        if (_Count <= _Old_capacity - _Old_size)
+        {
+            *(uint *) ((nint) a + 16) = _Old_size + _Count;
+            memmove((void *) ((nint) _Old_ptr + (int) (_Old_size * 2)), (void *) _Ptr, _Count * 2);
+            *((char *) ((nint) _Old_ptr + (int) ((_Old_size + _Count) * 2))) = '\0';
+            return a;
+        }
+        if (2147483646 - _Old_size < _Count)
+        {
+            throw new System.InvalidOperationException("string too long");
+        }
+        uint _New_size = _Old_size + _Count;
+        uint _New_capacity = _New_size | 7;
+        if (_New_capacity > 2147483646 || _Old_capacity > 2147483646 - (_Old_capacity >> 1))
+        {
+            _New_capacity = 2147483646;
+        }
+        else if (_New_capacity < _Old_capacity + (_Old_capacity >> 1))
+        {
+            _New_capacity = _Old_capacity + (_Old_capacity >> 1);
+        }
+        uint _New_bytes = (_New_capacity + 1) * 2;
+        char * _New_ptr = (char *) (_New_bytes >= (uint) 4096 ? hhs(_New_bytes) : @new(_New_bytes));
+        *(uint *) ((nint) a + 16) = _New_size;
+        *(uint *) ((nint) a + 20) = _New_capacity;
+        memmove((void *) _New_ptr, (void *) _Old_ptr, _Old_size * 2);
+        memmove((void *) ((nint) _New_ptr + (int) (_Old_size * 2)), (void *) _Ptr, _Count * 2);
+        *((char *) ((nint) _New_ptr + (int) (_New_size * 2))) = '\0';
+        if ((uint) 8 <= _Old_capacity)
+        {
+            uint _Bytes = (_Old_capacity + 1) * 2;
+            uint _Old = (uint) _Old_ptr;
+            if (_Bytes >= (uint) 4096)
+            {
+                _Old = *((uint *) ((nint) _Old - 4));
+                _Bytes = _Bytes + 35;
+            }
+            delete((void *) _Old, _Bytes);
+        }
+        *(uint *) a = (uint) _New_ptr;
+        return a;
+    }
+    internal static uint gpp(eka.detail.TraceStream2 * os, sbyte * _Prefix, uint _Prefix_size, uint _Str, uint _Size)
+    {
+        uint _Total = _Prefix_size + _Size;
+        int _Width = *((int *) ((nint) os + 24));
+        uint _Pad = (_Width > 0 && (uint) _Width > _Total) ? (uint) _Width - _Total : (uint) 0;
+        int _Adjust = *((int *) ((nint) os + 16)) & 448;
+        for (int _Part = 0; _Part != 5; ++_Part)
+        {
+            sbyte * _Src = null;
+            uint _Count = 0;
+            if (_Part == 1)
+            {
+                _Src = _Prefix;
+                _Count = _Prefix_size;
+            }
+            else if (_Part == 3)
+            {
+                _Src = (sbyte *) _Str;
+                _Count = _Size;
+            }
+            else if ((_Part == 0 && _Adjust != 64 && _Adjust != 256) || (_Part == 2 && _Adjust == 256) || (_Part == 4 && _Adjust == 64))
+            {
+                _Count = _Pad;
+            }
+            for (uint _Idx = 0; _Idx != _Count; ++_Idx)
+            {
+                uint _Pos = *((uint *) ((nint) os + 12));
+                if (_Pos >= *((uint *) ((nint) os + 8)))
+                {
+                    break;
+                }
+                *((sbyte *) ((nint) (*((uint *) ((nint) os + 4))) + (int) _Pos)) = _Src != null ? *((sbyte *) ((nint) _Src + (int) _Idx)) : *((sbyte *) ((nint) os + 28));
+                *(uint *) ((nint) os + 12) = _Pos + 1;
+            }
+        }
+        *(int *) ((nint) os + 24) = 0;
+        return _Total + _Pad;
+    }
+    internal static void frf(eka.detail.TraceStream2 * traceStream)
+    {
+        uint _Capacity = *((uint *) ((nint) traceStream + 8));
+        uint _Size = *((uint *) ((nint) traceStream + 12));
+        if (_Capacity != (uint) 0)
+        {
+            if (_Size >= _Capacity)
+            {
+                _Size = _Capacity - 1;
+                *(uint *) ((nint) traceStream + 12) = _Size;
+            }
+            *((sbyte *) ((nint) (*((uint *) ((nint) traceStream + 4))) + (int) _Size)) = (sbyte) 0;
+        }
+    }
+    internal static void * fld(eka.abi_v1_allocator * a, uint size, uint alignment)
+    {
+        return HeapAlloc(GetProcessHeap(), 0u, size);
+    }
+    internal static void ger(eka.types.aav * a, int A_1)
+    {
+        uint _Data = *((uint *) a);
+        if (_Data != (uint) 0 && _Data != (uint) ((nint) a + 16) && *((uint *) ((nint) a + 12)) == (uint) 0)
+        {
+            fky((void *) _Data);
+        }
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool gey(eka.types.ly * a, sbyte * data, uint n)
+    {
+        sbyte * v2;
+        sbyte * v3;
+        uint index = n;
+        if (n > 4294967294)
+        {
+            return false;
+        }
+        if (*((uint *) ((nint) a + 8)) < n)
+        {
+            v3 = (sbyte *) fld((eka.abi_v1_allocator *) ((nint) a + 12), n + 1, (uint) 1);
+            if (v3 == null)
+            {
+                return false;
+            }
+        }
+        else
+        {
+            v3 = (sbyte *) *((uint *) a);
+        }
+        v2 = v3;
+        if (n != 0)
+        {
+            do
+            {
+                n -= 1;
+                sbyte v4 = *(data);
+                data = (sbyte *) ((nint) data + 1);
+                sbyte * v5 = v2;
+                v2 = (sbyte *) ((nint) v2 + 1);
+                *(v5) = v4;
+            }
+            while (n != 0);
+        }
+        *((sbyte *) ((nint) v3 + (int) index)) = (sbyte) 0;
+        if ((sbyte *) *((uint *) a) != v3)
+        {
+            ger((eka.types.aav *) a, 0);
+            *(uint *) ((nint) a + 8) = index;
+            *(uint *) a = (uint) v3;
+        }
+        *(uint *) ((nint) a + 4) = index;
+        return true;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool gey(eka.types.ly * a, uint data, uint n)
+    {
+        return gey(a, (sbyte *) data, n);
+    }
+    internal static void ges(eka.types.aav * a, eka.types.aav * other)
+    {
+        if (a == other)
+        {
+            return;
+        }
+        ger(a, 0);
+        flg((eka.abi_v1_allocator *) ((nint) a + 12), (eka.abi_v1_allocator *) ((nint) other + 12));
+        uint _Data = *((uint *) other);
+        if (_Data == (uint) ((nint) other + 16))
+        {
+            memmove((void *) ((nint) a + 16), (void *) ((nint) other + 16), (uint) 16);
+            _Data = (uint) ((nint) a + 16);
+        }
+        *(uint *) a = _Data;
+        *(uint *) ((nint) a + 4) = *((uint *) ((nint) other + 4));
+        *(uint *) ((nint) a + 8) = *((uint *) ((nint) other + 8));
+        *(uint *) other = (uint) ((nint) other + 16);
+        *(uint *) ((nint) other + 4) = (uint) 0;
+        *(uint *) ((nint) other + 8) = (uint) 15;
+        *(sbyte *) ((nint) other + 16) = (sbyte) 0;
     }
 }

@@ -110,7 +110,7 @@ namespace boost
     }
     namespace _mfi
     {
-        internal struct bif { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bif { }
     }
     internal struct aak { }
     internal struct acr { }
@@ -151,7 +151,7 @@ namespace boost
         {
             internal struct function_buffer { }
             internal struct function_obj_tag { }
-            internal struct functor_manager_operation_type { }
+            [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct functor_manager_operation_type { }
         }
         namespace lcast
         {
@@ -269,7 +269,7 @@ namespace eka
         internal struct layout_type { }
     }
     internal struct cvt { }
-    internal struct dc { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct dc { }
     namespace detail
     {
         internal struct TraceBufferHolder { }
@@ -302,7 +302,7 @@ namespace eka
         }
     }
     internal struct gp { }
-    internal struct guid_t { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct guid_t { }
     internal struct ja
     {
         internal struct compare_chars_3way { }

@@ -1327,4 +1327,434 @@ internal unsafe partial class Module1
         }
         return (std.akz*)v2;
     }
+
+	internal unsafe static void fil(uint counter)
+	{
+		// boost::detail::sp_counted_base::release(): vptr at +0, use_count_ at +4, weak_count_ at +8;
+		// vtable: [0] destructor, [1] dispose(), [2] destroy() (weak_release() inlined).
+		if (System.Threading.Interlocked.Decrement(ref *(int*)((byte*)counter + 4)) == 0)
+		{
+			((delegate* unmanaged[Thiscall]<uint, void>)(*(void***)counter)[1])(counter);
+			if (System.Threading.Interlocked.Decrement(ref *(int*)((byte*)counter + 8)) == 0)
+			{
+				((delegate* unmanaged[Thiscall]<uint, void>)(*(void***)counter)[2])(counter);
+			}
+		}
+	}
+
+	internal unsafe static void gdf(eka.types.lu* self)
+	{
+		// clear(): destroy each 80-byte module_information (its name string at +0), then last = first.
+		byte* first = *(byte**)self;
+		for (byte* module = first; module != *(byte**)((byte*)self + 4); module += 80)
+		{
+			gad((eka.types.ly*)module);
+		}
+		*(int*)((byte*)self + 4) = (int)first;
+	}
+
+	internal unsafe static void lni()
+	{
+	}
+
+	internal unsafe static eka.call_stack_context* loi(eka.call_stack_context* self, eka.types.lt* frames, eka.types.lu* modules)
+	{
+		// Moves both vectors in: each member starts empty with the default allocator (+12) and swaps with its source.
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		mcf((eka.types.lt*)self, frames);
+		*(int*)((byte*)self + 16) = 0;
+		*(int*)((byte*)self + 20) = 0;
+		*(int*)((byte*)self + 24) = 0;
+		*(int*)((byte*)self + 28) = 0;
+		mca((eka.types.lu*)((byte*)self + 16), modules);
+		return self;
+	}
+
+	internal unsafe static eka.windows.system_result_t* los(eka.windows.system_result_t* self, HINSTANCE__* module, uint size, eka.types.ly* name)
+	{
+		char* buffer = (char*)@new(size * 2u);
+		uint length = GetModuleFileNameW(module, buffer, size);
+		if (length == 0u)
+		{
+			*(int*)self = (int)GetLastError();
+		}
+		else if (length >= size)
+		{
+			*(int*)self = 122;
+		}
+		else
+		{
+			int byteCount = System.Text.Encoding.UTF8.GetByteCount(buffer, (int)length);
+			Resize(name, (uint)byteCount);
+			System.Text.Encoding.UTF8.GetBytes(buffer, (int)length, (byte*)GetData(name), byteCount);
+			*(int*)self = 0;
+		}
+		delete(buffer, size * 2u);
+		return self;
+	}
+
+	internal unsafe static eka.exception* lpa(eka.exception* self)
+	{
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool lpq(boost.signals2.detail.connection_body_base* self)
+	{
+		// blocked(): !_weak_blocker.expired(); the weak count's sp_counted_base at +8, its use_count_ at +4.
+		uint counter = *(uint*)((byte*)self + 8);
+		return counter != 0 && System.Threading.Volatile.Read(ref *(int*)((byte*)counter + 4)) != 0;
+	}
+
+	internal unsafe static int lre(uint* build)
+	{
+		int number = Environment.OSVersion.Version.Build;
+		*build = (uint)(number < 0 ? 0 : number);
+		return 0;
+	}
+
+	internal unsafe static void ltd()
+	{
+	}
+
+	internal unsafe static void ltf()
+	{
+	}
+
+	internal unsafe static void lth()
+	{
+	}
+
+	internal unsafe static void ltj()
+	{
+	}
+
+	internal sealed class ServiceLocator : DaldarioLab.UI.Core.Eka.IServiceLocator
+	{
+	}
+
+	internal sealed class RemoteServiceLocator : DaldarioLab.UI.Core.Eka.IRemoteServiceLocator
+	{
+	}
+
+	internal sealed class ProcessEventPublisher : DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher
+	{
+	}
+
+	internal sealed class DatabaseEventPublisher : DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher
+	{
+	}
+
+	internal sealed class MemoryPrefetcher : DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher
+	{
+	}
+
+	internal static DaldarioLab.UI.Core.Eka.IServiceLocator ltk()
+	{
+		return new ServiceLocator();
+	}
+
+	internal static DaldarioLab.UI.Core.Eka.IRemoteServiceLocator ltl()
+	{
+		return new RemoteServiceLocator();
+	}
+
+	internal static DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher ltm()
+	{
+		return new ProcessEventPublisher();
+	}
+
+	internal static DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher ltn()
+	{
+		return new DatabaseEventPublisher();
+	}
+
+	internal static DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher lto()
+	{
+		return new MemoryPrefetcher();
+	}
+
+	private unsafe static eka.ITracer* s_globalTracer;
+
+	internal unsafe static eka.ITracer** ltu()
+	{
+		// Static data does not move (Mono and .NET keep it out of the moving heap), so its address stays valid.
+		fixed (eka.ITracer** tracer = &s_globalTracer)
+		{
+			return tracer;
+		}
+	}
+
+	internal unsafe static void lut(zalsalio.ui.UiCoreImpl* self, zalsalio.ui.tray.tray_menu_command.Type command)
+	{
+		// The files name no tray_menu_command member, so no command has a handler here: each is ignored.
+	}
+
+	internal unsafe static eka.detail.xm* lyx(eka.detail.xm* self, eka.dc value)
+	{
+		// A fixed string of 36 chars (byte 36 holds 36 - size) from a view: data at +0, size at +4.
+		sbyte* data = *(sbyte**)&value;
+		uint size = *(uint*)((byte*)&value + 4);
+		if (size > 36u)
+		{
+			throw new InvalidOperationException("string too long");
+		}
+		memmove(self, data, size);
+		mbv((eka.xg*)self, size);
+		return self;
+	}
+
+	internal unsafe static void mah(std.ciq* self)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+	}
+
+	internal unsafe static void mbc(int impl, uint first, int second)
+	{
+		byte* signal = (byte*)impl;
+		_RTL_CRITICAL_SECTION* mutex = *(_RTL_CRITICAL_SECTION**)(signal + 12);
+		EnterCriticalSection(mutex);
+		byte* state = *(byte**)signal;
+		uint stateCount = *(uint*)(signal + 4);
+		if (stateCount != 0)
+		{
+			pbq((uint*)(stateCount + 4), 1u);
+		}
+		LeaveCriticalSection(mutex);
+		byte* head = **(byte***)state;
+		for (byte* node = *(byte**)head; node != head; node = *(byte**)node)
+		{
+			byte* body = *(byte**)(node + 8);
+			_RTL_CRITICAL_SECTION* bodyMutex = *(_RTL_CRITICAL_SECTION**)(body + 28);
+			uint trash = 0u;
+			EnterCriticalSection(bodyMutex);
+			byte* slot = *(byte**)(body + 20);
+			if (slot != null)
+			{
+				for (byte* tracked = *(byte**)slot; tracked != *(byte**)(slot + 4); tracked += 12)
+				{
+					bool expired;
+					if (*(int*)tracked == 2 || *(int*)tracked == -3)
+					{
+						void* foreign = *(void**)(tracked + 4);
+						expired = ((delegate* unmanaged[Thiscall]<void*, byte>)(*(void***)foreign)[2])(foreign) != 0;
+					}
+					else
+					{
+						uint count = *(uint*)(tracked + 8);
+						expired = count == 0 || *(int*)(count + 4) == 0;
+					}
+					if (expired)
+					{
+						if (*(body + 12) != 0)
+						{
+							*(body + 12) = 0;
+							*(uint*)(body + 16) = *(uint*)(body + 16) - 1u;
+							if (*(uint*)(body + 16) == 0)
+							{
+								trash = *(uint*)(body + 24);
+								*(int*)(body + 20) = 0;
+								*(int*)(body + 24) = 0;
+							}
+						}
+						break;
+					}
+				}
+			}
+			bool blocked = CheckConnectionState((boost.signals2.detail.connection_body_base*)body);
+			slot = *(byte**)(body + 20);
+			LeaveCriticalSection(bodyMutex);
+			if (trash != 0)
+			{
+				fil(trash);
+			}
+			if (!blocked)
+			{
+				uint vtable = *(uint*)(slot + 12);
+				if (vtable == 0)
+				{
+					throw new InvalidOperationException("call to empty boost::function");
+				}
+				void* invoker = *(void**)((vtable & 0xFFFFFFFEu) + 4);
+				((delegate* unmanaged[Cdecl]<byte*, uint, int, void>)invoker)(slot + 16, first, second);
+			}
+		}
+		if (stateCount != 0)
+		{
+			fil(stateCount);
+		}
+	}
+
+	internal unsafe static void mbz(eka.types.aao* self, eka.types.aao* other)
+	{
+		flg((eka.abi_v1_allocator*)((byte*)self + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
+		*(int*)self = *(int*)other;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
+		*(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
+		*(int*)other = 0;
+		*(int*)((byte*)other + 4) = 0;
+		*(int*)((byte*)other + 8) = 0;
+	}
+
+	internal unsafe static void mmi(std.cli* self, std.clj* _Al)
+	{
+		byte* head = *(byte**)self;
+		EraseTree(*(byte**)(head + 4));
+		delete(head, 44u);
+
+		static void EraseTree(byte* node)
+		{
+			while (*(node + 13) == 0)
+			{
+				EraseTree(*(byte**)(node + 8));
+				byte* next = *(byte**)node;
+				uint capacity = *(uint*)(node + 40);
+				if (capacity >= 8u)
+				{
+					void* buffer = *(void**)(node + 20);
+					uint bytes = (capacity + 1u) * 2u;
+					if (bytes >= 4096u)
+					{
+						buffer = *(void**)((byte*)buffer - 4);
+						bytes += 35u;
+					}
+					delete(buffer, bytes);
+				}
+				delete(node, 44u);
+				node = next;
+			}
+		}
+	}
+
+	internal unsafe static void mmp(std.acm* self, std.acn* _Al)
+	{
+		byte* head = *(byte**)self;
+		EraseTree(*(byte**)(head + 4));
+		delete(head, 28u);
+
+		static void EraseTree(byte* node)
+		{
+			while (*(node + 13) == 0)
+			{
+				EraseTree(*(byte**)(node + 8));
+				byte* next = *(byte**)node;
+				uint count = *(uint*)(node + 24);
+				if (count != 0)
+				{
+					fil(count);
+				}
+				delete(node, 28u);
+				node = next;
+			}
+		}
+	}
+
+	internal unsafe static void mmq(std.acp* self, std.acq* _Al)
+	{
+		byte* head = *(byte**)self;
+		EraseTree(*(byte**)(head + 4));
+		delete(head, 28u);
+
+		static void EraseTree(byte* node)
+		{
+			while (*(node + 13) == 0)
+			{
+				EraseTree(*(byte**)(node + 8));
+				byte* next = *(byte**)node;
+				uint count = *(uint*)(node + 24);
+				if (count != 0)
+				{
+					fil(count);
+				}
+				delete(node, 28u);
+				node = next;
+			}
+		}
+	}
+
+	internal unsafe static void mmr(std.acw* self, std.acx* _Al)
+	{
+		byte* head = *(byte**)self;
+		EraseTree(*(byte**)(head + 4));
+		delete(head, 20u);
+
+		static void EraseTree(byte* node)
+		{
+			while (*(node + 13) == 0)
+			{
+				EraseTree(*(byte**)(node + 8));
+				byte* next = *(byte**)node;
+				delete(node, 20u);
+				node = next;
+			}
+		}
+	}
+
+	internal unsafe static void mms(std.aan* self, std.acy* _Al)
+	{
+		byte* head = *(byte**)self;
+		EraseTree(*(byte**)(head + 4));
+		delete(head, 52u);
+
+		static void EraseTree(byte* node)
+		{
+			while (*(node + 13) == 0)
+			{
+				EraseTree(*(byte**)(node + 8));
+				byte* next = *(byte**)node;
+				delete(node, 52u);
+				node = next;
+			}
+		}
+	}
+
+	internal unsafe static uint pbq(uint* value, uint addend)
+	{
+		return (uint)System.Threading.Interlocked.Add(ref *(int*)value, (int)addend);
+	}
+
+	internal unsafe static void pcc(uint buffer)
+	{
+		delete((void*)buffer);
+	}
+
+	internal unsafe static uint pdm(uint* value, uint subtrahend)
+	{
+		return (uint)System.Threading.Interlocked.Add(ref *(int*)value, -(int)subtrahend);
+	}
+
+	internal unsafe static int pdo(int atomic, std.memory_order order)
+	{
+		CheckMemoryOrder(order);
+		return System.Threading.Volatile.Read(ref *(int*)atomic);
+	}
+
+	internal unsafe static int pdp(std.ckj* self)
+	{
+		return System.Threading.Volatile.Read(ref *(int*)self);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool pdv(int languageId)
+	{
+		switch (languageId & 0x3FF)
+		{
+			case 0x01:
+			case 0x0D:
+			case 0x20:
+			case 0x29:
+			case 0x3D:
+			case 0x5A:
+			case 0x63:
+			case 0x65:
+			case 0x80:
+			case 0x92:
+				return true;
+			default:
+				return false;
+		}
+	}
 }

@@ -1146,4 +1146,221 @@ internal partial class Module1
 		*((sbyte*)((byte*)(self) + 28)) = 32;
 		return self;
 	}
+
+	internal static void inu()
+	{
+		// boost::detail::variant::forced_return<void>(): reached only for an invalid
+		// alternative; its body is BOOST_ASSERT(false), which a release build compiles out.
+	}
+
+	internal unsafe static void* jzq(afb* self, uint flags)
+	{
+		// grouped_list scalar deleting destructor: _list (+0), _group_map (+8: head +12, size +16;
+		// 32-byte tree nodes: _Left +0, _Right +8, _Isnil +13), _group_key_compare (+20).
+		int head = *(int*)((nint)self + 12);
+		int node = *(int*)((nint)head + 4);
+		while (*(byte*)((nint)node + 13) == 0)
+		{
+			int left = *(int*)node;
+			if (*(byte*)((nint)left + 13) == 0)
+			{
+				*(int*)node = *(int*)((nint)left + 8);
+				*(int*)((nint)left + 8) = node;
+				node = left;
+			}
+			else
+			{
+				int right = *(int*)((nint)node + 8);
+				delete((void*)node, 32u);
+				node = right;
+			}
+		}
+		delete((void*)head, 32u);
+		gxo((alr*)self);
+		if ((flags & 1) != 0)
+		{
+			delete(self, 24u);
+		}
+		return self;
+	}
+
+	internal unsafe static tb* kbh(tb* _First, tb* _Last, tb* _Dest)
+	{
+		// std::uninitialized_copy of shared_ptr<void>: copy px and pn, add_ref_copy on pn.
+		for (; _First != _Last; _First = (tb*)((nint)_First + 8), _Dest = (tb*)((nint)_Dest + 8))
+		{
+			uint num = (uint)(*(int*)((nint)_First + 4));
+			*(int*)_Dest = *(int*)_First;
+			*(int*)((nint)_Dest + 4) = (int)num;
+			if (num != 0)
+			{
+				System.Threading.Interlocked.Increment(ref *(int*)((nint)num + 4));
+			}
+		}
+		return _Dest;
+	}
+
+	internal unsafe static void kbk(int x)
+	{
+		// checked_delete of the slot held by sp_counted_impl_p (axc): slot_base::_tracked_objects
+		// (vector<void_weak_ptr_variant>, 12-byte elements) at +0, boost::function at +12.
+		if (x == 0)
+		{
+			return;
+		}
+		uint vtable = (uint)(*(int*)((nint)x + 12));
+		if (vtable != 0)
+		{
+			if ((vtable & 1) == 0)
+			{
+				((delegate* unmanaged[Cdecl]<void*, void*, int, void>)(*(int*)(nint)vtable))((void*)((nint)x + 16), (void*)((nint)x + 16), 2);
+			}
+			*(int*)((nint)x + 12) = 0;
+		}
+		int first = *(int*)x;
+		int last = *(int*)((nint)x + 4);
+		for (int element = first; element != last; element += 12)
+		{
+			int which = *(int*)element;
+			if (which < 0)
+			{
+				which = ~which;
+			}
+			if (which == 2)
+			{
+				int impl = *(int*)((nint)element + 4);
+				if (impl != 0)
+				{
+					((delegate* unmanaged[Thiscall]<void*, uint, void*>)(*(int*)(*(int*)impl)))((void*)impl, 1u);
+				}
+			}
+			else
+			{
+				uint num = (uint)(*(int*)((nint)element + 8));
+				if (num != 0 && System.Threading.Interlocked.Decrement(ref *(int*)((nint)num + 8)) == 0)
+				{
+					((delegate* unmanaged[Thiscall]<void*, void>)(*(int*)(*(int*)(nint)num + 8)))((void*)num);
+				}
+			}
+		}
+		if (first != 0)
+		{
+			uint bytes = (uint)(*(int*)((nint)x + 8) - first);
+			int block = first;
+			if (bytes >= 4096)
+			{
+				block = *(int*)((nint)first - 4);
+				bytes += 35;
+			}
+			delete((void*)block, bytes);
+		}
+		delete((void*)x, 36u);
+	}
+
+	internal unsafe static void* kbs(foreign_void_shared_ptr* self, uint flags)
+	{
+		// ~foreign_void_shared_ptr: delete _p (virtual destructor of foreign_shared_ptr_impl_base, vtable slot 0).
+		int impl = *(int*)self;
+		if (impl != 0)
+		{
+			((delegate* unmanaged[Thiscall]<void*, uint, void*>)(*(int*)(*(int*)impl)))((void*)impl, 1u);
+		}
+		if ((flags & 1) != 0)
+		{
+			delete(self, 4u);
+		}
+		return self;
+	}
+
+	internal unsafe static void kbw(acj* self)
+	{
+		// ~signal_impl: _mutex (shared_ptr at +12), _garbage_collector_it (+8), _shared_state (shared_ptr at +0).
+		uint num = (uint)(*(int*)((nint)self + 16));
+		if (num != 0)
+		{
+			fil(num);
+		}
+		num = (uint)(*(int*)((nint)self + 4));
+		if (num != 0)
+		{
+			fil(num);
+		}
+	}
+
+	private static int boundFunctorTypeInfo;
+
+	internal unsafe static void kcm(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op)
+	{
+		// functor_manager_common<bind_t>::manage_small: the 8-byte bind_t (bsu) is kept in the buffer.
+		switch (*(byte*)&op)
+		{
+		case 0:
+		case 1:
+			*(int*)out_buffer = *(int*)in_buffer;
+			*(int*)((nint)out_buffer + 4) = *(int*)((nint)in_buffer + 4);
+			break;
+		case 2:
+			break;
+		case 3:
+			*(int*)out_buffer = (*(int*)out_buffer != 0 && *(int*)out_buffer == boundFunctorTypeInfo) ? (int)in_buffer : 0;
+			break;
+		default:
+			if (boundFunctorTypeInfo == 0)
+			{
+				void* typeInfo = @new(12u);
+				*(int*)typeInfo = 0;
+				*(int*)((nint)typeInfo + 4) = 0;
+				*(int*)((nint)typeInfo + 8) = 0;
+				if (System.Threading.Interlocked.CompareExchange(ref boundFunctorTypeInfo, (int)typeInfo, 0) != 0)
+				{
+					delete(typeInfo, 12u);
+				}
+			}
+			*(int*)out_buffer = boundFunctorTypeInfo;
+			*(byte*)((nint)out_buffer + 4) = 0;
+			*(byte*)((nint)out_buffer + 5) = 0;
+			break;
+		}
+	}
+
+	internal unsafe static tj* keo(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments, bij unused)
+	{
+		// list3::operator(): (a1->*f)(a[a2_], a[a3_]) with the result (optional<int>) returned through _Right.
+		InterprocessMessaging* messaging = *SelectArgument(arguments, (big*)_Left);
+		uint second = *SelectArgument(arguments, default(bfz));
+		int first = *SelectArgument(arguments, default(bdb));
+		return ((delegate* unmanaged[Thiscall]<InterprocessMessaging*, tj*, uint, int, tj*>)(*(int*)f))(messaging, _Right, second, first);
+	}
+
+	private static int globalLocaleImpl;
+
+	internal unsafe static int pcs([MarshalAs(UnmanagedType.U1)] bool doIncref)
+	{
+		// std::locale::_Init: the global _Locimp (facet: vfptr +0, _Refs +4; _Facetvec +8, _Facetcount +12,
+		// _Catmask +16, _Xparent +20, _Name +24), made once with locale::all and "C", held by classic().
+		if (globalLocaleImpl == 0)
+		{
+			byte* impl = (byte*)@new(32u);
+			for (int i = 0; i < 32; i++)
+			{
+				impl[i] = 0;
+			}
+			byte* name = (byte*)@new(2u);
+			name[0] = (byte)'C';
+			name[1] = 0;
+			*(int*)(impl + 4) = 2;
+			*(int*)(impl + 16) = 63;
+			*(int*)(impl + 24) = (int)name;
+			if (System.Threading.Interlocked.CompareExchange(ref globalLocaleImpl, (int)impl, 0) != 0)
+			{
+				delete(name, 2u);
+				delete(impl, 32u);
+			}
+		}
+		if (doIncref)
+		{
+			System.Threading.Interlocked.Increment(ref *(int*)((nint)globalLocaleImpl + 4));
+		}
+		return globalLocaleImpl;
+	}
 }

@@ -1079,4 +1079,209 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
     internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
+
+    internal static unsafe void fvw(boost.tg* pointer)
+    {
+        // ~weak_ptr: weak_count at +4; sp_counted_base::weak_release (weak count +8, destroy() vtable slot 2).
+        uint counter = *(uint*)((nint)pointer + 4);
+        if (counter != 0u && System.Threading.Interlocked.Decrement(ref *(int*)((nint)counter + 8)) == 0)
+        {
+            ((delegate* unmanaged[Thiscall]<void*, void>)*(int*)(*(int*)counter + 8))((void*)counter);
+        }
+    }
+
+    internal static unsafe void gad(eka.types.ly* text)
+    {
+        // ~basic_string_t: data +0, inline buffer +16, abi_v1_allocator (IAllocator*) +12;
+        // without an allocator the process heap, else IAllocator::Free (slot 5) and IObject::Release (slot 1).
+        uint data = *(uint*)text;
+        uint allocator = *(uint*)((nint)text + 12);
+        if (data != 0u && data != (uint)((nint)text + 16))
+        {
+            if (allocator != 0u)
+            {
+                ((delegate* unmanaged[Thiscall]<void*, void*, void>)*(int*)(*(int*)allocator + 20))((void*)allocator, (void*)data);
+            }
+            else
+            {
+                fky((void*)data);
+            }
+        }
+
+        if (allocator != 0u)
+        {
+            ((delegate* unmanaged[Thiscall]<void*, uint>)*(int*)(*(int*)allocator + 4))((void*)allocator);
+        }
+    }
+
+    internal static unsafe void gxo(std.alr* list)
+    {
+        // ~list<shared_ptr<connection_body>>: head +0, size +4; 16-byte nodes (_Next +0, _Prev +4, value +8).
+        int head = *(int*)list;
+        int node = *(int*)head;
+        *(int*)head = head;
+        *(int*)((nint)head + 4) = head;
+        *(int*)((nint)list + 4) = 0;
+        while (node != head)
+        {
+            int next = *(int*)node;
+            uint counter = *(uint*)((nint)node + 12);
+            if (counter != 0u)
+            {
+                fil(counter);
+            }
+
+            delete((void*)node, 16u);
+            node = next;
+        }
+
+        delete((void*)head, 16u);
+    }
+
+    internal static unsafe void ixf(uint exceptionCode, uint exceptionFlags)
+    {
+        // _AtlRaiseException / RaiseException: nothing here continues after it.
+        throw new ExternalException("Exception 0x" + exceptionCode.ToString("X8") + " raised (flags 0x" + exceptionFlags.ToString("X") + ")", (int)exceptionCode);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jbd(uint slot)
+    {
+        // slot_base::expired(): any tracked object (vector<void_weak_ptr_variant>, 12-byte elements) expired.
+        byte visitor = 0;
+        for (int element = *(int*)slot; element != *(int*)((nint)slot + 4); element += 12)
+        {
+            if (ExpiredWeakPtrVisit((boost.signals2.detail.expired_weak_ptr_visitor*)&visitor, (boost.hu*)element))
+            {
+                return true;
+            }
+        }
+
+        return false;
+    }
+
+    internal static unsafe void jee(eka.optional_detail.bps* optional)
+    {
+        // optional<RotationFileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +52.
+        if (*(byte*)((nint)optional + 52) != 0)
+        {
+            gad((eka.types.ly*)((nint)optional + 8));
+            *(byte*)((nint)optional + 52) = 0;
+        }
+    }
+
+    internal static unsafe void jef(eka.optional_detail.bpv* optional)
+    {
+        // optional<FileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +44.
+        if (*(byte*)((nint)optional + 44) != 0)
+        {
+            gad((eka.types.ly*)((nint)optional + 8));
+            *(byte*)((nint)optional + 44) = 0;
+        }
+    }
+
+    internal static unsafe app_core.tracer_controller.FileChannelConfig* jgx(app_core.tracer_controller.FileChannelConfig* config, app_core.tracer_controller.FileChannelConfig* other)
+    {
+        // FileChannelConfig::operator=: +0, +4, string at +8, +40.
+        *(int*)config = *(int*)other;
+        *(int*)((nint)config + 4) = *(int*)((nint)other + 4);
+        pjb((eka.types.ly*)((nint)config + 8), (eka.types.ly*)((nint)other + 8));
+        *(int*)((nint)config + 40) = *(int*)((nint)other + 40);
+        return config;
+    }
+
+    internal static unsafe boost._bi.bsu* jnh(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    {
+        // bind_t(f, list3(a1, a2, a3)): f_ (mf2) at +0, value<InterprocessMessaging*> at +4; the placeholders are empty.
+        *(int*)list = *(int*)&f;
+        *(int*)((nint)list + 4) = (int)a1;
+        return list;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool jno(boost.hu* visitable, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
+    {
+        // apply_visitor(expired_weak_ptr_visitor) on variant<weak_ptr<trackable_pointee>, weak_ptr<void>, foreign_void_weak_ptr>.
+        int which = *(int*)visitable;
+        if (which < 0)
+        {
+            which = ~which;
+        }
+
+        nint storage = (nint)visitable + 4;
+        switch (which)
+        {
+            case 0:
+            case 1:
+            {
+                uint counter = *(uint*)(storage + 4);
+                return counter == 0u || *(int*)((nint)counter + 4) == 0;
+            }
+            case 2:
+            {
+                int impl = *(int*)storage;
+                return ((delegate* unmanaged[Thiscall]<void*, byte>)*(int*)(*(int*)impl + 8))((void*)impl) != 0;
+            }
+            default:
+                inu();
+                return false;
+        }
+    }
+
+    internal static unsafe void jrv(boost.signals2.detail.connection_body_base* body, boost.signals2.detail.aep* lock_arg)
+    {
+        // connection_body_base::dec_slot_refcount: m_slot_refcount at +16; at zero
+        // lock_arg.add_trash(release_slot()) (release_slot: vtable slot 4, shared_ptr<void> returned through a pointer).
+        uint refcount = *(uint*)((nint)body + 16) - 1u;
+        *(uint*)((nint)body + 16) = refcount;
+        if (refcount != 0u)
+        {
+            return;
+        }
+
+        int* released = stackalloc int[2];
+        released[0] = 0;
+        released[1] = 0;
+        ((delegate* unmanaged[Thiscall]<void*, int*, int*>)*(int*)(*(int*)body + 16))((void*)body, released);
+
+        // garbage.push_back: auto_buffer<shared_ptr<void>, store_n_objects<10>> at +0 (capacity +80, buffer +84, size +88);
+        // the released shared_ptr moves into the buffer.
+        nint garbage = (nint)lock_arg;
+        uint capacity = *(uint*)(garbage + 80);
+        uint size = *(uint*)(garbage + 88);
+        if (size == capacity)
+        {
+            uint newCapacity = capacity * 4u;
+            if (newCapacity < size + 1u)
+            {
+                newCapacity = size + 1u;
+            }
+
+            uint bytes = newCapacity * 8u;
+            int newBuffer = (int)(bytes >= 4096u ? hhs(bytes) : @new(bytes));
+            int oldBuffer = *(int*)(garbage + 84);
+            kbh((boost.tb*)oldBuffer, (boost.tb*)(oldBuffer + (int)(size * 8u)), (boost.tb*)newBuffer);
+            AutoBufferDestroyBack((boost.signals2.detail.vr*)lock_arg, size, null);
+            if (capacity > 10u)
+            {
+                uint oldBytes = capacity * 8u;
+                int block = oldBuffer;
+                if (oldBytes >= 4096u)
+                {
+                    block = *(int*)((nint)oldBuffer - 4);
+                    oldBytes += 35u;
+                }
+
+                delete((void*)block, oldBytes);
+            }
+
+            *(int*)(garbage + 84) = newBuffer;
+            *(uint*)(garbage + 80) = newCapacity;
+        }
+
+        int element = *(int*)(garbage + 84) + (int)(size * 8u);
+        *(int*)element = released[0];
+        *(int*)((nint)element + 4) = released[1];
+        *(uint*)(garbage + 88) = size + 1u;
+    }
 }

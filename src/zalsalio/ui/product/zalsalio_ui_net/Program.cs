@@ -880,4 +880,153 @@ internal partial class Module1
     }
 
     internal static unsafe void ValidateRange(char* begin, char* end) {}
+
+    internal static unsafe eka.abi_v1_allocator* flg(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
+    {
+      *(int*)allocator = *(int*)other;
+      return allocator;
+    }
+
+    internal static unsafe void gfi(std.kc* target, char* data, uint size) {
+      if (size > 2147483646u)
+        throw new System.InvalidOperationException("string too long");
+      if (size < 8u)
+      {
+        *(uint*)((byte*)target + 16) = size;
+        *(uint*)((byte*)target + 20) = 7u;
+        memmove(target, data, size * 2u);
+        *(char*)((byte*)target + size * 2u) = '\0';
+        return;
+      }
+      uint capacity = size | 7u;
+      if (capacity > 2147483646u)
+        capacity = 2147483646u;
+      uint bytes = (capacity + 1u) * 2u;
+      char* buffer = (char*)(bytes >= 4096u ? hhs(bytes) : @new(bytes));
+      *(int*)target = (int)buffer;
+      memmove(buffer, data, size * 2u);
+      *(char*)((byte*)buffer + size * 2u) = '\0';
+      *(uint*)((byte*)target + 16) = size;
+      *(uint*)((byte*)target + 20) = capacity;
+    }
+
+    internal static unsafe void gsd(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
+    {
+      int previous = *(int*)allocator;
+      *(int*)allocator = *(int*)other;
+      *(int*)other = previous;
+    }
+
+    internal static unsafe zalsalio.ui.FavoriteAccountData* kib(zalsalio.ui.FavoriteAccountData* target,
+        zalsalio.ui.FavoriteAccountData* source) {
+      CopyWideString((std.kc*)target, (std.kc*)source, default(std.gx));
+      *(int*)((byte*)target + 24) = *(int*)((byte*)source + 24);
+      return target;
+    }
+
+    internal static unsafe System.Guid ohm(eka.guid_t id) {
+      byte* bytes = (byte*)&id;
+      return new System.Guid((uint)(bytes[0] << 24 | bytes[1] << 16 | bytes[2] << 8 | bytes[3]),
+        (ushort)(bytes[4] << 8 | bytes[5]), (ushort)(bytes[6] << 8 | bytes[7]),
+        bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
+    }
+
+    internal static unsafe eka.guid_t* ohn(eka.guid_t* result, System.Guid g) {
+      byte[] bytes = g.ToByteArray();
+      return InitGuid(result, (uint)(bytes[0] | bytes[1] << 8 | bytes[2] << 16 | bytes[3] << 24),
+        (ushort)(bytes[4] | bytes[5] << 8), (ushort)(bytes[6] | bytes[7] << 8),
+        bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
+    }
+
+    internal static unsafe void ols(eka.cuy* text) {
+      if (IsHeapLayout(text))
+        fky((void*)(*(int*)text));
+    }
+
+    internal static unsafe zalsalio.ui.FavoriteAccountData* onx(std.bgr* vector, int _Whereptr,
+        zalsalio.ui.FavoriteAccountData* _Val) {
+      zalsalio.ui.FavoriteAccountData* first = (zalsalio.ui.FavoriteAccountData*)(*(int*)vector);
+      zalsalio.ui.FavoriteAccountData* last = (zalsalio.ui.FavoriteAccountData*)(*(int*)((byte*)vector + 4));
+      uint whereOffset = (uint)((_Whereptr - (int)first) / 28);
+      uint oldSize = (uint)(((int)last - (int)first) / 28);
+      if (oldSize == GetMaxSize(vector))
+        throw new System.InvalidOperationException("vector too long");
+      uint newSize = oldSize + 1u;
+      uint newCapacity = CalculateGrowth(vector, newSize);
+      zalsalio.ui.FavoriteAccountData* newVector = AllocateFavoriteAccounts(GetAllocator(vector), newCapacity);
+      zalsalio.ui.FavoriteAccountData* newElement =
+        (zalsalio.ui.FavoriteAccountData*)((byte*)newVector + whereOffset * 28u);
+      ConstructFavoriteAccount(GetAllocator(vector), newElement, _Val);
+      if (_Whereptr == (int)last)
+        MoveFavoriteAccounts(vector, first, last, newVector);
+      else
+      {
+        UninitializedMoveFavoriteAccounts(vector, first, (zalsalio.ui.FavoriteAccountData*)_Whereptr, newVector);
+        UninitializedMoveFavoriteAccounts(vector, (zalsalio.ui.FavoriteAccountData*)_Whereptr, last,
+          (zalsalio.ui.FavoriteAccountData*)((byte*)newElement + 28));
+      }
+      if (first != null)
+      {
+        DestroyFavoriteAccountRange(vector, first, last);
+        uint bytes = GetFavoriteAccountCapacity(vector) * 28u;
+        void* block = first;
+        if (bytes >= 4096u)
+        {
+          block = (void*)(*(int*)((byte*)first - 4));
+          bytes += 35u;
+        }
+        delete(block, bytes);
+      }
+      *(int*)vector = (int)newVector;
+      *(int*)((byte*)vector + 4) = (int)newVector + (int)(newSize * 28u);
+      *(int*)((byte*)vector + 8) = (int)newVector + (int)(newCapacity * 28u);
+      return newElement;
+    }
+
+    internal static unsafe void onz(int @string) {
+      if (@string == 0)
+        return;
+      int data = *(int*)@string;
+      if (data != 0 && data != @string + 16 && *(int*)(@string + 12) == 0)
+        fky((void*)data);
+      delete((void*)@string);
+    }
+
+    internal static unsafe zalsalio.ui.FavoriteAccountData* oqe(zalsalio.ui.FavoriteAccountData* _First,
+        zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest, std.bzh* allocator) {
+      while (_First != _Last)
+      {
+        memmove(_Dest, _First, 28u);
+        *(int*)((byte*)_First + 16) = 0;
+        *(int*)((byte*)_First + 20) = 7;
+        *(char*)_First = '\0';
+        _First = (zalsalio.ui.FavoriteAccountData*)((byte*)_First + 28);
+        _Dest = (zalsalio.ui.FavoriteAccountData*)((byte*)_Dest + 28);
+      }
+      return _Dest;
+    }
+
+    internal static unsafe uint otb(eka.types.mg* buffer, eka.stream.format_options_t* options, ulong value,
+        uint radix, int prefix, uint prefixLength) {
+      byte* digitStream = stackalloc byte[32];
+      sbyte* digits = stackalloc sbyte[72];
+      *(int*)(digitStream + 4) = (int)digits;
+      *(int*)(digitStream + 8) = 72;
+      *(int*)(digitStream + 12) = 0;
+      *(int*)(digitStream + 16) = 512;
+      *(int*)(digitStream + 24) = 0;
+      lcs((eka.detail.TraceStream2*)digitStream, value, (byte)(radix - 2u <= 34u ? radix : 10u), 0, 0u);
+      uint digitCount = *(uint*)(digitStream + 12);
+      char* text = stackalloc char[72];
+      for (uint i = 0u; i < digitCount; i++)
+        text[i] = (char)(byte)digits[i];
+      uint length = prefixLength + digitCount;
+      int width = *(int*)options;
+      uint padding = width > (int)length ? (uint)width - length : 0u;
+      if (padding != 0u)
+        lco(buffer, 0, padding, *(uint*)((byte*)options + 16), *(uint*)((byte*)buffer + 4));
+      lco(buffer, prefix, prefixLength, 0u, *(uint*)((byte*)buffer + 4));
+      lco(buffer, (int)text, digitCount, 0u, *(uint*)((byte*)buffer + 4));
+      return length + padding;
+    }
 }
