@@ -21,7 +21,7 @@ if [ ! -x "$MONO32/usr/bin/mono-sgen" ] || ! command -v ${CC32%% *} >/dev/null |
   sed "s|\$mono_libdir|$MONO32/usr/lib|g" "$MONO32.tmp/etc/mono/config" > "$MONO32.tmp/config"
   rm -rf "$MONO32" && mv "$MONO32.tmp" "$MONO32"
 fi
-OUT=$PWD/out
+OUT=${OUT:-$PWD/out}
 mkdir -p "$OUT"
 $CC32 -shared -fPIC -O1 -o "$OUT/libwin32stub.so" stubs/win32/win32.c -ldl -lpthread
 dotnet build -nologo -v q -c Release tests/Zalsalio.Tests.csproj -o "$OUT"

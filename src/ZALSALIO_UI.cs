@@ -233,14 +233,14 @@ internal unsafe partial class Module1
 	{
 		uint bufferSize = 260u;
 		los(self, module, 260u, name);
-		if (fpe(*(uint*)self) == 122)
+		if (*(uint*)self == 122)
 		{
 			do
 			{
 				bufferSize <<= 1;
 				los(self, module, bufferSize, name);
 			}
-			while (fpe(*(uint*)self) == 122);
+			while (*(uint*)self == 122);
 		}
 		return self;
 	}
@@ -1599,6 +1599,40 @@ internal unsafe partial class Module1
 		*(int*)((byte*)other + 8) = 0;
 	}
 
+	internal unsafe static void mjn(eka.detail.TraceStream2* os, int n)
+	{
+		int flags = *(int*)((byte*)os + 16);
+		uint baseFlags = (uint)(flags & 3584);
+		byte radix;
+		if (baseFlags == 1024u)
+		{
+			radix = 8;
+		}
+		else if (baseFlags == 2048u)
+		{
+			radix = 16;
+		}
+		else
+		{
+			radix = 10;
+		}
+		sbyte sign;
+		if (radix == 10 && n < 0)
+		{
+			sign = (sbyte)'-';
+			lcs(os, (ulong)(-(long)n), radix, (int)&sign, 1u);
+		}
+		else if (radix == 10 && (flags & 32) != 0)
+		{
+			sign = (sbyte)'+';
+			lcs(os, (ulong)n, radix, (int)&sign, 1u);
+		}
+		else
+		{
+			lcs(os, (uint)n, radix, 0, 0u);
+		}
+	}
+
 	internal unsafe static void mmi(std.cli* self, std.clj* _Al)
 	{
 		byte* head = *(byte**)self;
@@ -1756,5 +1790,30 @@ internal unsafe partial class Module1
 			default:
 				return false;
 		}
+	}
+
+	internal unsafe static void lzx(eka.detail.cjs* self)
+	{
+		@delete(self);
+	}
+
+	internal unsafe static void mcu(zalsalio.EkaModuleLoader* self)
+	{
+		// The loader's members are not in these files: its destructor has nothing here to release.
+	}
+
+	internal unsafe static void mec(eka.ang* self, eka.IServiceLocator* sl)
+	{
+		*(eka.IServiceLocator**)self = sl;
+		if (sl != null)
+		{
+			((delegate* unmanaged[Thiscall]<eka.IServiceLocator*, uint>)(*(void***)sl)[0])(sl);
+		}
+	}
+
+	internal unsafe static void* mmc(eka.detail.cjq* self, uint iid)
+	{
+		// The object's interface map is not in these files: it answers for no interface.
+		return FindInterface(self, iid, null, null, 0u);
 	}
 }
