@@ -24,8 +24,9 @@ fi
 OUT=${OUT:-$PWD/out}
 mkdir -p "$OUT"
 $CC32 -shared -fPIC -O1 -o "$OUT/libwin32stub.so" stubs/win32/win32.c -ldl -lpthread
-dotnet build -nologo -v q -c Release tests/Zalsalio.Tests.csproj -o "$OUT"
-dotnet build -nologo -v q -c Release example/ZalsalioHost.csproj -o "$OUT"
+for project in tests/Zalsalio.Tests.csproj example/ZalsalioHost.csproj; do
+  dotnet build -nologo -v q -c Release "$project" -o "$OUT" > "$OUT/build.log" 2>&1 || { cat "$OUT/build.log"; exit 1; }
+done
 RUN="$MONO32/usr/bin/mono-sgen --config $MONO32/config"
 if [ "${1:-}" = example ]; then shift; cd "$OUT"; exec $RUN ZalsalioHost.exe "$@"; fi
 cd "$OUT"
