@@ -1125,6 +1125,39 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 4) = (uint) ((nint) _Result + 24);
         return _Result;
     }
+    internal static void TidyWideString(uint _Str)
+    {
+        uint _Res = *((uint *) ((nint) _Str + 20));
+        if ((uint) 8 <= _Res)
+        {
+            uint _Str_bytes = (_Res + 1) * 2;
+            uint _Str_ptr = *((uint *) _Str);
+            if (_Str_bytes >= (uint) 4096)
+            {
+                _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
+                _Str_bytes = _Str_bytes + 35;
+            }
+            delete((void *) _Str_ptr, _Str_bytes);
+        }
+        *(uint *) ((nint) _Str + 16) = (uint) 0;
+        *(uint *) ((nint) _Str + 20) = (uint) 7;
+        *(char *) _Str = '\0';
+    }
+    internal static void TidyVector(uint * a)
+    {
+        uint _Myfirst = *a;
+        uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
+        uint _Ptr = _Myfirst;
+        if (_Bytes >= (uint) 4096)
+        {
+            _Ptr = *((uint *) ((nint) _Myfirst - 4));
+            _Bytes = _Bytes + 35;
+        }
+        delete((void *) _Ptr, _Bytes);
+        *a = (uint) 0;
+        *(a + 1) = (uint) 0;
+        *(a + 2) = (uint) 0;
+    }
     internal static void kle(std.bgr * a)
     {
         uint _Myfirst = *((uint *) a);
@@ -1133,33 +1166,9 @@ internal unsafe partial class Module1
             uint _Mylast = *((uint *) ((nint) a + 4));
             for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 28)
             {
-                uint _Res = *((uint *) ((nint) _Str + 20));
-                if ((uint) 8 <= _Res)
-                {
-                    uint _Str_bytes = (_Res + 1) * 2;
-                    uint _Str_ptr = *((uint *) _Str);
-                    if (_Str_bytes >= (uint) 4096)
-                    {
-                        _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
-                        _Str_bytes = _Str_bytes + 35;
-                    }
-                    delete((void *) _Str_ptr, _Str_bytes);
-                }
-                *(uint *) ((nint) _Str + 16) = (uint) 0;
-                *(uint *) ((nint) _Str + 20) = (uint) 7;
-                *(char *) _Str = '\0';
+                TidyWideString(_Str);
             }
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void kli(std.up * a)
@@ -1172,34 +1181,10 @@ internal unsafe partial class Module1
             {
                 for (uint _Str = _Elem; _Str != _Elem + 48; _Str = _Str + 24)
                 {
-                    uint _Res = *((uint *) ((nint) _Str + 20));
-                    if ((uint) 8 <= _Res)
-                    {
-                        uint _Str_bytes = (_Res + 1) * 2;
-                        uint _Str_ptr = *((uint *) _Str);
-                        if (_Str_bytes >= (uint) 4096)
-                        {
-                            _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
-                            _Str_bytes = _Str_bytes + 35;
-                        }
-                        delete((void *) _Str_ptr, _Str_bytes);
-                    }
-                    *(uint *) ((nint) _Str + 16) = (uint) 0;
-                    *(uint *) ((nint) _Str + 20) = (uint) 7;
-                    *(char *) _Str = '\0';
+                    TidyWideString(_Str);
                 }
             }
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void klm(std.uq * a)
@@ -1210,33 +1195,9 @@ internal unsafe partial class Module1
             uint _Mylast = *((uint *) ((nint) a + 4));
             for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 24)
             {
-                uint _Res = *((uint *) ((nint) _Str + 20));
-                if ((uint) 8 <= _Res)
-                {
-                    uint _Str_bytes = (_Res + 1) * 2;
-                    uint _Str_ptr = *((uint *) _Str);
-                    if (_Str_bytes >= (uint) 4096)
-                    {
-                        _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
-                        _Str_bytes = _Str_bytes + 35;
-                    }
-                    delete((void *) _Str_ptr, _Str_bytes);
-                }
-                *(uint *) ((nint) _Str + 16) = (uint) 0;
-                *(uint *) ((nint) _Str + 20) = (uint) 7;
-                *(char *) _Str = '\0';
+                TidyWideString(_Str);
             }
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void klq(std.bzb * a)
@@ -1245,17 +1206,7 @@ internal unsafe partial class Module1
         if (_Myfirst != (uint) 0)
         {
             kmt(a, (zalsalio.ui.tray.Submenu *) _Myfirst, (zalsalio.ui.tray.Submenu *) *((uint *) ((nint) a + 4)));
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void klq(uint a)
@@ -1268,17 +1219,7 @@ internal unsafe partial class Module1
         if (_Myfirst != (uint) 0)
         {
             kmx(a, (HICON__ * *) _Myfirst, (HICON__ * *) *((uint *) ((nint) a + 4)));
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void klu(uint a)
@@ -1291,17 +1232,7 @@ internal unsafe partial class Module1
         if (_Myfirst != (uint) 0)
         {
             knb(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
-            uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
-            uint _Ptr = _Myfirst;
-            if (_Bytes >= (uint) 4096)
-            {
-                _Ptr = *((uint *) ((nint) _Myfirst - 4));
-                _Bytes = _Bytes + 35;
-            }
-            delete((void *) _Ptr, _Bytes);
-            *(uint *) a = (uint) 0;
-            *(uint *) ((nint) a + 4) = (uint) 0;
-            *(uint *) ((nint) a + 8) = (uint) 0;
+            TidyVector((uint *) a);
         }
     }
     internal static void kly(uint a)
