@@ -1688,60 +1688,31 @@ internal unsafe partial class Module1
 
 	internal unsafe static void mmq(std.acp* self, std.acq* _Al)
 	{
-		byte* head = *(byte**)self;
-		EraseTree(*(byte**)(head + 4));
-		delete(head, 28u);
-
-		static void EraseTree(byte* node)
-		{
-			while (*(node + 13) == 0)
-			{
-				EraseTree(*(byte**)(node + 8));
-				byte* next = *(byte**)node;
-				uint count = *(uint*)(node + 24);
-				if (count != 0)
-				{
-					fil(count);
-				}
-				delete(node, 28u);
-				node = next;
-			}
-		}
+		mmp((std.acm*)self, (std.acn*)_Al);
 	}
 
 	internal unsafe static void mmr(std.acw* self, std.acx* _Al)
 	{
 		byte* head = *(byte**)self;
-		EraseTree(*(byte**)(head + 4));
+		EraseTree(*(byte**)(head + 4), 20u);
 		delete(head, 20u);
-
-		static void EraseTree(byte* node)
-		{
-			while (*(node + 13) == 0)
-			{
-				EraseTree(*(byte**)(node + 8));
-				byte* next = *(byte**)node;
-				delete(node, 20u);
-				node = next;
-			}
-		}
 	}
 
 	internal unsafe static void mms(std.aan* self, std.acy* _Al)
 	{
 		byte* head = *(byte**)self;
-		EraseTree(*(byte**)(head + 4));
+		EraseTree(*(byte**)(head + 4), 52u);
 		delete(head, 52u);
+	}
 
-		static void EraseTree(byte* node)
+	internal unsafe static void EraseTree(byte* node, uint nodeSize)
+	{
+		while (*(node + 13) == 0)
 		{
-			while (*(node + 13) == 0)
-			{
-				EraseTree(*(byte**)(node + 8));
-				byte* next = *(byte**)node;
-				delete(node, 52u);
-				node = next;
-			}
+			EraseTree(*(byte**)(node + 8), nodeSize);
+			byte* next = *(byte**)node;
+			delete(node, nodeSize);
+			node = next;
 		}
 	}
 
