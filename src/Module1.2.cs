@@ -409,8 +409,8 @@ internal partial class Module1
 
     internal static unsafe eka.types.cax* ConstructRange(eka.types.cax* self, std.kb* r)
     {
-        kxo((std.fl*)self, r);
-        kxp((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std.fl*)self, r);
+        InitConstEnd((std.fl*)((nint)self + 4), r);
         return self;
     }
 
@@ -483,8 +483,8 @@ internal partial class Module1
 
     internal static unsafe eka.types.cax* ConstructConstRange(eka.types.cax* self, std.kb* r)
     {
-        kxo((std.fl*)self, r);
-        kxp((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std.fl*)self, r);
+        InitConstEnd((std.fl*)((nint)self + 4), r);
         return self;
     }
 
@@ -506,8 +506,8 @@ internal partial class Module1
 
     internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.kb* r)
     {
-        kxo((std.fl*)self, r);
-        kxp((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std.fl*)self, r);
+        InitConstEnd((std.fl*)((nint)self + 4), r);
         return self;
     }
 
@@ -812,7 +812,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        lcm(self);
+        CreateListHead(self);
         return self;
     }
 
@@ -1216,28 +1216,11 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe std.fl* kxo(std.fl* self, std.kb* r) => InitConstBegin(self, r);
-
-    internal static unsafe std.fl* kxp(std.fl* self, std.kb* r) => InitConstEnd(self, r);
-
-    internal static unsafe void lcm(std.ccz* self) => CreateListHead(self);
-
     internal static unsafe void lbn(std.ccy* self)
     {
-        int first = *(int*)self;
-        if (first != 0)
+        if (*(int*)self != 0)
         {
-            uint bytes = (uint)(*(int*)((nint)self + 8) - first) & 4294967292u;
-            void* block = (void*)first;
-            if (bytes >= 4096u)
-            {
-                block = (void*)*(int*)(first - 4);
-                bytes += 35u;
-            }
-            delete(block, bytes);
-            *(int*)self = 0;
-            *(int*)((nint)self + 4) = 0;
-            *(int*)((nint)self + 8) = 0;
+            TidyVector((uint*)self);
         }
     }
 

@@ -696,14 +696,14 @@ internal partial class Module1
 	internal static unsafe eka.types.mg* AssignPathCore(eka.types.mg* self, eka.types.mg* other) {
 		if (self != other) {
 			gek((eka.types.aau*)self, 0);
-			pkq((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)other + 12));
+			flg((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)other + 12));
 			gib((eka.types.aau*)self, (eka.types.aau*)other);
 		}
 		return self;
 	}
 	internal static unsafe void AssignBuffer(eka.types.aau* self, eka.types.aau* src) {
 		gek(self, 0);
-		pkq((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
+		flg((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
 		gib(self, src);
 	}
 	internal static unsafe void DestroyCharIterators(std.iy* _First, std.iy* _Last) {
@@ -752,10 +752,6 @@ internal partial class Module1
 		*(int*)((nint)other + 4) = 0;
 		*(int*)((nint)other + 8) = 7;
 		*otherInplace = '\0';
-	}
-	internal static unsafe eka.abi_v1_allocator* pkq(eka.abi_v1_allocator* self, eka.abi_v1_allocator* other) {
-		*(int*)self = *(int*)other;
-		return self;
 	}
 	internal static unsafe uint kzv(void* data, uint length, uint seed) {
 		byte* bytes = (byte*)data;

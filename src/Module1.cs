@@ -220,7 +220,7 @@ internal unsafe partial class Module1
     }
     internal static zalsalio.ui.RecentAccountData * kjj(std.up * a, zalsalio.ui.RecentAccountData * b)
     {
-        kie(*((uint *) ((nint) a + 4)), b);
+        kie((zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4)), b);
         uint _Idest = *((uint *) ((nint) a + 4));
         uint __ireturn = _Idest;
         *(uint *) ((nint) a + 4) = _Idest + 52;
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            kly(_Src);
+            kly((std.bzd *) _Src);
         }
     }
     internal static void kkx(std.bzf * a)
@@ -400,7 +400,7 @@ internal unsafe partial class Module1
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            klu(_Src);
+            klu((std.bzc *) _Src);
         }
     }
     internal static void kky(std.bzg * a)
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            klq(_Src);
+            klq((std.bzb *) _Src);
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1088,7 +1088,7 @@ internal unsafe partial class Module1
     }
     internal static eka.types.ly * kqs(eka.types.ly * a, eka.types.ly * str)
     {
-        gey(a, *((uint *) str), *((uint *) ((nint) str + 4)));
+        gey(a, (sbyte *) *((uint *) str), *((uint *) ((nint) str + 4)));
         return a;
     }
     internal static void fib()
@@ -1113,10 +1113,6 @@ internal unsafe partial class Module1
         CopyWideString((std.kc *) ((nint) a + 24), (std.kc *) ((nint) _Right + 24), default(std.gx));
         *(uint *) ((nint) a + 48) = *((uint *) ((nint) _Right + 48));
         return a;
-    }
-    internal static zalsalio.ui.RecentAccountData * kie(uint a, zalsalio.ui.RecentAccountData * _Right)
-    {
-        return kie((zalsalio.ui.RecentAccountData *) a, _Right);
     }
     internal static std.kc * kjr(std.uq * a, std.kc * b)
     {
@@ -1209,10 +1205,6 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void klq(uint a)
-    {
-        klq((std.bzb *) a);
-    }
     internal static void klu(std.bzc * a)
     {
         uint _Myfirst = *((uint *) a);
@@ -1222,10 +1214,6 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void klu(uint a)
-    {
-        klu((std.bzc *) a);
-    }
     internal static void kly(std.bzd * a)
     {
         uint _Myfirst = *((uint *) a);
@@ -1234,10 +1222,6 @@ internal unsafe partial class Module1
             knb(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
         }
-    }
-    internal static void kly(uint a)
-    {
-        kly((std.bzd *) a);
     }
     internal static std.cae * koc(std.bgs * a, uint _Where, std.kc * _Val)
     {
@@ -1602,19 +1586,18 @@ internal unsafe partial class Module1
             fky((void *) _Data);
         }
     }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gey(eka.types.ly * a, sbyte * data, uint n)
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool gey(eka.types.ly* a, sbyte* data, uint n)
     {
-        sbyte * v2;
-        sbyte * v3;
+        sbyte* v2, v3;
         uint index = n;
-        if (n > 4294967294)
+        if (n > 0xfffffffe)
         {
             return false;
         }
-        if (*((uint *) ((nint) a + 8)) < n)
+        if ((uint)(*(int*)((nint)a + 0x8)) < n)
         {
-            v3 = (sbyte *) fld((eka.abi_v1_allocator *) ((nint) a + 12), n + 1, (uint) 1);
+            v3 = (sbyte*)fld((eka.abi_v1_allocator*)((nint)a + 0xc), n + 1, 1);
             if (v3 == null)
             {
                 return false;
@@ -1622,7 +1605,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            v3 = (sbyte *) *((uint *) a);
+            v3 = *(sbyte**)a;
         }
         v2 = v3;
         if (n != 0)
@@ -1630,29 +1613,24 @@ internal unsafe partial class Module1
             do
             {
                 n -= 1;
-                sbyte v4 = *(data);
-                data = (sbyte *) ((nint) data + 1);
-                sbyte * v5 = v2;
-                v2 = (sbyte *) ((nint) v2 + 1);
-                *(v5) = v4;
-            }
-            while (n != 0);
+                sbyte v4 = *(sbyte*)data;
+                data = (sbyte*)((nint)data + 0x1);
+                sbyte* v5 = v2;
+                v2 = (sbyte*)((nint)v2 + 0x1);
+                *(sbyte*)v5 = v4;
+            } while (n != 0);
         }
-        *((sbyte *) ((nint) v3 + (int) index)) = (sbyte) 0;
-        if ((sbyte *) *((uint *) a) != v3)
+        *(sbyte*)((nint)v3 + (int)index) = 0;
+        if (!(*(sbyte**)a == v3))
         {
-            ger((eka.types.aav *) a, 0);
-            *(uint *) ((nint) a + 8) = index;
-            *(uint *) a = (uint) v3;
+            ger((eka.types.aav*)a, 0);
+            *(uint*)((nint)a + 0x8) = (uint)index;
+            *(sbyte**)a = v3;
         }
-        *(uint *) ((nint) a + 4) = index;
+        *(uint*)((nint)a + 0x4) = (uint)index;
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gey(eka.types.ly * a, uint data, uint n)
-    {
-        return gey(a, (sbyte *) data, n);
-    }
     internal static void ges(eka.types.aav * a, eka.types.aav * other)
     {
         if (a == other)

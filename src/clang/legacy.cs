@@ -621,50 +621,6 @@ internal partial class Module1
         return (int)((nint)_Last - (nint)_First);
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool mja(eka.types.ly* a, sbyte* data, uint n)
-    {
-        sbyte* v2, v3;
-        uint index = n;
-        if (n > 0xfffffffe)
-        {
-            return false;
-        }
-        if ((uint)(*(int*)((nint)a + 0x8)) < n)
-        {
-            v3 = (sbyte*)fld((eka.abi_v1_allocator*)((nint)a + 0xc), n + 1, 1);
-            if (v3 == null)
-            {
-                return false;
-            }
-        }
-        else
-        {
-            v3 = *(sbyte**)a;
-        }
-        v2 = v3;
-        if (n != 0)
-        {
-            do
-            {
-                n -= 1;
-                sbyte v4 = *(sbyte*)data;
-                data = (sbyte*)((nint)data + 0x1);
-                sbyte* v5 = v2;
-                v2 = (sbyte*)((nint)v2 + 0x1);
-                *(sbyte*)v5 = v4;
-            } while (n != 0);
-        }
-        *(sbyte*)((nint)v3 + (int)index) = 0;
-        if (!(*(sbyte**)a == v3))
-        {
-            ger((eka.types.aav*)a, 0);
-            *(uint*)((nint)a + 0x8) = (uint)index;
-            *(sbyte**)a = v3;
-        }
-        *(uint*)((nint)a + 0x4) = (uint)index;
-        return true;
-    }
 
     internal static unsafe eka.stream.ajf* mvo(eka.stream.ajf* os, eka.lv* arg)
     {

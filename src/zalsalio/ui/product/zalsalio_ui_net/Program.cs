@@ -968,14 +968,7 @@ internal partial class Module1
       if (first != null)
       {
         DestroyFavoriteAccountRange(vector, first, last);
-        uint bytes = GetFavoriteAccountCapacity(vector) * 28u;
-        void* block = first;
-        if (bytes >= 4096u)
-        {
-          block = (void*)(*(int*)((byte*)first - 4));
-          bytes += 35u;
-        }
-        delete(block, bytes);
+        TidyVector((uint*)vector);
       }
       *(int*)vector = (int)newVector;
       *(int*)((byte*)vector + 4) = (int)newVector + (int)(newSize * 28u);
@@ -986,9 +979,7 @@ internal partial class Module1
     internal static unsafe void onz(int @string) {
       if (@string == 0)
         return;
-      int data = *(int*)@string;
-      if (data != 0 && data != @string + 16 && *(int*)(@string + 12) == 0)
-        fky((void*)data);
+      ger((eka.types.aav*)@string, 0);
       delete((void*)@string);
     }
 
