@@ -1003,7 +1003,7 @@ internal partial class Module1
             if (atexitFunctions == null)
             {
                 atexitFunctions = new System.Collections.Generic.List<IntPtr>();
-                EventHandler runExitFunctions = (sender, e) =>
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
                 {
                     for (;;)
                     {
@@ -1020,14 +1020,6 @@ internal partial class Module1
                         ((delegate*<void>)(void*)next)();
                     }
                 };
-                if (AppDomain.CurrentDomain.IsDefaultAppDomain())
-                {
-                    AppDomain.CurrentDomain.ProcessExit += runExitFunctions;
-                }
-                else
-                {
-                    AppDomain.CurrentDomain.DomainUnload += runExitFunctions;
-                }
             }
             atexitFunctions.Add((IntPtr)(void*)function);
         }

@@ -1532,36 +1532,15 @@ internal unsafe partial class Module1
 			uint trash = 0u;
 			EnterCriticalSection(bodyMutex);
 			byte* slot = *(byte**)(body + 20);
-			if (slot != null)
+			if (slot != null && jbd((uint)slot) && *(body + 12) != 0)
 			{
-				for (byte* tracked = *(byte**)slot; tracked != *(byte**)(slot + 4); tracked += 12)
+				*(body + 12) = 0;
+				*(uint*)(body + 16) = *(uint*)(body + 16) - 1u;
+				if (*(uint*)(body + 16) == 0)
 				{
-					bool expired;
-					if (*(int*)tracked == 2 || *(int*)tracked == -3)
-					{
-						void* foreign = *(void**)(tracked + 4);
-						expired = ((delegate* unmanaged[Thiscall]<void*, byte>)(*(void***)foreign)[2])(foreign) != 0;
-					}
-					else
-					{
-						uint count = *(uint*)(tracked + 8);
-						expired = count == 0 || *(int*)(count + 4) == 0;
-					}
-					if (expired)
-					{
-						if (*(body + 12) != 0)
-						{
-							*(body + 12) = 0;
-							*(uint*)(body + 16) = *(uint*)(body + 16) - 1u;
-							if (*(uint*)(body + 16) == 0)
-							{
-								trash = *(uint*)(body + 24);
-								*(int*)(body + 20) = 0;
-								*(int*)(body + 24) = 0;
-							}
-						}
-						break;
-					}
+					trash = *(uint*)(body + 24);
+					*(int*)(body + 20) = 0;
+					*(int*)(body + 24) = 0;
 				}
 			}
 			bool blocked = CheckConnectionState((boost.signals2.detail.connection_body_base*)body);

@@ -1228,31 +1228,16 @@ internal partial class Module1
 			}
 			if (which == 2)
 			{
-				int impl = *(int*)((nint)element + 4);
-				if (impl != 0)
-				{
-					((delegate* unmanaged[Thiscall]<void*, uint, void*>)(*(int*)(*(int*)impl)))((void*)impl, 1u);
-				}
+				kbs((foreign_void_shared_ptr*)((nint)element + 4), 0u);
 			}
 			else
 			{
-				uint num = (uint)(*(int*)((nint)element + 8));
-				if (num != 0 && System.Threading.Interlocked.Decrement(ref *(int*)((nint)num + 8)) == 0)
-				{
-					((delegate* unmanaged[Thiscall]<void*, void>)(*(int*)(*(int*)(nint)num + 8)))((void*)num);
-				}
+				fvw((boost.tg*)((nint)element + 4));
 			}
 		}
 		if (first != 0)
 		{
-			uint bytes = (uint)(*(int*)((nint)x + 8) - first);
-			int block = first;
-			if (bytes >= 4096)
-			{
-				block = *(int*)((nint)first - 4);
-				bytes += 35;
-			}
-			delete((void*)block, bytes);
+			TidyVector((uint*)x);
 		}
 		delete((void*)x, 36u);
 	}
