@@ -283,6 +283,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.call_stack_context* CopyCallStackContext(eka.call_stack_context* self, eka.call_stack_context* other)
 	{
+		// Move assignment: each vector is cleared, then swapped with the source's, which is left empty.
 		*(int*)((byte*)self + 4) = *(int*)self;
 		mcf((eka.types.lt*)self, (eka.types.lt*)other);
 		eka.types.lu* modules = (eka.types.lu*)((byte*)self + 16);
@@ -1116,6 +1117,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.types.lu* AssignModules(eka.types.lu* self, eka.types.lu* x)
 	{
+		// Move assignment: clear, then swap with x, which is left empty.
 		gdf(self);
 		mca(self, x);
 		return self;
