@@ -1,4 +1,4 @@
-// Start paths and known folders, trace number formatting, favourite and recent account lists (issue 7).
+// Start paths and known folders, trace number formatting, favourite and recent account lists.
 using System;
 using Xunit;
 

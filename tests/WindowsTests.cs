@@ -1,4 +1,4 @@
-// Issue 6: the single-instance guard, interprocess commands, the tray menu and main window, event messages and
+// The single-instance guard, interprocess commands, the tray menu and main window, event messages and
 // module loading, called as the native host calls them and read back from the Windows stand-in.
 using System;
 using System.Diagnostics;
