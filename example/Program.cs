@@ -54,7 +54,7 @@ static unsafe class Host
         *(int*)((byte*)s + 20) = 7;
         *(char*)s = '\0';
         fixed (char* chars = text)
-            Module1.kng(s, chars, (uint)text.Length);
+            Module1.AppendWideString(s, chars, (uint)text.Length);
         return s;
     }
 }

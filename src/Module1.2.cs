@@ -57,7 +57,7 @@ internal partial class Module1
 
     internal static unsafe std.afi* GetAllocator(std.up* self) => (std.afi*)self;
 
-    internal static unsafe void MoveRange(std.up* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.hm __unnamed003) => ksv(_First, _Last, _Dest, (std.afi*)self);
+    internal static unsafe void MoveRange(std.up* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.hm __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afi*)self);
 
     internal static unsafe uint Capacity(std.up* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 52);
 
@@ -65,7 +65,7 @@ internal partial class Module1
 
     internal static unsafe std.afj* GetAllocator(std.uq* self) => (std.afj*)self;
 
-    internal static unsafe void MoveRange(std.uq* self, std.kc* _First, std.kc* _Last, std.kc* _Dest, std.hm __unnamed003) => ksy(_First, _Last, _Dest, (std.afj*)self);
+    internal static unsafe void MoveRange(std.uq* self, std.kc* _First, std.kc* _Last, std.kc* _Dest, std.hm __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afj*)self);
 
     internal static unsafe uint Capacity(std.uq* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 24);
 
@@ -90,7 +90,7 @@ internal partial class Module1
         free(*(int*)((nint)buffers + 20));
     }
 
-    internal static unsafe int CompareWith(eka.types.mg* self, g.bym* other) => kvl(self, (char*)other);
+    internal static unsafe int CompareWith(eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
     internal static unsafe std.amq* InitFacetHolder(std.amq* self, std._Facet_base* _Ptr)
     {
@@ -101,7 +101,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool TryConvert(int* arg, std.kb* result)
     {
-        return ktw(arg, result);
+        return ConvertIntToString(arg, result);
     }
 
     internal static unsafe eka.types.ly* Forward(eka.types.ly* _Arg) => _Arg;
@@ -153,7 +153,7 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.tray.Submenu* Unfancy(zalsalio.ui.tray.Submenu* _Ptr) => _Ptr;
 
-    internal static unsafe void Destroy(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr) => ktg(_Ptr, 0u);
+    internal static unsafe void Destroy(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr) => DestroySubmenu(_Ptr, 0u);
 
     internal static unsafe void Construct(std.cae** _Obj, std.cae** value) => *(int*)_Obj = *(int*)value;
 
@@ -170,7 +170,7 @@ internal partial class Module1
     {
         if (_Count > 82595524u)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return unchecked(_Count * 52u);
     }
@@ -181,7 +181,7 @@ internal partial class Module1
     {
         if (_Count > 178956970u)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return unchecked(_Count * 24u);
     }
@@ -270,7 +270,7 @@ internal partial class Module1
         current = (zalsalio.ui.tray.Submenu*)*(int*)self;
         while ((nint)current != (nint)last)
         {
-            ktg(current, 0u);
+            DestroySubmenu(current, 0u);
             current = (zalsalio.ui.tray.Submenu*)((nint)current + 44);
         }
     }
@@ -319,14 +319,14 @@ internal partial class Module1
     {
         if (_Count > 134217727u)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint byteCount = unchecked(_Count * 32u);
-        void* memory = (byteCount >= 4096u) ? hhs(byteCount) : ((byteCount != 0) ? @new(byteCount) : null);
+        void* memory = (byteCount >= 4096u) ? AllocateAligned(byteCount) : ((byteCount != 0) ? @new(byteCount) : null);
         return (std.cae*)memory;
     }
 
-    internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.mg* self, g.bym* other) => kvl(self, (char*)other);
+    internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
     internal static unsafe std.anr* InitCompressedPair(std.anr* self, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** facet)
     {
@@ -340,7 +340,7 @@ internal partial class Module1
 
     internal static unsafe void EmplaceBack(std.cas* self, zalsalio.ui.tray.Submenu* value)
     {
-        khx((zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4), value);
+        MoveConstruct((zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4), value);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 44;
     }
 
@@ -378,11 +378,11 @@ internal partial class Module1
 
     internal static unsafe void EmplaceBack(std.cap* self, zalsalio.ui.RecentAccountData* value)
     {
-        pmc((zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4), value);
+        MoveConstruct((zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4), value);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 52;
     }
 
-    internal static unsafe int CompareWith(eka.types.mg* self, char* other) => kvl(self, other);
+    internal static unsafe int CompareWith(eka.types.mg* self, char* other) => ComparePathStrings(self, other);
 
     internal static unsafe void Discard(boost.caw* self, void* argument)
     {
@@ -397,7 +397,7 @@ internal partial class Module1
 
     internal static unsafe eka.ja* InitView(eka.ja* self, char* data)
     {
-        uint length = fxs(data);
+        uint length = WideStringLength(data);
         *(int*)self = (int)data;
         *(int*)((nint)self + 4) = (int)length;
         return self;
@@ -416,7 +416,7 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.tray.Submenu* Forward(zalsalio.ui.tray.Submenu* _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr, zalsalio.ui.tray.Submenu* value) => khx(_Ptr, value);
+    internal static unsafe void Construct(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr, zalsalio.ui.tray.Submenu* value) => MoveConstruct(_Ptr, value);
 
     internal static unsafe HICON__** Forward(HICON__** _Arg) => _Arg;
 
@@ -428,7 +428,7 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.RecentAccountData* Forward(zalsalio.ui.RecentAccountData* _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.afi* __unnamed000, zalsalio.ui.RecentAccountData* _Ptr, zalsalio.ui.RecentAccountData* value) => pmc(_Ptr, value);
+    internal static unsafe void Construct(std.afi* __unnamed000, zalsalio.ui.RecentAccountData* _Ptr, zalsalio.ui.RecentAccountData* value) => MoveConstruct(_Ptr, value);
 
     internal static unsafe sbyte* DereferenceIterator(sbyte** _It) => *_It;
 
@@ -456,13 +456,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void Resize(eka.types.ly* self, uint n) => kwi(self, n, (sbyte)0);
+    internal static unsafe void Resize(eka.types.ly* self, uint n) => Resize(self, n, (sbyte)0);
 
     internal static unsafe sbyte* GetData(eka.types.ly* self) => *(sbyte**)self;
 
     internal static unsafe sbyte* Convert(boost.detail.caz* self)
     {
-        while (kwl(self))
+        while (ConvertNextDigit(self))
         {
         }
         return *(sbyte**)((nint)self + 4);
@@ -625,14 +625,14 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        _atexit_m((delegate*<void>)(&kzs));
+        _atexit_m((delegate*<void>)(&ExitHandler));
     }
 
-    internal static unsafe uint ComputeHash(void* memory, uint bytes_count) => kzv(memory, bytes_count, 3339675911u);
+    internal static unsafe uint ComputeHash(void* memory, uint bytes_count) => MurmurHash(memory, bytes_count, 3339675911u);
 
-    internal static uint RoundUp(uint _Value) => unchecked(pdl(_Value - 1u) + 1u);
+    internal static uint RoundUp(uint _Value) => unchecked(FillLowerBits(_Value - 1u) + 1u);
 
-    internal static int LastErrorToResult() => fpe(GetLastError());
+    internal static int LastErrorToResult() => Win32ErrorToResult(GetLastError());
 
     internal static unsafe eka.source_location* InitSourceLocation(eka.source_location* self, sbyte* srcFile, int srcLine)
     {
@@ -668,16 +668,16 @@ internal partial class Module1
 
     internal static unsafe int GetKnownFolderPath(_GUID* id, int csidl, eka.types.mg* path)
     {
-        int hr = lae(id, csidl, path);
+        int hr = GetShellFolderPath(id, csidl, path);
         if (hr < 0)
         {
             return hr;
         }
-        if (!ldb(path))
+        if (!IsPathNotEmpty(path))
         {
             return -2147417847;
         }
-        iki(path, 2u, '\0');
+        TrimCharacter(path, 2u, '\0');
         return 0;
     }
 
@@ -688,7 +688,7 @@ internal partial class Module1
         uint buffer = (uint)*(int*)self;
         if (buffer != 0)
         {
-            fky((void*)buffer);
+            FreeHeapMemory((void*)buffer);
         }
     }
 
@@ -706,13 +706,13 @@ internal partial class Module1
 
     internal static unsafe std.ccs* Assign(std.ccs* self, std.ccs* _Right)
     {
-        lbo((std.cct*)self, (std.cct*)_Right);
+        MoveAssignHash((std.cct*)self, (std.cct*)_Right);
         return self;
     }
 
     internal static unsafe void Tidy(std.ccy* self)
     {
-        lbn(self);
+        TidyBucketVector(self);
     }
 
     internal static unsafe std.ccw* GetHead(std.cct* self, std.ccw* result)
@@ -723,7 +723,7 @@ internal partial class Module1
 
     internal static unsafe void Tidy(std.ccz* self)
     {
-        lbp(self);
+        TidyList(self);
     }
 
     internal static unsafe zalsalio.ui.ag.WellKnownVariable* GetValue(std.cda* self) => (zalsalio.ui.ag.WellKnownVariable*)((nint)self + 208);
@@ -738,7 +738,7 @@ internal partial class Module1
 
     internal static unsafe eka.types.mg* Assign(eka.types.mg* self, char* s)
     {
-        lbv(self, s, fxs(s));
+        Assign(self, s, WideStringLength(s));
         return self;
     }
 
@@ -823,7 +823,7 @@ internal partial class Module1
         uint size = (uint)*(int*)((nint)self + 4);
         if (new_size > size)
         {
-            lco(self, 0, new_size - size, 0u, size);
+            InsertChars(self, 0, new_size - size, 0u, size);
         }
         else
         {
@@ -840,12 +840,12 @@ internal partial class Module1
     [DllImport("msvcrt.dll", EntryPoint = "??3@YAXPAX@Z", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void delete(void* p0);
 
-	internal static unsafe void fky(void* ptr)
+	internal static unsafe void FreeHeapMemory(void* ptr)
 	{
 		HeapFree(GetProcessHeap(), 0u, ptr);
 	}
 
-	internal static int fpe(uint value)
+	internal static int Win32ErrorToResult(uint value)
 	{
 		switch (value)
 		{
@@ -963,7 +963,7 @@ internal partial class Module1
 		if (0x0u != (value & 0xFFFF0000))
 		{
 			int result_ = ((int)value < 0)
-				? (((value & 0x0FFF0000U) == 0x70000U) ? (fpe((value & 0x0000FFFFU))) : -2147417856)
+				? (((value & 0x0FFF0000U) == 0x70000U) ? (Win32ErrorToResult((value & 0x0000FFFFU))) : -2147417856)
 				: 0;
 			return result_;
 		}
@@ -974,7 +974,7 @@ internal partial class Module1
 		}
 	}
 
-    internal static unsafe uint fxs(char* p)
+    internal static unsafe uint WideStringLength(char* p)
     {
         uint a;
         char* b;
@@ -1026,7 +1026,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static void kzs()
+    internal static void ExitHandler()
     {
     }
 
@@ -1035,7 +1035,7 @@ internal partial class Module1
     [DllImport("kernel32.dll", EntryPoint = "HeapAlloc", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     internal static extern unsafe void* HeapAlloc(void* p0, uint p1, uint p2);
 
-    internal static unsafe void lco(eka.types.mg* self, int data, uint count, uint fill, uint pos)
+    internal static unsafe void InsertChars(eka.types.mg* self, int data, uint count, uint fill, uint pos)
     {
         uint size = (uint)*(int*)((nint)self + 4);
         uint capacity = (uint)*(int*)((nint)self + 8);
@@ -1082,7 +1082,7 @@ internal partial class Module1
         {
             if (old != null && old != (char*)((nint)self + 16) && *(int*)((nint)self + 12) == 0)
             {
-                fky(old);
+                FreeHeapMemory(old);
             }
             *(int*)self = (int)buffer;
             *(int*)((nint)self + 8) = (int)newCapacity;
@@ -1090,14 +1090,14 @@ internal partial class Module1
         *(int*)((nint)self + 4) = (int)newSize;
     }
 
-    internal static unsafe eka.types.mg* lbv(eka.types.mg* self, char* s, uint n)
+    internal static unsafe eka.types.mg* Assign(eka.types.mg* self, char* s, uint n)
     {
         *(int*)((nint)self + 4) = 0;
-        lco(self, (int)s, n, 0u, 0u);
+        InsertChars(self, (int)s, n, 0u, 0u);
         return self;
     }
 
-    internal static unsafe void iki(eka.types.mg* self, uint mode, char ch)
+    internal static unsafe void TrimCharacter(eka.types.mg* self, uint mode, char ch)
     {
         char* data = *(char**)self;
         uint begin = 0u;
@@ -1115,7 +1115,7 @@ internal partial class Module1
         data[end - begin] = '\0';
     }
 
-    internal static unsafe void kwi(eka.types.ly* self, uint n, sbyte ch)
+    internal static unsafe void Resize(eka.types.ly* self, uint n, sbyte ch)
     {
         uint size = (uint)*(int*)((nint)self + 4);
         sbyte* data = *(sbyte**)self;
@@ -1135,7 +1135,7 @@ internal partial class Module1
                 memmove(buffer, data, size);
                 if (data != null && data != (sbyte*)((nint)self + 16) && *(int*)((nint)self + 12) == 0)
                 {
-                    fky(data);
+                    FreeHeapMemory(data);
                 }
                 data = buffer;
                 *(int*)self = (int)buffer;
@@ -1150,7 +1150,7 @@ internal partial class Module1
         *(int*)((nint)self + 4) = (int)n;
     }
 
-    internal static uint pdl(uint value)
+    internal static uint FillLowerBits(uint value)
     {
         value = value | (value >> 1);
         value = value | (value >> 2);
@@ -1160,7 +1160,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe zalsalio.ui.tray.Submenu* khx(zalsalio.ui.tray.Submenu* self, zalsalio.ui.tray.Submenu* other)
+    internal static unsafe zalsalio.ui.tray.Submenu* MoveConstruct(zalsalio.ui.tray.Submenu* self, zalsalio.ui.tray.Submenu* other)
     {
         memmove(self, other, 44u);
         for (int offset = 0; offset < 44; offset += 4)
@@ -1170,7 +1170,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe zalsalio.ui.RecentAccountData* pmc(zalsalio.ui.RecentAccountData* self, zalsalio.ui.RecentAccountData* other)
+    internal static unsafe zalsalio.ui.RecentAccountData* MoveConstruct(zalsalio.ui.RecentAccountData* self, zalsalio.ui.RecentAccountData* other)
     {
         memmove(self, other, 52u);
         for (int offset = 0; offset < 52; offset += 4)
@@ -1181,7 +1181,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool kwl(boost.detail.caz* self)
+    internal static unsafe bool ConvertNextDigit(boost.detail.caz* self)
     {
         uint value = (uint)*(int*)self;
         sbyte* finish = (sbyte*)(*(int*)((nint)self + 4) - 1);
@@ -1192,7 +1192,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ktw(int* arg, std.kb* result)
+    internal static unsafe bool ConvertIntToString(int* arg, std.kb* result)
     {
         byte* writer = stackalloc byte[16];
         sbyte* buffer = stackalloc sbyte[12];
@@ -1204,11 +1204,11 @@ internal partial class Module1
             start = start - 1;
             *start = (sbyte)'-';
         }
-        kmf(result, start, (uint)(finish - start));
+        Assign(result, start, (uint)(finish - start));
         return true;
     }
 
-    internal static unsafe void lbn(std.ccy* self)
+    internal static unsafe void TidyBucketVector(std.ccy* self)
     {
         if (*(int*)self != 0)
         {
@@ -1216,7 +1216,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void lbp(std.ccz* self)
+    internal static unsafe void TidyList(std.ccz* self)
     {
         std.cdk* head = *(std.cdk**)self;
         if (head == null)
@@ -1230,19 +1230,19 @@ internal partial class Module1
         while (node != head)
         {
             std.cdk* next = *(std.cdk**)node;
-            gek((eka.types.aau*)((nint)node + 40), 0);
-            gek((eka.types.aau*)((nint)node + 8), 0);
+            TidyString((eka.types.aau*)((nint)node + 40), 0);
+            TidyString((eka.types.aau*)((nint)node + 8), 0);
             DeallocateNode((std.cdp*)self, node);
             node = next;
         }
         DeallocateNode((std.cdp*)self, head);
     }
 
-    internal static unsafe std.cct* lbo(std.cct* self, std.cct* _Right)
+    internal static unsafe std.cct* MoveAssignHash(std.cct* self, std.cct* _Right)
     {
         if (self != _Right)
         {
-            lgb(self);
+            ClearHash(self);
             *(float*)self = *(float*)_Right;
             Swap((std.ccz*)((nint)self + 4), (std.ccz*)((nint)_Right + 4));
             Swap((std.cdo*)((nint)self + 12), (std.cdo*)((nint)_Right + 12));
@@ -1256,7 +1256,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void lcs(eka.detail.TraceStream2* os, ulong value, byte radix, int prefix, uint prefixLength)
+    internal static unsafe void WriteFormattedInteger(eka.detail.TraceStream2* os, ulong value, byte radix, int prefix, uint prefixLength)
     {
         int flags = *(int*)((nint)os + 16);
         sbyte* digits = stackalloc sbyte[72];
@@ -1320,7 +1320,7 @@ internal partial class Module1
         *(int*)((nint)os + 24) = 0;
     }
 
-    internal static unsafe int lae(_GUID* id, int csidl, eka.types.mg* path)
+    internal static unsafe int GetShellFolderPath(_GUID* id, int csidl, eka.types.mg* path)
     {
         int hr;
         if (id != null)
@@ -1329,7 +1329,7 @@ internal partial class Module1
             hr = SHGetKnownFolderPath(id, 0u, null, &folder);
             if (hr >= 0)
             {
-                lbv(path, folder, fxs(folder));
+                Assign(path, folder, WideStringLength(folder));
             }
             CoTaskMemFree(folder);
             return hr;
@@ -1338,47 +1338,47 @@ internal partial class Module1
         hr = SHGetFolderPathW(null, csidl, null, 0u, buffer);
         if (hr >= 0)
         {
-            lbv(path, buffer, fxs(buffer));
+            Assign(path, buffer, WideStringLength(buffer));
         }
         return hr;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ldb(eka.types.mg* path)
+    internal static unsafe bool IsPathNotEmpty(eka.types.mg* path)
     {
         return *(int*)((nint)path + 4) != 0;
     }
 
-    internal static unsafe int liz(eka.types.mg* path, eka.windows.filesystem.detail.GetStartImagePathImpl __unnamed001)
+    internal static unsafe int GetStartImagePath(eka.types.mg* path, eka.windows.filesystem.detail.GetStartImagePathImpl __unnamed001)
     {
         uint bufferSize = 260u;
         for (;;)
         {
-            lku(path, bufferSize);
+            ResizePath(path, bufferSize);
             uint length = GetModuleFileNameW(null, *(char**)path, bufferSize);
             uint error = GetLastError();
             if (length != 0u && length < bufferSize)
             {
-                lku(path, length);
+                ResizePath(path, length);
                 return 0;
             }
             if ((length == 0u && error != 122u) || bufferSize >= 65536u)
             {
-                lku(path, 0u);
-                return fpe(length == 0u ? error : 122u);
+                ResizePath(path, 0u);
+                return Win32ErrorToResult(length == 0u ? error : 122u);
             }
             bufferSize <<= 1;
         }
     }
 
-    internal static unsafe int lja(eka.types.mg* path, eka.windows.filesystem.detail.GetStartDirectoryImpl __unnamed001)
+    internal static unsafe int GetStartDirectory(eka.types.mg* path, eka.windows.filesystem.detail.GetStartDirectoryImpl __unnamed001)
     {
-        int hr = liz(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
+        int hr = GetStartImagePath(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
         if (hr < 0)
         {
             return hr;
         }
-        liw(path);
+        RemoveFileName(path);
         TrimTrailingSeparator(path);
         return 0;
     }

@@ -9,10 +9,10 @@ internal partial class Module1
 	}
 	internal static unsafe std.cce* AllocateWords(std.cdn* self, uint _Count) {
 		if (_Count > 1073741823u) {
-			fib();
+			ThrowBadArrayNewLength();
 		}
 		uint size = _Count * 4u;
-		void* memory = size >= 4096u ? hhs(size) : size == 0u ? null : @new(size);
+		void* memory = size >= 4096u ? AllocateAligned(size) : size == 0u ? null : @new(size);
 		return (std.cce*)memory;
 	}
 	internal static unsafe std.cdp* GetNodeAllocator(std.cdt* self) {
@@ -29,10 +29,10 @@ internal partial class Module1
 	}
 	internal static unsafe std.cdk* AllocateNodes(std.cdp* self, uint _Count) {
 		if (_Count > 59652323u) {
-			fib();
+			ThrowBadArrayNewLength();
 		}
 		uint size = _Count * 72u;
-		void* memory = size >= 4096u ? hhs(size) : size == 0u ? null : @new(size);
+		void* memory = size >= 4096u ? AllocateAligned(size) : size == 0u ? null : @new(size);
 		return (std.cdk*)memory;
 	}
 	internal static unsafe eka.types.mg* ForwardPath(eka.types.mg* _Arg) {
@@ -49,7 +49,7 @@ internal partial class Module1
 		return self;
 	}
 	internal static unsafe eka.types.ajv* CopyRange(eka.types.ajv* self, eka.types.ajv* path) {
-		lip(self, path);
+		AssignRange(self, path);
 		return self;
 	}
 	internal static unsafe uint GetRangeLength(eka.types.ajv* path) {
@@ -57,31 +57,31 @@ internal partial class Module1
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool PathsEqual(eka.types.mg* left, eka.types.mg* right) {
-		return kvl(left, right) == 0;
+		return ComparePathStrings(left, right) == 0;
 	}
 	internal static unsafe std.cdr* ConstructCharPointerHolder(std.cdr* self, char** _Val) {
 		*(char***)self = _Val;
 		return self;
 	}
 	internal static unsafe eka.types.mg* ProcessPath(eka.types.mg* path) {
-		return liw(path);
+		return RemoveFileName(path);
 	}
 	internal static unsafe eka.types.mg* RemoveTrailingSeparator(eka.types.mg* path) {
 		return TrimTrailingSeparator(path);
 	}
 	internal static unsafe int GetStartImagePath(eka.types.mg* path) {
 		eka.windows.filesystem.detail.GetStartImagePathImpl imp = default;
-		return liz(path, imp);
+		return GetStartImagePath(path, imp);
 	}
 	internal static unsafe int GetStartDirectory(eka.types.mg* path) {
 		eka.windows.filesystem.detail.GetStartDirectoryImpl imp = default;
-		return lja(path, imp);
+		return GetStartDirectory(path, imp);
 	}
 	internal static unsafe char* GetInputData(eka.types.mg* @in, eka.text.detail.ccv* buffer) {
 		return *(char**)@in;
 	}
 	internal static unsafe void FreeBuffer(void* ptr, uint n) {
-		fky(ptr);
+		FreeHeapMemory(ptr);
 	}
 	internal static unsafe std.ccs* ForwardListAllocator(std.ccs* _Arg) {
 		return _Arg;
@@ -144,7 +144,7 @@ internal partial class Module1
 	}
 	internal static uint GetNodesByteSize(uint _Count) {
 		if (_Count > 59652323u) {
-			fib();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 72u;
 	}
@@ -170,7 +170,7 @@ internal partial class Module1
 	}
 	internal static unsafe void RehashForInsert(std.cct* self) {
 		uint requiredSize = (uint)(*(int*)((nint)self + 8) + 1);
-		lfk(self, lfl(self, requiredSize));
+		ForcedRehash(self, DesiredBucketCount(self, requiredSize));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CheckRehashRequired(std.cct* self) {
@@ -238,7 +238,7 @@ internal partial class Module1
 	internal static unsafe void DisposeClearGuard(std.cct._Clear_guard* self) {
 		std.cct* target = *(std.cct**)self;
 		if (target != null) {
-			lgb(target);
+			ClearHash(target);
 		}
 	}
 	internal static unsafe std.cct._Clear_guard* ConstructClearGuard(std.cct._Clear_guard* self, std.cct* _Target_) {
@@ -295,7 +295,7 @@ internal partial class Module1
 	internal static unsafe void DestroyNodeProxy(std.cdl* self) {
 	}
 	internal static unsafe int ComparePaths(eka.types.mg* left, eka.types.mg* right) {
-		return kvl(left, right);
+		return ComparePathStrings(left, right);
 	}
 	internal static unsafe std.cep* ConstructEqualityPair(std.cep* self, std._Zero_then_variadic_args_t tag, float* maxLoadFactor) {
 		*(float*)self = *maxLoadFactor;
@@ -320,7 +320,7 @@ internal partial class Module1
 		return self;
 	}
 	internal static unsafe eka.types.ajv* CopyRange2(eka.types.ajv* self, eka.types.ajv* path) {
-		lip(self, path);
+		AssignRange(self, path);
 		return self;
 	}
 	internal static unsafe uint GetRangeLength2(eka.types.ajv* path) {
@@ -341,18 +341,18 @@ internal partial class Module1
 		return '\\' == ch || '/' == ch;
 	}
 	internal static unsafe eka.types.mg* ProcessPath2(eka.types.mg* path) {
-		return liw(path);
+		return RemoveFileName(path);
 	}
 	internal static unsafe eka.types.mg* RemoveTrailingSeparator2(eka.types.mg* path) {
 		return TrimTrailingSeparator(path);
 	}
 	internal static unsafe int GetStartImagePath2(eka.types.mg* path) {
 		eka.windows.filesystem.detail.GetStartImagePathImpl imp = default;
-		return liz(path, imp);
+		return GetStartImagePath(path, imp);
 	}
 	internal static unsafe int GetStartDirectory2(eka.types.mg* path) {
 		eka.windows.filesystem.detail.GetStartDirectoryImpl imp = default;
-		return lja(path, imp);
+		return GetStartDirectory(path, imp);
 	}
 	internal static unsafe char** ForwardCharPointer(char** _Arg) {
 		return _Arg;
@@ -424,7 +424,7 @@ internal partial class Module1
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool KeysDiffer(std.cdd* self, eka.types.mg* _Keyval1, eka.types.mg* _Keyval2) {
-		return kvl(_Keyval1, _Keyval2) != 0;
+		return ComparePathStrings(_Keyval1, _Keyval2) != 0;
 	}
 	internal static unsafe void AllocateHeldNode(std.cei* self) {
 		*(int*)((nint)self + 4) = 0;
@@ -453,10 +453,10 @@ internal partial class Module1
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool KeysEqual(std.cev* self, eka.types.mg* _Left, eka.types.mg* _Right) {
-		return kvl(_Left, _Right) == 0;
+		return ComparePathStrings(_Left, _Right) == 0;
 	}
 	internal static unsafe int ComparePathsOrdered(eka.gp tag, eka.types.mg* left, eka.types.mg* right) {
-		return kvl(left, right);
+		return ComparePathStrings(left, right);
 	}
 	internal static unsafe std.cdn* RebindWordAllocator(std.cdn* self, std.cde* source) {
 		return self;
@@ -488,13 +488,13 @@ internal partial class Module1
 		return '/' == ch;
 	}
 	internal static unsafe eka.types.mg* TrimTrailingSeparator(eka.types.mg* path) {
-		if (ljz(path)) {
-			lku(path, (uint)((*(int*)((nint)path + 4) << 1 >> 1) - 1));
+		if (HasTrailingSeparator(path)) {
+			ResizePath(path, (uint)((*(int*)((nint)path + 4) << 1 >> 1) - 1));
 		}
 		return path;
 	}
 	internal static unsafe void ConstructValue(std.cdp* allocator, std.ccx* _Ptr, char** key, eka.types.mg* value) {
-		lke(_Ptr, key, value);
+		ConstructStringPair(_Ptr, key, value);
 	}
 	internal static unsafe std.cek* ForwardIterator(std.cek* _Arg) {
 		return _Arg;
@@ -510,7 +510,7 @@ internal partial class Module1
 	}
 	internal static unsafe uint ComputeHash(eka.types.mg* s) {
 		uint byteLength = (uint)(*(int*)((nint)s + 4) << 1);
-		return kzv(*(char**)s, byteLength, 3339675911u);
+		return MurmurHash(*(char**)s, byteLength, 3339675911u);
 	}
 	internal static unsafe eka.types.ajv* ExtendRange(eka.types.ajv* self, int n) {
 		*(char**)((nint)self + 4) = *(char**)((nint)self + 4) + n;
@@ -526,10 +526,10 @@ internal partial class Module1
 		return *(char**)self + pos;
 	}
 	internal static unsafe int ComparePathTo(eka.types.mg* self, eka.types.mg* other) {
-		return kvl(self, other);
+		return ComparePathStrings(self, other);
 	}
 	internal static unsafe int CopyPathTo(eka.types.mg* inPath, eka.types.mg* outPath) {
-		llg(outPath, inPath);
+		CopyPath(outPath, inPath);
 		return 0;
 	}
 	internal static unsafe char* GetRangeBegin2(eka.types.ajv* path) {
@@ -540,7 +540,7 @@ internal partial class Module1
 	}
 	internal static unsafe char* SkipRootName(char* begin, char* end) {
 		eka.filesystem.detail.ir.NameSeparatorCompare compare = default;
-		char* rootEnd = lkk(begin, end, compare);
+		char* rootEnd = SkipNetworkName(begin, end, compare);
 		if (begin != rootEnd) {
 			return rootEnd;
 		}
@@ -577,7 +577,7 @@ internal partial class Module1
 		return *(char**)path + *(int*)((nint)path + 4);
 	}
 	internal static unsafe int TruncatePath(eka.types.mg* path, uint size) {
-		return lku(path, size);
+		return ResizePath(path, size);
 	}
 	internal static unsafe char* GetPathBegin5(eka.types.mg* path) {
 		return *(char**)path;
@@ -599,7 +599,7 @@ internal partial class Module1
 		return begin_1 + n1 <= begin_2 || begin_2 + n2 <= begin_1;
 	}
 	internal static unsafe int CopyPathTo2(eka.types.mg* inPath, eka.types.mg* outPath) {
-		llg(outPath, inPath);
+		CopyPath(outPath, inPath);
 		return 0;
 	}
 	internal static unsafe char* GetPathEnd4(eka.types.mg* path) {
@@ -640,7 +640,7 @@ internal partial class Module1
 		return *(char**)path;
 	}
 	internal static unsafe int CopyPathTo3(eka.types.mg* inPath, eka.types.mg* outPath) {
-		llg(outPath, inPath);
+		CopyPath(outPath, inPath);
 		return 0;
 	}
 	internal static unsafe char* GetCharIteratorPointer(std.iy* self) {
@@ -695,16 +695,16 @@ internal partial class Module1
 	}
 	internal static unsafe eka.types.mg* AssignPathCore(eka.types.mg* self, eka.types.mg* other) {
 		if (self != other) {
-			gek((eka.types.aau*)self, 0);
-			flg((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)other + 12));
-			gib((eka.types.aau*)self, (eka.types.aau*)other);
+			TidyString((eka.types.aau*)self, 0);
+			AssignAllocator((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)other + 12));
+			TakeContents((eka.types.aau*)self, (eka.types.aau*)other);
 		}
 		return self;
 	}
 	internal static unsafe void AssignBuffer(eka.types.aau* self, eka.types.aau* src) {
-		gek(self, 0);
-		flg((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
-		gib(self, src);
+		TidyString(self, 0);
+		AssignAllocator((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
+		TakeContents(self, src);
 	}
 	internal static unsafe void DestroyCharIterators(std.iy* _First, std.iy* _Last) {
 	}
@@ -716,7 +716,7 @@ internal partial class Module1
 	internal static unsafe bool IsNameSeparator(eka.filesystem.detail.ir.NameSeparatorCompare* comparer, [MarshalAs(UnmanagedType.U2)] char ch) {
 		return IsPathSeparator(ch);
 	}
-	internal static unsafe void gek(eka.types.aau* self, int keep) {
+	internal static unsafe void TidyString(eka.types.aau* self, int keep) {
 		char* data = *(char**)self;
 		char* inplace = (char*)((nint)self + 16);
 		if (data != inplace) {
@@ -727,7 +727,7 @@ internal partial class Module1
 				memmove(inplace, data, (uint)keep * 2u);
 			}
 			if (data != null && *(int*)((nint)self + 12) == 0) {
-				fky(data);
+				FreeHeapMemory(data);
 			}
 			*(char**)self = inplace;
 			*(int*)((nint)self + 8) = 7;
@@ -735,7 +735,7 @@ internal partial class Module1
 		*(int*)((nint)self + 4) = keep;
 		inplace[keep] = '\0';
 	}
-	internal static unsafe void gib(eka.types.aau* self, eka.types.aau* other) {
+	internal static unsafe void TakeContents(eka.types.aau* self, eka.types.aau* other) {
 		char* data = *(char**)other;
 		char* otherInplace = (char*)((nint)other + 16);
 		uint size = (uint)*(int*)((nint)other + 4);
@@ -753,7 +753,7 @@ internal partial class Module1
 		*(int*)((nint)other + 8) = 7;
 		*otherInplace = '\0';
 	}
-	internal static unsafe uint kzv(void* data, uint length, uint seed) {
+	internal static unsafe uint MurmurHash(void* data, uint length, uint seed) {
 		byte* bytes = (byte*)data;
 		uint hash = seed ^ length;
 		while (length >= 4u) {
@@ -783,7 +783,7 @@ internal partial class Module1
 		hash ^= hash >> 15;
 		return hash;
 	}
-	internal static unsafe uint lfl(std.cct* self, uint _For_size) {
+	internal static unsafe uint DesiredBucketCount(std.cct* self, uint _For_size) {
 		uint oldBuckets = (uint)*(int*)((nint)self + 28);
 		uint minimumBuckets = 8u;
 		uint loadFactorBuckets = GetMinimumBuckets(self, _For_size);
@@ -797,7 +797,7 @@ internal partial class Module1
 		}
 		return requiredBuckets;
 	}
-	internal static unsafe void lfk(std.cct* self, uint buckets) {
+	internal static unsafe void ForcedRehash(std.cct* self, uint buckets) {
 		if (buckets > 268435456u) {
 			throw new InvalidOperationException("invalid hash bucket count");
 		}
@@ -805,7 +805,7 @@ internal partial class Module1
 		std.cdk* head = *(std.cdk**)((nint)self + 4);
 		uint words = buckets << 1;
 		if (words > (uint)((*(int*)((nint)self + 20) - *(int*)((nint)self + 12)) >> 2)) {
-			lbn((std.ccy*)((nint)self + 12));
+			TidyBucketVector((std.ccy*)((nint)self + 12));
 			std.cce* storage = AllocateWords((std.cdn*)((nint)self + 12), words);
 			*(int*)((nint)self + 12) = (int)storage;
 			*(int*)((nint)self + 20) = (int)storage + (int)(words * 4u);
@@ -835,7 +835,7 @@ internal partial class Module1
 			node = next;
 		}
 	}
-	internal static unsafe void lgb(std.cct* self) {
+	internal static unsafe void ClearHash(std.cct* self) {
 		if (*(int*)((nint)self + 8) == 0) {
 			return;
 		}
@@ -846,8 +846,8 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 		while (node != head) {
 			std.cdk* next = *(std.cdk**)node;
-			gek((eka.types.aau*)((nint)node + 40), 0);
-			gek((eka.types.aau*)((nint)node + 8), 0);
+			TidyString((eka.types.aau*)((nint)node + 40), 0);
+			TidyString((eka.types.aau*)((nint)node + 8), 0);
 			DeallocateNode((std.cdp*)((nint)self + 4), node);
 			node = next;
 		}
@@ -858,28 +858,28 @@ internal partial class Module1
 			bucket++;
 		}
 	}
-	internal static unsafe void lke(std.ccx* _Ptr, char** key, eka.types.mg* value) {
+	internal static unsafe void ConstructStringPair(std.ccx* _Ptr, char** key, eka.types.mg* value) {
 		eka.types.mg* first = (eka.types.mg*)_Ptr;
 		*(int*)first = (int)((nint)first + 16);
 		*(int*)((nint)first + 4) = 0;
 		*(int*)((nint)first + 8) = 7;
 		*(int*)((nint)first + 12) = 0;
 		*(char*)((nint)first + 16) = '\0';
-		lbv(first, *key, fxs(*key));
+		Assign(first, *key, WideStringLength(*key));
 		eka.types.mg* second = (eka.types.mg*)((nint)_Ptr + 32);
 		*(int*)second = (int)((nint)second + 16);
 		*(int*)((nint)second + 4) = 0;
 		*(int*)((nint)second + 8) = 7;
 		*(int*)((nint)second + 12) = *(int*)((nint)value + 12);
 		*(char*)((nint)second + 16) = '\0';
-		lbv(second, *(char**)value, (uint)*(int*)((nint)value + 4));
+		Assign(second, *(char**)value, (uint)*(int*)((nint)value + 4));
 	}
-	internal static unsafe eka.types.ajv* lip(eka.types.ajv* self, eka.types.ajv* other) {
+	internal static unsafe eka.types.ajv* AssignRange(eka.types.ajv* self, eka.types.ajv* other) {
 		*(char**)self = *(char**)other;
 		*(char**)((nint)self + 4) = *(char**)((nint)other + 4);
 		return self;
 	}
-	internal static unsafe char* lkk(char* begin, char* end, eka.filesystem.detail.ir.NameSeparatorCompare compare) {
+	internal static unsafe char* SkipNetworkName(char* begin, char* end, eka.filesystem.detail.ir.NameSeparatorCompare compare) {
 		if (end - begin < 3 || !IsNameSeparator(&compare, begin[0]) || !IsNameSeparator(&compare, begin[1]) || IsNameSeparator(&compare, begin[2])) {
 			return begin;
 		}
@@ -889,23 +889,23 @@ internal partial class Module1
 		}
 		return nameEnd;
 	}
-	internal static unsafe int lku(eka.types.mg* path, uint size) {
+	internal static unsafe int ResizePath(eka.types.mg* path, uint size) {
 		uint oldSize = (uint)*(int*)((nint)path + 4);
 		if (size > oldSize) {
-			lco(path, 0, size - oldSize, 0u, oldSize);
+			InsertChars(path, 0, size - oldSize, 0u, oldSize);
 		} else {
 			*(int*)((nint)path + 4) = (int)size;
 			(*(char**)path)[size] = '\0';
 		}
 		return 0;
 	}
-	internal static unsafe void llg(eka.types.mg* outPath, eka.types.mg* inPath) {
+	internal static unsafe void CopyPath(eka.types.mg* outPath, eka.types.mg* inPath) {
 		if (outPath != inPath) {
-			lbv(outPath, *(char**)inPath, (uint)*(int*)((nint)inPath + 4));
+			Assign(outPath, *(char**)inPath, (uint)*(int*)((nint)inPath + 4));
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ljz(eka.types.mg* path) {
+	internal static unsafe bool HasTrailingSeparator(eka.types.mg* path) {
 		uint size = (uint)*(int*)((nint)path + 4);
 		if (size == 0u) {
 			return false;
@@ -914,7 +914,7 @@ internal partial class Module1
 		char* last = begin + size - 1;
 		return IsPathSeparator(*last) && last > SkipRootName(begin, begin + size);
 	}
-	internal static unsafe eka.types.mg* liw(eka.types.mg* path) {
+	internal static unsafe eka.types.mg* RemoveFileName(eka.types.mg* path) {
 		char* begin = *(char**)path;
 		char* end = begin + *(int*)((nint)path + 4);
 		char* root = SkipRootName(begin, end);
@@ -922,7 +922,7 @@ internal partial class Module1
 		while (nameBegin > root && !IsPathSeparator(*(nameBegin - 1))) {
 			nameBegin--;
 		}
-		lku(path, (uint)(nameBegin - begin));
+		ResizePath(path, (uint)(nameBegin - begin));
 		return path;
 	}
 }

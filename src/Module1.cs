@@ -113,52 +113,52 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void CoTaskMemFree(void* p0);
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kim(std.byx * a, std.byx * _Right)
+    internal static bool IteratorNotEqual(std.byx * a, std.byx * _Right)
     {
         return ((*((uint *) a) == *((uint *) _Right)) == false);
     }
-    internal static std.byx * kin(std.byx * a)
+    internal static std.byx * IteratorIncrement(std.byx * a)
     {
         *(uint *) a = *((uint *) a) + 52;
         return a;
     }
-    internal static zalsalio.ui.RecentAccountData * kio(std.byx * a)
+    internal static zalsalio.ui.RecentAccountData * IteratorDereference(std.byx * a)
     {
         return (zalsalio.ui.RecentAccountData *) *((uint *) a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kip(std.byy * a, std.byy * _Right)
+    internal static bool IteratorNotEqual(std.byy * a, std.byy * _Right)
     {
         return ((*((uint *) a) == *((uint *) _Right)) == false);
     }
-    internal static std.byy * kiq(std.byy * a)
+    internal static std.byy * IteratorIncrement(std.byy * a)
     {
         *(uint *) a = *((uint *) a) + 28;
         return a;
     }
-    internal static zalsalio.ui.FavoriteAccountData * kir(std.byy * a)
+    internal static zalsalio.ui.FavoriteAccountData * IteratorDereference(std.byy * a)
     {
         return (zalsalio.ui.FavoriteAccountData *) *((uint *) a);
     }
-    internal static uint kis(std.bgr * a)
+    internal static uint Size(std.bgr * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 28);
     }
-    internal static std.byz * kit(std.bgr * a, std.byz * b)
+    internal static std.byz * End(std.bgr * a, std.byz * b)
     {
         *(uint *) b = *((uint *) ((nint) a + 4));
         return b;
     }
-    internal static std.byz * kiu(std.bgr * a, std.byz * b)
+    internal static std.byz * Begin(std.bgr * a, std.byz * b)
     {
         *(uint *) b = *((uint *) a);
         return b;
     }
-    internal static void kiv(std.bgr * a)
+    internal static void DestroyContainer(std.bgr * a)
     {
-        kle(a);
+        Tidy(a);
     }
-    internal static std.bgr * kiw(std.bgr * a, std.bgr * _Right)
+    internal static std.bgr * InitFavoriteAccountVector(std.bgr * a, std.bgr * _Right)
     {
         zalsalio.ui.FavoriteAccountData * _Myfirst;
         zalsalio.ui.FavoriteAccountData * _Myend = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 8));
@@ -172,65 +172,65 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) _Myend;
         return a;
     }
-    internal static void kix(std.bgs * a, std.kc * _Val)
+    internal static void PushBackString(std.bgs * a, std.kc * _Val)
     {
-        koc(a, *((uint *) a), _Val);
+        ListEmplace(a, *((uint *) a), _Val);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kiy(eka.uo * a)
+    internal static bool IsNotNull(eka.uo * a)
     {
         return ((*((uint *) a) == (uint) 0) == false);
     }
-    internal static zalsalio.statistics.IUiStatistics * kiz(eka.uo * a)
+    internal static zalsalio.statistics.IUiStatistics * ObjPtrArrow(eka.uo * a)
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
-    internal static zalsalio.ui.RecentAccountData * kjc(std.up * a, uint _Pos)
+    internal static zalsalio.ui.RecentAccountData * ElementAt(std.up * a, uint _Pos)
     {
         return (zalsalio.ui.RecentAccountData *) (((nint) (_Pos * 52)) + (*((uint *) a)));
     }
-    internal static uint kjd(std.up * a)
+    internal static uint Size(std.up * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 52);
     }
-    internal static std.bza * kje(std.up * a, std.bza * b)
+    internal static std.bza * End(std.up * a, std.bza * b)
     {
         *(uint *) b = *((uint *) ((nint) a + 4));
         return b;
     }
-    internal static std.bza * kjf(std.up * a, std.bza * b)
+    internal static std.bza * Begin(std.up * a, std.bza * b)
     {
         *(uint *) b = *((uint *) a);
         return b;
     }
-    internal static void kjh(std.up * a, zalsalio.ui.RecentAccountData * _Val)
+    internal static void PushBackRecentAccount(std.up * a, zalsalio.ui.RecentAccountData * _Val)
     {
-        kji(a, _Val);
+        EmplaceBackRecentAccount(a, _Val);
     }
-    internal static zalsalio.ui.RecentAccountData * kji(std.up * a, zalsalio.ui.RecentAccountData * b)
+    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccount(std.up * a, zalsalio.ui.RecentAccountData * b)
     {
         uint _Last = *((uint *) ((nint) a + 4));
         if (_Last != *((uint *) ((nint) a + 8)))
         {
-            return kjj(a, b);
+            return EmplaceBackRecentAccountInPlace(a, b);
         }
         int _Count;
         _Count = (int) _Last;
-        return koj(a, _Count, b);
+        return EmplaceReallocate(a, _Count, b);
     }
-    internal static zalsalio.ui.RecentAccountData * kjj(std.up * a, zalsalio.ui.RecentAccountData * b)
+    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccountInPlace(std.up * a, zalsalio.ui.RecentAccountData * b)
     {
-        kie((zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4)), b);
+        CopyRecentAccount((zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4)), b);
         uint _Idest = *((uint *) ((nint) a + 4));
         uint __ireturn = _Idest;
         *(uint *) ((nint) a + 4) = _Idest + 52;
         return (zalsalio.ui.RecentAccountData *) __ireturn;
     }
-    internal static void kjk(std.up * a)
+    internal static void DestroyContainer(std.up * a)
     {
-        kli(a);
+        Tidy(a);
     }
-    internal static std.up * kjl(std.up * a, std.up * _Right)
+    internal static std.up * InitRecentAccountVector(std.up * a, std.up * _Right)
     {
         zalsalio.ui.RecentAccountData * _Myfirst;
         zalsalio.ui.RecentAccountData * _Myend = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 8));
@@ -244,100 +244,100 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) _Myend;
         return a;
     }
-    internal static std.up * kjl(std.up * a)
+    internal static std.up * InitRecentAccountVector(std.up * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static std.kc * kjm(std.uq * a, uint _Pos)
+    internal static std.kc * ElementAt(std.uq * a, uint _Pos)
     {
         return (std.kc *) (((nint) (_Pos * 24)) + (*((uint *) a)));
     }
-    internal static uint kjn(std.uq * a)
+    internal static uint Size(std.uq * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 24);
     }
-    internal static void kjp(std.uq * a, std.kc * _Val)
+    internal static void PushBackString(std.uq * a, std.kc * _Val)
     {
-        kjq(a, _Val);
+        EmplaceBackString(a, _Val);
     }
-    internal static std.kc * kjq(std.uq * a, std.kc * b)
+    internal static std.kc * EmplaceBackString(std.uq * a, std.kc * b)
     {
         uint _Last = *((uint *) ((nint) a + 4));
         if (_Last != *((uint *) ((nint) a + 8)))
         {
-            return kjr(a, b);
+            return EmplaceBackInPlace(a, b);
         }
         int _Count;
         _Count = (int) _Last;
-        return kor(a, _Count, b);
+        return EmplaceReallocate(a, _Count, b);
     }
-    internal static void kjs(std.uq * a)
+    internal static void DestroyContainer(std.uq * a)
     {
-        klm(a);
+        Tidy(a);
     }
-    internal static std.uq * kjt(std.uq * a)
+    internal static std.uq * InitStringVector(std.uq * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static zalsalio.ui.tray.ProductState * kju(boost.uj * a)
+    internal static zalsalio.ui.tray.ProductState * SharedPtrArrow(boost.uj * a)
     {
         return (zalsalio.ui.tray.ProductState *) *((uint *) a);
     }
-    internal static zalsalio.ui.IUiProvider * kjw(eka.ur * a)
+    internal static zalsalio.ui.IUiProvider * ObjPtrArrow(eka.ur * a)
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
-    internal static zalsalio.product_helper.Localizer * kjz(boost.bfa * a)
+    internal static zalsalio.product_helper.Localizer * SharedPtrArrow(boost.bfa * a)
     {
         return (zalsalio.product_helper.Localizer *) *((uint *) a);
     }
-    internal static void kkb(std.bzb * a)
+    internal static void DestroyContainer(std.bzb * a)
     {
-        klq(a);
+        Tidy(a);
     }
-    internal static void kkd(std.bzc * a)
+    internal static void DestroyContainer(std.bzc * a)
     {
-        klu(a);
+        Tidy(a);
     }
-    internal static void kkf(std.bzd * a)
+    internal static void DestroyContainer(std.bzd * a)
     {
-        kly(a);
+        Tidy(a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kki(eka.types.ly * a)
+    internal static bool IsNotEmpty(eka.types.ly * a)
     {
         return ((*((uint *) ((nint) a + 4)) == (uint) 0) == false);
     }
-    internal static eka.types.ly * pjb(eka.types.ly * a, eka.types.ly * other)
+    internal static eka.types.ly * MoveAssign(eka.types.ly * a, eka.types.ly * other)
     {
-        ges((eka.types.aav *) a, (eka.types.aav *) other);
+        MoveAssign((eka.types.aav *) a, (eka.types.aav *) other);
         return a;
     }
-    internal static eka.ja * kkj(eka.ja * a, char * data, uint size)
+    internal static eka.ja * InitView(eka.ja * a, char * data, uint size)
     {
         *(uint *) a = (uint) data;
         *(uint *) ((nint) a + 4) = (uint) size;
         return a;
     }
-    internal static sbyte kkn(std.zq * a)
+    internal static sbyte GetThousandsSeparator(std.zq * a)
     {
         return (sbyte) *((byte *) ((nint) a + 13));
     }
-    internal static sbyte kko(std.zq * a)
+    internal static sbyte GetDecimalPoint(std.zq * a)
     {
         return (sbyte) *((byte *) ((nint) a + 12));
     }
-    internal static uint kkq(std.kc * a)
+    internal static uint Size(std.kc * a)
     {
         return *((uint *) ((nint) a + 16));
     }
-    internal static int kkr(std.kb * a, sbyte * _Ptr)
+    internal static int CompareWith(std.kb * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
         if (*(_Ptr) != (sbyte) 0)
@@ -355,9 +355,9 @@ internal unsafe partial class Module1
         {
             _UOldPtr = (sbyte *) *((uint *) a);
         }
-        return kpc(_UOldPtr, _UOldSize, _Ptr, (uint) _UNewN);
+        return CompareCharRanges(_UOldPtr, _UOldSize, _Ptr, (uint) _UNewN);
     }
-    internal static int kkr(std.kb * a, std.kb * _Right)
+    internal static int CompareWith(std.kb * a, std.kb * _Right)
     {
         uint _Rightsize = *((uint *) ((nint) _Right + 16));
         sbyte * _Rightptr = (sbyte *) _Right;
@@ -371,152 +371,152 @@ internal unsafe partial class Module1
         {
             _UOldPtr = (sbyte *) *((uint *) a);
         }
-        return kpc(_UOldPtr, _UOldSize, _Rightptr, _Rightsize);
+        return CompareCharRanges(_UOldPtr, _UOldSize, _Rightptr, _Rightsize);
     }
-    internal static std.aae * kks(std.aae * a)
+    internal static std.aae * Self(std.aae * a)
     {
         return a;
     }
-    internal static std.byz * kkt(std.byz * a, zalsalio.ui.FavoriteAccountData * A_0, std._Container_base0 * A_1)
+    internal static std.byz * IteratorConstruct(std.byz * a, zalsalio.ui.FavoriteAccountData * A_0, std._Container_base0 * A_1)
     {
         *(uint *) a = (uint) A_0;
         return a;
     }
-    internal static std.bza * kku(std.bza * a, zalsalio.ui.RecentAccountData * A_0, std._Container_base0 * A_1)
+    internal static std.bza * IteratorConstruct(std.bza * a, zalsalio.ui.RecentAccountData * A_0, std._Container_base0 * A_1)
     {
         *(uint *) a = (uint) A_0;
         return a;
     }
-    internal static void kkw(std.bze * a)
+    internal static void DestroyTidyGuard(std.bze * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            kly((std.bzd *) _Src);
+            Tidy((std.bzd *) _Src);
         }
     }
-    internal static void kkx(std.bzf * a)
+    internal static void DestroyTidyGuard(std.bzf * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            klu((std.bzc *) _Src);
+            Tidy((std.bzc *) _Src);
         }
     }
-    internal static void kky(std.bzg * a)
+    internal static void DestroyTidyGuard(std.bzg * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != (uint) 0)
         {
-            klq((std.bzb *) _Src);
+            Tidy((std.bzb *) _Src);
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kkz(std.byx * a, std.byx * _Right)
+    internal static bool IteratorEqual(std.byx * a, std.byx * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.byx * kla(std.byx * a, zalsalio.ui.RecentAccountData * _Parg, std._Container_base0 * _Pvector)
+    internal static std.byx * IteratorConstruct(std.byx * a, zalsalio.ui.RecentAccountData * _Parg, std._Container_base0 * _Pvector)
     {
         *(uint *) a = (uint) _Parg;
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool klb(std.byy * a, std.byy * _Right)
+    internal static bool IteratorEqual(std.byy * a, std.byy * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.byy * klc(std.byy * a, zalsalio.ui.FavoriteAccountData * _Parg, std._Container_base0 * _Pvector)
+    internal static std.byy * IteratorConstruct(std.byy * a, zalsalio.ui.FavoriteAccountData * _Parg, std._Container_base0 * _Pvector)
     {
         *(uint *) a = (uint) _Parg;
         return a;
     }
-    internal static std.bzh * kld(std.bgr * a)
+    internal static std.bzh * GetConstAllocator(std.bgr * a)
     {
         return (std.bzh *) a;
     }
-    internal static zalsalio.statistics.IUiStatistics * klf(eka.uo * a)
+    internal static zalsalio.statistics.IUiStatistics * PeekUiStatistics(eka.uo * a)
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
-    internal static std.afi * klg(std.up * a)
+    internal static std.afi * GetConstAllocator(std.up * a)
     {
         return (std.afi *) a;
     }
-    internal static void klh(std.up * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
+    internal static void OrphanRange(std.up * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
     {
     }
-    internal static std.afj * klk(std.uq * a)
+    internal static std.afj * GetConstAllocator(std.uq * a)
     {
         return (std.afj *) a;
     }
-    internal static void kll(std.uq * a, std.kc * A_0, std.kc * A_1)
+    internal static void OrphanRange(std.uq * a, std.kc * A_0, std.kc * A_1)
     {
     }
-    internal static zalsalio.ui.IUiProvider * klo(eka.ur * a)
+    internal static zalsalio.ui.IUiProvider * PeekUiProvider(eka.ur * a)
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
-    internal static std.bzi * klp(std.bzb * a)
+    internal static std.bzi * GetAllocator(std.bzb * a)
     {
         return (std.bzi *) a;
     }
-    internal static void klr(std.bzb * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.bzb * a, uint _Newcapacity)
     {
-        zalsalio.ui.tray.Submenu * _Newvec = kmu((std.bzi *) (a), _Newcapacity);
+        zalsalio.ui.tray.Submenu * _Newvec = Allocate((std.bzi *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 44);
     }
-    internal static std.bzi * kls(std.bzi * a, std.bzi * _Al)
+    internal static std.bzi * CopyAllocator(std.bzi * a, std.bzi * _Al)
     {
         return a;
     }
-    internal static std.bzk * klt(std.bzc * a)
+    internal static std.bzk * GetAllocator(std.bzc * a)
     {
         return (std.bzk *) a;
     }
-    internal static void klv(std.bzc * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.bzc * a, uint _Newcapacity)
     {
-        HICON__ * * _Newvec = kmy((std.bzk *) (a), _Newcapacity);
+        HICON__ * * _Newvec = Allocate((std.bzk *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
     }
-    internal static std.bzk * klw(std.bzk * a, std.bzk * _Al)
+    internal static std.bzk * CopyAllocator(std.bzk * a, std.bzk * _Al)
     {
         return a;
     }
-    internal static std.bzm * klx(std.bzd * a)
+    internal static std.bzm * GetAllocator(std.bzd * a)
     {
         return (std.bzm *) a;
     }
-    internal static void klz(std.bzd * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.bzd * a, uint _Newcapacity)
     {
-        HBITMAP__ * * _Newvec = knc((std.bzm *) (a), _Newcapacity);
+        HBITMAP__ * * _Newvec = Allocate((std.bzm *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
     }
-    internal static std.bzm * kma(std.bzm * a, std.bzm * _Al)
+    internal static std.bzm * CopyAllocator(std.bzm * a, std.bzm * _Al)
     {
         return a;
     }
-    internal static uint kmb(eka.types.ly * a)
+    internal static uint Capacity(eka.types.ly * a)
     {
         return *((uint *) ((nint) a + 8));
     }
-    internal static void kmc(std.zq * a)
+    internal static void ReleaseBuffers(std.zq * a)
     {
         free((void*) *((uint *) ((nint) a + 8)));
         free((void*) *((uint *) ((nint) a + 16)));
         free((void*) *((uint *) ((nint) a + 20)));
     }
-    internal static uint kmd(std.kb * a)
+    internal static uint Size(std.kb * a)
     {
         return *((uint *) ((nint) a + 16));
     }
-    internal static sbyte * kme(std.kb * a, uint _Off)
+    internal static sbyte * ElementAt(std.kb * a, uint _Off)
     {
         sbyte * _Ptr = (sbyte *) a;
         if ((uint) 16 <= *((uint *) ((nint) a + 20)))
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         }
         return (sbyte *) ((nint) _Ptr + (int) _Off);
     }
-    internal static std.kb * kmf(std.kb * a, sbyte * _Ptr)
+    internal static std.kb * Assign(std.kb * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
         if (*(_Ptr) != (sbyte) 0)
@@ -537,9 +537,9 @@ internal unsafe partial class Module1
             while (*(_UFirst) != (sbyte) 0);
         }
         int _UNewN = (int) (nint) ((_UFirst - _Ptr));
-        return kmf(a, _Ptr, (uint) _UNewN);
+        return Assign(a, _Ptr, (uint) _UNewN);
     }
-    internal static sbyte * pjg(std.abk * a)
+    internal static sbyte * StringData(std.abk * a)
     {
         sbyte * _Ptr = (sbyte *) a;
         if ((uint) 16 <= *((uint *) ((nint) a + 20)))
@@ -548,64 +548,64 @@ internal unsafe partial class Module1
         }
         return _Ptr;
     }
-    internal static int kmh(sbyte * _Ch)
+    internal static int CharToInt(sbyte * _Ch)
     {
         return *((byte *) _Ch);
     }
-    internal static sbyte kmi(int * _Meta)
+    internal static sbyte IntToChar(int * _Meta)
     {
         return (sbyte) *((uint *) _Meta);
     }
-    internal static void kmj(std.byx * a, std.byx * _Right)
+    internal static void IteratorCompatible(std.byx * a, std.byx * _Right)
     {
     }
-    internal static void kmk(std.byy * a, std.byy * _Right)
+    internal static void IteratorCompatible(std.byy * a, std.byy * _Right)
     {
     }
-    internal static std.bzh * kml(std.bzt * a)
+    internal static std.bzh * GetConstAllocator(std.bzt * a)
     {
         return (std.bzh *) a;
     }
-    internal static std.afi * kmo(std.agw * a)
+    internal static std.afi * GetConstAllocator(std.agw * a)
     {
         return (std.afi *) a;
     }
-    internal static std.afj * kmq(std.agx * a)
+    internal static std.afj * GetConstAllocator(std.agx * a)
     {
         return (std.afj *) a;
     }
-    internal static std.bzi * kms(std.bzu * a)
+    internal static std.bzi * GetAllocator(std.bzu * a)
     {
         return (std.bzi *) a;
     }
-    internal static std.bzi * pmj(std.bzb * a)
+    internal static std.bzi * GetConstAllocator(std.bzb * a)
     {
         return (std.bzi *) a;
     }
-    internal static void kmt(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last)
+    internal static void DestroyRange(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last)
     {
         zalsalio.ui.tray.Submenu * _Val = _First;
         if (_First != _Last)
         {
             do
             {
-                ktg(_Val, (uint) 0);
+                DestroySubmenu(_Val, (uint) 0);
                 _Val = (zalsalio.ui.tray.Submenu *) ((nint) _Val + 44);
             }
             while (_Val != _Last);
         }
     }
-    internal static zalsalio.ui.tray.Submenu * kmu(std.bzi * a, uint _Count)
+    internal static zalsalio.ui.tray.Submenu * Allocate(std.bzi * a, uint _Count)
     {
         if (_Count > 97612893)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint _Bytes = _Count * 44;
         void * _Ptr;
         if (_Bytes >= (uint) 4096)
         {
-            _Ptr = hhs(_Bytes);
+            _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
@@ -620,28 +620,28 @@ internal unsafe partial class Module1
         }
         return (zalsalio.ui.tray.Submenu *) _Ptr;
     }
-    internal static std.bzk * kmw(std.bzv * a)
+    internal static std.bzk * GetAllocator(std.bzv * a)
     {
         return (std.bzk *) a;
     }
-    internal static std.bzk * pmk(std.bzc * a)
+    internal static std.bzk * GetConstAllocator(std.bzc * a)
     {
         return (std.bzk *) a;
     }
-    internal static void kmx(std.bzc * a, HICON__ * * _First, HICON__ * * _Last)
+    internal static void DestroyRange(std.bzc * a, HICON__ * * _First, HICON__ * * _Last)
     {
     }
-    internal static HICON__ * * kmy(std.bzk * a, uint _Count)
+    internal static HICON__ * * Allocate(std.bzk * a, uint _Count)
     {
         if (_Count > 1073741823)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint _Bytes = _Count * 4;
         void * _Ptr;
         if (_Bytes >= (uint) 4096)
         {
-            _Ptr = hhs(_Bytes);
+            _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
@@ -656,28 +656,28 @@ internal unsafe partial class Module1
         }
         return (HICON__ * *) _Ptr;
     }
-    internal static std.bzm * kna(std.bzw * a)
+    internal static std.bzm * GetAllocator(std.bzw * a)
     {
         return (std.bzm *) a;
     }
-    internal static std.bzm * pml(std.bzd * a)
+    internal static std.bzm * GetConstAllocator(std.bzd * a)
     {
         return (std.bzm *) a;
     }
-    internal static void knb(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last)
+    internal static void DestroyRange(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last)
     {
     }
-    internal static HBITMAP__ * * knc(std.bzm * a, uint _Count)
+    internal static HBITMAP__ * * Allocate(std.bzm * a, uint _Count)
     {
         if (_Count > 1073741823)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint _Bytes = _Count * 4;
         void * _Ptr;
         if (_Bytes >= (uint) 4096)
         {
-            _Ptr = hhs(_Bytes);
+            _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
@@ -692,7 +692,7 @@ internal unsafe partial class Module1
         }
         return (HBITMAP__ * *) _Ptr;
     }
-    internal static std.kc * kng(std.kc * _Left, std.kc * _Right)
+    internal static std.kc * AppendWideString(std.kc * _Left, std.kc * _Right)
     {
         uint _Len = *((uint *) ((nint) _Right + 16));
         char * _UNew_ptr = (char *) _Right;
@@ -700,248 +700,248 @@ internal unsafe partial class Module1
         {
             _UNew_ptr = (char *) *((uint *) _Right);
         }
-        return kng(_Left, _UNew_ptr, _Len);
+        return AppendWideString(_Left, _UNew_ptr, _Len);
     }
-    internal static sbyte * knh(sbyte * _First1, sbyte * _First2, uint _Count)
+    internal static sbyte * MoveBytes(sbyte * _First1, sbyte * _First2, uint _Count)
     {
         memmove((void*) _First1, (void*) _First2, _Count);
         return _First1;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kni(std.fl * a, std.fl * _Right)
+    internal static bool IteratorEqual(std.fl * a, std.fl * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.fl * knj(std.fl * a, sbyte * _Parg, std._Container_base0 * _Pstring)
+    internal static std.fl * IteratorConstruct(std.fl * a, sbyte * _Parg, std._Container_base0 * _Pstring)
     {
         *(uint *) a = (uint) _Parg;
         return a;
     }
-    internal static std.bzi * pmp(std.bzu * a)
+    internal static std.bzi * GetConstAllocator(std.bzu * a)
     {
         return (std.bzi *) a;
     }
-    internal static std.bzk * pmq(std.bzv * a)
+    internal static std.bzk * GetConstAllocator(std.bzv * a)
     {
         return (std.bzk *) a;
     }
-    internal static std.bzm * pms(std.bzw * a)
+    internal static std.bzm * GetConstAllocator(std.bzw * a)
     {
         return (std.bzm *) a;
     }
-    internal static void knl(std.fl * a, std.fl * _Right)
+    internal static void IteratorCompatible(std.fl * a, std.fl * _Right)
     {
     }
-    internal static std.fl * knm(std.fl * a, int _Off)
+    internal static std.fl * IteratorAdvance(std.fl * a, int _Off)
     {
         *(uint *) a = *((uint *) a) + (uint) _Off;
         return a;
     }
-    internal static void knn(sbyte * * _First, sbyte * * _Last)
+    internal static void VerifyRange(sbyte * * _First, sbyte * * _Last)
     {
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool knq(eka.types.mg * a, g.bym * b)
+    internal static bool NotEqual(eka.types.mg * a, g.bym * b)
     {
-        return kvl(a, (char*) b) != 0;
+        return ComparePathStrings(a, (char*) b) != 0;
     }
-    internal static eka.detail.TraceStream2 * kns(eka.detail.TraceStream2 * os, eka.types.ly * str)
+    internal static eka.detail.TraceStream2 * WriteString(eka.detail.TraceStream2 * os, eka.types.ly * str)
     {
-        gpp(os, null, (uint) 0, *((uint *) str), *((uint *) ((nint) str + 4)));
+        WritePaddedString(os, null, (uint) 0, *((uint *) str), *((uint *) ((nint) str + 4)));
         return os;
     }
-    internal static eka.detail.TraceStream2 * knt(eka.detail.TraceSubmitter * a, eka.detail.TraceStream2 * traceStream)
+    internal static eka.detail.TraceStream2 * SubmitTraceStream(eka.detail.TraceSubmitter * a, eka.detail.TraceStream2 * traceStream)
     {
-        frf(traceStream);
+        NullTerminate(traceStream);
         return traceStream;
     }
-    internal static std.cad * knx(std.cad * _Val)
+    internal static std.cad * AddressOf(std.cad * _Val)
     {
         return _Val;
     }
-    internal static std.bzh * kny(std.bzh * _Arg)
+    internal static std.bzh * Move(std.bzh * _Arg)
     {
         return _Arg;
     }
-    internal static zalsalio.ui.FavoriteAccountData * knz(zalsalio.ui.FavoriteAccountData * * _Val, void * * _New_val)
+    internal static zalsalio.ui.FavoriteAccountData * Exchange(zalsalio.ui.FavoriteAccountData * * _Val, void * * _New_val)
     {
         zalsalio.ui.FavoriteAccountData * _Old_val = *(_Val);
         *(uint *) _Val = (uint) *(_New_val);
         return _Old_val;
     }
-    internal static std.bzt * koa(std.bzt * a, std._One_then_variadic_args_t __unnamed000, std.bzh * _Val1, zalsalio.ui.FavoriteAccountData * * b, zalsalio.ui.FavoriteAccountData * * c, zalsalio.ui.FavoriteAccountData * * d)
+    internal static std.bzt * InitCompressedPair(std.bzt * a, std._One_then_variadic_args_t __unnamed000, std.bzh * _Val1, zalsalio.ui.FavoriteAccountData * * b, zalsalio.ui.FavoriteAccountData * * c, zalsalio.ui.FavoriteAccountData * * d)
     {
         *(uint *) a = (uint) *(b);
         *(uint *) ((nint) a + 4) = (uint) *(c);
         *(uint *) ((nint) a + 8) = (uint) *(d);
         return a;
     }
-    internal static std.kc * kob(std.kc * _Arg)
+    internal static std.kc * Move(std.kc * _Arg)
     {
         return _Arg;
     }
-    internal static std.bfs * kof(std.bfs * _Val)
+    internal static std.bfs * AddressOf(std.bfs * _Val)
     {
         return _Val;
     }
-    internal static zalsalio.ui.RecentAccountData * kog(zalsalio.ui.RecentAccountData * _Arg)
+    internal static zalsalio.ui.RecentAccountData * ForwardConst(zalsalio.ui.RecentAccountData * _Arg)
     {
         return _Arg;
     }
-    internal static zalsalio.ui.RecentAccountData * koh(zalsalio.ui.RecentAccountData * _Ptr)
+    internal static zalsalio.ui.RecentAccountData * Unfancy(zalsalio.ui.RecentAccountData * _Ptr)
     {
         return _Ptr;
     }
-    internal static void koi(std.afi * __unnamed000, zalsalio.ui.RecentAccountData * _Ptr, zalsalio.ui.RecentAccountData * a)
+    internal static void CopyConstruct(std.afi * __unnamed000, zalsalio.ui.RecentAccountData * _Ptr, zalsalio.ui.RecentAccountData * a)
     {
-        kie(_Ptr, a);
+        CopyRecentAccount(_Ptr, a);
     }
-    internal static std.afi * kok(std.afi * _Arg)
+    internal static std.afi * Move(std.afi * _Arg)
     {
         return _Arg;
     }
-    internal static zalsalio.ui.RecentAccountData * kol(zalsalio.ui.RecentAccountData * * _Val, void * * _New_val)
+    internal static zalsalio.ui.RecentAccountData * Exchange(zalsalio.ui.RecentAccountData * * _Val, void * * _New_val)
     {
         zalsalio.ui.RecentAccountData * _Old_val = *(_Val);
         *(uint *) _Val = (uint) *(_New_val);
         return _Old_val;
     }
-    internal static std.agw * kom(std.agw * a, std._One_then_variadic_args_t __unnamed000, std.afi * _Val1, zalsalio.ui.RecentAccountData * * b, zalsalio.ui.RecentAccountData * * c, zalsalio.ui.RecentAccountData * * d)
+    internal static std.agw * InitCompressedPair(std.agw * a, std._One_then_variadic_args_t __unnamed000, std.afi * _Val1, zalsalio.ui.RecentAccountData * * b, zalsalio.ui.RecentAccountData * * c, zalsalio.ui.RecentAccountData * * d)
     {
         *(uint *) a = (uint) *(b);
         *(uint *) ((nint) a + 4) = (uint) *(c);
         *(uint *) ((nint) a + 8) = (uint) *(d);
         return a;
     }
-    internal static std.agw * kon(std.agw * a, std._Zero_then_variadic_args_t A_0)
+    internal static std.agw * InitCompressedPair(std.agw * a, std._Zero_then_variadic_args_t A_0)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static std.kc * koo(std.kc * _Arg)
+    internal static std.kc * ForwardConst(std.kc * _Arg)
     {
         return _Arg;
     }
-    internal static std.kc * kop(std.kc * _Ptr)
+    internal static std.kc * Unfancy(std.kc * _Ptr)
     {
         return _Ptr;
     }
-    internal static std.agx * kos(std.agx * a, std._Zero_then_variadic_args_t A_0)
+    internal static std.agx * InitCompressedPair(std.agx * a, std._Zero_then_variadic_args_t A_0)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static std.bzu * kov(std.bzu * a, std._One_then_variadic_args_t __unnamed000, std.bzi * _Val1)
+    internal static std.bzu * InitCompressedPair(std.bzu * a, std._One_then_variadic_args_t __unnamed000, std.bzi * _Val1)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static zalsalio.ui.tray.Submenu * kow(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
+    internal static zalsalio.ui.tray.Submenu * UninitializedMove(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
     {
-        return kse(_First, _Last, _Dest, (std.bzi *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.bzi *) (a));
     }
-    internal static std.bzv * kox(std.bzv * a, std._One_then_variadic_args_t __unnamed000, std.bzk * _Val1)
+    internal static std.bzv * InitCompressedPair(std.bzv * a, std._One_then_variadic_args_t __unnamed000, std.bzk * _Val1)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static HICON__ * * koy(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
+    internal static HICON__ * * UninitializedMove(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
     {
         return UninitializedMove(_First, _Last, _Dest, (std.bzk *) (a));
     }
-    internal static std.bzw * koz(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
+    internal static std.bzw * InitCompressedPair(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static HBITMAP__ * * kpa(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
+    internal static HBITMAP__ * * UninitializedMove(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
     {
         return UninitializedMove(_First, _Last, _Dest, (std.bzm *) (a));
     }
-    internal static void kpi(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.bzi * _Al)
+    internal static void DestroyRange(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.bzi * _Al)
     {
         if (_First != _Last)
         {
             do
             {
-                ktg(_First, (uint) 0);
+                DestroySubmenu(_First, (uint) 0);
                 _First = (zalsalio.ui.tray.Submenu *) ((nint) _First + 44);
             }
             while (_First != _Last);
         }
     }
-    internal static uint kpj(uint _Count)
+    internal static uint GetSubmenuByteCount(uint _Count)
     {
         if (_Count > 97612893)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return (uint) (_Count * 44);
     }
-    internal static void kpk(HICON__ * * _First, HICON__ * * _Last, std.bzk * _Al)
+    internal static void DestroyRange(HICON__ * * _First, HICON__ * * _Last, std.bzk * _Al)
     {
     }
-    internal static uint kpl(uint _Count)
+    internal static uint GetPointerByteCount(uint _Count)
     {
         if (_Count > 1073741823)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return (uint) (_Count * 4);
     }
-    internal static void kpn(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.bzm * _Al)
+    internal static void DestroyRange(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.bzm * _Al)
     {
     }
-    internal static std.kc * kpo(std.kc * _Val)
+    internal static std.kc * AddressOf(std.kc * _Val)
     {
         return _Val;
     }
-    internal static std._Facet_base * kps(std.amq * a)
+    internal static std._Facet_base * Release(std.amq * a)
     {
         std._Facet_base * _Psave = (std._Facet_base *) *((uint *) a);
         *(uint *) a = (uint) 0;
         return _Psave;
     }
-    internal static std.cad * kpu(std.cad * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
+    internal static std.cad * InitVector(std.cad * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
     {
         *(uint *) a = (uint) _First;
         *(uint *) ((nint) a + 4) = (uint) _Last;
         *(uint *) ((nint) a + 8) = (uint) _End;
         return a;
     }
-    internal static std.cag * kpv(std.bgs * a)
+    internal static std.cag * GetConstAllocator(std.bgs * a)
     {
         return (std.cag *) a;
     }
-    internal static uint kpw(std.bgs * a)
+    internal static uint MaxSize(std.bgs * a)
     {
         return 134217727;
     }
-    internal static std.bfs * kpx(std.bfs * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _End)
+    internal static std.bfs * InitVector(std.bfs * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _End)
     {
         *(uint *) a = (uint) _First;
         *(uint *) ((nint) a + 4) = (uint) _Last;
         *(uint *) ((nint) a + 8) = (uint) _End;
         return a;
     }
-    internal static std.bfs * kpx(std.bfs * a)
+    internal static std.bfs * InitVector(std.bfs * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static uint kqa(std.up * a, uint _Newsize)
+    internal static uint CalculateGrowth(std.up * a, uint _Newsize)
     {
         uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 52);
         if (_Oldcapacity > 82595524 - (uint) (_Oldcapacity >> 1))
@@ -951,29 +951,29 @@ internal unsafe partial class Module1
         uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
         return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
     }
-    internal static void kqb(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    internal static void MoveRange(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
-        ksv(_First, _Last, _Dest, (std.afi *) (a));
+        UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
     }
-    internal static zalsalio.ui.RecentAccountData * kqc(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    internal static zalsalio.ui.RecentAccountData * UninitializedMove(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
-        return ksv(_First, _Last, _Dest, (std.afi *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
     }
-    internal static uint kqd(std.up * a)
+    internal static uint MaxSize(std.up * a)
     {
         return 82595524;
     }
-    internal static zalsalio.ui.RecentAccountData * kqe(std.afi * a, uint _Count)
+    internal static zalsalio.ui.RecentAccountData * Allocate(std.afi * a, uint _Count)
     {
         if (_Count > 82595524)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint _Bytes = _Count * 52;
         void * _Ptr;
         if (_Bytes >= (uint) 4096)
         {
-            _Ptr = hhs(_Bytes);
+            _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
@@ -988,18 +988,18 @@ internal unsafe partial class Module1
         }
         return (zalsalio.ui.RecentAccountData *) _Ptr;
     }
-    internal static std.afi * kqf(std.afi * a)
+    internal static std.afi * GetAllocator(std.afi * a)
     {
         return a;
     }
-    internal static std.bdu * kqg(std.bdu * a)
+    internal static std.bdu * InitVector(std.bdu * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static uint kqj(std.uq * a, uint _Newsize)
+    internal static uint CalculateGrowth(std.uq * a, uint _Newsize)
     {
         uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 24);
         if (_Oldcapacity > 178956970 - (uint) (_Oldcapacity >> 1))
@@ -1009,29 +1009,29 @@ internal unsafe partial class Module1
         uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
         return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
     }
-    internal static void kqk(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    internal static void MoveRange(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
     {
-        ksy(_First, _Last, _Dest, (std.afj *) (a));
+        UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
     }
-    internal static std.kc * kql(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    internal static std.kc * UninitializedMove(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
     {
-        return ksy(_First, _Last, _Dest, (std.afj *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
     }
-    internal static uint kqm(std.uq * a)
+    internal static uint MaxSize(std.uq * a)
     {
         return 178956970;
     }
-    internal static std.kc * kqn(std.afj * a, uint _Count)
+    internal static std.kc * Allocate(std.afj * a, uint _Count)
     {
         if (_Count > 178956970)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint _Bytes = _Count * 24;
         void * _Ptr;
         if (_Bytes >= (uint) 4096)
         {
-            _Ptr = hhs(_Bytes);
+            _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
@@ -1046,32 +1046,32 @@ internal unsafe partial class Module1
         }
         return (std.kc *) _Ptr;
     }
-    internal static std.afj * kqo(std.afj * a)
+    internal static std.afj * GetAllocator(std.afj * a)
     {
         return a;
     }
-    internal static std.cah * kqp(std.cah * a)
-    {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
-        return a;
-    }
-    internal static std.cai * kqq(std.cai * a)
+    internal static std.cah * InitVector(std.cah * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static std.caj * kqr(std.caj * a)
+    internal static std.cai * InitVector(std.cai * a)
     {
         *(uint *) a = (uint) 0;
         *(uint *) ((nint) a + 4) = (uint) 0;
         *(uint *) ((nint) a + 8) = (uint) 0;
         return a;
     }
-    internal static eka.types.ly * kqs(eka.types.ly * a, sbyte * s)
+    internal static std.caj * InitVector(std.caj * a)
+    {
+        *(uint *) a = (uint) 0;
+        *(uint *) ((nint) a + 4) = (uint) 0;
+        *(uint *) ((nint) a + 8) = (uint) 0;
+        return a;
+    }
+    internal static eka.types.ly * Assign(eka.types.ly * a, sbyte * s)
     {
         sbyte * _Ptr = s;
         if (*(s) != (sbyte) 0)
@@ -1083,38 +1083,38 @@ internal unsafe partial class Module1
             while (*(_Ptr) != (sbyte) 0);
         }
         uint _Count = (uint) (nint) ((_Ptr - s));
-        gey(a, s, (uint) _Count);
+        TryAssign(a, s, (uint) _Count);
         return a;
     }
-    internal static eka.types.ly * kqs(eka.types.ly * a, eka.types.ly * str)
+    internal static eka.types.ly * Assign(eka.types.ly * a, eka.types.ly * str)
     {
-        gey(a, (sbyte *) *((uint *) str), *((uint *) ((nint) str + 4)));
+        TryAssign(a, (sbyte *) *((uint *) str), *((uint *) ((nint) str + 4)));
         return a;
     }
-    internal static void fib()
+    internal static void ThrowBadArrayNewLength()
     {
         throw new System.OutOfMemoryException("bad array new length");
     }
-    internal static void * hhs(uint _Bytes)
+    internal static void * AllocateAligned(uint _Bytes)
     {
         uint _Block_size = _Bytes + 35;
         if (_Block_size <= _Bytes)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         nint _Ptr_container = (nint) @new(_Block_size);
         void * _Ptr = (void *) ((_Ptr_container + 35) & ~((nint) 31));
         *(uint *) ((nint) _Ptr - 4) = (uint) _Ptr_container;
         return _Ptr;
     }
-    internal static zalsalio.ui.RecentAccountData * kie(zalsalio.ui.RecentAccountData * a, zalsalio.ui.RecentAccountData * _Right)
+    internal static zalsalio.ui.RecentAccountData * CopyRecentAccount(zalsalio.ui.RecentAccountData * a, zalsalio.ui.RecentAccountData * _Right)
     {
         CopyWideString((std.kc *) a, (std.kc *) _Right, default(std.gx));
         CopyWideString((std.kc *) ((nint) a + 24), (std.kc *) ((nint) _Right + 24), default(std.gx));
         *(uint *) ((nint) a + 48) = *((uint *) ((nint) _Right + 48));
         return a;
     }
-    internal static std.kc * kjr(std.uq * a, std.kc * b)
+    internal static std.kc * EmplaceBackInPlace(std.uq * a, std.kc * b)
     {
         std.kc * _Result = (std.kc *) *((uint *) ((nint) a + 4));
         CopyWideString(_Result, b, default(std.gx));
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
         *(a + 1) = (uint) 0;
         *(a + 2) = (uint) 0;
     }
-    internal static void kle(std.bgr * a)
+    internal static void Tidy(std.bgr * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
@@ -1167,7 +1167,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void kli(std.up * a)
+    internal static void Tidy(std.up * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
@@ -1183,7 +1183,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void klm(std.uq * a)
+    internal static void Tidy(std.uq * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
@@ -1196,36 +1196,36 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void klq(std.bzb * a)
+    internal static void Tidy(std.bzb * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
         {
-            kmt(a, (zalsalio.ui.tray.Submenu *) _Myfirst, (zalsalio.ui.tray.Submenu *) *((uint *) ((nint) a + 4)));
+            DestroyRange(a, (zalsalio.ui.tray.Submenu *) _Myfirst, (zalsalio.ui.tray.Submenu *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
         }
     }
-    internal static void klu(std.bzc * a)
+    internal static void Tidy(std.bzc * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
         {
-            kmx(a, (HICON__ * *) _Myfirst, (HICON__ * *) *((uint *) ((nint) a + 4)));
+            DestroyRange(a, (HICON__ * *) _Myfirst, (HICON__ * *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
         }
     }
-    internal static void kly(std.bzd * a)
+    internal static void Tidy(std.bzd * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != (uint) 0)
         {
-            knb(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
+            DestroyRange(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
         }
     }
-    internal static std.cae * koc(std.bgs * a, uint _Where, std.kc * _Val)
+    internal static std.cae * ListEmplace(std.bgs * a, uint _Where, std.kc * _Val)
     {
-        if (*((uint *) ((nint) a + 4)) == kpw(a))
+        if (*((uint *) ((nint) a + 4)) == MaxSize(a))
         {
             throw new System.InvalidOperationException("list too long");
         }
@@ -1250,67 +1250,67 @@ internal unsafe partial class Module1
         }
         return (std.cae *) _Newnode;
     }
-    internal static zalsalio.ui.RecentAccountData * koj(std.up * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
+    internal static zalsalio.ui.RecentAccountData * EmplaceReallocate(std.up * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
     {
         zalsalio.ui.RecentAccountData * _Myfirst = (zalsalio.ui.RecentAccountData *) *((uint *) a);
         zalsalio.ui.RecentAccountData * _Mylast = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4));
         uint _Whereoff = (uint) ((_Whereptr - (int) _Myfirst) / 52);
         uint _Oldsize = (uint) (((int) _Mylast - (int) _Myfirst) / 52);
-        if (_Oldsize == kqd(a))
+        if (_Oldsize == MaxSize(a))
         {
             throw new System.InvalidOperationException("vector too long");
         }
         uint _Newsize = _Oldsize + 1;
-        uint _Newcapacity = kqa(a, _Newsize);
-        zalsalio.ui.RecentAccountData * _Newvec = kqe(klg(a), _Newcapacity);
+        uint _Newcapacity = CalculateGrowth(a, _Newsize);
+        zalsalio.ui.RecentAccountData * _Newvec = Allocate(GetConstAllocator(a), _Newcapacity);
         zalsalio.ui.RecentAccountData * _Newptr = (zalsalio.ui.RecentAccountData *) ((nint) _Newvec + (int) (_Whereoff * 52));
-        koi(klg(a), _Newptr, _Val);
+        CopyConstruct(GetConstAllocator(a), _Newptr, _Val);
         if (_Whereptr == (int) _Mylast)
         {
-            kqb(a, _Myfirst, _Mylast, _Newvec);
+            MoveRange(a, _Myfirst, _Mylast, _Newvec);
         }
         else
         {
-            kqc(a, _Myfirst, (zalsalio.ui.RecentAccountData *) _Whereptr, _Newvec);
-            kqc(a, (zalsalio.ui.RecentAccountData *) _Whereptr, _Mylast, (zalsalio.ui.RecentAccountData *) ((nint) _Newptr + 52));
+            UninitializedMove(a, _Myfirst, (zalsalio.ui.RecentAccountData *) _Whereptr, _Newvec);
+            UninitializedMove(a, (zalsalio.ui.RecentAccountData *) _Whereptr, _Mylast, (zalsalio.ui.RecentAccountData *) ((nint) _Newptr + 52));
         }
-        kli(a);
+        Tidy(a);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) ((nint) _Newvec + (int) (_Newsize * 52));
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) (_Newcapacity * 52));
         return _Newptr;
     }
-    internal static std.kc * kor(std.uq * a, int _Whereptr, std.kc * _Val)
+    internal static std.kc * EmplaceReallocate(std.uq * a, int _Whereptr, std.kc * _Val)
     {
         std.kc * _Myfirst = (std.kc *) *((uint *) a);
         std.kc * _Mylast = (std.kc *) *((uint *) ((nint) a + 4));
         uint _Whereoff = (uint) ((_Whereptr - (int) _Myfirst) / 24);
         uint _Oldsize = (uint) (((int) _Mylast - (int) _Myfirst) / 24);
-        if (_Oldsize == kqm(a))
+        if (_Oldsize == MaxSize(a))
         {
             throw new System.InvalidOperationException("vector too long");
         }
         uint _Newsize = _Oldsize + 1;
-        uint _Newcapacity = kqj(a, _Newsize);
-        std.kc * _Newvec = kqn(klk(a), _Newcapacity);
+        uint _Newcapacity = CalculateGrowth(a, _Newsize);
+        std.kc * _Newvec = Allocate(GetConstAllocator(a), _Newcapacity);
         std.kc * _Newptr = (std.kc *) ((nint) _Newvec + (int) (_Whereoff * 24));
         CopyWideString(_Newptr, _Val, default(std.gx));
         if (_Whereptr == (int) _Mylast)
         {
-            kqk(a, _Myfirst, _Mylast, _Newvec);
+            MoveRange(a, _Myfirst, _Mylast, _Newvec);
         }
         else
         {
-            kql(a, _Myfirst, (std.kc *) _Whereptr, _Newvec);
-            kql(a, (std.kc *) _Whereptr, _Mylast, (std.kc *) ((nint) _Newptr + 24));
+            UninitializedMove(a, _Myfirst, (std.kc *) _Whereptr, _Newvec);
+            UninitializedMove(a, (std.kc *) _Whereptr, _Mylast, (std.kc *) ((nint) _Newptr + 24));
         }
-        klm(a);
+        Tidy(a);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) ((nint) _Newvec + (int) (_Newsize * 24));
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) (_Newcapacity * 24));
         return _Newptr;
     }
-    internal static int kpc(sbyte * _Left, uint _Left_size, sbyte * _Right, uint _Right_size)
+    internal static int CompareCharRanges(sbyte * _Left, uint _Left_size, sbyte * _Right, uint _Right_size)
     {
         int _Ans = CompareBytes(_Left, _Right, _Left_size < _Right_size ? _Left_size : _Right_size);
         if (_Ans != 0)
@@ -1323,7 +1323,7 @@ internal unsafe partial class Module1
         }
         return _Left_size > _Right_size ? 1 : 0;
     }
-    internal static zalsalio.ui.tray.Submenu * kse(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.bzi * _Al)
+    internal static zalsalio.ui.tray.Submenu * UninitializedMove(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.bzi * _Al)
     {
         byte * _Backout = stackalloc byte[12];
         InitBackout((std.cas *) _Backout, _Dest, _Al);
@@ -1341,7 +1341,7 @@ internal unsafe partial class Module1
         }
         return Release((std.cas *) _Backout);
     }
-    internal static zalsalio.ui.RecentAccountData * ksv(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.afi * _Al)
+    internal static zalsalio.ui.RecentAccountData * UninitializedMove(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.afi * _Al)
     {
         byte * _Backout = stackalloc byte[12];
         InitBackout((std.cap *) _Backout, _Dest, _Al);
@@ -1351,7 +1351,7 @@ internal unsafe partial class Module1
         }
         return Release((std.cap *) _Backout);
     }
-    internal static std.kc * ksy(std.kc * _First, std.kc * _Last, std.kc * _Dest, std.afj * _Al)
+    internal static std.kc * UninitializedMove(std.kc * _First, std.kc * _Last, std.kc * _Dest, std.afj * _Al)
     {
         byte * _Backout = stackalloc byte[12];
         InitBackout((std.cao *) _Backout, _Dest, _Al);
@@ -1366,18 +1366,18 @@ internal unsafe partial class Module1
         }
         return Release((std.cao *) _Backout);
     }
-    internal static void * ktg(zalsalio.ui.tray.Submenu * a, uint __flags)
+    internal static void * DestroySubmenu(zalsalio.ui.tray.Submenu * a, uint __flags)
     {
-        kkb((std.bzb *) ((nint) a + 32));
-        kkf((std.bzd *) ((nint) a + 20));
-        kkd((std.bzc *) ((nint) a + 8));
+        DestroyContainer((std.bzb *) ((nint) a + 32));
+        DestroyContainer((std.bzd *) ((nint) a + 20));
+        DestroyContainer((std.bzc *) ((nint) a + 8));
         if ((__flags & 1) != 0)
         {
             delete((void *) a, (uint) 44);
         }
         return a;
     }
-    internal static int kvl(eka.types.mg * a, eka.types.mg * _Right)
+    internal static int ComparePathStrings(eka.types.mg * a, eka.types.mg * _Right)
     {
         char * _Left_ptr = (char *) *((uint *) a);
         char * _Left_end = _Left_ptr + *((uint *) ((nint) a + 4));
@@ -1417,13 +1417,13 @@ internal unsafe partial class Module1
         }
         return _Right_ptr != _Right_end ? -1 : 0;
     }
-    internal static int kvl(eka.types.mg * a, char * s)
+    internal static int ComparePathStrings(eka.types.mg * a, char * s)
     {
         byte * _View = stackalloc byte[8];
         InitView((eka.ja *) _View, s);
-        return kvl(a, (eka.types.mg *) _View);
+        return ComparePathStrings(a, (eka.types.mg *) _View);
     }
-    internal static std.kb * kmf(std.kb * a, sbyte * _Ptr, uint _Count)
+    internal static std.kb * Assign(std.kb * a, sbyte * _Ptr, uint _Count)
     {
         uint _Old_capacity = *((uint *) ((nint) a + 20));
         if (_Count <= _Old_capacity)
@@ -1434,7 +1434,7 @@ internal unsafe partial class Module1
                 _Old_ptr = (sbyte *) *((uint *) a);
             }
             *(uint *) ((nint) a + 16) = _Count;
-            knh(_Old_ptr, _Ptr, _Count);
+            MoveBytes(_Old_ptr, _Ptr, _Count);
             *((sbyte *) ((nint) _Old_ptr + (int) _Count)) = (sbyte) 0;
             return a;
         }
@@ -1452,7 +1452,7 @@ internal unsafe partial class Module1
             _New_capacity = _Old_capacity + (_Old_capacity >> 1);
         }
         uint _New_bytes = _New_capacity + 1;
-        sbyte * _New_ptr = (sbyte *) (_New_bytes >= (uint) 4096 ? hhs(_New_bytes) : @new(_New_bytes));
+        sbyte * _New_ptr = (sbyte *) (_New_bytes >= (uint) 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
         *(uint *) ((nint) a + 16) = _Count;
         *(uint *) ((nint) a + 20) = _New_capacity;
         memmove((void *) _New_ptr, (void *) _Ptr, _Count);
@@ -1471,7 +1471,7 @@ internal unsafe partial class Module1
         *(uint *) a = (uint) _New_ptr;
         return a;
     }
-    internal static std.kc * kng(std.kc * a, char * _Ptr, uint _Count)
+    internal static std.kc * AppendWideString(std.kc * a, char * _Ptr, uint _Count)
     {
         uint _Old_size = *((uint *) ((nint) a + 16));
         uint _Old_capacity = *((uint *) ((nint) a + 20));
@@ -1502,7 +1502,7 @@ internal unsafe partial class Module1
             _New_capacity = _Old_capacity + (_Old_capacity >> 1);
         }
         uint _New_bytes = (_New_capacity + 1) * 2;
-        char * _New_ptr = (char *) (_New_bytes >= (uint) 4096 ? hhs(_New_bytes) : @new(_New_bytes));
+        char * _New_ptr = (char *) (_New_bytes >= (uint) 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
         *(uint *) ((nint) a + 16) = _New_size;
         *(uint *) ((nint) a + 20) = _New_capacity;
         memmove((void *) _New_ptr, (void *) _Old_ptr, _Old_size * 2);
@@ -1522,7 +1522,7 @@ internal unsafe partial class Module1
         *(uint *) a = (uint) _New_ptr;
         return a;
     }
-    internal static uint gpp(eka.detail.TraceStream2 * os, sbyte * _Prefix, uint _Prefix_size, uint _Str, uint _Size)
+    internal static uint WritePaddedString(eka.detail.TraceStream2 * os, sbyte * _Prefix, uint _Prefix_size, uint _Str, uint _Size)
     {
         uint _Total = _Prefix_size + _Size;
         int _Width = *((int *) ((nint) os + 24));
@@ -1560,7 +1560,7 @@ internal unsafe partial class Module1
         *(int *) ((nint) os + 24) = 0;
         return _Total + _Pad;
     }
-    internal static void frf(eka.detail.TraceStream2 * traceStream)
+    internal static void NullTerminate(eka.detail.TraceStream2 * traceStream)
     {
         uint _Capacity = *((uint *) ((nint) traceStream + 8));
         uint _Size = *((uint *) ((nint) traceStream + 12));
@@ -1574,20 +1574,20 @@ internal unsafe partial class Module1
             *((sbyte *) ((nint) (*((uint *) ((nint) traceStream + 4))) + (int) _Size)) = (sbyte) 0;
         }
     }
-    internal static void * fld(eka.abi_v1_allocator * a, uint size, uint alignment)
+    internal static void * Allocate(eka.abi_v1_allocator * a, uint size, uint alignment)
     {
         return HeapAlloc(GetProcessHeap(), 0u, size);
     }
-    internal static void ger(eka.types.aav * a, int A_1)
+    internal static void FreeStringStorage(eka.types.aav * a, int A_1)
     {
         uint _Data = *((uint *) a);
         if (_Data != (uint) 0 && _Data != (uint) ((nint) a + 16) && *((uint *) ((nint) a + 12)) == (uint) 0)
         {
-            fky((void *) _Data);
+            FreeHeapMemory((void *) _Data);
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool gey(eka.types.ly* a, sbyte* data, uint n)
+    internal static unsafe bool TryAssign(eka.types.ly* a, sbyte* data, uint n)
     {
         sbyte* v2, v3;
         uint index = n;
@@ -1597,7 +1597,7 @@ internal unsafe partial class Module1
         }
         if ((uint)(*(int*)((nint)a + 0x8)) < n)
         {
-            v3 = (sbyte*)fld((eka.abi_v1_allocator*)((nint)a + 0xc), n + 1, 1);
+            v3 = (sbyte*)Allocate((eka.abi_v1_allocator*)((nint)a + 0xc), n + 1, 1);
             if (v3 == null)
             {
                 return false;
@@ -1623,7 +1623,7 @@ internal unsafe partial class Module1
         *(sbyte*)((nint)v3 + (int)index) = 0;
         if (!(*(sbyte**)a == v3))
         {
-            ger((eka.types.aav*)a, 0);
+            FreeStringStorage((eka.types.aav*)a, 0);
             *(uint*)((nint)a + 0x8) = (uint)index;
             *(sbyte**)a = v3;
         }
@@ -1631,14 +1631,14 @@ internal unsafe partial class Module1
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static void ges(eka.types.aav * a, eka.types.aav * other)
+    internal static void MoveAssign(eka.types.aav * a, eka.types.aav * other)
     {
         if (a == other)
         {
             return;
         }
-        ger(a, 0);
-        flg((eka.abi_v1_allocator *) ((nint) a + 12), (eka.abi_v1_allocator *) ((nint) other + 12));
+        FreeStringStorage(a, 0);
+        AssignAllocator((eka.abi_v1_allocator *) ((nint) a + 12), (eka.abi_v1_allocator *) ((nint) other + 12));
         uint _Data = *((uint *) other);
         if (_Data == (uint) ((nint) other + 16))
         {

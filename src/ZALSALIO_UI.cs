@@ -83,7 +83,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void RegisterExitHandler1()
 	{
-		_atexit_m((delegate*<void>)(&lni));
+		_atexit_m((delegate*<void>)(&ExitHandler1));
 	}
 
 	internal unsafe static int SetWindowLongPtrW(HWND__* hWnd, int nIndex, int dwNewLong)
@@ -102,12 +102,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static uint AtomicIncrement(uint* ptr)
 	{
-		return pbq(ptr, 1u);
+		return AtomicAdd(ptr, 1u);
 	}
 
 	internal unsafe static uint AtomicDecrement(uint* ptr)
 	{
-		return pdm(ptr, 1u);
+		return AtomicSubtract(ptr, 1u);
 	}
 
 	internal static void CheckMemoryOrder(std.memory_order _Order)
@@ -197,7 +197,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static int ToResult(eka.windows.system_result_t* self)
 	{
-		return fpe(*(uint*)self);
+		return Win32ErrorToResult(*(uint*)self);
 	}
 
 	internal unsafe static eka.windows.system_result_t* FromLastError(eka.windows.system_result_t* self)
@@ -208,12 +208,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static int ToResult(eka.windows.detail.implicit_system_result_cast* self)
 	{
-		return fpe(*(uint*)self);
+		return Win32ErrorToResult(*(uint*)self);
 	}
 
 	internal unsafe static eka.lr* ConstructFrom(eka.lr* self, eka.dc value)
 	{
-		lyx((eka.detail.xm*)self, value);
+		ConstructFixedString((eka.detail.xm*)self, value);
 		return self;
 	}
 
@@ -232,13 +232,13 @@ internal unsafe partial class Module1
 	internal unsafe static eka.windows.system_result_t* GetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, eka.types.ly* name)
 	{
 		uint bufferSize = 260u;
-		los(self, module, 260u, name);
+		TryGetModuleFileName(self, module, 260u, name);
 		if (*(uint*)self == 122)
 		{
 			do
 			{
 				bufferSize <<= 1;
-				los(self, module, bufferSize, name);
+				TryGetModuleFileName(self, module, bufferSize, name);
 			}
 			while (*(uint*)self == 122);
 		}
@@ -266,13 +266,13 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.call_stack* ConstructCallStack(eka.call_stack* self, eka.types.lt* frames, eka.types.lu* modules)
 	{
-		loi((eka.call_stack_context*)self, frames, modules);
+		ConstructCallStackContext((eka.call_stack_context*)self, frames, modules);
 		return self;
 	}
 
 	internal unsafe static eka.property_bag* GetExceptionPropertyBag(eka.exception* self)
 	{
-		return (eka.property_bag*)((byte*)lpa(self) + 56);
+		return (eka.property_bag*)((byte*)AsException(self) + 56);
 	}
 
 	internal unsafe static eka.call_stack* CopyCallStack(eka.call_stack* self, eka.call_stack* other)
@@ -285,16 +285,16 @@ internal unsafe partial class Module1
 	{
 		// Move assignment: each vector is cleared, then swapped with the source's, which is left empty.
 		*(int*)((byte*)self + 4) = *(int*)self;
-		mcf((eka.types.lt*)self, (eka.types.lt*)other);
+		SwapFrames((eka.types.lt*)self, (eka.types.lt*)other);
 		eka.types.lu* modules = (eka.types.lu*)((byte*)self + 16);
-		gdf(modules);
-		mca(modules, (eka.types.lu*)((byte*)other + 16));
+		ClearModules(modules);
+		SwapModules(modules, (eka.types.lu*)((byte*)other + 16));
 		return self;
 	}
 
 	internal unsafe static eka.detail.TraceStream2* WriteInt(eka.detail.TraceStream2* os, int n)
 	{
-		mjn(os, n);
+		WriteSignedNumber(os, n);
 		return os;
 	}
 
@@ -319,7 +319,7 @@ internal unsafe partial class Module1
 		{
 			radix = 8;
 		}
-		lcs(os, n, radix, 0, 0u);
+		WriteFormattedInteger(os, n, radix, 0, 0u);
 		return os;
 	}
 
@@ -354,12 +354,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyContainer(std.sx* self)
 	{
-		mms((std.aan*)self, (std.acy*)self);
+		DestroyTree((std.aan*)self, (std.acy*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.sy* self)
 	{
-		mmr((std.acw*)self, (std.acx*)self);
+		DestroyTree((std.acw*)self, (std.acx*)self);
 	}
 
 	internal unsafe static boost.signals2.detail.scope_guard_impl_base* InitScopeGuard(boost.signals2.detail.scope_guard_impl_base* self)
@@ -376,7 +376,7 @@ internal unsafe partial class Module1
 	internal unsafe static bool CheckConnectionState(boost.signals2.detail.connection_body_base* self)
 	{
 		bool state;
-		if (*((byte*)self + 12) != 0 && !lpq(self))
+		if (*((byte*)self + 12) != 0 && !IsBlocked(self))
 		{
 			state = false;
 		}
@@ -389,12 +389,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyContainer(std.tk* self)
 	{
-		mmq((std.acp*)self, (std.acq*)self);
+		DestroyTree((std.acp*)self, (std.acq*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.tl* self)
 	{
-		mmp((std.acm*)self, (std.acn*)self);
+		DestroyTree((std.acm*)self, (std.acn*)self);
 	}
 
 	internal unsafe static void ResetOptional(boost.tn* self)
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
 		{
-			fil(count);
+			ReleaseCountedBase(count);
 		}
 	}
 
@@ -429,7 +429,7 @@ internal unsafe partial class Module1
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
 		{
-			fil(count);
+			ReleaseCountedBase(count);
 		}
 	}
 
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
 		{
-			fil(count);
+			ReleaseCountedBase(count);
 		}
 	}
 
@@ -462,13 +462,13 @@ internal unsafe partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			fpe(0u);
+			Win32ErrorToResult(0u);
 		}
 	}
 
 	internal unsafe static int GetBuildNumber(uint* build)
 	{
-		return lre(build);
+		return GetWindowsBuildNumber(build);
 	}
 
 	internal unsafe static eka.ITracer* GetPrefetcherTracer(zalsalio.ui.NativeMemoryPrefetcher* self)
@@ -478,7 +478,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyContainer(std.civ* self)
 	{
-		mmi((std.cli*)self, (std.clj*)self);
+		DestroyTree((std.cli*)self, (std.clj*)self);
 	}
 
 	internal unsafe static eka.types.ly* GetPrefix(eka.trace.PrefixTracer* self)
@@ -511,7 +511,7 @@ internal unsafe partial class Module1
 	{
 		int currentLevel = *(int*)((byte*)self + 12);
 		bool enabled;
-		if (level <= (uint)pdo(currentLevel, std.memory_order.memory_order_relaxed))
+		if (level <= (uint)AtomicLoad(currentLevel, std.memory_order.memory_order_relaxed))
 		{
 			enabled = true;
 		}
@@ -544,22 +544,22 @@ internal unsafe partial class Module1
 
 	internal unsafe static void RegisterExitHandler2()
 	{
-		_atexit_m((delegate*<void>)(&ltd));
+		_atexit_m((delegate*<void>)(&ExitHandler2));
 	}
 
 	internal unsafe static void RegisterExitHandler3()
 	{
-		_atexit_m((delegate*<void>)(&ltf));
+		_atexit_m((delegate*<void>)(&ExitHandler3));
 	}
 
 	internal unsafe static void RegisterExitHandler4()
 	{
-		_atexit_m((delegate*<void>)(&lth));
+		_atexit_m((delegate*<void>)(&ExitHandler4));
 	}
 
 	internal unsafe static void RegisterExitHandler5()
 	{
-		_atexit_m((delegate*<void>)(&ltj));
+		_atexit_m((delegate*<void>)(&ExitHandler5));
 	}
 
 	internal static DaldarioLab.Platform.NativeInterop.IProductInfo CreateProductInfo()
@@ -570,11 +570,11 @@ internal unsafe partial class Module1
 	internal unsafe static void RegisterServices(void* unityContainerGcRoot)
 	{
 		DaldarioLab.UI.Framework.IoC.IUnityContainer unityContainer = GetUnityContainer((msclr.cjn*)unityContainerGcRoot);
-		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IServiceLocator>(ltk);
-		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IRemoteServiceLocator>(ltl);
-		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher>(ltm);
-		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher>(ltn);
-		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher>(lto);
+		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IServiceLocator>(CreateServiceLocator);
+		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IRemoteServiceLocator>(CreateRemoteServiceLocator);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher>(CreateProcessEventPublisher);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher>(CreateDatabaseEventPublisher);
+		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher>(CreateMemoryPrefetcher);
 		unityContainer.RegisterSingleton<DaldarioLab.Platform.NativeInterop.IProductInfo>(CreateProductInfo);
 	}
 
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
 	internal unsafe static bool ContainsPattern(std.kc* str, std.kc* pattern)
 	{
 		bool found;
-		if (lzf(str, pattern, 0u) == uint.MaxValue)
+		if (FindSubstring(str, pattern, 0u) == uint.MaxValue)
 		{
 			found = false;
 		}
@@ -595,12 +595,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.ITracer* GetTracer()
 	{
-		return *(eka.ITracer**)ltu();
+		return *(eka.ITracer**)GetGlobalTracerAddress();
 	}
 
 	internal unsafe static void OnTrayMenuCommand(zalsalio.ui.ay.__l2.chj* self, uint wParam, int lParam)
 	{
-		lut(*(zalsalio.ui.UiCoreImpl**)self, (zalsalio.ui.tray.tray_menu_command.Type)(int)wParam);
+		HandleTrayMenuCommand(*(zalsalio.ui.UiCoreImpl**)self, (zalsalio.ui.tray.tray_menu_command.Type)(int)wParam);
 	}
 
 	internal unsafe static zalsalio.ui.ay.__l2.chj* InitTrayCallback(zalsalio.ui.ay.__l2.chj* self, zalsalio.ui.UiCoreImpl* _This)
@@ -616,7 +616,7 @@ internal unsafe partial class Module1
 		{
 			int style = GetWindowLongW(window, -20);
 			int value;
-			if (pdv(*(int*)((byte*)self + 104)))
+			if (IsRightToLeftLanguage(*(int*)((byte*)self + 104)))
 			{
 				value = (int)((uint)style | 0x400000u);
 			}
@@ -640,12 +640,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.ITracer* GetTracer(zalsalio.ui.UiCoreImpl* self)
 	{
-		return *(eka.ITracer**)ltu();
+		return *(eka.ITracer**)GetGlobalTracerAddress();
 	}
 
 	internal unsafe static int GetStateValue(zalsalio.ui.UiCoreImpl* self)
 	{
-		return pdp((std.ckj*)((byte*)self + 132));
+		return AtomicLoad((std.ckj*)((byte*)self + 132));
 	}
 
 	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics* GetPluginInstallStatistics(eka.cjm* self)
@@ -690,10 +690,10 @@ internal unsafe partial class Module1
 
 	internal unsafe static int QueryInterface(eka.detail.cjq* self, uint iid, void** @object)
 	{
-		void* found = mmc(self, iid);
+		void* found = FindObjectInterface(self, iid);
 		if (found != null)
 		{
-			pbq((uint*)((byte*)self + 48), 1u);
+			AtomicAdd((uint*)((byte*)self + 48), 1u);
 			*@object = found;
 			return 0;
 		}
@@ -702,17 +702,17 @@ internal unsafe partial class Module1
 
 	internal unsafe static uint Release(eka.detail.cjq* self)
 	{
-		uint count = pdm((uint*)((byte*)self + 48), 1u);
+		uint count = AtomicSubtract((uint*)((byte*)self + 48), 1u);
 		if (count == 0)
 		{
-			lzx((eka.detail.cjs*)self);
+			DeleteInstance((eka.detail.cjs*)self);
 		}
 		return count;
 	}
 
 	internal unsafe static uint AddRef(eka.detail.cjq* self)
 	{
-		return pbq((uint*)((byte*)self + 48), 1u);
+		return AtomicAdd((uint*)((byte*)self + 48), 1u);
 	}
 
 	internal unsafe static eka.detail.cjs* Detach(eka.cjr* self)
@@ -757,7 +757,7 @@ internal unsafe partial class Module1
 			uint buffer = *(uint*)self;
 			if (buffer != 0)
 			{
-				pcc(buffer);
+				DeleteBuffer(buffer);
 			}
 		}
 	}
@@ -771,7 +771,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyContainer(std.ckb* self)
 	{
-		mmi((std.cli*)self, (std.clj*)self);
+		DestroyTree((std.cli*)self, (std.clj*)self);
 	}
 
 	internal unsafe static zalsalio.ui.VirtualMemoryArea* GetVirtualMemoryArea(std.ciq* self, uint _Pos)
@@ -786,7 +786,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void ClearVirtualMemoryAreas(std.ciq* self)
 	{
-		mah(self);
+		EmptyVirtualMemoryAreas(self);
 	}
 
 	internal unsafe static std.cki* Forward(std.cki* self)
@@ -808,7 +808,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static int ReadState(std.cji* self)
 	{
-		return pdp((std.ckj*)self);
+		return AtomicLoad((std.ckj*)self);
 	}
 
 	internal unsafe static void DeleteModuleLoader(std.ckk* self)
@@ -816,7 +816,7 @@ internal unsafe partial class Module1
 		zalsalio.EkaModuleLoader* loader = *(zalsalio.EkaModuleLoader**)self;
 		if (loader != null)
 		{
-			mcu(loader);
+			DestroyModuleLoader(loader);
 			@delete(loader, 56u);
 		}
 	}
@@ -856,7 +856,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyInterprocessMessaging(boost.ckm* self)
 	{
-		mml(*(zalsalio.ui.InterprocessMessaging**)self);
+		CheckedDelete(*(zalsalio.ui.InterprocessMessaging**)self);
 	}
 
 	internal unsafe static boost.ckm* InitInterprocessMessaging(boost.ckm* self, zalsalio.ui.InterprocessMessaging* p)
@@ -889,7 +889,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.ane* ConstructWithServiceLocator(eka.ane* self, eka.IServiceLocator* sl)
 	{
-		mec((eka.ang*)self, sl);
+		InitServiceLocatorPointer((eka.ang*)self, sl);
 		return self;
 	}
 
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void ForwardCall(boost.signals2.vn* self, uint first, int second)
 	{
-		mbc(*(int*)((byte*)self + 8), first, second);
+		InvokeSignal(*(int*)((byte*)self + 8), first, second);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -957,36 +957,36 @@ internal unsafe partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)mok((std.acn*)self);
+		*(int*)self = (int)CreateTreeHead((std.acn*)self);
 		return self;
 	}
 
 	internal unsafe static void DestroyContainer(std.vo* self)
 	{
-		mmp((std.acm*)self, (std.acn*)self);
+		DestroyTree((std.acm*)self, (std.acn*)self);
 	}
 
 	internal unsafe static std.tk* ConstructList(std.tk* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)mol((std.acq*)self);
+		*(int*)self = (int)CreateTreeHead((std.acq*)self);
 		return self;
 	}
 
 	internal unsafe static void DestroyContainer(std.vp* self)
 	{
-		mmq((std.acp*)self, (std.acq*)self);
+		DestroyTree((std.acp*)self, (std.acq*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.vy* self)
 	{
-		mmr((std.acw*)self, (std.acx*)self);
+		DestroyTree((std.acw*)self, (std.acx*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.vz* self)
 	{
-		mms((std.aan*)self, (std.acy*)self);
+		DestroyTree((std.aan*)self, (std.acy*)self);
 	}
 
 	internal unsafe static void SetModuleHandle(eka.detail.wa* self, HINSTANCE__* h)
@@ -998,7 +998,7 @@ internal unsafe partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			fpe(0u);
+			Win32ErrorToResult(0u);
 		}
 	}
 
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static int GetModuleHolderValue(eka.su* self)
 	{
-		return mbo((eka.detail.wa*)self);
+		return ResetModuleHandle((eka.detail.wa*)self);
 	}
 
 	internal unsafe static eka.IServiceLocator** AddressOf(eka.mn* self)
@@ -1082,7 +1082,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void Reserve(eka.detail.lw* self, uint n)
 	{
-		mbv((eka.xg*)self, n);
+		SetFixedStringSize((eka.xg*)self, n);
 	}
 
 	internal unsafe static uint GetInlineCapacity(eka.detail.lw* self)
@@ -1118,28 +1118,28 @@ internal unsafe partial class Module1
 	internal unsafe static eka.types.lu* AssignModules(eka.types.lu* self, eka.types.lu* x)
 	{
 		// Move assignment: clear, then swap with x, which is left empty.
-		gdf(self);
-		mca(self, x);
+		ClearModules(self);
+		SwapModules(self, x);
 		return self;
 	}
 
 	internal unsafe static eka.types.lu* MoveModules(eka.types.lu* self, eka.types.lu* other)
 	{
-		mbz((eka.types.aao*)self, (eka.types.aao*)other);
+		MoveVector((eka.types.aao*)self, (eka.types.aao*)other);
 		return self;
 	}
 
-    internal static unsafe std.ala* jls(std.acq* self, uint _Count)
+    internal static unsafe std.ala* AllocateNodes(std.acq* self, uint _Count)
     {
         if (_Count > 0x9241249)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint byteCount = _Count*28u;
         void* _Ptr;
         if (byteCount >= 0x1000)
         {
-            _Ptr = hhs(byteCount);
+            _Ptr = AllocateAligned(byteCount);
         }
         else if (byteCount != 0u)
         {
@@ -1152,7 +1152,7 @@ internal unsafe partial class Module1
         return (std.ala*)_Ptr;
     }
 
-    internal static uint lzf(std.kc* a, std.kc* _Right, uint _Off)
+    internal static uint FindSubstring(std.kc* a, std.kc* _Right, uint _Off)
     {
         char * b;
         uint d;
@@ -1170,16 +1170,16 @@ internal unsafe partial class Module1
         }
 
         uint f = (((uint)((int)(((int*)a)[4]))));
-        d = mnd(b, f, _Off, c, e);
+        d = FindInBuffer(b, f, _Off, c, e);
         return d;
     }
-    internal static int mbo(eka.detail.wa* a)
+    internal static int ResetModuleHandle(eka.detail.wa* a)
     {
         int result;
         if (((((((int*)(a))[0]) != 0) ? 1 : 0) != 0))
         {
             ((int*)(a))[0] = 0;
-            result = fpe(0);
+            result = Win32ErrorToResult(0);
         }
         else
         {
@@ -1189,14 +1189,14 @@ internal unsafe partial class Module1
 
         return result;
     }
-    internal static void mbv(eka.xg* a, uint size)
+    internal static void SetFixedStringSize(eka.xg* a, uint size)
     {
         ((sbyte*)a)[(int)size] = 0;
         ((sbyte*)a)[36] = (sbyte)(36 - (int)size);
     }
-    internal static void mca(eka.types.lu* a, eka.types.lu* other)
+    internal static void SwapModules(eka.types.lu* a, eka.types.lu* other)
     {
-        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        SwapAllocator(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
         eka.module_information * b;
         eka.module_information * c;
         eka.module_information * d = ((eka.module_information*)(((int*)(a))[0]));
@@ -1209,9 +1209,9 @@ internal unsafe partial class Module1
         ((int*)(a))[2] = ((int*)(other))[2];
         ((int*)(other))[2] = (int)b;
     }
-    internal static void mcf(eka.types.lt* a, eka.types.lt* other)
+    internal static void SwapFrames(eka.types.lt* a, eka.types.lt* other)
     {
-        gsd(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
+        SwapAllocator(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
         ulong * b;
         ulong * c;
         ulong * d = ((ulong*)(((int*)(a))[0]));
@@ -1225,7 +1225,7 @@ internal unsafe partial class Module1
         ((int*)(other))[2] = (int)b;
     }
 
-	internal unsafe static void mml(zalsalio.ui.InterprocessMessaging* x)
+	internal unsafe static void CheckedDelete(zalsalio.ui.InterprocessMessaging* x)
 	{
 		zalsalio.ui.InterprocessMessaging* result = x;
 		if (x != null)
@@ -1236,12 +1236,12 @@ internal unsafe partial class Module1
 			num = (uint)(*(int*)((nint)num2 + 4));
 			if (num != 0)
 			{
-				fil(num);
+				ReleaseCountedBase(num);
 			}
 			delete((void*)result, 16u);
 		}
 	}
-	internal unsafe static uint mnd(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
+	internal unsafe static uint FindInBuffer(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
 	{
 		if (_Needle_size <= _Hay_size)
 		{
@@ -1286,9 +1286,9 @@ internal unsafe partial class Module1
 		}
 		return uint.MaxValue;
 	}
-	internal unsafe static std.akz* mok(std.acn* _Al)
+	internal unsafe static std.akz* CreateTreeHead(std.acn* _Al)
 	{
-		std.akz* result = mrj(_Al, 1u);
+		std.akz* result = AllocateNodes(_Al, 1u);
 		*(int*)result = (int)result;
 		*(int*)((nint)result + 4) = (int)result;
 		*(int*)((nint)result + 8) = (int)result;
@@ -1296,9 +1296,9 @@ internal unsafe partial class Module1
 		*(sbyte*)((nint)result + 13) = 1;
 		return result;
 	}
-	internal unsafe static std.ala* mol(std.acq* _Al)
+	internal unsafe static std.ala* CreateTreeHead(std.acq* _Al)
 	{
-		std.ala* result = jls(_Al, 1u);
+		std.ala* result = AllocateNodes(_Al, 1u);
 		*(int*)result = (int)result;
 		*(int*)((nint)result + 4) = (int)result;
 		*(int*)((nint)result + 8) = (int)result;
@@ -1307,17 +1307,17 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-    internal static unsafe std.akz* mrj(std.acn* a, uint _Count)
+    internal static unsafe std.akz* AllocateNodes(std.acn* a, uint _Count)
     {
         if (_Count > 153391689)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         var v1 = _Count * 28;
         void* v2;
         if (v1 >= 4096)
         {
-            v2 = hhs(v1);
+            v2 = AllocateAligned(v1);
         }
         else if (v1 != 0)
         {
@@ -1330,7 +1330,7 @@ internal unsafe partial class Module1
         return (std.akz*)v2;
     }
 
-	internal unsafe static void fil(uint counter)
+	internal unsafe static void ReleaseCountedBase(uint counter)
 	{
 		// boost::detail::sp_counted_base::release(): vptr at +0, use_count_ at +4, weak_count_ at +8;
 		// vtable: [0] destructor, [1] dispose(), [2] destroy() (weak_release() inlined).
@@ -1344,38 +1344,38 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void gdf(eka.types.lu* self)
+	internal unsafe static void ClearModules(eka.types.lu* self)
 	{
 		// clear(): destroy each 80-byte module_information (its name string at +0), then last = first.
 		byte* first = *(byte**)self;
 		for (byte* module = first; module != *(byte**)((byte*)self + 4); module += 80)
 		{
-			gad((eka.types.ly*)module);
+			BasicStringDestroy((eka.types.ly*)module);
 		}
 		*(int*)((byte*)self + 4) = (int)first;
 	}
 
-	internal unsafe static void lni()
+	internal unsafe static void ExitHandler1()
 	{
 	}
 
-	internal unsafe static eka.call_stack_context* loi(eka.call_stack_context* self, eka.types.lt* frames, eka.types.lu* modules)
+	internal unsafe static eka.call_stack_context* ConstructCallStackContext(eka.call_stack_context* self, eka.types.lt* frames, eka.types.lu* modules)
 	{
 		// Moves both vectors in: each member starts empty with the default allocator (+12) and swaps with its source.
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 		*(int*)((byte*)self + 12) = 0;
-		mcf((eka.types.lt*)self, frames);
+		SwapFrames((eka.types.lt*)self, frames);
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
 		*(int*)((byte*)self + 24) = 0;
 		*(int*)((byte*)self + 28) = 0;
-		mca((eka.types.lu*)((byte*)self + 16), modules);
+		SwapModules((eka.types.lu*)((byte*)self + 16), modules);
 		return self;
 	}
 
-	internal unsafe static eka.windows.system_result_t* los(eka.windows.system_result_t* self, HINSTANCE__* module, uint size, eka.types.ly* name)
+	internal unsafe static eka.windows.system_result_t* TryGetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, uint size, eka.types.ly* name)
 	{
 		char* buffer = (char*)@new(size * 2u);
 		uint length = GetModuleFileNameW(module, buffer, size);
@@ -1398,39 +1398,39 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static eka.exception* lpa(eka.exception* self)
+	internal unsafe static eka.exception* AsException(eka.exception* self)
 	{
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool lpq(boost.signals2.detail.connection_body_base* self)
+	internal unsafe static bool IsBlocked(boost.signals2.detail.connection_body_base* self)
 	{
 		// blocked(): !_weak_blocker.expired(); the weak count's sp_counted_base at +8, its use_count_ at +4.
 		uint counter = *(uint*)((byte*)self + 8);
 		return counter != 0 && System.Threading.Volatile.Read(ref *(int*)((byte*)counter + 4)) != 0;
 	}
 
-	internal unsafe static int lre(uint* build)
+	internal unsafe static int GetWindowsBuildNumber(uint* build)
 	{
 		int number = Environment.OSVersion.Version.Build;
 		*build = (uint)(number < 0 ? 0 : number);
 		return 0;
 	}
 
-	internal unsafe static void ltd()
+	internal unsafe static void ExitHandler2()
 	{
 	}
 
-	internal unsafe static void ltf()
+	internal unsafe static void ExitHandler3()
 	{
 	}
 
-	internal unsafe static void lth()
+	internal unsafe static void ExitHandler4()
 	{
 	}
 
-	internal unsafe static void ltj()
+	internal unsafe static void ExitHandler5()
 	{
 	}
 
@@ -1454,34 +1454,34 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static DaldarioLab.UI.Core.Eka.IServiceLocator ltk()
+	internal static DaldarioLab.UI.Core.Eka.IServiceLocator CreateServiceLocator()
 	{
 		return new ServiceLocator();
 	}
 
-	internal static DaldarioLab.UI.Core.Eka.IRemoteServiceLocator ltl()
+	internal static DaldarioLab.UI.Core.Eka.IRemoteServiceLocator CreateRemoteServiceLocator()
 	{
 		return new RemoteServiceLocator();
 	}
 
-	internal static DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher ltm()
+	internal static DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher CreateProcessEventPublisher()
 	{
 		return new ProcessEventPublisher();
 	}
 
-	internal static DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher ltn()
+	internal static DaldarioLab.Zalsalio.UI.Services.IDatabaseEventPublisher CreateDatabaseEventPublisher()
 	{
 		return new DatabaseEventPublisher();
 	}
 
-	internal static DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher lto()
+	internal static DaldarioLab.Zalsalio.UI.Performance.IMemoryPrefetcher CreateMemoryPrefetcher()
 	{
 		return new MemoryPrefetcher();
 	}
 
 	private unsafe static eka.ITracer* s_globalTracer;
 
-	internal unsafe static eka.ITracer** ltu()
+	internal unsafe static eka.ITracer** GetGlobalTracerAddress()
 	{
 		// Static data does not move (Mono and .NET keep it out of the moving heap), so its address stays valid.
 		fixed (eka.ITracer** tracer = &s_globalTracer)
@@ -1490,12 +1490,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void lut(zalsalio.ui.UiCoreImpl* self, zalsalio.ui.tray.tray_menu_command.Type command)
+	internal unsafe static void HandleTrayMenuCommand(zalsalio.ui.UiCoreImpl* self, zalsalio.ui.tray.tray_menu_command.Type command)
 	{
 		// The files name no tray_menu_command member, so no command has a handler here: each is ignored.
 	}
 
-	internal unsafe static eka.detail.xm* lyx(eka.detail.xm* self, eka.dc value)
+	internal unsafe static eka.detail.xm* ConstructFixedString(eka.detail.xm* self, eka.dc value)
 	{
 		// A fixed string of 36 chars (byte 36 holds 36 - size) from a view: data at +0, size at +4.
 		sbyte* data = *(sbyte**)&value;
@@ -1505,16 +1505,16 @@ internal unsafe partial class Module1
 			throw new InvalidOperationException("string too long");
 		}
 		memmove(self, data, size);
-		mbv((eka.xg*)self, size);
+		SetFixedStringSize((eka.xg*)self, size);
 		return self;
 	}
 
-	internal unsafe static void mah(std.ciq* self)
+	internal unsafe static void EmptyVirtualMemoryAreas(std.ciq* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void mbc(int impl, uint first, int second)
+	internal unsafe static void InvokeSignal(int impl, uint first, int second)
 	{
 		byte* signal = (byte*)impl;
 		_RTL_CRITICAL_SECTION* mutex = *(_RTL_CRITICAL_SECTION**)(signal + 12);
@@ -1523,7 +1523,7 @@ internal unsafe partial class Module1
 		uint stateCount = *(uint*)(signal + 4);
 		if (stateCount != 0)
 		{
-			pbq((uint*)(stateCount + 4), 1u);
+			AtomicAdd((uint*)(stateCount + 4), 1u);
 		}
 		LeaveCriticalSection(mutex);
 		byte* head = **(byte***)state;
@@ -1534,7 +1534,7 @@ internal unsafe partial class Module1
 			uint trash = 0u;
 			EnterCriticalSection(bodyMutex);
 			byte* slot = *(byte**)(body + 20);
-			if (slot != null && jbd((uint)slot) && *(body + 12) != 0)
+			if (slot != null && SlotBaseExpired((uint)slot) && *(body + 12) != 0)
 			{
 				*(body + 12) = 0;
 				*(uint*)(body + 16) = *(uint*)(body + 16) - 1u;
@@ -1550,7 +1550,7 @@ internal unsafe partial class Module1
 			LeaveCriticalSection(bodyMutex);
 			if (trash != 0)
 			{
-				fil(trash);
+				ReleaseCountedBase(trash);
 			}
 			if (!blocked)
 			{
@@ -1565,13 +1565,13 @@ internal unsafe partial class Module1
 		}
 		if (stateCount != 0)
 		{
-			fil(stateCount);
+			ReleaseCountedBase(stateCount);
 		}
 	}
 
-	internal unsafe static void mbz(eka.types.aao* self, eka.types.aao* other)
+	internal unsafe static void MoveVector(eka.types.aao* self, eka.types.aao* other)
 	{
-		flg((eka.abi_v1_allocator*)((byte*)self + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
+		AssignAllocator((eka.abi_v1_allocator*)((byte*)self + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
 		*(int*)self = *(int*)other;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
 		*(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
@@ -1580,7 +1580,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)other + 8) = 0;
 	}
 
-	internal unsafe static void mjn(eka.detail.TraceStream2* os, int n)
+	internal unsafe static void WriteSignedNumber(eka.detail.TraceStream2* os, int n)
 	{
 		int flags = *(int*)((byte*)os + 16);
 		uint baseFlags = (uint)(flags & 3584);
@@ -1601,20 +1601,20 @@ internal unsafe partial class Module1
 		if (radix == 10 && n < 0)
 		{
 			sign = (sbyte)'-';
-			lcs(os, (ulong)(-(long)n), radix, (int)&sign, 1u);
+			WriteFormattedInteger(os, (ulong)(-(long)n), radix, (int)&sign, 1u);
 		}
 		else if (radix == 10 && (flags & 32) != 0)
 		{
 			sign = (sbyte)'+';
-			lcs(os, (ulong)n, radix, (int)&sign, 1u);
+			WriteFormattedInteger(os, (ulong)n, radix, (int)&sign, 1u);
 		}
 		else
 		{
-			lcs(os, (uint)n, radix, 0, 0u);
+			WriteFormattedInteger(os, (uint)n, radix, 0, 0u);
 		}
 	}
 
-	internal unsafe static void mmi(std.cli* self, std.clj* _Al)
+	internal unsafe static void DestroyTree(std.cli* self, std.clj* _Al)
 	{
 		byte* head = *(byte**)self;
 		EraseTree(*(byte**)(head + 4));
@@ -1644,7 +1644,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void mmp(std.acm* self, std.acn* _Al)
+	internal unsafe static void DestroyTree(std.acm* self, std.acn* _Al)
 	{
 		byte* head = *(byte**)self;
 		EraseTree(*(byte**)(head + 4));
@@ -1659,7 +1659,7 @@ internal unsafe partial class Module1
 				uint count = *(uint*)(node + 24);
 				if (count != 0)
 				{
-					fil(count);
+					ReleaseCountedBase(count);
 				}
 				delete(node, 28u);
 				node = next;
@@ -1667,19 +1667,19 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void mmq(std.acp* self, std.acq* _Al)
+	internal unsafe static void DestroyTree(std.acp* self, std.acq* _Al)
 	{
-		mmp((std.acm*)self, (std.acn*)_Al);
+		DestroyTree((std.acm*)self, (std.acn*)_Al);
 	}
 
-	internal unsafe static void mmr(std.acw* self, std.acx* _Al)
+	internal unsafe static void DestroyTree(std.acw* self, std.acx* _Al)
 	{
 		byte* head = *(byte**)self;
 		EraseTree(*(byte**)(head + 4), 20u);
 		delete(head, 20u);
 	}
 
-	internal unsafe static void mms(std.aan* self, std.acy* _Al)
+	internal unsafe static void DestroyTree(std.aan* self, std.acy* _Al)
 	{
 		byte* head = *(byte**)self;
 		EraseTree(*(byte**)(head + 4), 52u);
@@ -1697,34 +1697,34 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static uint pbq(uint* value, uint addend)
+	internal unsafe static uint AtomicAdd(uint* value, uint addend)
 	{
 		return (uint)System.Threading.Interlocked.Add(ref *(int*)value, (int)addend);
 	}
 
-	internal unsafe static void pcc(uint buffer)
+	internal unsafe static void DeleteBuffer(uint buffer)
 	{
 		delete((void*)buffer);
 	}
 
-	internal unsafe static uint pdm(uint* value, uint subtrahend)
+	internal unsafe static uint AtomicSubtract(uint* value, uint subtrahend)
 	{
 		return (uint)System.Threading.Interlocked.Add(ref *(int*)value, -(int)subtrahend);
 	}
 
-	internal unsafe static int pdo(int atomic, std.memory_order order)
+	internal unsafe static int AtomicLoad(int atomic, std.memory_order order)
 	{
 		CheckMemoryOrder(order);
 		return System.Threading.Volatile.Read(ref *(int*)atomic);
 	}
 
-	internal unsafe static int pdp(std.ckj* self)
+	internal unsafe static int AtomicLoad(std.ckj* self)
 	{
 		return System.Threading.Volatile.Read(ref *(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool pdv(int languageId)
+	internal static bool IsRightToLeftLanguage(int languageId)
 	{
 		switch (languageId & 0x3FF)
 		{
@@ -1744,17 +1744,17 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void lzx(eka.detail.cjs* self)
+	internal unsafe static void DeleteInstance(eka.detail.cjs* self)
 	{
 		@delete(self);
 	}
 
-	internal unsafe static void mcu(zalsalio.EkaModuleLoader* self)
+	internal unsafe static void DestroyModuleLoader(zalsalio.EkaModuleLoader* self)
 	{
 		// The loader's members are not in these files: its destructor has nothing here to release.
 	}
 
-	internal unsafe static void mec(eka.ang* self, eka.IServiceLocator* sl)
+	internal unsafe static void InitServiceLocatorPointer(eka.ang* self, eka.IServiceLocator* sl)
 	{
 		*(eka.IServiceLocator**)self = sl;
 		if (sl != null)
@@ -1763,7 +1763,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void* mmc(eka.detail.cjq* self, uint iid)
+	internal unsafe static void* FindObjectInterface(eka.detail.cjq* self, uint iid)
 	{
 		// The object's interface map is not in these files: it answers for no interface.
 		return FindInterface(self, iid, null, null, 0u);

@@ -47,23 +47,23 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)storage + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
 	internal unsafe static void DestroyVariantAlternative(int internal_which, destroyer* visitor, void* storage, foreign_void_shared_ptr* t, hv.has_fallback_type_ fallback, int logicalWhich)
 	{
-		kbs((foreign_void_shared_ptr*)storage, 0u);
+		DestroyForeignSharedPointer((foreign_void_shared_ptr*)storage, 0u);
 	}
 
 	internal unsafe static void VisitInvalidAlternative(int internalWhich, destroyer* visitor, void* storage, apply_visitor_unrolled* step, hv.has_fallback_type_ fallback, int logicalWhich)
 	{
-		inu();
+		ForcedReturn();
 	}
 
 	internal unsafe static void VisitInvalidAlternative(int internalWhich, int logicalWhich, destroyer* visitor, void* storage, il step, hv.has_fallback_type_ fallback, bge* nextWhich, auj* noBackup)
 	{
-		inu();
+		ForcedReturn();
 	}
 
 	internal unsafe static ka* ConstructExactArgs(ka* self, _Exact_args_t tag)
@@ -147,7 +147,7 @@ internal partial class Module1
 
 	internal unsafe static void CopyRange(tb* begin, tb* end, tb* where, afx* tag)
 	{
-		kbh(begin, end, where);
+		UninitializedCopySharedPointers(begin, end, where);
 	}
 
 	internal unsafe static char* GetPathString(bid* path)
@@ -230,7 +230,7 @@ internal partial class Module1
 		afb* ptr = (afb*)(*(int*)((nint)self + 12));
 		if (ptr != null)
 		{
-			jzq(ptr, 1u);
+			DestroyGroupedList(ptr, 1u);
 		}
 	}
 
@@ -284,13 +284,13 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)storage + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
 	internal unsafe static void DestroyVariantAlternative(int internalWhich, destroyer* visitor, void* storage, foreign_void_shared_ptr* operand, il step)
 	{
-		kbs((foreign_void_shared_ptr*)storage, 0u);
+		DestroyForeignSharedPointer((foreign_void_shared_ptr*)storage, 0u);
 	}
 
 	internal unsafe static awv* StoreArgument(awv* self, ahs* _Arg)
@@ -308,7 +308,7 @@ internal partial class Module1
 	{
 		if (x != null)
 		{
-			jzq(x, 1u);
+			DestroyGroupedList(x, 1u);
 		}
 	}
 
@@ -340,7 +340,7 @@ internal partial class Module1
 
 	internal unsafe static tb* CopyRange(tb* _First, tb* _Last, tb* _Dest)
 	{
-		return kbh(_First, _Last, _Dest);
+		return UninitializedCopySharedPointers(_First, _Last, _Dest);
 	}
 
 	internal unsafe static tb* Unwrap(tb** _It)
@@ -475,7 +475,7 @@ internal partial class Module1
 
 	internal unsafe static void Dispose(axc* self)
 	{
-		kbk(*(int*)((nint)self + 12));
+		DeleteSlot(*(int*)((nint)self + 12));
 	}
 
 	internal unsafe static hv* AssignAlternative(hv* self, int internalWhich, aqu* visitor, void* storage, apply_visitor_unrolled* step, hu.has_fallback_type_ fallback, int logicalWhich)
@@ -527,7 +527,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)operand + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
@@ -538,7 +538,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyOperand(destroyer* self, foreign_void_shared_ptr* operand, int tag)
 	{
-		kbs(operand, 0u);
+		DestroyForeignSharedPointer(operand, 0u);
 	}
 
 	internal unsafe static apk* Forward(apk* _Arg)
@@ -595,7 +595,7 @@ internal partial class Module1
 	{
 		if (x != null)
 		{
-			kbw(x);
+			DestroySignalImpl(x);
 			delete(x, 20u);
 		}
 	}
@@ -621,7 +621,7 @@ internal partial class Module1
 
 	internal unsafe static void* Destroy(acj* self, uint flags)
 	{
-		kbw(self);
+		DestroySignalImpl(self);
 		if ((flags & 1) != 0)
 		{
 			delete(self, 20u);
@@ -674,7 +674,7 @@ internal partial class Module1
 			uint num = (uint)(*(int*)((nint)ptr2 + 4));
 			if (num != 0)
 			{
-				fil(num);
+				ReleaseCountedBase(num);
 			}
 		}
 	}
@@ -706,12 +706,12 @@ internal partial class Module1
 
 	internal unsafe static void Manage(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op, function_obj_tag tag)
 	{
-		kcm(in_buffer, out_buffer, op);
+		ManageSmallFunctor(in_buffer, out_buffer, op);
 	}
 
 	internal unsafe static void Manage(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op, hm tag)
 	{
-		kcm(in_buffer, out_buffer, op);
+		ManageSmallFunctor(in_buffer, out_buffer, op);
 	}
 
 	internal unsafe static hv* ResetVariant(hv* self)
@@ -773,7 +773,7 @@ internal partial class Module1
 				uint num = (uint)(*(int*)((nint)_First + 4));
 				if (num != 0)
 				{
-					fil(num);
+					ReleaseCountedBase(num);
 				}
 				_First = (tb*)((nint)_First + 8);
 			}
@@ -817,13 +817,13 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)_Obj + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
 	internal unsafe static tj* ApplyArguments(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments)
 	{
-		keo(_Left, _Right, default(bij), f, arguments, default(bij));
+		InvokeBoundMemberFunction(_Left, _Right, default(bij), f, arguments, default(bij));
 		return _Right;
 	}
 
@@ -1055,7 +1055,7 @@ internal partial class Module1
 
 	internal unsafe static locale* ConstructLocale(locale* self)
 	{
-		*(int*)((nint)self + 4) = pcs(true);
+		*(int*)((nint)self + 4) = InitGlobalLocale(true);
 		return self;
 	}
 
@@ -1066,7 +1066,7 @@ internal partial class Module1
 
 	internal unsafe static TraceStreamProxy* ConstructTraceStreamProxy(TraceStreamProxy* self, TraceBufferHolder* holder)
 	{
-		fre((TraceStream2*)self, holder);
+		ConstructTraceStream((TraceStream2*)self, holder);
 		return self;
 	}
 
@@ -1111,7 +1111,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)self + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
@@ -1120,7 +1120,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)self + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
@@ -1134,7 +1134,7 @@ internal partial class Module1
 		return (int)(commandResult - 2000);
 	}
 
-	internal static unsafe eka.detail.TraceStream2* fre(eka.detail.TraceStream2* self, eka.detail.TraceBufferHolder* bufferHolder)
+	internal static unsafe eka.detail.TraceStream2* ConstructTraceStream(eka.detail.TraceStream2* self, eka.detail.TraceBufferHolder* bufferHolder)
 	{
 		*((int*)(self)) = ((int)(bufferHolder));
 		*((int*)((((byte*)(self)) + 4))) = *((int*)(bufferHolder));
@@ -1147,13 +1147,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static void inu()
+	internal static void ForcedReturn()
 	{
 		// boost::detail::variant::forced_return<void>(): reached only for an invalid
 		// alternative; its body is BOOST_ASSERT(false), which a release build compiles out.
 	}
 
-	internal unsafe static void* jzq(afb* self, uint flags)
+	internal unsafe static void* DestroyGroupedList(afb* self, uint flags)
 	{
 		// grouped_list scalar deleting destructor: _list (+0), _group_map (+8: head +12, size +16;
 		// 32-byte tree nodes: _Left +0, _Right +8, _Isnil +13), _group_key_compare (+20).
@@ -1176,7 +1176,7 @@ internal partial class Module1
 			}
 		}
 		delete((void*)head, 32u);
-		gxo((alr*)self);
+		ConnectionListDestroy((alr*)self);
 		if ((flags & 1) != 0)
 		{
 			delete(self, 24u);
@@ -1184,7 +1184,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static tb* kbh(tb* _First, tb* _Last, tb* _Dest)
+	internal unsafe static tb* UninitializedCopySharedPointers(tb* _First, tb* _Last, tb* _Dest)
 	{
 		// std::uninitialized_copy of shared_ptr<void>: copy px and pn, add_ref_copy on pn.
 		for (; _First != _Last; _First = (tb*)((nint)_First + 8), _Dest = (tb*)((nint)_Dest + 8))
@@ -1200,7 +1200,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void kbk(int x)
+	internal unsafe static void DeleteSlot(int x)
 	{
 		// checked_delete of the slot held by sp_counted_impl_p (axc): slot_base::_tracked_objects
 		// (vector<void_weak_ptr_variant>, 12-byte elements) at +0, boost::function at +12.
@@ -1228,11 +1228,11 @@ internal partial class Module1
 			}
 			if (which == 2)
 			{
-				kbs((foreign_void_shared_ptr*)((nint)element + 4), 0u);
+				DestroyForeignSharedPointer((foreign_void_shared_ptr*)((nint)element + 4), 0u);
 			}
 			else
 			{
-				fvw((boost.tg*)((nint)element + 4));
+				WeakPtrDestroy((boost.tg*)((nint)element + 4));
 			}
 		}
 		if (first != 0)
@@ -1242,7 +1242,7 @@ internal partial class Module1
 		delete((void*)x, 36u);
 	}
 
-	internal unsafe static void* kbs(foreign_void_shared_ptr* self, uint flags)
+	internal unsafe static void* DestroyForeignSharedPointer(foreign_void_shared_ptr* self, uint flags)
 	{
 		// ~foreign_void_shared_ptr: delete _p (virtual destructor of foreign_shared_ptr_impl_base, vtable slot 0).
 		int impl = *(int*)self;
@@ -1257,24 +1257,24 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void kbw(acj* self)
+	internal unsafe static void DestroySignalImpl(acj* self)
 	{
 		// ~signal_impl: _mutex (shared_ptr at +12), _garbage_collector_it (+8), _shared_state (shared_ptr at +0).
 		uint num = (uint)(*(int*)((nint)self + 16));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 		num = (uint)(*(int*)((nint)self + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
 	private static int boundFunctorTypeInfo;
 
-	internal unsafe static void kcm(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op)
+	internal unsafe static void ManageSmallFunctor(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op)
 	{
 		// functor_manager_common<bind_t>::manage_small: the 8-byte bind_t (bsu) is kept in the buffer.
 		switch (*(byte*)&op)
@@ -1308,7 +1308,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static tj* keo(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments, bij unused)
+	internal unsafe static tj* InvokeBoundMemberFunction(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments, bij unused)
 	{
 		// list3::operator(): (a1->*f)(a[a2_], a[a3_]) with the result (optional<int>) returned through _Right.
 		InterprocessMessaging* messaging = *SelectArgument(arguments, (big*)_Left);
@@ -1319,7 +1319,7 @@ internal partial class Module1
 
 	private static int globalLocaleImpl;
 
-	internal unsafe static int pcs([MarshalAs(UnmanagedType.U1)] bool doIncref)
+	internal unsafe static int InitGlobalLocale([MarshalAs(UnmanagedType.U1)] bool doIncref)
 	{
 		// std::locale::_Init: the global _Locimp (facet: vfptr +0, _Refs +4; _Facetvec +8, _Facetcount +12,
 		// _Catmask +16, _Xparent +20, _Name +24), made once with locale::all and "C", held by classic().

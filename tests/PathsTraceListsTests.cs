@@ -7,7 +7,7 @@ public unsafe class PathsTraceListsTests
     static eka.types.mg* Path(string text)
     {
         var s = Native.EkaString();
-        Module1.lbv(s, Native.Chars(text), (uint)text.Length);
+        Module1.Assign(s, Native.Chars(text), (uint)text.Length);
         return s;
     }
 
@@ -59,7 +59,7 @@ public unsafe class PathsTraceListsTests
     [Fact]
     public void OnlyTrailingNulsAreTrimmedFromAFolderPath()
     {
-        string Trim(string p) { var s = Path(p); Module1.iki(s, 2u, '\0'); return Native.ReadEkaString(s); }
+        string Trim(string p) { var s = Path(p); Module1.TrimCharacter(s, 2u, '\0'); return Native.ReadEkaString(s); }
         Assert.Equal(@"C:\Users", Trim("C:\\Users\0\0"));
         Assert.Equal("\0C:\\Users", Trim("\0C:\\Users"));
         Assert.Equal("", Trim("\0\0\0"));
@@ -253,18 +253,18 @@ public unsafe class PathsTraceListsTests
     public void RecentAccountVectorIsFilledAndWalkedWithItsIterators()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.kjl((std.up*)v);
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank", "user"));
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail.example.cc", "user.name@example.cc"));
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
+        var vector = Module1.InitRecentAccountVector((std.up*)v);
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank", "user"));
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail.example.cc", "user.name@example.cc"));
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
         int* it = stackalloc int[1], end = stackalloc int[1];
-        Module1.kjf(vector, (std.bza*)it);
-        Module1.kje(vector, (std.bza*)end);
+        Module1.Begin(vector, (std.bza*)it);
+        Module1.End(vector, (std.bza*)end);
         var seen = new System.Collections.Generic.List<string>();
-        for (; Module1.kim((std.byx*)it, (std.byx*)end); Module1.kin((std.byx*)it))
-            seen.Add(Recent((byte*)Module1.kio((std.byx*)it)));
+        for (; Module1.IteratorNotEqual((std.byx*)it, (std.byx*)end); Module1.IteratorIncrement((std.byx*)it))
+            seen.Add(Recent((byte*)Module1.IteratorDereference((std.byx*)it)));
         Assert.Equal(new[] { "bank|user|1", "mail.example.cc|user.name@example.cc|2", "shop|buyer|3" }, seen);
-        Assert.Equal(3u, Module1.kjd(vector));
+        Assert.Equal(3u, Module1.Size(vector));
     }
 
     [Fact]
@@ -293,23 +293,23 @@ public unsafe class PathsTraceListsTests
     public void RecentVectorGrowsInPlaceOrMovesAndIsFreed()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.kjl((std.up*)v);
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank.example.cc", "user"));
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail", "user.name@example.cc"));
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
-        Module1.kjh(vector, (zalsalio.ui.RecentAccountData*)Account(52, 4, "news", "reader"));
+        var vector = Module1.InitRecentAccountVector((std.up*)v);
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank.example.cc", "user"));
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail", "user.name@example.cc"));
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
+        Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 4, "news", "reader"));
         Assert.Equal(4u, Module1.Capacity(vector));
-        Module1.kjh(vector, Module1.kjc(vector, 1u));         // full: its own element, copied before the move
+        Module1.PushBackRecentAccount(vector, Module1.ElementAt(vector, 1u));         // full: its own element, copied before the move
         Assert.Equal(6u, Module1.Capacity(vector));
         byte* first = *(byte**)v;
-        Module1.kjh(vector, Module1.kjc(vector, 0u));         // room left: in place, no move
+        Module1.PushBackRecentAccount(vector, Module1.ElementAt(vector, 0u));         // room left: in place, no move
         Assert.Equal((int)first, *(int*)v);
         Assert.Equal(new[] { "bank.example.cc|user|1", "mail|user.name@example.cc|2", "news|reader|4",
                 "mail|user.name@example.cc|2", "bank.example.cc|user|1" },
-            new[] { Recent((byte*)Module1.kjc(vector, 0u)), Recent((byte*)Module1.kjc(vector, 1u)),
-                Recent((byte*)Module1.kjc(vector, 3u)), Recent((byte*)Module1.kjc(vector, 4u)),
-                Recent((byte*)Module1.kjc(vector, 5u)) });
-        Module1.kjk(vector);
+            new[] { Recent((byte*)Module1.ElementAt(vector, 0u)), Recent((byte*)Module1.ElementAt(vector, 1u)),
+                Recent((byte*)Module1.ElementAt(vector, 3u)), Recent((byte*)Module1.ElementAt(vector, 4u)),
+                Recent((byte*)Module1.ElementAt(vector, 5u)) });
+        Module1.DestroyContainer(vector);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { *(int*)v, *(int*)(v + 4), *(int*)(v + 8) });
     }
 }

@@ -110,7 +110,7 @@ public unsafe class WindowsTests
         Assert.Equal(4, Module1.ToSecondCommandIndex(null, 2004u));
         var core = (zalsalio.ui.UiCoreImpl*)Native.Alloc(136);
         var callback = (zalsalio.ui.ay.__l2.chj*)Native.Alloc(4);
-        Module1.OnTrayMenuCommand(Module1.InitTrayCallback(callback, core), 1001u, 0);   // lut: no command has a handler
+        Module1.OnTrayMenuCommand(Module1.InitTrayCallback(callback, core), 1001u, 0);   // HandleTrayMenuCommand: no command has a handler
         int window = Window(0x100);
         *(int*)((byte*)core + 20) = window;
         *(int*)((byte*)core + 104) = 0x0401;   // Arabic (Saudi Arabia)

@@ -22,13 +22,13 @@ internal partial class Module1
     {
         if (_Count > 357913941)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         var v1 = _Count * 12;
         void* v2;
         if (v1 >= 4096)
         {
-            v2 = hhs(v1);
+            v2 = AllocateAligned(v1);
         }
         else if (v1 != 0)
         {
@@ -219,7 +219,7 @@ internal partial class Module1
         uint v1 = (uint)(*(int*)((nint)a + 0x4));
         if (v1 != 0)
         {
-            fil(v1);
+            ReleaseCountedBase(v1);
         }
     }
 
@@ -228,7 +228,7 @@ internal partial class Module1
         uint v1 = (uint)(*(int*)((nint)a + 0x4));
         if (v1 != 0)
         {
-            fil(v1);
+            ReleaseCountedBase(v1);
         }
     }
 
@@ -407,13 +407,13 @@ internal partial class Module1
     {
         if (_Count > 0x1fffffff)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         var v1 = _Count * 8;
         void* v2;
         if (v1 >= 4096)
         {
-            v2 = hhs(v1);
+            v2 = AllocateAligned(v1);
         }
         else if (v1 != 0)
         {

@@ -6,7 +6,7 @@ internal unsafe partial class Module1
     internal static eka.types.lt* lyv(eka.types.lt* a, eka.types.lt* x)
     {
         ((int*)a)[1] = ((int*)a)[0];
-        mcf(a, x);
+        SwapFrames(a, x);
         return a;
     }
     internal static eka.types.lt* lyw(eka.types.lt* a, eka.types.lt* other)
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
 
         if ((A_0 & 1) != 0)
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
 
         if ((A_0 & 1) != 0)
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
 
         if ((A_0 & 1) != 0)
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
     {
         if (_Ptr != null)
         {
-            mcu(_Ptr);
+            DestroyModuleLoader(_Ptr);
             delete(_Ptr, 56U);
         }
     }
@@ -244,7 +244,7 @@ internal unsafe partial class Module1
     }
     internal static eka.anf* mav(eka.anf* a, eka.IServiceLocator* locator)
     {
-        mec(((eka.ang*)(a)), locator);
+        InitServiceLocatorPointer(((eka.ang*)(a)), locator);
         return a;
     }
     internal static void maw(boost.bfa* a, boost.bfa* other)
@@ -298,14 +298,14 @@ internal unsafe partial class Module1
     {
         ((int*)(a))[0] = 0;
         ((int*)(a))[1] = 0;
-        ((int*)(a))[0] = mok(((std.acn*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.acn*)(a)));
         return a;
     }
     internal static std.vp* mbi(std.vp* a, std.aco* _Parg)
     {
         ((int*)(a))[0] = 0;
         ((int*)(a))[1] = 0;
-        ((int*)(a))[0] = mol(((std.acq*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.acq*)(a)));
         return a;
     }
     internal static std.acw* mbj(std.vy* a)
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
     }
     internal static int mbp(HINSTANCE__* h)
     {
-        return fpe(0);
+        return Win32ErrorToResult(0);
     }
     internal static void mbq(eka.mn* a, eka.mn* other)
     {
@@ -402,11 +402,11 @@ internal unsafe partial class Module1
     }
     internal static uint mcl(eka.detail.cly* a)
     {
-        return pdm(((uint*)a), 1U);
+        return AtomicSubtract(((uint*)a), 1U);
     }
     internal static uint mcm(eka.detail.cly* a)
     {
-        return pbq(((uint*)a), 1U);
+        return AtomicAdd(((uint*)a), 1U);
     }
     internal static void mco(std.kc* a, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
     {
@@ -418,12 +418,12 @@ internal unsafe partial class Module1
         }
         else
         {
-            kng(a, checked((uint)(_Newsize - b)), _Ch);
+            AppendWideString(a, checked((uint)(_Newsize - b)), _Ch);
         }
     }
     internal static void* mcr(zalsalio.EkaModuleLoader* a, uint A_0)
     {
-        mcu(a);
+        DestroyModuleLoader(a);
         if ((A_0 & 1) != 0)
         {
             delete(a, 56U);
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
     }
     internal static std.fi* glj(std.fi* a)
@@ -562,11 +562,11 @@ internal unsafe partial class Module1
     }
     internal static void meq(std.vo* a)
     {
-        ((int*)(a))[0] = mok(((std.acn*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.acn*)(a)));
     }
     internal static void mer(std.vp* a)
     {
-        ((int*)(a))[0] = mol(((std.acq*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.acq*)(a)));
     }
     internal static std.acx* met(std.agb* a)
     {
@@ -649,7 +649,7 @@ internal unsafe partial class Module1
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
     }
     internal static void mfj(boost.agn* a)

@@ -89,7 +89,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -98,7 +98,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -125,7 +125,7 @@ internal partial class Module1
 
     internal static unsafe void ConnectionDestroy(boost.signals2.connection* connection)
     {
-        fvw((boost.tg*)connection);
+        WeakPtrDestroy((boost.tg*)connection);
     }
 
     internal static unsafe boost.signals2.mutex* MutexConstruct(boost.signals2.mutex* mutex)
@@ -225,7 +225,7 @@ internal partial class Module1
         if (module != 0u)
         {
             int error = FreeLibrary((HINSTANCE__*)module) != 0 ? 0 : (int)GetLastError();
-            fpe((uint)error);
+            Win32ErrorToResult((uint)error);
         }
     }
 
@@ -320,7 +320,7 @@ internal partial class Module1
             return (ushort*)*(int*)array + nIndex;
         }
 
-        ixf(ExceptionArrayBoundsExceeded, 1u);
+        AtlRaiseException(ExceptionArrayBoundsExceeded, 1u);
         return null;
     }
 
@@ -366,7 +366,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -376,12 +376,12 @@ internal partial class Module1
 
     internal static unsafe void OptionalDestroy(eka.bpe* optional)
     {
-        jef((eka.optional_detail.bpv*)optional);
+        FileChannelOptionalDestroy((eka.optional_detail.bpv*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.bpf* optional)
     {
-        jee((eka.optional_detail.bps*)optional);
+        RotationFileChannelOptionalDestroy((eka.optional_detail.bps*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.bpg* optional)
@@ -391,12 +391,12 @@ internal partial class Module1
 
     internal static unsafe void OptionalDestroy(eka.optional_detail.bph* optional)
     {
-        jef((eka.optional_detail.bpv*)optional);
+        FileChannelOptionalDestroy((eka.optional_detail.bpv*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.optional_detail.bpi* optional)
     {
-        jee((eka.optional_detail.bps*)optional);
+        RotationFileChannelOptionalDestroy((eka.optional_detail.bps*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.optional_detail.bpj* optional)
@@ -414,14 +414,14 @@ internal partial class Module1
     {
         if (*(byte*)((nint)optional + 44) != 0)
         {
-            gad((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
         }
     }
 
     internal static unsafe int FreeLibraryResult(HINSTANCE__* h)
     {
         int error = FreeLibrary(h) != 0 ? 0 : (int)GetLastError();
-        return fpe((uint)error);
+        return Win32ErrorToResult((uint)error);
     }
 
     internal static unsafe boost.signals2.detail.acj* SharedPtrGet(boost.aak* pointer)
@@ -484,23 +484,23 @@ internal partial class Module1
                 uint counter = *(uint*)((nint)storage + 4);
                 if (counter != 0u)
                 {
-                    fil(counter);
+                    ReleaseCountedBase(counter);
                 }
 
                 break;
             }
             case 1:
-                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                DestroyForeignSharedPointer((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
                 break;
             default:
-                inu();
+                ForcedReturn();
                 break;
         }
     }
 
     internal static unsafe void* SystemLogChannelConfigDelete(app_core.tracer_controller.SystemLogChannelConfig* config, uint flags)
     {
-        gad((eka.types.ly*)((nint)config + 8));
+        BasicStringDestroy((eka.types.ly*)((nint)config + 8));
         if ((flags & 1u) != 0u)
         {
             delete((void*)config, 44u);
@@ -514,7 +514,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -526,7 +526,7 @@ internal partial class Module1
 
     internal static unsafe void SystemLogChannelConfigDestroy(app_core.tracer_controller.SystemLogChannelConfig* config)
     {
-        gad((eka.types.ly*)((nint)config + 8));
+        BasicStringDestroy((eka.types.ly*)((nint)config + 8));
     }
 
     internal static unsafe void ConnectionBodyUnlock(boost.signals2.detail.afc* body)
@@ -576,7 +576,7 @@ internal partial class Module1
 
     internal static unsafe void OptionalAssign(eka.optional_detail.bph* optional, app_core.tracer_controller.FileChannelConfig* x)
     {
-        jgx((app_core.tracer_controller.FileChannelConfig*)optional, x);
+        FileChannelConfigAssign((app_core.tracer_controller.FileChannelConfig*)optional, x);
     }
 
     internal static unsafe boost.signals2.detail.acj.invocation_state* SharedPtrGet(boost.aeo* pointer)
@@ -619,7 +619,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -628,7 +628,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -689,7 +689,7 @@ internal partial class Module1
             uint counter = *(uint*)(element + 4);
             if (counter != 0u)
             {
-                fil(counter);
+                ReleaseCountedBase(counter);
             }
 
             element -= 8;
@@ -748,7 +748,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)@where + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -762,7 +762,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)@where + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -771,7 +771,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
 
         if ((flags & 1u) != 0u)
@@ -921,13 +921,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ExpiredWeakPtrVisit(boost.signals2.detail.expired_weak_ptr_visitor* visitor, boost.hu* visitable)
     {
-        return jno(visitable, visitor);
+        return VariantApplyExpiredVisitor(visitable, visitor);
     }
 
     internal static unsafe boost._bi.bsu* BindListConstruct(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
     {
         boost._mfi.bif function = f;
-        jnh(list, function, a1, a2, a3);
+        BindConstruct(list, function, a1, a2, a3);
         return list;
     }
 
@@ -970,16 +970,16 @@ internal partial class Module1
                 uint counter = *(uint*)((nint)storage + 4);
                 if (counter != 0u)
                 {
-                    fil(counter);
+                    ReleaseCountedBase(counter);
                 }
 
                 break;
             }
             case 1:
-                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                DestroyForeignSharedPointer((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
                 break;
             default:
-                inu();
+                ForcedReturn();
                 break;
         }
     }
@@ -1026,10 +1026,10 @@ internal partial class Module1
     internal static unsafe void ConnectionBodyDisconnectIfExpired(boost.signals2.detail.afc* body, boost.signals2.detail.aep* lock_arg)
     {
         uint slot = *(uint*)((nint)body + 20);
-        if (slot != 0u && jbd(slot) && *(byte*)((nint)body + 12) != 0)
+        if (slot != 0u && SlotBaseExpired(slot) && *(byte*)((nint)body + 12) != 0)
         {
             *(byte*)((nint)body + 12) = 0;
-            jrv((boost.signals2.detail.connection_body_base*)body, lock_arg);
+            ConnectionBodyDecrementSlotRefcount((boost.signals2.detail.connection_body_base*)body, lock_arg);
         }
     }
 
@@ -1045,7 +1045,7 @@ internal partial class Module1
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
         {
-            fil(counter);
+            ReleaseCountedBase(counter);
         }
     }
 
@@ -1063,7 +1063,7 @@ internal partial class Module1
 
     internal static unsafe void ListDestroy(std.alq* list)
     {
-        gxo((std.alr*)list);
+        ConnectionListDestroy((std.alr*)list);
     }
 
     internal static unsafe void SetFlag(boost.detail.alt* flag)
@@ -1080,7 +1080,7 @@ internal partial class Module1
     [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
     internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    internal static unsafe void fvw(boost.tg* pointer)
+    internal static unsafe void WeakPtrDestroy(boost.tg* pointer)
     {
         // ~weak_ptr: weak_count at +4; sp_counted_base::weak_release (weak count +8, destroy() vtable slot 2).
         uint counter = *(uint*)((nint)pointer + 4);
@@ -1090,7 +1090,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void gad(eka.types.ly* text)
+    internal static unsafe void BasicStringDestroy(eka.types.ly* text)
     {
         // ~basic_string_t: data +0, inline buffer +16, abi_v1_allocator (IAllocator*) +12;
         // without an allocator the process heap, else IAllocator::Free (slot 5) and IObject::Release (slot 1).
@@ -1104,7 +1104,7 @@ internal partial class Module1
             }
             else
             {
-                fky((void*)data);
+                FreeHeapMemory((void*)data);
             }
         }
 
@@ -1114,7 +1114,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void gxo(std.alr* list)
+    internal static unsafe void ConnectionListDestroy(std.alr* list)
     {
         // ~list<shared_ptr<connection_body>>: head +0, size +4; 16-byte nodes (_Next +0, _Prev +4, value +8).
         int head = *(int*)list;
@@ -1128,7 +1128,7 @@ internal partial class Module1
             uint counter = *(uint*)((nint)node + 12);
             if (counter != 0u)
             {
-                fil(counter);
+                ReleaseCountedBase(counter);
             }
 
             delete((void*)node, 16u);
@@ -1138,14 +1138,14 @@ internal partial class Module1
         delete((void*)head, 16u);
     }
 
-    internal static unsafe void ixf(uint exceptionCode, uint exceptionFlags)
+    internal static unsafe void AtlRaiseException(uint exceptionCode, uint exceptionFlags)
     {
         // _AtlRaiseException / RaiseException: nothing here continues after it.
         throw new ExternalException("Exception 0x" + exceptionCode.ToString("X8") + " raised (flags 0x" + exceptionFlags.ToString("X") + ")", (int)exceptionCode);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jbd(uint slot)
+    internal static unsafe bool SlotBaseExpired(uint slot)
     {
         // slot_base::expired(): any tracked object (vector<void_weak_ptr_variant>, 12-byte elements) expired.
         byte visitor = 0;
@@ -1160,37 +1160,37 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void jee(eka.optional_detail.bps* optional)
+    internal static unsafe void RotationFileChannelOptionalDestroy(eka.optional_detail.bps* optional)
     {
         // optional<RotationFileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +52.
         if (*(byte*)((nint)optional + 52) != 0)
         {
-            gad((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
             *(byte*)((nint)optional + 52) = 0;
         }
     }
 
-    internal static unsafe void jef(eka.optional_detail.bpv* optional)
+    internal static unsafe void FileChannelOptionalDestroy(eka.optional_detail.bpv* optional)
     {
         // optional<FileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +44.
         if (*(byte*)((nint)optional + 44) != 0)
         {
-            gad((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
             *(byte*)((nint)optional + 44) = 0;
         }
     }
 
-    internal static unsafe app_core.tracer_controller.FileChannelConfig* jgx(app_core.tracer_controller.FileChannelConfig* config, app_core.tracer_controller.FileChannelConfig* other)
+    internal static unsafe app_core.tracer_controller.FileChannelConfig* FileChannelConfigAssign(app_core.tracer_controller.FileChannelConfig* config, app_core.tracer_controller.FileChannelConfig* other)
     {
         // FileChannelConfig::operator=: +0, +4, string at +8, +40.
         *(int*)config = *(int*)other;
         *(int*)((nint)config + 4) = *(int*)((nint)other + 4);
-        pjb((eka.types.ly*)((nint)config + 8), (eka.types.ly*)((nint)other + 8));
+        MoveAssign((eka.types.ly*)((nint)config + 8), (eka.types.ly*)((nint)other + 8));
         *(int*)((nint)config + 40) = *(int*)((nint)other + 40);
         return config;
     }
 
-    internal static unsafe boost._bi.bsu* jnh(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    internal static unsafe boost._bi.bsu* BindConstruct(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
     {
         // bind_t(f, list3(a1, a2, a3)): f_ (mf2) at +0, value<InterprocessMessaging*> at +4; the placeholders are empty.
         *(int*)list = *(int*)&f;
@@ -1199,7 +1199,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jno(boost.hu* visitable, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
+    internal static unsafe bool VariantApplyExpiredVisitor(boost.hu* visitable, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
     {
         // apply_visitor(expired_weak_ptr_visitor) on variant<weak_ptr<trackable_pointee>, weak_ptr<void>, foreign_void_weak_ptr>.
         int which = *(int*)visitable;
@@ -1223,12 +1223,12 @@ internal partial class Module1
                 return ((delegate* unmanaged[Thiscall]<void*, byte>)*(int*)(*(int*)impl + 8))((void*)impl) != 0;
             }
             default:
-                inu();
+                ForcedReturn();
                 return false;
         }
     }
 
-    internal static unsafe void jrv(boost.signals2.detail.connection_body_base* body, boost.signals2.detail.aep* lock_arg)
+    internal static unsafe void ConnectionBodyDecrementSlotRefcount(boost.signals2.detail.connection_body_base* body, boost.signals2.detail.aep* lock_arg)
     {
         // connection_body_base::dec_slot_refcount: m_slot_refcount at +16; at zero
         // lock_arg.add_trash(release_slot()) (release_slot: vtable slot 4, shared_ptr<void> returned through a pointer).
@@ -1258,9 +1258,9 @@ internal partial class Module1
             }
 
             uint bytes = newCapacity * 8u;
-            int newBuffer = (int)(bytes >= 4096u ? hhs(bytes) : @new(bytes));
+            int newBuffer = (int)(bytes >= 4096u ? AllocateAligned(bytes) : @new(bytes));
             int oldBuffer = *(int*)(garbage + 84);
-            kbh((boost.tb*)oldBuffer, (boost.tb*)(oldBuffer + (int)(size * 8u)), (boost.tb*)newBuffer);
+            UninitializedCopySharedPointers((boost.tb*)oldBuffer, (boost.tb*)(oldBuffer + (int)(size * 8u)), (boost.tb*)newBuffer);
             AutoBufferDestroyBack((boost.signals2.detail.vr*)lock_arg, size, null);
             if (capacity > 10u)
             {

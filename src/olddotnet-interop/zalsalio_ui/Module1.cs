@@ -138,7 +138,7 @@ internal partial class Module1
 
     internal static unsafe void jlt(std.anb* self)
     {
-        gxo((std.alr*)self);
+        ConnectionListDestroy((std.alr*)self);
     }
 
     internal static unsafe std.amt* jlu(std.amt* self, std.aib* node, std.aic* container)
@@ -152,7 +152,7 @@ internal partial class Module1
         uint _Size = (uint)*(int*)((byte*)self + 4);
         if (_Size != 0)
         {
-            fil(_Size);
+            ReleaseCountedBase(_Size);
         }
     }
 
@@ -161,7 +161,7 @@ internal partial class Module1
         uint _Size = (uint)*(int*)((byte*)self + 4);
         if (_Size != 0)
         {
-            fil(_Size);
+            ReleaseCountedBase(_Size);
         }
     }
 
@@ -262,7 +262,7 @@ internal partial class Module1
             storage = (boost.tb*)self;
         }
         boost.tb* begin = *(boost.tb**)((byte*)self + 84);
-        kbh(begin, (boost.tb*)((byte*)begin + *(int*)((byte*)self + 88)*8), storage);
+        UninitializedCopySharedPointers(begin, (boost.tb*)((byte*)begin + *(int*)((byte*)self + 88)*8), storage);
         return storage;
     }
 
@@ -307,13 +307,13 @@ internal partial class Module1
     {
         if (_Count > 0x1FFFFFFF)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         uint byteCount = _Count*8u;
         void* _Ptr;
         if (byteCount >= 0x1000)
         {
-            _Ptr = hhs(byteCount);
+            _Ptr = AllocateAligned(byteCount);
         }
         else if (byteCount != 0u)
         {
@@ -380,12 +380,12 @@ internal partial class Module1
                 {
                     break;
                 }
-                fil(_Size);
+                ReleaseCountedBase(_Size);
                 break;
             }
             case 1:
             {
-                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                DestroyForeignSharedPointer((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
                 break;
             }
             default:
@@ -393,10 +393,10 @@ internal partial class Module1
                 int pending = logical_which >= 2 && logical_which <= 19 ? 20 - logical_which : 0;
                 for (; pending > 0; pending--)
                 {
-                    inu();
+                    ForcedReturn();
                 }
                 boost.mpl.il fallback = *(boost.mpl.il*)dtg;
-                inu();
+                ForcedReturn();
                 break;
             }
         }
@@ -407,7 +407,7 @@ internal partial class Module1
         if (*(byte*)((byte*)self + 12) != 0)
         {
             *(sbyte*)((byte*)self + 12) = 0;
-            jrv(self, lock_arg);
+            ConnectionBodyDecrementSlotRefcount(self, lock_arg);
         }
     }
 
@@ -521,7 +521,7 @@ internal partial class Module1
     {
         if (_Count > 0x9241249)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return _Count*28u;
     }
@@ -553,14 +553,14 @@ internal partial class Module1
 
     internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where)
     {
-        kbh(begin, end, where);
+        UninitializedCopySharedPointers(begin, end, where);
     }
 
     internal static uint jpk(uint _Count)
     {
         if (_Count > 0x1FFFFFFF)
         {
-            fib();
+            ThrowBadArrayNewLength();
         }
         return _Count << 3;
     }
@@ -779,12 +779,12 @@ internal partial class Module1
                 {
                     break;
                 }
-                fil(_Size);
+                ReleaseCountedBase(_Size);
                 break;
             }
             case 1:
             {
-                kbs((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
+                DestroyForeignSharedPointer((boost.signals2.detail.foreign_void_shared_ptr*)storage, 0u);
                 break;
             }
             default:
@@ -792,10 +792,10 @@ internal partial class Module1
                 int pending = logical_which >= 2 && logical_which <= 19 ? 20 - logical_which : 0;
                 for (; pending > 0; pending--)
                 {
-                    inu();
+                    ForcedReturn();
                 }
                 boost.mpl.il fallback = *(boost.mpl.il*)dtg;
-                inu();
+                ForcedReturn();
                 break;
             }
         }
@@ -949,7 +949,7 @@ internal partial class Module1
 
     internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where, std.random_access_iterator_tag iteratorCategory)
     {
-        kbh(begin, end, where);
+        UninitializedCopySharedPointers(begin, end, where);
     }
 
     internal static unsafe std.amc* jti(std.amc* _Val)
@@ -964,7 +964,7 @@ internal partial class Module1
         _Size = (uint)*(int*)((byte*)held + 4);
         if (_Size != 0)
         {
-            fil(_Size);
+            ReleaseCountedBase(_Size);
         }
     }
 
@@ -994,7 +994,7 @@ internal partial class Module1
         _Size = (uint)*(int*)((byte*)held + 4);
         if (_Size != 0)
         {
-            fil(_Size);
+            ReleaseCountedBase(_Size);
         }
         if ((flags & 1) != 0)
         {
@@ -1011,7 +1011,7 @@ internal partial class Module1
         _Size = (uint)*(int*)((byte*)held + 4);
         if (_Size != 0)
         {
-            fil(_Size);
+            ReleaseCountedBase(_Size);
         }
     }
 
@@ -1079,7 +1079,7 @@ internal partial class Module1
     {
         *(std.ala**)((byte*)self + 4) = null;
         std.acq* allocator = *(std.acq**)self;
-        *(std.ala**)((byte*)self + 4) = jls(allocator, 1u);
+        *(std.ala**)((byte*)self + 4) = AllocateNodes(allocator, 1u);
     }
 
     internal static unsafe std.aqd* jus(std.aqd* self, std.acq* _Al_)

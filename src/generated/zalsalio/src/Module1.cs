@@ -509,7 +509,7 @@ internal unsafe partial class Module1
         b = ((uint)(*(int*)((nint)a + 4)));
         if (b != 0)
         {
-            fil(b);
+            ReleaseCountedBase(b);
         }
     }
 
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
         {
             a = 0;
         }
-        return pbq((uint*)(a + 4), 32769U);
+        return AtomicAdd((uint*)(a + 4), 32769U);
     }
 
     internal static unsafe void fwg(eka.stop_token* a)
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
         *(int*)a = b;
         if (b != 0)
         {
-            pbq((uint*)(b - 1 + 4), 32769U);
+            AtomicAdd((uint*)(b - 1 + 4), 32769U);
         }
         return a;
     }
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
         *(int*)a = b;
         if (b != 0)
         {
-            pbq((uint*)(b - 1 + 4), 32769U);
+            AtomicAdd((uint*)(b - 1 + 4), 32769U);
         }
         return a;
     }
@@ -698,7 +698,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void fxi(eka.wn* a, void* obj)
     {
-        gad((eka.types.ly*)obj);
+        BasicStringDestroy((eka.types.ly*)obj);
     }
 
     internal static unsafe eka.ITracer** fxm(eka.mr* a)
@@ -989,7 +989,7 @@ internal unsafe partial class Module1
 
     internal static unsafe eka.types.mg* fzy(eka.types.mg* a, char* s)
     {
-        gep(a, s, fxs(s));
+        gep(a, s, WideStringLength(s));
         return a;
     }
 
@@ -1071,7 +1071,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void gar(eka.ys* a, void* ptr, uint bytes, uint alignment)
     {
-        fky(ptr);
+        FreeHeapMemory(ptr);
     }
 
     internal static unsafe void* gas(eka.ys* a, uint bytes, uint alignment)
@@ -1081,7 +1081,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void gat(void* ptr, uint bytes, uint alignment)
     {
-        fky(ptr);
+        FreeHeapMemory(ptr);
     }
 
     internal static unsafe void* gau(uint bytes, uint alignment)
@@ -1130,7 +1130,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void* gbf(zalsalio.bl.EntityTypeCount* a, uint A_0)
     {
-        gad((eka.types.ly*)a);
+        BasicStringDestroy((eka.types.ly*)a);
         if ((A_0 & 1) != 0)
         {
             delete((void*)a, 36);
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void gbp(zalsalio.bl.EntityTypeCount* a)
     {
-        gad((eka.types.ly*)a);
+        BasicStringDestroy((eka.types.ly*)a);
     }
 
     internal static unsafe void gbw(std.abj* a)

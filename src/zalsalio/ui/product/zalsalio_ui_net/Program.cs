@@ -46,8 +46,8 @@ internal partial class Module1
     }
 
     internal static unsafe eka.guid_t* GetSelectedWebAccountLogin(zalsalio.ui.UiProviderImpl* provider, eka.guid_t* result, eka.guid_t accountId) {
-      System.Guid webAccountGuid = NorveVia.Zalsalio.UI.EntryPoint.GetSelectedWebAccountLogin(ohm(accountId));
-      ohn(result, webAccountGuid);
+      System.Guid webAccountGuid = NorveVia.Zalsalio.UI.EntryPoint.GetSelectedWebAccountLogin(ToSystemGuid(accountId));
+      FromSystemGuid(result, webAccountGuid);
       return result;
     }
 
@@ -109,13 +109,13 @@ internal partial class Module1
     internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccount(std.bgr* vector,
         zalsalio.ui.FavoriteAccountData* _Val) {
       int last = *(int*)((byte*)vector + 4);
-      return last != *(int*)((byte*)vector + 8) ? EmplaceBackFavoriteAccountInPlace(vector, _Val) : onx(vector, last, _Val);
+      return last != *(int*)((byte*)vector + 8) ? EmplaceBackFavoriteAccountInPlace(vector, _Val) : EmplaceReallocateFavoriteAccount(vector, last, _Val);
     }
 
     internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccountInPlace(std.bgr* vector,
         zalsalio.ui.FavoriteAccountData* _Val) {
       zalsalio.ui.FavoriteAccountData* last = (zalsalio.ui.FavoriteAccountData*)(*(int*)((byte*)vector + 4));
-      kib(last, _Val);
+      CopyConstructFavoriteAccount(last, _Val);
       *(int*)((byte*)vector + 4) = (int)last + 28;
       return last;
     }
@@ -128,7 +128,7 @@ internal partial class Module1
     }
 
     internal static unsafe void DestroyStringReference(eka.cuu* reference) {
-      onz(*(int*)reference);
+      DeleteString(*(int*)reference);
     }
 
     internal static unsafe eka.cuu* InitStringReference(eka.cuu* reference, eka.types.mg* @string) {
@@ -167,7 +167,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyString(eka.cuy* text)
     {
-      ols(text);
+      FreeStringStorage(text);
     }
 
     internal static unsafe zalsalio.trace.ITracerController* GetTracerController(eka.cuj* pointer)
@@ -334,7 +334,7 @@ internal partial class Module1
       char* data = (char*)_Right;
       if (*(uint*)((byte*)_Right + 20) >= 8u)
         data = (char*)(*(int*)_Right);
-      gfi(target, data, size);
+      ConstructWideString(target, data, size);
     }
 
     internal static unsafe char* GetPointer(std.aet* pointer)
@@ -489,7 +489,7 @@ internal partial class Module1
     internal static unsafe eka.stream.ajn* WriteUnsigned(eka.stream.detail.ajm* os, ulong* value)
     {
       eka.stream.format_options_t* options = (eka.stream.format_options_t*)((byte*)os + 4);
-      otb((eka.types.mg*)(*(int*)os), options, *value, *(uint*)((byte*)options + 4), 0, 0u);
+      AppendFormattedInteger((eka.types.mg*)(*(int*)os), options, *value, *(uint*)((byte*)options + 4), 0, 0u);
       return (eka.stream.ajn*)os;
     }
 
@@ -556,7 +556,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructFavoriteAccount(std.bzh* allocator, zalsalio.ui.FavoriteAccountData* _Ptr,
         zalsalio.ui.FavoriteAccountData* source) {
-      kib(_Ptr, source);
+      CopyConstructFavoriteAccount(_Ptr, source);
     }
 
     internal static unsafe std.bzt* InitFavoriteAccountStorage(std.bzt* storage, std._Zero_then_variadic_args_t tag) {
@@ -573,7 +573,7 @@ internal partial class Module1
       char* p = (char*)(*(int*)other);
       uint num1 = *(uint*)((byte*)other + 4);
       char* q = (char*)((byte*)other + 16);
-      gsd((eka.abi_v1_allocator*)((byte*)text + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
+      SwapAllocator((eka.abi_v1_allocator*)((byte*)text + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
       int capacity = *(int*)((byte*)text + 8);
       *(int*)((byte*)text + 8) = *(int*)((byte*)other + 8);
       *(int*)((byte*)other + 8) = capacity;
@@ -684,13 +684,13 @@ internal partial class Module1
 
     internal static unsafe void MoveFavoriteAccounts(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest) {
-      oqe(_First, _Last, _Dest, (std.bzh*)vector);
+      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
     }
 
     internal static unsafe zalsalio.ui.FavoriteAccountData* UninitializedMoveFavoriteAccounts(std.bgr* vector,
         zalsalio.ui.FavoriteAccountData* _First, zalsalio.ui.FavoriteAccountData* _Last,
         zalsalio.ui.FavoriteAccountData* _Dest) {
-      return oqe(_First, _Last, _Dest, (std.bzh*)vector);
+      return UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
     }
 
     internal static unsafe uint GetMaxSize(std.bgr* vector)
@@ -700,9 +700,9 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.FavoriteAccountData* AllocateFavoriteAccounts(std.bzh* allocator, uint _Count) {
       if (_Count > 153391689u)
-        fib();
+        ThrowBadArrayNewLength();
       uint num = _Count * 28u;
-      return (zalsalio.ui.FavoriteAccountData*)(num>=4096u? hhs(num): num!=0u? @new(num):
+      return (zalsalio.ui.FavoriteAccountData*)(num>=4096u? AllocateAligned(num): num!=0u? @new(num):
         null);
     }
 
@@ -757,7 +757,7 @@ internal partial class Module1
     internal static unsafe void MoveFavoriteAccounts(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest,
         std.hm tag) {
-      oqe(_First, _Last, _Dest, (std.bzh*)vector);
+      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
     }
 
     internal static unsafe uint GetFavoriteAccountCapacity(std.bgr* vector) {
@@ -776,26 +776,26 @@ internal partial class Module1
 
     internal static unsafe eka.secure_allocator* AssignAllocator(eka.secure_allocator* allocator, eka.secure_allocator* other)
     {
-      flg((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
+      AssignAllocator((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
       return allocator;
     }
 
     internal static unsafe eka.cus* AssignAllocator(eka.cus* allocator, eka.cus* other)
     {
-      flg((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
+      AssignAllocator((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
       return allocator;
     }
 
     internal static unsafe eka.detail.cut* AssignAllocator(eka.detail.cut* allocator, eka.detail.cut* other)
     {
-      flg((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
+      AssignAllocator((eka.abi_v1_allocator*)allocator, (eka.abi_v1_allocator*)other);
       return allocator;
     }
 
     internal static unsafe eka.stream.ajn* WriteUnsigned(eka.stream.ajn* os, ulong* arg)
     {
       eka.stream.format_options_t* options = (eka.stream.format_options_t*)((byte*)os + 4);
-      otb((eka.types.mg*)(*(int*)os), options, *arg, *(uint*)((byte*)options + 4), 0, 0u);
+      AppendFormattedInteger((eka.types.mg*)(*(int*)os), options, *arg, *(uint*)((byte*)options + 4), 0, 0u);
       return os;
     }
 
@@ -881,13 +881,13 @@ internal partial class Module1
 
     internal static unsafe void ValidateRange(char* begin, char* end) {}
 
-    internal static unsafe eka.abi_v1_allocator* flg(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
+    internal static unsafe eka.abi_v1_allocator* AssignAllocator(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
     {
       *(int*)allocator = *(int*)other;
       return allocator;
     }
 
-    internal static unsafe void gfi(std.kc* target, char* data, uint size) {
+    internal static unsafe void ConstructWideString(std.kc* target, char* data, uint size) {
       if (size > 2147483646u)
         throw new System.InvalidOperationException("string too long");
       if (size < 8u)
@@ -902,7 +902,7 @@ internal partial class Module1
       if (capacity > 2147483646u)
         capacity = 2147483646u;
       uint bytes = (capacity + 1u) * 2u;
-      char* buffer = (char*)(bytes >= 4096u ? hhs(bytes) : @new(bytes));
+      char* buffer = (char*)(bytes >= 4096u ? AllocateAligned(bytes) : @new(bytes));
       *(int*)target = (int)buffer;
       memmove(buffer, data, size * 2u);
       *(char*)((byte*)buffer + size * 2u) = '\0';
@@ -910,40 +910,40 @@ internal partial class Module1
       *(uint*)((byte*)target + 20) = capacity;
     }
 
-    internal static unsafe void gsd(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
+    internal static unsafe void SwapAllocator(eka.abi_v1_allocator* allocator, eka.abi_v1_allocator* other)
     {
       int previous = *(int*)allocator;
       *(int*)allocator = *(int*)other;
       *(int*)other = previous;
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* kib(zalsalio.ui.FavoriteAccountData* target,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* CopyConstructFavoriteAccount(zalsalio.ui.FavoriteAccountData* target,
         zalsalio.ui.FavoriteAccountData* source) {
       CopyWideString((std.kc*)target, (std.kc*)source, default(std.gx));
       *(int*)((byte*)target + 24) = *(int*)((byte*)source + 24);
       return target;
     }
 
-    internal static unsafe System.Guid ohm(eka.guid_t id) {
+    internal static unsafe System.Guid ToSystemGuid(eka.guid_t id) {
       byte* bytes = (byte*)&id;
       return new System.Guid((uint)(bytes[0] << 24 | bytes[1] << 16 | bytes[2] << 8 | bytes[3]),
         (ushort)(bytes[4] << 8 | bytes[5]), (ushort)(bytes[6] << 8 | bytes[7]),
         bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
     }
 
-    internal static unsafe eka.guid_t* ohn(eka.guid_t* result, System.Guid g) {
+    internal static unsafe eka.guid_t* FromSystemGuid(eka.guid_t* result, System.Guid g) {
       byte[] bytes = g.ToByteArray();
       return InitGuid(result, (uint)(bytes[0] | bytes[1] << 8 | bytes[2] << 16 | bytes[3] << 24),
         (ushort)(bytes[4] | bytes[5] << 8), (ushort)(bytes[6] | bytes[7] << 8),
         bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
     }
 
-    internal static unsafe void ols(eka.cuy* text) {
+    internal static unsafe void FreeStringStorage(eka.cuy* text) {
       if (IsHeapLayout(text))
-        fky((void*)(*(int*)text));
+        FreeHeapMemory((void*)(*(int*)text));
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* onx(std.bgr* vector, int _Whereptr,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceReallocateFavoriteAccount(std.bgr* vector, int _Whereptr,
         zalsalio.ui.FavoriteAccountData* _Val) {
       zalsalio.ui.FavoriteAccountData* first = (zalsalio.ui.FavoriteAccountData*)(*(int*)vector);
       zalsalio.ui.FavoriteAccountData* last = (zalsalio.ui.FavoriteAccountData*)(*(int*)((byte*)vector + 4));
@@ -976,14 +976,14 @@ internal partial class Module1
       return newElement;
     }
 
-    internal static unsafe void onz(int @string) {
+    internal static unsafe void DeleteString(int @string) {
       if (@string == 0)
         return;
-      ger((eka.types.aav*)@string, 0);
+      FreeStringStorage((eka.types.aav*)@string, 0);
       delete((void*)@string);
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* oqe(zalsalio.ui.FavoriteAccountData* _First,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* UninitializedMoveFavoriteAccounts(zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest, std.bzh* allocator) {
       while (_First != _Last)
       {
@@ -997,7 +997,7 @@ internal partial class Module1
       return _Dest;
     }
 
-    internal static unsafe uint otb(eka.types.mg* buffer, eka.stream.format_options_t* options, ulong value,
+    internal static unsafe uint AppendFormattedInteger(eka.types.mg* buffer, eka.stream.format_options_t* options, ulong value,
         uint radix, int prefix, uint prefixLength) {
       byte* digitStream = stackalloc byte[32];
       sbyte* digits = stackalloc sbyte[72];
@@ -1006,7 +1006,7 @@ internal partial class Module1
       *(int*)(digitStream + 12) = 0;
       *(int*)(digitStream + 16) = 512;
       *(int*)(digitStream + 24) = 0;
-      lcs((eka.detail.TraceStream2*)digitStream, value, (byte)(radix - 2u <= 34u ? radix : 10u), 0, 0u);
+      WriteFormattedInteger((eka.detail.TraceStream2*)digitStream, value, (byte)(radix - 2u <= 34u ? radix : 10u), 0, 0u);
       uint digitCount = *(uint*)(digitStream + 12);
       char* text = stackalloc char[72];
       for (uint i = 0u; i < digitCount; i++)
@@ -1015,9 +1015,9 @@ internal partial class Module1
       int width = *(int*)options;
       uint padding = width > (int)length ? (uint)width - length : 0u;
       if (padding != 0u)
-        lco(buffer, 0, padding, *(uint*)((byte*)options + 16), *(uint*)((byte*)buffer + 4));
-      lco(buffer, prefix, prefixLength, 0u, *(uint*)((byte*)buffer + 4));
-      lco(buffer, (int)text, digitCount, 0u, *(uint*)((byte*)buffer + 4));
+        InsertChars(buffer, 0, padding, *(uint*)((byte*)options + 16), *(uint*)((byte*)buffer + 4));
+      InsertChars(buffer, prefix, prefixLength, 0u, *(uint*)((byte*)buffer + 4));
+      InsertChars(buffer, (int)text, digitCount, 0u, *(uint*)((byte*)buffer + 4));
       return length + padding;
     }
 }

@@ -388,7 +388,7 @@ internal partial class Module1
 
 	internal unsafe static void mni(void* ptr, uint n)
 	{
-		fky(ptr);
+		FreeHeapMemory(ptr);
 	}
 
 	internal unsafe static std.cli* mnj(std.cli* _Val)
@@ -561,10 +561,10 @@ internal partial class Module1
 	internal unsafe static void mow(boost.signals2.detail.aex* a, boost.signals2.detail.aep* lock_arg)
 	{
 		uint num = (uint)(*(int*)((nint)a + 20));
-		if (num != 0 && jbd(num) && *(sbyte*)((nint)a + 12) != 0)
+		if (num != 0 && SlotBaseExpired(num) && *(sbyte*)((nint)a + 12) != 0)
 		{
 			*(sbyte*)((nint)a + 12) = 0;
-			jrv((boost.signals2.detail.connection_body_base*)a, lock_arg);
+			ConnectionBodyDecrementSlotRefcount((boost.signals2.detail.connection_body_base*)a, lock_arg);
 		}
 	}
 
@@ -622,7 +622,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((nint)a + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
@@ -642,7 +642,7 @@ internal partial class Module1
 			uint num2 = (uint)(*(int*)a);
 			if (num2 != 0)
 			{
-				pcc((void*)num2);
+				DeleteBuffer((void*)num2);
 			}
 		}
 	}
@@ -667,7 +667,7 @@ internal partial class Module1
 		num = (uint)(*(int*)((nint)num2 + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 		if ((A_0 & 1) != 0)
 		{
@@ -684,7 +684,7 @@ internal partial class Module1
 		num = (uint)(*(int*)((nint)num2 + 4));
 		if (num != 0)
 		{
-			fil(num);
+			ReleaseCountedBase(num);
 		}
 	}
 
@@ -715,7 +715,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)a);
 		if (num != 0)
 		{
-			mah((HINSTANCE__*)num);
+			EmptyVirtualMemoryAreas((HINSTANCE__*)num);
 		}
 	}
 
@@ -860,10 +860,10 @@ internal partial class Module1
 	{
 		if (_Count > 97612893u)
 		{
-			fib();
+			ThrowBadArrayNewLength();
 		}
 		uint requestedSize = _Count * 44;
-		void* ptr = ((requestedSize < 4096) ? ((requestedSize != 0) ? @new(requestedSize) : null) : hhs(requestedSize));
+		void* ptr = ((requestedSize < 4096) ? ((requestedSize != 0) ? @new(requestedSize) : null) : AllocateAligned(requestedSize));
 		return (std.clh*)ptr;
 	}
 

@@ -124,7 +124,7 @@ internal partial class Module1
 		uint tmp = (uint)(*((int*)(self)));
 		if (tmp != 0)
 		{
-			fil(tmp);
+			ReleaseCountedBase(tmp);
 		}
 	}
 
@@ -198,7 +198,7 @@ internal partial class Module1
 
 	internal static unsafe void fla(void* ptr, uint bytes, uint alignment)
 	{
-		fky(ptr);
+		FreeHeapMemory(ptr);
 	}
 
 	[SpecialName]
@@ -219,7 +219,7 @@ internal partial class Module1
 		return (eka.IAllocator*)(*((int*)(self)));
 	}
 
-	internal static unsafe eka.abi_v1_allocator* flg(eka.abi_v1_allocator* self)
+	internal static unsafe eka.abi_v1_allocator* AssignAllocator(eka.abi_v1_allocator* self)
 	{
 		*((int*)(self)) = 0;
 		return self;
@@ -508,7 +508,7 @@ internal partial class Module1
 		{
 			int tmp = ptr;
 			foa((eka.rtti.type_t*)(self), tmp);
-			fky((void*)(*((int*)(((byte*)(self)) + 20))));
+			FreeHeapMemory((void*)(*((int*)(((byte*)(self)) + 20))));
 		}
 	}
 
@@ -540,7 +540,7 @@ internal partial class Module1
 
 	internal static unsafe void fok(eka.rtti.type_t* type, void* address)
 	{
-		fky(address);
+		FreeHeapMemory(address);
 	}
 
 	internal static unsafe eka.stream.format_options_t* fol(eka.stream.format_options_t* self)
@@ -651,7 +651,7 @@ internal partial class Module1
 		if (hr < 0)
 		{
 			int result__ = ((hr & 0x0FFF0000) == 0x70000)
-				? (fpe(((uint) (hr & (int)0x0000FFFF))))
+				? (Win32ErrorToResult(((uint) (hr & (int)0x0000FFFF))))
 				: -2147417856;
 			return result__;
 		}
@@ -670,7 +670,7 @@ internal partial class Module1
 
 	internal static unsafe int fph(eka.windows.system_result_t* self)
 	{
-		int result = (fpe((uint) (*((int*)(self)))));
+		int result = (Win32ErrorToResult((uint) (*((int*)(self)))));
 		return result;
 	}
 
