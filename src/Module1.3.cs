@@ -160,9 +160,6 @@ internal partial class Module1
 		*(std.cce**)((nint)self + 4) = _Dest;
 		return self;
 	}
-	internal static unsafe char* GetInputData2(eka.types.mg* @in, eka.text.detail.ccv* buffer) {
-		return *(char**)@in;
-	}
 	internal static unsafe std.cdk* ReleaseNode(std.cei* self) {
 		std.cdk* node = *(std.cdk**)((nint)self + 4);
 		*(int*)((nint)self + 4) = 0;
@@ -301,63 +298,17 @@ internal partial class Module1
 		*(float*)self = *maxLoadFactor;
 		return self;
 	}
-	internal static unsafe void SwapIterators2(std.cce** _Left, std.cce** _Right) {
-		std.cce* temp = *_Left;
-		*_Left = *_Right;
-		*_Right = temp;
-	}
-	internal static unsafe void SwapNodes2(std.cdk** _Left, std.cdk** _Right) {
-		std.cdk* temp = *_Left;
-		*_Left = *_Right;
-		*_Right = temp;
-	}
 	internal static unsafe std.cdp* RebindNodeAllocator(std.cdp* self, std.cde* source) {
-		return self;
-	}
-	internal static unsafe eka.types.ajv* ConstructRange2(eka.types.ajv* self, char* begin, char* end) {
-		*(char**)self = begin;
-		*(char**)((nint)self + 4) = end;
-		return self;
-	}
-	internal static unsafe eka.types.ajv* CopyRange2(eka.types.ajv* self, eka.types.ajv* path) {
-		AssignRange(self, path);
-		return self;
-	}
-	internal static unsafe uint GetRangeLength2(eka.types.ajv* path) {
-		return (uint)(*(char**)((nint)path + 4) - *(char**)path);
-	}
-	internal static unsafe std.cdr* ConstructCharPointerHolder2(std.cdr* self, char** _Val) {
-		*(char***)self = _Val;
 		return self;
 	}
 	internal static unsafe uint GetPathLength(eka.types.mg* path) {
 		return (uint)(*(int*)((nint)path + 4) << 1 >> 1);
 	}
-	internal static unsafe char* GetPathBegin2(eka.types.mg* path) {
-		return *(char**)path;
-	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsAnySeparator(char ch) {
 		return '\\' == ch || '/' == ch;
 	}
-	internal static unsafe eka.types.mg* ProcessPath2(eka.types.mg* path) {
-		return RemoveFileName(path);
-	}
-	internal static unsafe eka.types.mg* RemoveTrailingSeparator2(eka.types.mg* path) {
-		return TrimTrailingSeparator(path);
-	}
-	internal static unsafe int GetStartImagePath2(eka.types.mg* path) {
-		eka.windows.filesystem.detail.GetStartImagePathImpl imp = default;
-		return GetStartImagePath(path, imp);
-	}
-	internal static unsafe int GetStartDirectory2(eka.types.mg* path) {
-		eka.windows.filesystem.detail.GetStartDirectoryImpl imp = default;
-		return GetStartDirectory(path, imp);
-	}
 	internal static unsafe char** ForwardCharPointer(char** _Arg) {
-		return _Arg;
-	}
-	internal static unsafe eka.types.mg* ForwardPath2(eka.types.mg* _Arg) {
 		return _Arg;
 	}
 	internal static unsafe eka.types.mg* GetKeyFromValue(std.ccx* _Val) {
@@ -367,14 +318,6 @@ internal partial class Module1
 		return ComputeHash(_Keyval);
 	}
 	internal static unsafe std.cdp* ForwardNodeAllocator(std.cdp* _Arg) {
-		return _Arg;
-	}
-	internal static unsafe std.cdt* ConstructNodeAllocatorPair2(std.cdt* self, std._One_then_variadic_args_t tag, std.cdp* _Val1) {
-		*(int*)self = 0;
-		*(int*)((nint)self + 4) = 0;
-		return self;
-	}
-	internal static unsafe std.cdn* ForwardWordAllocator2(std.cdn* _Arg) {
 		return _Arg;
 	}
 	internal static unsafe std.cdm* ConstructWordVector(std.cdm* self, std._One_then_variadic_args_t tag, std.cdn* _Val1) {
@@ -405,9 +348,6 @@ internal partial class Module1
 	internal static unsafe void* GetNodePointerAddress(std.cdk** _It) {
 		return _It;
 	}
-	internal static unsafe std.cdk** ForwardNodePointer2(std.cdk** _Arg) {
-		return _Arg;
-	}
 	internal static unsafe std.ccx* ForwardValue(std.ccx* _Val) {
 		return _Val;
 	}
@@ -415,9 +355,6 @@ internal partial class Module1
 		std.cdk* previous = *_Val;
 		*(void**)_Val = *_New_val;
 		return previous;
-	}
-	internal static unsafe void AssignNode2(std.cdk** _Obj, std.cdk** source) {
-		*_Obj = *source;
 	}
 	internal static unsafe std.cdl* ForwardNodeProxy(std.cdl* _Val) {
 		return _Val;
@@ -464,19 +401,10 @@ internal partial class Module1
 	internal static unsafe std.cce** ForwardIteratorPointer(std.cce** _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.cdk** ForwardNodePointer3(std.cdk** _Arg) {
-		return _Arg;
-	}
 	internal static unsafe char* GetRangeEnd(eka.types.ajv* path) {
 		return *(char**)((nint)path + 4);
 	}
 	internal static unsafe char* GetRangeBegin(eka.types.ajv* path) {
-		return *(char**)path;
-	}
-	internal static unsafe uint GetPathLength2(eka.types.mg* path) {
-		return (uint)(*(int*)((nint)path + 4) << 1 >> 1);
-	}
-	internal static unsafe char* GetPathBegin3(eka.types.mg* path) {
 		return *(char**)path;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -499,13 +427,7 @@ internal partial class Module1
 	internal static unsafe std.cek* ForwardIterator(std.cek* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.cdp* ForwardNodeAllocator2(std.cdp* _Arg) {
-		return _Arg;
-	}
 	internal static unsafe std.cce* ForwardListIterator(std.cce* _Arg) {
-		return _Arg;
-	}
-	internal static unsafe std.cdk** ForwardNodePointer4(std.cdk** _Arg) {
 		return _Arg;
 	}
 	internal static unsafe uint ComputeHash(eka.types.mg* s) {
@@ -516,12 +438,6 @@ internal partial class Module1
 		*(char**)((nint)self + 4) = *(char**)((nint)self + 4) + n;
 		return self;
 	}
-	internal static unsafe uint GetRangeLength3(eka.types.ajv* self) {
-		return (uint)(*(char**)((nint)self + 4) - *(char**)self);
-	}
-	internal static unsafe char* GetRangeEnd2(eka.types.ajv* self) {
-		return *(char**)((nint)self + 4);
-	}
 	internal static unsafe char* GetCharAt(eka.types.mg* self, uint pos) {
 		return *(char**)self + pos;
 	}
@@ -531,12 +447,6 @@ internal partial class Module1
 	internal static unsafe int CopyPathTo(eka.types.mg* inPath, eka.types.mg* outPath) {
 		CopyPath(outPath, inPath);
 		return 0;
-	}
-	internal static unsafe char* GetRangeBegin2(eka.types.ajv* path) {
-		return *(char**)path;
-	}
-	internal static unsafe char* GetRangeEnd3(eka.types.ajv* path) {
-		return *(char**)((nint)path + 4);
 	}
 	internal static unsafe char* SkipRootName(char* begin, char* end) {
 		eka.filesystem.detail.ir.NameSeparatorCompare compare = default;
@@ -561,32 +471,11 @@ internal partial class Module1
 	internal static bool IsDriveSeparator([MarshalAs(UnmanagedType.U2)] char ch) {
 		return ':' == ch;
 	}
-	internal static unsafe char* GetRangeEnd4(eka.types.ajv* r) {
-		return *(char**)((nint)r + 4);
-	}
-	internal static unsafe char* GetRangeBegin3(eka.types.ajv* r) {
-		return *(char**)r;
-	}
-	internal static unsafe char* GetPathEnd2(eka.types.mg* path) {
-		return *(char**)path + *(int*)((nint)path + 4);
-	}
-	internal static unsafe char* GetPathBegin4(eka.types.mg* r) {
-		return *(char**)r;
-	}
-	internal static unsafe char* GetPathEnd3(eka.types.mg* path) {
-		return *(char**)path + *(int*)((nint)path + 4);
-	}
 	internal static unsafe int TruncatePath(eka.types.mg* path, uint size) {
 		return ResizePath(path, size);
 	}
-	internal static unsafe char* GetPathBegin5(eka.types.mg* path) {
-		return *(char**)path;
-	}
 	internal static unsafe void* GetValueAddress(std.ccx* _It) {
 		return _It;
-	}
-	internal static unsafe std.cce* ForwardListIterator2(std.cce* _Val) {
-		return _Val;
 	}
 	internal static unsafe void* GetIteratorAddress(std.cce* _It) {
 		return _It;
@@ -598,58 +487,15 @@ internal partial class Module1
 	internal static unsafe bool RangesDoNotOverlap(char* begin_1, uint n1, char* begin_2, uint n2) {
 		return begin_1 + n1 <= begin_2 || begin_2 + n2 <= begin_1;
 	}
-	internal static unsafe int CopyPathTo2(eka.types.mg* inPath, eka.types.mg* outPath) {
-		CopyPath(outPath, inPath);
-		return 0;
-	}
-	internal static unsafe char* GetPathEnd4(eka.types.mg* path) {
-		return *(char**)path + *(int*)((nint)path + 4);
-	}
 	internal static unsafe int GetCharDistance(char* _First, char* _Last) {
 		return (int)(_Last - _First);
-	}
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsBackslash2([MarshalAs(UnmanagedType.U2)] char ch) {
-		return '\\' == ch;
-	}
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsSlash2([MarshalAs(UnmanagedType.U2)] char ch) {
-		return '/' == ch;
-	}
-	internal static unsafe char* GetRangeEnd5(eka.types.ajv* c) {
-		return *(char**)((nint)c + 4);
-	}
-	internal static unsafe char* GetRangeBegin4(eka.types.ajv* c) {
-		return *(char**)c;
-	}
-	internal static unsafe char* GetPathEnd5(eka.types.mg* r) {
-		return *(char**)r + *(int*)((nint)r + 4);
-	}
-	internal static unsafe char* GetPathBegin6(eka.types.mg* c) {
-		return *(char**)c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsPathEmpty(eka.types.mg* path) {
 		char* data = *(char**)path;
 		return data == data + *(int*)((nint)path + 4);
 	}
-	internal static unsafe char* GetPathEnd6(eka.types.mg* path) {
-		return *(char**)path + *(int*)((nint)path + 4);
-	}
-	internal static unsafe char* GetPathBegin7(eka.types.mg* path) {
-		return *(char**)path;
-	}
-	internal static unsafe int CopyPathTo3(eka.types.mg* inPath, eka.types.mg* outPath) {
-		CopyPath(outPath, inPath);
-		return 0;
-	}
 	internal static unsafe char* GetCharIteratorPointer(std.iy* self) {
-		return *(char**)self;
-	}
-	internal static unsafe char* GetRangeBegin5(eka.types.ajv* self) {
-		return *(char**)self;
-	}
-	internal static unsafe char* GetPathBegin8(eka.types.mg* self) {
 		return *(char**)self;
 	}
 	internal static unsafe std.iy* ConstructCharIterator(std.iy* self, char* it) {
@@ -658,23 +504,6 @@ internal partial class Module1
 	}
 	internal static unsafe std.iy* ForwardCharIterator(std.iy* _It) {
 		return _It;
-	}
-	internal static unsafe std.iy* ForwardCharIterator2(std.iy* _It) {
-		return _It;
-	}
-	internal static unsafe char* GetPathEnd7(eka.types.mg* c) {
-		return *(char**)c + *(int*)((nint)c + 4);
-	}
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsPathEmpty2(eka.types.mg* path) {
-		char* data = *(char**)path;
-		return data == data + *(int*)((nint)path + 4);
-	}
-	internal static unsafe char* GetPathEnd8(eka.types.mg* r) {
-		return *(char**)r + *(int*)((nint)r + 4);
-	}
-	internal static unsafe char* GetPathBegin9(eka.types.mg* path) {
-		return *(char**)path;
 	}
 	internal static unsafe std.iy* DecrementCharIterator(std.iy* self) {
 		*(char**)self = *(char**)self - 1;
@@ -686,9 +515,6 @@ internal partial class Module1
 	internal static unsafe std.iy* AssignCharIterator(std.iy* self, char* _Right) {
 		*(char**)self = _Right;
 		return self;
-	}
-	internal static unsafe char* GetPathEnd9(eka.types.mg* self) {
-		return *(char**)self + *(int*)((nint)self + 4);
 	}
 	internal static unsafe eka.types.mg* AssignPath(eka.types.mg* self, eka.types.mg* other) {
 		return AssignPathCore(self, other);
