@@ -456,7 +456,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void Resize(eka.types.ly* self, uint n) => Resize(self, n, (sbyte)0);
+    internal static unsafe void Resize(eka.types.ly* self, uint n) => Resize(self, n, 0);
 
     internal static unsafe sbyte* GetData(eka.types.ly* self) => *(sbyte**)self;
 

@@ -115,7 +115,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IteratorNotEqual(std.byx * a, std.byx * _Right)
     {
-        return ((*((uint *) a) == *((uint *) _Right)) == false);
+        return *((uint *) a) != *((uint *) _Right);
     }
     internal static std.byx * IteratorIncrement(std.byx * a)
     {
@@ -129,7 +129,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IteratorNotEqual(std.byy * a, std.byy * _Right)
     {
-        return ((*((uint *) a) == *((uint *) _Right)) == false);
+        return *((uint *) a) != *((uint *) _Right);
     }
     internal static std.byy * IteratorIncrement(std.byy * a)
     {
@@ -162,11 +162,11 @@ internal unsafe partial class Module1
     {
         zalsalio.ui.FavoriteAccountData * _Myfirst;
         zalsalio.ui.FavoriteAccountData * _Myend = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 8));
-        *(uint *) ((nint) _Right + 8) = (uint) 0;
+        *(uint *) ((nint) _Right + 8) = 0;
         zalsalio.ui.FavoriteAccountData * _Mylast = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 4));
-        *(uint *) ((nint) _Right + 4) = (uint) 0;
+        *(uint *) ((nint) _Right + 4) = 0;
         _Myfirst = (zalsalio.ui.FavoriteAccountData *) *((uint *) _Right);
-        *(uint *) _Right = (uint) 0;
+        *(uint *) _Right = 0;
         *(uint *) a = (uint) _Myfirst;
         *(uint *) ((nint) a + 4) = (uint) _Mylast;
         *(uint *) ((nint) a + 8) = (uint) _Myend;
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsNotNull(eka.uo * a)
     {
-        return ((*((uint *) a) == (uint) 0) == false);
+        return *((uint *) a) != 0;
     }
     internal static zalsalio.statistics.IUiStatistics * ObjPtrArrow(eka.uo * a)
     {
@@ -234,11 +234,11 @@ internal unsafe partial class Module1
     {
         zalsalio.ui.RecentAccountData * _Myfirst;
         zalsalio.ui.RecentAccountData * _Myend = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 8));
-        *(uint *) ((nint) _Right + 8) = (uint) 0;
+        *(uint *) ((nint) _Right + 8) = 0;
         zalsalio.ui.RecentAccountData * _Mylast = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 4));
-        *(uint *) ((nint) _Right + 4) = (uint) 0;
+        *(uint *) ((nint) _Right + 4) = 0;
         _Myfirst = (zalsalio.ui.RecentAccountData *) *((uint *) _Right);
-        *(uint *) _Right = (uint) 0;
+        *(uint *) _Right = 0;
         *(uint *) a = (uint) _Myfirst;
         *(uint *) ((nint) a + 4) = (uint) _Mylast;
         *(uint *) ((nint) a + 8) = (uint) _Myend;
@@ -246,9 +246,9 @@ internal unsafe partial class Module1
     }
     internal static std.up * InitRecentAccountVector(std.up * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static std.kc * ElementAt(std.uq * a, uint _Pos)
@@ -280,9 +280,9 @@ internal unsafe partial class Module1
     }
     internal static std.uq * InitStringVector(std.uq * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static zalsalio.ui.tray.ProductState * SharedPtrArrow(boost.uj * a)
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsNotEmpty(eka.types.ly * a)
     {
-        return ((*((uint *) ((nint) a + 4)) == (uint) 0) == false);
+        return *((uint *) ((nint) a + 4)) != 0;
     }
     internal static eka.types.ly * MoveAssign(eka.types.ly * a, eka.types.ly * other)
     {
@@ -340,18 +340,18 @@ internal unsafe partial class Module1
     internal static int CompareWith(std.kb * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
-        if (*(_Ptr) != (sbyte) 0)
+        if (*(_Ptr) != 0)
         {
             do
             {
                 ++_UFirst;
             }
-            while (*(_UFirst) != (sbyte) 0);
+            while (*(_UFirst) != 0);
         }
         int _UNewN = (int) (nint) ((_UFirst - _Ptr));
         uint _UOldSize = *((uint *) ((nint) a + 16));
         sbyte * _UOldPtr = (sbyte *) a;
-        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        if (16 <= *((uint *) ((nint) a + 20)))
         {
             _UOldPtr = (sbyte *) *((uint *) a);
         }
@@ -361,13 +361,13 @@ internal unsafe partial class Module1
     {
         uint _Rightsize = *((uint *) ((nint) _Right + 16));
         sbyte * _Rightptr = (sbyte *) _Right;
-        if ((uint) 16 <= *((uint *) ((nint) _Right + 20)))
+        if (16 <= *((uint *) ((nint) _Right + 20)))
         {
             _Rightptr = (sbyte *) *((uint *) _Right);
         }
         uint _UOldSize = *((uint *) ((nint) a + 16));
         sbyte * _UOldPtr = (sbyte *) a;
-        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        if (16 <= *((uint *) ((nint) a + 20)))
         {
             _UOldPtr = (sbyte *) *((uint *) a);
         }
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     internal static void DestroyTidyGuard(std.bze * a)
     {
         uint _Src = *((uint *) a);
-        if (_Src != (uint) 0)
+        if (_Src != 0)
         {
             Tidy((std.bzd *) _Src);
         }
@@ -398,7 +398,7 @@ internal unsafe partial class Module1
     internal static void DestroyTidyGuard(std.bzf * a)
     {
         uint _Src = *((uint *) a);
-        if (_Src != (uint) 0)
+        if (_Src != 0)
         {
             Tidy((std.bzc *) _Src);
         }
@@ -406,7 +406,7 @@ internal unsafe partial class Module1
     internal static void DestroyTidyGuard(std.bzg * a)
     {
         uint _Src = *((uint *) a);
-        if (_Src != (uint) 0)
+        if (_Src != 0)
         {
             Tidy((std.bzb *) _Src);
         }
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
     internal static sbyte * ElementAt(std.kb * a, uint _Off)
     {
         sbyte * _Ptr = (sbyte *) a;
-        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        if (16 <= *((uint *) ((nint) a + 20)))
         {
             _Ptr = (sbyte *) *((uint *) a);
         }
@@ -528,13 +528,13 @@ internal unsafe partial class Module1
     internal static std.kb * Assign(std.kb * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
-        if (*(_Ptr) != (sbyte) 0)
+        if (*(_Ptr) != 0)
         {
             do
             {
                 ++_UFirst;
             }
-            while (*(_UFirst) != (sbyte) 0);
+            while (*(_UFirst) != 0);
         }
         int _UNewN = (int) (nint) ((_UFirst - _Ptr));
         return Assign(a, _Ptr, (uint) _UNewN);
@@ -542,7 +542,7 @@ internal unsafe partial class Module1
     internal static sbyte * StringData(std.abk * a)
     {
         sbyte * _Ptr = (sbyte *) a;
-        if ((uint) 16 <= *((uint *) ((nint) a + 20)))
+        if (16 <= *((uint *) ((nint) a + 20)))
         {
             _Ptr = (sbyte *) *((uint *) a);
         }
@@ -589,7 +589,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                DestroySubmenu(_Val, (uint) 0);
+                DestroySubmenu(_Val, 0);
                 _Val = (zalsalio.ui.tray.Submenu *) ((nint) _Val + 44);
             }
             while (_Val != _Last);
@@ -603,13 +603,13 @@ internal unsafe partial class Module1
         }
         uint _Bytes = _Count * 44;
         void * _Ptr;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
-            if (_Bytes != (uint) 0)
+            if (_Bytes != 0)
             {
                 _Ptr = @new(_Bytes);
             }
@@ -639,13 +639,13 @@ internal unsafe partial class Module1
         }
         uint _Bytes = _Count * 4;
         void * _Ptr;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
-            if (_Bytes != (uint) 0)
+            if (_Bytes != 0)
             {
                 _Ptr = @new(_Bytes);
             }
@@ -675,13 +675,13 @@ internal unsafe partial class Module1
         }
         uint _Bytes = _Count * 4;
         void * _Ptr;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
-            if (_Bytes != (uint) 0)
+            if (_Bytes != 0)
             {
                 _Ptr = @new(_Bytes);
             }
@@ -696,7 +696,7 @@ internal unsafe partial class Module1
     {
         uint _Len = *((uint *) ((nint) _Right + 16));
         char * _UNew_ptr = (char *) _Right;
-        if ((uint) 8 <= *((uint *) ((nint) _Right + 20)))
+        if (8 <= *((uint *) ((nint) _Right + 20)))
         {
             _UNew_ptr = (char *) *((uint *) _Right);
         }
@@ -747,7 +747,7 @@ internal unsafe partial class Module1
     }
     internal static eka.detail.TraceStream2 * WriteString(eka.detail.TraceStream2 * os, eka.types.ly * str)
     {
-        WritePaddedString(os, null, (uint) 0, *((uint *) str), *((uint *) ((nint) str + 4)));
+        WritePaddedString(os, null, 0, *((uint *) str), *((uint *) ((nint) str + 4)));
         return os;
     }
     internal static eka.detail.TraceStream2 * SubmitTraceStream(eka.detail.TraceSubmitter * a, eka.detail.TraceStream2 * traceStream)
@@ -815,9 +815,9 @@ internal unsafe partial class Module1
     }
     internal static std.agw * InitCompressedPair(std.agw * a, std._Zero_then_variadic_args_t A_0)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static std.kc * ForwardConst(std.kc * _Arg)
@@ -830,16 +830,16 @@ internal unsafe partial class Module1
     }
     internal static std.agx * InitCompressedPair(std.agx * a, std._Zero_then_variadic_args_t A_0)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static std.bzu * InitCompressedPair(std.bzu * a, std._One_then_variadic_args_t __unnamed000, std.bzi * _Val1)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static zalsalio.ui.tray.Submenu * UninitializedMove(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
@@ -848,9 +848,9 @@ internal unsafe partial class Module1
     }
     internal static std.bzv * InitCompressedPair(std.bzv * a, std._One_then_variadic_args_t __unnamed000, std.bzk * _Val1)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static HICON__ * * UninitializedMove(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
@@ -859,9 +859,9 @@ internal unsafe partial class Module1
     }
     internal static std.bzw * InitCompressedPair(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static HBITMAP__ * * UninitializedMove(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                DestroySubmenu(_First, (uint) 0);
+                DestroySubmenu(_First, 0);
                 _First = (zalsalio.ui.tray.Submenu *) ((nint) _First + 44);
             }
             while (_First != _Last);
@@ -909,7 +909,7 @@ internal unsafe partial class Module1
     internal static std._Facet_base * Release(std.amq * a)
     {
         std._Facet_base * _Psave = (std._Facet_base *) *((uint *) a);
-        *(uint *) a = (uint) 0;
+        *(uint *) a = 0;
         return _Psave;
     }
     internal static std.cad * InitVector(std.cad * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
@@ -936,9 +936,9 @@ internal unsafe partial class Module1
     }
     internal static std.bfs * InitVector(std.bfs * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static uint CalculateGrowth(std.up * a, uint _Newsize)
@@ -971,13 +971,13 @@ internal unsafe partial class Module1
         }
         uint _Bytes = _Count * 52;
         void * _Ptr;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
-            if (_Bytes != (uint) 0)
+            if (_Bytes != 0)
             {
                 _Ptr = @new(_Bytes);
             }
@@ -994,9 +994,9 @@ internal unsafe partial class Module1
     }
     internal static std.bdu * InitVector(std.bdu * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static uint CalculateGrowth(std.uq * a, uint _Newsize)
@@ -1029,13 +1029,13 @@ internal unsafe partial class Module1
         }
         uint _Bytes = _Count * 24;
         void * _Ptr;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = AllocateAligned(_Bytes);
         }
         else
         {
-            if (_Bytes != (uint) 0)
+            if (_Bytes != 0)
             {
                 _Ptr = @new(_Bytes);
             }
@@ -1052,35 +1052,35 @@ internal unsafe partial class Module1
     }
     internal static std.cah * InitVector(std.cah * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static std.cai * InitVector(std.cai * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static std.caj * InitVector(std.caj * a)
     {
-        *(uint *) a = (uint) 0;
-        *(uint *) ((nint) a + 4) = (uint) 0;
-        *(uint *) ((nint) a + 8) = (uint) 0;
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
         return a;
     }
     internal static eka.types.ly * Assign(eka.types.ly * a, sbyte * s)
     {
         sbyte * _Ptr = s;
-        if (*(s) != (sbyte) 0)
+        if (*(s) != 0)
         {
             do
             {
                 ++_Ptr;
             }
-            while (*(_Ptr) != (sbyte) 0);
+            while (*(_Ptr) != 0);
         }
         uint _Count = (uint) (nint) ((_Ptr - s));
         TryAssign(a, s, (uint) _Count);
@@ -1124,19 +1124,19 @@ internal unsafe partial class Module1
     internal static void TidyWideString(uint _Str)
     {
         uint _Res = *((uint *) ((nint) _Str + 20));
-        if ((uint) 8 <= _Res)
+        if (8 <= _Res)
         {
             uint _Str_bytes = (_Res + 1) * 2;
             uint _Str_ptr = *((uint *) _Str);
-            if (_Str_bytes >= (uint) 4096)
+            if (_Str_bytes >= 4096)
             {
                 _Str_ptr = *((uint *) ((nint) _Str_ptr - 4));
                 _Str_bytes = _Str_bytes + 35;
             }
             delete((void *) _Str_ptr, _Str_bytes);
         }
-        *(uint *) ((nint) _Str + 16) = (uint) 0;
-        *(uint *) ((nint) _Str + 20) = (uint) 7;
+        *(uint *) ((nint) _Str + 16) = 0;
+        *(uint *) ((nint) _Str + 20) = 7;
         *(char *) _Str = '\0';
     }
     internal static void TidyVector(uint * a)
@@ -1144,20 +1144,20 @@ internal unsafe partial class Module1
         uint _Myfirst = *a;
         uint _Bytes = *((uint *) ((nint) a + 8)) - _Myfirst;
         uint _Ptr = _Myfirst;
-        if (_Bytes >= (uint) 4096)
+        if (_Bytes >= 4096)
         {
             _Ptr = *((uint *) ((nint) _Myfirst - 4));
             _Bytes = _Bytes + 35;
         }
         delete((void *) _Ptr, _Bytes);
-        *a = (uint) 0;
-        *(a + 1) = (uint) 0;
-        *(a + 2) = (uint) 0;
+        *a = 0;
+        *(a + 1) = 0;
+        *(a + 2) = 0;
     }
     internal static void Tidy(std.bgr * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             uint _Mylast = *((uint *) ((nint) a + 4));
             for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 28)
@@ -1170,7 +1170,7 @@ internal unsafe partial class Module1
     internal static void Tidy(std.up * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             uint _Mylast = *((uint *) ((nint) a + 4));
             for (uint _Elem = _Myfirst; _Elem != _Mylast; _Elem = _Elem + 52)
@@ -1186,7 +1186,7 @@ internal unsafe partial class Module1
     internal static void Tidy(std.uq * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             uint _Mylast = *((uint *) ((nint) a + 4));
             for (uint _Str = _Myfirst; _Str != _Mylast; _Str = _Str + 24)
@@ -1199,7 +1199,7 @@ internal unsafe partial class Module1
     internal static void Tidy(std.bzb * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             DestroyRange(a, (zalsalio.ui.tray.Submenu *) _Myfirst, (zalsalio.ui.tray.Submenu *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
@@ -1208,7 +1208,7 @@ internal unsafe partial class Module1
     internal static void Tidy(std.bzc * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             DestroyRange(a, (HICON__ * *) _Myfirst, (HICON__ * *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
@@ -1217,7 +1217,7 @@ internal unsafe partial class Module1
     internal static void Tidy(std.bzd * a)
     {
         uint _Myfirst = *((uint *) a);
-        if (_Myfirst != (uint) 0)
+        if (_Myfirst != 0)
         {
             DestroyRange(a, (HBITMAP__ * *) _Myfirst, (HBITMAP__ * *) *((uint *) ((nint) a + 4)));
             TidyVector((uint *) a);
@@ -1240,7 +1240,7 @@ internal unsafe partial class Module1
             uint _Insert_after = *((uint *) ((nint) _Where + 4));
             *(uint *) _Newnode = _Where;
             *(uint *) ((nint) _Newnode + 4) = _Insert_after;
-            *(uint *) ((nint) _Op + 4) = (uint) 0;
+            *(uint *) ((nint) _Op + 4) = 0;
             *(uint *) ((nint) _Where + 4) = _Newnode;
             *(uint *) _Insert_after = _Newnode;
         }
@@ -1358,9 +1358,9 @@ internal unsafe partial class Module1
         for (; _First != _Last; _First = (std.kc *) ((nint) _First + 24))
         {
             uint _Ptr = *((uint *) ((nint) _Backout + 4));
-            memmove((void *) _Ptr, (void *) _First, (uint) 24);
-            *(uint *) ((nint) _First + 16) = (uint) 0;
-            *(uint *) ((nint) _First + 20) = (uint) 7;
+            memmove((void *) _Ptr, (void *) _First, 24);
+            *(uint *) ((nint) _First + 16) = 0;
+            *(uint *) ((nint) _First + 20) = 7;
             *(char *) _First = '\0';
             *(uint *) ((nint) _Backout + 4) = _Ptr + 24;
         }
@@ -1373,7 +1373,7 @@ internal unsafe partial class Module1
         DestroyContainer((std.bzc *) ((nint) a + 8));
         if ((__flags & 1) != 0)
         {
-            delete((void *) a, (uint) 44);
+            delete((void *) a, 44);
         }
         return a;
     }
@@ -1429,13 +1429,13 @@ internal unsafe partial class Module1
         if (_Count <= _Old_capacity)
         {
             sbyte * _Old_ptr = (sbyte *) a;
-            if ((uint) 16 <= _Old_capacity)
+            if (16 <= _Old_capacity)
             {
                 _Old_ptr = (sbyte *) *((uint *) a);
             }
             *(uint *) ((nint) a + 16) = _Count;
             MoveBytes(_Old_ptr, _Ptr, _Count);
-            *((sbyte *) ((nint) _Old_ptr + (int) _Count)) = (sbyte) 0;
+            *((sbyte *) ((nint) _Old_ptr + (int) _Count)) = 0;
             return a;
         }
         if (_Count > 2147483647)
@@ -1452,16 +1452,16 @@ internal unsafe partial class Module1
             _New_capacity = _Old_capacity + (_Old_capacity >> 1);
         }
         uint _New_bytes = _New_capacity + 1;
-        sbyte * _New_ptr = (sbyte *) (_New_bytes >= (uint) 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
+        sbyte * _New_ptr = (sbyte *) (_New_bytes >= 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
         *(uint *) ((nint) a + 16) = _Count;
         *(uint *) ((nint) a + 20) = _New_capacity;
         memmove((void *) _New_ptr, (void *) _Ptr, _Count);
-        *((sbyte *) ((nint) _New_ptr + (int) _Count)) = (sbyte) 0;
-        if ((uint) 16 <= _Old_capacity)
+        *((sbyte *) ((nint) _New_ptr + (int) _Count)) = 0;
+        if (16 <= _Old_capacity)
         {
             uint _Bytes = _Old_capacity + 1;
             uint _Old = *((uint *) a);
-            if (_Bytes >= (uint) 4096)
+            if (_Bytes >= 4096)
             {
                 _Old = *((uint *) ((nint) _Old - 4));
                 _Bytes = _Bytes + 35;
@@ -1476,7 +1476,7 @@ internal unsafe partial class Module1
         uint _Old_size = *((uint *) ((nint) a + 16));
         uint _Old_capacity = *((uint *) ((nint) a + 20));
         char * _Old_ptr = (char *) a;
-        if ((uint) 8 <= _Old_capacity)
+        if (8 <= _Old_capacity)
         {
             _Old_ptr = (char *) *((uint *) a);
         }
@@ -1502,17 +1502,17 @@ internal unsafe partial class Module1
             _New_capacity = _Old_capacity + (_Old_capacity >> 1);
         }
         uint _New_bytes = (_New_capacity + 1) * 2;
-        char * _New_ptr = (char *) (_New_bytes >= (uint) 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
+        char * _New_ptr = (char *) (_New_bytes >= 4096 ? AllocateAligned(_New_bytes) : @new(_New_bytes));
         *(uint *) ((nint) a + 16) = _New_size;
         *(uint *) ((nint) a + 20) = _New_capacity;
         memmove((void *) _New_ptr, (void *) _Old_ptr, _Old_size * 2);
         memmove((void *) ((nint) _New_ptr + (int) (_Old_size * 2)), (void *) _Ptr, _Count * 2);
         *((char *) ((nint) _New_ptr + (int) (_New_size * 2))) = '\0';
-        if ((uint) 8 <= _Old_capacity)
+        if (8 <= _Old_capacity)
         {
             uint _Bytes = (_Old_capacity + 1) * 2;
             uint _Old = (uint) _Old_ptr;
-            if (_Bytes >= (uint) 4096)
+            if (_Bytes >= 4096)
             {
                 _Old = *((uint *) ((nint) _Old - 4));
                 _Bytes = _Bytes + 35;
@@ -1526,7 +1526,7 @@ internal unsafe partial class Module1
     {
         uint _Total = _Prefix_size + _Size;
         int _Width = *((int *) ((nint) os + 24));
-        uint _Pad = (_Width > 0 && (uint) _Width > _Total) ? (uint) _Width - _Total : (uint) 0;
+        uint _Pad = (_Width > 0 && (uint) _Width > _Total) ? (uint) _Width - _Total : 0;
         int _Adjust = *((int *) ((nint) os + 16)) & 448;
         for (int _Part = 0; _Part != 5; ++_Part)
         {
@@ -1564,14 +1564,14 @@ internal unsafe partial class Module1
     {
         uint _Capacity = *((uint *) ((nint) traceStream + 8));
         uint _Size = *((uint *) ((nint) traceStream + 12));
-        if (_Capacity != (uint) 0)
+        if (_Capacity != 0)
         {
             if (_Size >= _Capacity)
             {
                 _Size = _Capacity - 1;
                 *(uint *) ((nint) traceStream + 12) = _Size;
             }
-            *((sbyte *) ((nint) (*((uint *) ((nint) traceStream + 4))) + (int) _Size)) = (sbyte) 0;
+            *((sbyte *) ((nint) (*((uint *) ((nint) traceStream + 4))) + (int) _Size)) = 0;
         }
     }
     internal static void * Allocate(eka.abi_v1_allocator * a, uint size, uint alignment)
@@ -1581,7 +1581,7 @@ internal unsafe partial class Module1
     internal static void FreeStringStorage(eka.types.aav * a, int A_1)
     {
         uint _Data = *((uint *) a);
-        if (_Data != (uint) 0 && _Data != (uint) ((nint) a + 16) && *((uint *) ((nint) a + 12)) == (uint) 0)
+        if (_Data != 0 && _Data != (uint) ((nint) a + 16) && *((uint *) ((nint) a + 12)) == 0)
         {
             FreeHeapMemory((void *) _Data);
         }
@@ -1642,15 +1642,15 @@ internal unsafe partial class Module1
         uint _Data = *((uint *) other);
         if (_Data == (uint) ((nint) other + 16))
         {
-            memmove((void *) ((nint) a + 16), (void *) ((nint) other + 16), (uint) 16);
+            memmove((void *) ((nint) a + 16), (void *) ((nint) other + 16), 16);
             _Data = (uint) ((nint) a + 16);
         }
         *(uint *) a = _Data;
         *(uint *) ((nint) a + 4) = *((uint *) ((nint) other + 4));
         *(uint *) ((nint) a + 8) = *((uint *) ((nint) other + 8));
         *(uint *) other = (uint) ((nint) other + 16);
-        *(uint *) ((nint) other + 4) = (uint) 0;
-        *(uint *) ((nint) other + 8) = (uint) 15;
-        *(sbyte *) ((nint) other + 16) = (sbyte) 0;
+        *(uint *) ((nint) other + 4) = 0;
+        *(uint *) ((nint) other + 8) = 15;
+        *(sbyte *) ((nint) other + 16) = 0;
     }
 }
