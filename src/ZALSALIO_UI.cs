@@ -275,15 +275,15 @@ internal unsafe partial class Module1
 		return (eka.property_bag*)((byte*)AsException(self) + 56);
 	}
 
-	internal unsafe static eka.call_stack* CopyCallStack(eka.call_stack* self, eka.call_stack* other)
+	internal unsafe static eka.call_stack* MoveAssign(eka.call_stack* self, eka.call_stack* other)
 	{
-		CopyCallStackContext((eka.call_stack_context*)self, (eka.call_stack_context*)other);
+		MoveAssign((eka.call_stack_context*)self, (eka.call_stack_context*)other);
 		return self;
 	}
 
-	internal unsafe static eka.call_stack_context* CopyCallStackContext(eka.call_stack_context* self, eka.call_stack_context* other)
+	internal unsafe static eka.call_stack_context* MoveAssign(eka.call_stack_context* self, eka.call_stack_context* other)
 	{
-		// Move assignment: each vector is cleared, then swapped with the source's, which is left empty.
+		// Each vector is cleared, then swapped with the source's, which is left empty.
 		*(int*)((byte*)self + 4) = *(int*)self;
 		SwapFrames((eka.types.lt*)self, (eka.types.lt*)other);
 		eka.types.lu* modules = (eka.types.lu*)((byte*)self + 16);
@@ -1115,9 +1115,9 @@ internal unsafe partial class Module1
 		return *(eka.module_information**)self;
 	}
 
-	internal unsafe static eka.types.lu* AssignModules(eka.types.lu* self, eka.types.lu* x)
+	internal unsafe static eka.types.lu* MoveAssign(eka.types.lu* self, eka.types.lu* x)
 	{
-		// Move assignment: clear, then swap with x, which is left empty.
+		// Clear, then swap with x, which is left empty.
 		ClearModules(self);
 		SwapModules(self, x);
 		return self;
