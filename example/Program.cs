@@ -23,7 +23,7 @@ static unsafe class Host
         Console.WriteLine($"single-instance guard {args[0]}: taken");
 
         var container = new DaldarioLab.UI.Framework.IoC.UnityContainer();
-        var handle = (msclr.cjn*)Module1.@new(4);
+        var handle = (msclr.gcroot_IUnityContainer*)Module1.@new(4);
         Module1.InitContainerHandle(handle, container);
         Module1.RegisterServices(handle);
         Module1.FreeContainerHandle(handle);

@@ -297,18 +297,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe boost.detail.lcast.cau* InitRange(boost.detail.lcast.cau* self, sbyte* begin, sbyte* end)
+    internal static unsafe boost.detail.lcast.to_target_stream_char* InitRange(boost.detail.lcast.to_target_stream_char* self, sbyte* begin, sbyte* end)
     {
         *(int*)self = (int)begin;
         *(int*)((nint)self + 4) = (int)end;
         return self;
     }
 
-    internal static unsafe sbyte* GetFinish(boost.detail.lcast.cav* self) => (sbyte*)*(int*)((nint)self + 28);
+    internal static unsafe sbyte* GetFinish(boost.detail.lcast.optimized_src_stream_char_21* self) => (sbyte*)*(int*)((nint)self + 28);
 
-    internal static unsafe sbyte* GetStart(boost.detail.lcast.cav* self) => (sbyte*)*(int*)((nint)self + 24);
+    internal static unsafe sbyte* GetStart(boost.detail.lcast.optimized_src_stream_char_21* self) => (sbyte*)*(int*)((nint)self + 24);
 
-    internal static unsafe boost.detail.lcast.cav* InitBuffer(boost.detail.lcast.cav* self)
+    internal static unsafe boost.detail.lcast.optimized_src_stream_char_21* InitBuffer(boost.detail.lcast.optimized_src_stream_char_21* self)
     {
         *(int*)((nint)self + 24) = (int)self;
         *(int*)((nint)self + 28) = (int)((nint)self + 21);
@@ -388,14 +388,14 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe eka.ja* ToView(eka.types.mg* self, eka.ja* result)
+    internal static unsafe eka.basic_string_view_wchar* ToView(eka.types.mg* self, eka.basic_string_view_wchar* result)
     {
         *(int*)result = *(int*)self;
         *(int*)((nint)result + 4) = *(int*)((nint)self + 4);
         return result;
     }
 
-    internal static unsafe eka.ja* InitView(eka.ja* self, char* data)
+    internal static unsafe eka.basic_string_view_wchar* InitView(eka.basic_string_view_wchar* self, char* data)
     {
         uint length = WideStringLength(data);
         *(int*)self = (int)data;
@@ -432,7 +432,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* DereferenceIterator(sbyte** _It) => *_It;
 
-    internal static unsafe boost.detail.caz* InitUnsignedWriter(boost.detail.caz* self, uint n_param, sbyte* finish)
+    internal static unsafe boost.detail.lcast_put_unsigned_uint_char* InitUnsignedWriter(boost.detail.lcast_put_unsigned_uint_char* self, uint n_param, sbyte* finish)
     {
         *(int*)self = (int)n_param;
         *(int*)((nint)self + 4) = (int)finish;
@@ -441,7 +441,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int CompareChars(eka.ja.compare_chars_3way* comparer, char left, char right)
+    internal static unsafe int CompareChars(eka.basic_string_view_wchar.compare_chars_3way* comparer, char left, char right)
     {
         int result = 0;
         if (left != right)
@@ -460,7 +460,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetData(eka.types.ly* self) => *(sbyte**)self;
 
-    internal static unsafe sbyte* Convert(boost.detail.caz* self)
+    internal static unsafe sbyte* Convert(boost.detail.lcast_put_unsigned_uint_char* self)
     {
         while (ConvertNextDigit(self))
         {
@@ -494,15 +494,15 @@ internal partial class Module1
 
     internal static unsafe void* VoidifyIterator(HBITMAP__** _It) => _It;
 
-    internal static unsafe char* Begin(eka.ja* _Cont) => *(char**)_Cont;
+    internal static unsafe char* Begin(eka.basic_string_view_wchar* _Cont) => *(char**)_Cont;
 
-    internal static unsafe char* End(eka.ja* _Cont) => (char*)(*(int*)((nint)_Cont + 4) * 2 + *(int*)_Cont);
+    internal static unsafe char* End(eka.basic_string_view_wchar* _Cont) => (char*)(*(int*)((nint)_Cont + 4) * 2 + *(int*)_Cont);
 
     internal static unsafe int Difference(std.fl* self, std.fl* _Right) => *(int*)self - *(int*)_Right;
 
-    internal static unsafe char* GetDataEnd(eka.ja* self) => (char*)(*(int*)((nint)self + 4) * 2 + *(int*)self);
+    internal static unsafe char* GetDataEnd(eka.basic_string_view_wchar* self) => (char*)(*(int*)((nint)self + 4) * 2 + *(int*)self);
 
-    internal static unsafe char* GetData(eka.ja* self) => *(char**)self;
+    internal static unsafe char* GetData(eka.basic_string_view_wchar* self) => *(char**)self;
 
     internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.kb* r)
     {
@@ -1181,7 +1181,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ConvertNextDigit(boost.detail.caz* self)
+    internal static unsafe bool ConvertNextDigit(boost.detail.lcast_put_unsigned_uint_char* self)
     {
         uint value = (uint)*(int*)self;
         sbyte* finish = (sbyte*)(*(int*)((nint)self + 4) - 1);
@@ -1197,8 +1197,8 @@ internal partial class Module1
         byte* writer = stackalloc byte[16];
         sbyte* buffer = stackalloc sbyte[12];
         sbyte* finish = buffer + 12;
-        InitUnsignedWriter((boost.detail.caz*)writer, ToUnsignedAbs(*arg), finish);
-        sbyte* start = Convert((boost.detail.caz*)writer);
+        InitUnsignedWriter((boost.detail.lcast_put_unsigned_uint_char*)writer, ToUnsignedAbs(*arg), finish);
+        sbyte* start = Convert((boost.detail.lcast_put_unsigned_uint_char*)writer);
         if (*arg < 0)
         {
             start = start - 1;

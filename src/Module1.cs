@@ -285,7 +285,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static zalsalio.ui.tray.ProductState * SharedPtrArrow(boost.uj * a)
+    internal static zalsalio.ui.tray.ProductState * SharedPtrArrow(boost.shared_ptr_ProductState * a)
     {
         return (zalsalio.ui.tray.ProductState *) *((uint *) a);
     }
@@ -293,7 +293,7 @@ internal unsafe partial class Module1
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
-    internal static zalsalio.product_helper.Localizer * SharedPtrArrow(boost.bfa * a)
+    internal static zalsalio.product_helper.Localizer * SharedPtrArrow(boost.shared_ptr_Localizer * a)
     {
         return (zalsalio.product_helper.Localizer *) *((uint *) a);
     }
@@ -319,7 +319,7 @@ internal unsafe partial class Module1
         MoveAssign((eka.types.aav *) a, (eka.types.aav *) other);
         return a;
     }
-    internal static eka.ja * InitView(eka.ja * a, char * data, uint size)
+    internal static eka.basic_string_view_wchar * InitView(eka.basic_string_view_wchar * a, char * data, uint size)
     {
         *(uint *) a = (uint) data;
         *(uint *) ((nint) a + 4) = (uint) size;
@@ -1420,7 +1420,7 @@ internal unsafe partial class Module1
     internal static int ComparePathStrings(eka.types.mg * a, char * s)
     {
         byte * _View = stackalloc byte[8];
-        InitView((eka.ja *) _View, s);
+        InitView((eka.basic_string_view_wchar *) _View, s);
         return ComparePathStrings(a, (eka.types.mg *) _View);
     }
     internal static std.kb * Assign(std.kb * a, sbyte * _Ptr, uint _Count)

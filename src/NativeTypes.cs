@@ -14,7 +14,7 @@ internal struct _IMAGE_NT_HEADERS { }
 internal struct _RTL_CRITICAL_SECTION { }
 namespace ATL
 {
-    internal struct bos { }
+    internal struct CSimpleArray_ushort { }
     internal struct bqt { }
     internal struct bqv { }
     internal struct bqx { }
@@ -48,47 +48,47 @@ namespace aj
     internal struct __clr_placement_new_t { }
     internal struct afe { }
     internal struct agu { }
-    internal struct ahy { }
-    internal struct aib { }
-    internal struct ald { }
-    internal struct amc { }
-    internal struct amu { }
-    internal struct amv { }
-    internal struct apk { }
+    internal struct pair_const_group_key_list_iterator { }
+    internal struct _Tree_node_group_map { }
+    internal struct pair_Tree_node_group_map_ptr_bool { }
+    internal struct pair_const_uint_shared_ptr { }
+    internal struct allocator_Tree_node_group_map { }
+    internal struct group_key_less_int { }
+    internal struct tuple_group_key_ref { }
     internal struct apv { }
     internal struct aqn { }
-    internal struct aqt { }
-    internal struct aqu { }
-    internal struct asz { }
-    internal struct auj { }
-    internal struct auk { }
+    internal struct invoke_visitor_expired_weak_ptr_visitor { }
+    internal struct invoke_visitor_lock_weak_ptr_visitor { }
+    internal struct tuple_uint_ref { }
+    internal struct visitation_impl_step_end { }
+    internal struct _Tuple_val_int_ref { }
     internal struct aup { }
-    internal struct auq { }
+    internal struct sp_counted_impl_p_grouped_list { }
     internal struct aut { }
-    internal struct awv { }
-    internal struct awz { }
-    internal struct axb { }
-    internal struct axc { }
-    internal struct axi { }
+    internal struct _Tuple_val_group_key_ref { }
+    internal struct sp_counted_impl_p_mutex { }
+    internal struct sp_counted_impl_p_signal_impl { }
+    internal struct sp_counted_impl_p_slot { }
+    internal struct _Tuple_val_uint_ref { }
     internal struct axj { }
-    internal struct axl { }
-    internal struct bge { }
+    internal struct _Uninitialized_backout_shared_ptr_void { }
+    internal struct int_20 { }
     internal struct bid { }
-    internal struct big { }
-    internal struct bij { }
-    internal struct bta { }
-    internal struct btb { }
-    internal struct btc { }
-    internal struct btd { }
-    internal struct btl { }
-    internal struct btm { }
-    internal struct btq { }
-    internal struct btr { }
-    internal struct go { }
-    internal struct il { }
-    internal struct iu { }
-    internal struct iv { }
-    internal struct ka { }
+    internal struct value_InterprocessMessaging_ptr { }
+    internal struct type_optional_int { }
+    internal struct list_value_Messaging_arg1_arg2 { }
+    internal struct tuple_value_Messaging_arg1_arg2 { }
+    internal struct tuple_arg1_arg2 { }
+    internal struct tuple_arg2 { }
+    internal struct _Tuple_val_arg1 { }
+    internal struct accept_lambda_tracked_objects_visitor { }
+    internal struct _Tuple_val_arg2 { }
+    internal struct list_uint_ref_int_ref { }
+    internal struct false_ { }
+    internal struct true_ { }
+    internal struct index_sequence_empty { }
+    internal struct index_sequence_0 { }
+    internal struct tuple_empty { }
     internal struct vm { }
 }
 namespace app_core
@@ -106,47 +106,47 @@ namespace boost
 {
     namespace _bi
     {
-        internal struct bsu { }
+        internal struct bind_t_InterprocessMessaging { }
     }
     namespace _mfi
     {
-        [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bif { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct mf_InterprocessMessaging { }
     }
-    internal struct aak { }
+    internal struct shared_ptr_signal_impl { }
     internal struct acr { }
-    internal struct aeo { }
-    internal struct afu { }
-    internal struct afx { }
-    internal struct agq { }
-    internal struct agv { }
-    internal struct ahu { }
+    internal struct shared_ptr_invocation_state { }
+    internal struct shared_ptr_mutex { }
+    internal struct false_type { }
+    internal struct shared_ptr_slot { }
+    internal struct shared_ptr_grouped_list { }
+    internal struct shared_ptr_connection_body { }
     namespace algorithm
     {
         namespace detail
         {
-            internal struct cja { }
+            internal struct is_any_ofF_wchar_t { }
         }
     }
     internal struct alm { }
     internal struct arh { }
     internal struct ark { }
-    internal struct bdb { }
-    internal struct bfa { }
-    internal struct bfz { }
+    internal struct arg_2 { }
+    internal struct shared_ptr_Localizer { }
+    internal struct arg_1 { }
     internal struct caw { }
-    internal struct cfr { }
-    internal struct cfs { }
-    internal struct cft { }
-    internal struct ckm { }
-    internal struct ckn { }
+    internal struct shared_ptr_INativeProcessEventPublisher { }
+    internal struct shared_ptr_INativeDatabaseEventPublisher { }
+    internal struct shared_ptr_IMemoryPrefetcher { }
+    internal struct scoped_ptr_InterprocessMessaging { }
+    internal struct scoped_ptr_ProductTrayIcon { }
     namespace detail
     {
         namespace aligned_storage
         {
             internal struct ahw { }
         }
-        internal struct alt { }
-        internal struct caz { }
+        internal struct sp_ms_deleter_invocation_state { }
+        internal struct lcast_put_unsigned_uint_char { }
         namespace function
         {
             internal struct function_buffer { }
@@ -155,8 +155,8 @@ namespace boost
         }
         namespace lcast
         {
-            internal struct cau { }
-            internal struct cav { }
+            internal struct to_target_stream_char { }
+            internal struct optimized_src_stream_char_21 { }
         }
         internal struct shared_count { }
         internal struct sp_any_pointer { }
@@ -168,62 +168,62 @@ namespace boost
         }
         internal struct weak_count { }
     }
-    internal struct hu
+    internal struct void_weak_ptr_variant
     {
         internal struct has_fallback_type_ { }
     }
-    internal struct hv
+    internal struct void_shared_ptr_variant
     {
         internal struct has_fallback_type_ { }
     }
     namespace iterators
     {
-        internal struct fz { }
+        internal struct function_output_iterator_does_nothing { }
     }
     namespace mpl
     {
     }
     namespace optional_detail
     {
-        internal struct acl { }
+        internal struct optional_base_int { }
         internal struct init_value_tag { }
-        internal struct vl { }
+        internal struct optional_base_optional_int { }
     }
     namespace signals2
     {
-        internal struct ajx { }
+        internal struct slot_void_uint_int { }
         internal struct connection { }
         namespace detail
         {
-            internal struct acj
+            internal struct signal_impl_void_uint_int
             {
                 internal struct invocation_state { }
             }
-            internal struct aep { }
-            internal struct afb { }
-            internal struct afc { }
-            internal struct aff { }
+            internal struct garbage_collecting_lock_mutex { }
+            internal struct grouped_list_int_connection_body { }
+            internal struct connection_body_void_uint_int { }
+            internal struct unique_lock_mutex { }
             internal struct connection_body_base { }
             internal struct expired_weak_ptr_visitor { }
             internal struct foreign_void_shared_ptr { }
             internal struct scope_guard_impl_base { }
             internal struct tracked_objects_visitor { }
-            internal struct vr
+            internal struct auto_buffer_shared_ptr_void
             {
                 internal struct members_type { }
             }
         }
         internal struct mutex { }
         internal struct slot_base { }
-        internal struct vn { }
+        internal struct signal_void_uint_int { }
     }
-    internal struct tb { }
+    internal struct shared_ptr_void { }
     internal struct te { }
-    internal struct tg { }
-    internal struct tj { }
-    internal struct tn { }
-    internal struct tq { }
-    internal struct uj { }
+    internal struct weak_ptr_connection_body_base { }
+    internal struct optional_int { }
+    internal struct optional_optional_int { }
+    internal struct shared_ptr_DuplicateProcessGuard { }
+    internal struct shared_ptr_ProductState { }
 }
 namespace eka
 {
@@ -241,35 +241,35 @@ namespace eka
     internal struct adf { }
     internal struct adl { }
     internal struct ane { }
-    internal struct ang { }
+    internal struct ServiceLocatorHolder { }
     internal struct beh { }
     internal struct bex { }
     internal struct bey { }
     internal struct bez { }
-    internal struct bpe { }
-    internal struct bpf { }
-    internal struct bpg { }
-    internal struct bpp { }
-    internal struct bpu { }
+    internal struct optional_FileChannelConfig { }
+    internal struct optional_RotationFileChannelConfig { }
+    internal struct optional_SystemLogChannelConfig { }
+    internal struct optional_ConsoleChannelConfig { }
+    internal struct optional_MemoryChannelConfig { }
     internal struct call_stack { }
     internal struct call_stack_context { }
-    internal struct cjl { }
-    internal struct cjm { }
-    internal struct cjo { }
-    internal struct cjr { }
-    internal struct cjt { }
-    internal struct cko { }
-    internal struct cuj { }
+    internal struct objptr_t_IDatabase { }
+    internal struct objptr_t_IPluginInstallStatistics { }
+    internal struct objptr_t_IClient { }
+    internal struct objptr_t_TracerObject { }
+    internal struct objptr_t_ITraceStateProvider { }
+    internal struct objptr_t_IServiceHolder { }
+    internal struct objptr_t_ITracerController { }
     internal struct cus { }
-    internal struct cuu { }
-    internal struct cuy
+    internal struct owned_string_ptr { }
+    internal struct basic_string_char
     {
         internal struct heap_layout_type { }
         internal struct inplace_layout_type { }
         internal struct layout_type { }
     }
     internal struct cvt { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct dc { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct basic_string_view_char { }
     namespace detail
     {
         internal struct TraceBufferHolder { }
@@ -279,16 +279,16 @@ namespace eka
         internal struct TraceStreamProxy { }
         internal struct TraceSubmitter { }
         internal struct TracerProvider { }
-        internal struct ada { }
+        internal struct ScopedLibraryHandle { }
         internal struct cjg { }
         internal struct cjh { }
-        internal struct cjq { }
-        internal struct cjs { }
+        internal struct TracerObjectImpl { }
+        internal struct TracerObject { }
         internal struct cuq { }
         internal struct cut { }
-        internal struct lw { }
-        internal struct wa { }
-        internal struct xm { }
+        internal struct fixed_string_buffer_36 { }
+        internal struct ModuleHandleHolder { }
+        internal struct fixed_string_impl_36 { }
     }
     internal struct exception { }
     namespace filesystem
@@ -303,22 +303,22 @@ namespace eka
     }
     internal struct gp { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct guid_t { }
-    internal struct ja
+    internal struct basic_string_view_wchar
     {
         internal struct compare_chars_3way { }
     }
-    internal struct ku { }
-    internal struct ld { }
-    internal struct lr { }
-    internal struct mn { }
+    internal struct result_errinfo { }
+    internal struct objptr_t_IObject { }
+    internal struct fixed_string_36 { }
+    internal struct objptr_t_IServiceLocator { }
     internal struct module_information { }
     namespace mpl_v2
     {
         internal struct byr { }
         internal struct bys { }
-        internal struct gk { }
-        internal struct gl { }
-        internal struct gm { }
+        internal struct int_3 { }
+        internal struct int_2 { }
+        internal struct int_1 { }
         internal struct gn { }
     }
     internal struct mr { }
@@ -432,7 +432,7 @@ namespace k
 }
 namespace msclr
 {
-    internal struct cjn { }
+    internal struct gcroot_IUnityContainer { }
 }
 namespace std
 {
@@ -641,7 +641,7 @@ namespace zalsalio
         {
             namespace __l2
             {
-                internal struct chj { }
+                internal struct lambda_TrayMenuCommand { }
             }
         }
         namespace tray

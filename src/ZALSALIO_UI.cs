@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 		return (eka.rtti.type_traits_t)((byte)first | (byte)second);
 	}
 
-	internal unsafe static eka.ku* make_result_errinfo(eka.ku* self, int rc)
+	internal unsafe static eka.result_errinfo* make_result_errinfo(eka.result_errinfo* self, int rc)
 	{
 		*(int*)self = rc;
 		return self;
@@ -211,9 +211,9 @@ internal unsafe partial class Module1
 		return Win32ErrorToResult(*(uint*)self);
 	}
 
-	internal unsafe static eka.lr* ConstructFrom(eka.lr* self, eka.dc value)
+	internal unsafe static eka.fixed_string_36* ConstructFrom(eka.fixed_string_36* self, eka.basic_string_view_char value)
 	{
-		ConstructFixedString((eka.detail.xm*)self, value);
+		ConstructFixedString((eka.detail.fixed_string_impl_36*)self, value);
 		return self;
 	}
 
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
 		DestroyTree((std.acm*)self, (std.acn*)self);
 	}
 
-	internal unsafe static void ResetOptional(boost.tn* self)
+	internal unsafe static void ResetOptional(boost.optional_optional_int* self)
 	{
 		if (*(byte*)self != 0)
 		{
@@ -415,7 +415,7 @@ internal unsafe partial class Module1
 		PostMessageW(*(HWND__**)((byte*)self + 4), 32770u, (uint)exitCode, 0);
 	}
 
-	internal unsafe static void ReleaseSharedCount(boost.cfr* self)
+	internal unsafe static void ReleaseSharedCount(boost.shared_ptr_INativeProcessEventPublisher* self)
 	{
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
@@ -424,7 +424,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void ReleaseSharedCount(boost.cfs* self)
+	internal unsafe static void ReleaseSharedCount(boost.shared_ptr_INativeDatabaseEventPublisher* self)
 	{
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
 		PostMessageW(*(HWND__**)((byte*)self + 4), 32777u, 0u, 0);
 	}
 
-	internal unsafe static void ReleaseSharedCount(boost.cft* self)
+	internal unsafe static void ReleaseSharedCount(boost.shared_ptr_IMemoryPrefetcher* self)
 	{
 		uint count = *(uint*)((byte*)self + 4);
 		if (count != 0)
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void RegisterServices(void* unityContainerGcRoot)
 	{
-		DaldarioLab.UI.Framework.IoC.IUnityContainer unityContainer = GetUnityContainer((msclr.cjn*)unityContainerGcRoot);
+		DaldarioLab.UI.Framework.IoC.IUnityContainer unityContainer = GetUnityContainer((msclr.gcroot_IUnityContainer*)unityContainerGcRoot);
 		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IServiceLocator>(CreateServiceLocator);
 		unityContainer.RegisterSingleton<DaldarioLab.UI.Core.Eka.IRemoteServiceLocator>(CreateRemoteServiceLocator);
 		unityContainer.RegisterSingleton<DaldarioLab.Zalsalio.UI.Services.IProcessEventPublisher>(CreateProcessEventPublisher);
@@ -598,12 +598,12 @@ internal unsafe partial class Module1
 		return *(eka.ITracer**)GetGlobalTracerAddress();
 	}
 
-	internal unsafe static void OnTrayMenuCommand(zalsalio.ui.ay.__l2.chj* self, uint wParam, int lParam)
+	internal unsafe static void OnTrayMenuCommand(zalsalio.ui.ay.__l2.lambda_TrayMenuCommand* self, uint wParam, int lParam)
 	{
 		HandleTrayMenuCommand(*(zalsalio.ui.UiCoreImpl**)self, (zalsalio.ui.tray.tray_menu_command.Type)(int)wParam);
 	}
 
-	internal unsafe static zalsalio.ui.ay.__l2.chj* InitTrayCallback(zalsalio.ui.ay.__l2.chj* self, zalsalio.ui.UiCoreImpl* _This)
+	internal unsafe static zalsalio.ui.ay.__l2.lambda_TrayMenuCommand* InitTrayCallback(zalsalio.ui.ay.__l2.lambda_TrayMenuCommand* self, zalsalio.ui.UiCoreImpl* _This)
 	{
 		*(zalsalio.ui.UiCoreImpl**)self = _This;
 		return self;
@@ -648,47 +648,47 @@ internal unsafe partial class Module1
 		return AtomicLoad((std.ckj*)((byte*)self + 132));
 	}
 
-	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics* GetPluginInstallStatistics(eka.cjm* self)
+	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics* GetPluginInstallStatistics(eka.objptr_t_IPluginInstallStatistics* self)
 	{
 		return *(zalsalio.bl.statistics.IPluginInstallStatistics**)self;
 	}
 
-	internal unsafe static zalsalio.bl.IDatabase** AddressOf(eka.cjl* self)
+	internal unsafe static zalsalio.bl.IDatabase** AddressOf(eka.objptr_t_IDatabase* self)
 	{
 		return (zalsalio.bl.IDatabase**)self;
 	}
 
-	internal unsafe static eka.cjl* InitEmpty(eka.cjl* self)
+	internal unsafe static eka.objptr_t_IDatabase* InitEmpty(eka.objptr_t_IDatabase* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static DaldarioLab.UI.Framework.IoC.IUnityContainer GetUnityContainer(msclr.cjn* self)
+	internal unsafe static DaldarioLab.UI.Framework.IoC.IUnityContainer GetUnityContainer(msclr.gcroot_IUnityContainer* self)
 	{
 		IntPtr value = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)value;
 		return (DaldarioLab.UI.Framework.IoC.IUnityContainer)gCHandle.Target;
 	}
 
-	internal unsafe static zalsalio.service.IClient* GetClient(eka.cjo* self)
+	internal unsafe static zalsalio.service.IClient* GetClient(eka.objptr_t_IClient* self)
 	{
 		return *(zalsalio.service.IClient**)self;
 	}
 
-	internal unsafe static zalsalio.service.IClient** AddressOf(eka.cjo* self)
+	internal unsafe static zalsalio.service.IClient** AddressOf(eka.objptr_t_IClient* self)
 	{
 		return (zalsalio.service.IClient**)self;
 	}
 
-	internal unsafe static eka.cjo* InitEmpty(eka.cjo* self)
+	internal unsafe static eka.objptr_t_IClient* InitEmpty(eka.objptr_t_IClient* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static int QueryInterface(eka.detail.cjq* self, uint iid, void** @object)
+	internal unsafe static int QueryInterface(eka.detail.TracerObjectImpl* self, uint iid, void** @object)
 	{
 		void* found = FindObjectInterface(self, iid);
 		if (found != null)
@@ -700,48 +700,48 @@ internal unsafe partial class Module1
 		return -2147483647;
 	}
 
-	internal unsafe static uint Release(eka.detail.cjq* self)
+	internal unsafe static uint Release(eka.detail.TracerObjectImpl* self)
 	{
 		uint count = AtomicSubtract((uint*)((byte*)self + 48), 1u);
 		if (count == 0)
 		{
-			DeleteInstance((eka.detail.cjs*)self);
+			DeleteInstance((eka.detail.TracerObject*)self);
 		}
 		return count;
 	}
 
-	internal unsafe static uint AddRef(eka.detail.cjq* self)
+	internal unsafe static uint AddRef(eka.detail.TracerObjectImpl* self)
 	{
 		return AtomicAdd((uint*)((byte*)self + 48), 1u);
 	}
 
-	internal unsafe static eka.detail.cjs* Detach(eka.cjr* self)
+	internal unsafe static eka.detail.TracerObject* Detach(eka.objptr_t_TracerObject* self)
 	{
-		eka.detail.cjs* result = *(eka.detail.cjs**)self;
+		eka.detail.TracerObject* result = *(eka.detail.TracerObject**)self;
 		*(int*)self = 0;
 		return result;
 	}
 
-	internal unsafe static void ReleaseObject(eka.cjr* self)
+	internal unsafe static void ReleaseObject(eka.objptr_t_TracerObject* self)
 	{
-		eka.detail.cjq* target = *(eka.detail.cjq**)self;
+		eka.detail.TracerObjectImpl* target = *(eka.detail.TracerObjectImpl**)self;
 		if (target != null)
 		{
 			Release(target);
 		}
 	}
 
-	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* GetTraceStateProvider(eka.cjt* self)
+	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* GetTraceStateProvider(eka.objptr_t_ITraceStateProvider* self)
 	{
 		return *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)self;
 	}
 
-	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* PeekTraceStateProvider(eka.cjt* self)
+	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* PeekTraceStateProvider(eka.objptr_t_ITraceStateProvider* self)
 	{
 		return *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)self;
 	}
 
-	internal unsafe static void FreeBuffer(boost.algorithm.detail.cja* self)
+	internal unsafe static void FreeBuffer(boost.algorithm.detail.is_any_ofF_wchar_t* self)
 	{
 		bool isInline;
 		if (*(uint*)((byte*)self + 16) <= 8u)
@@ -794,12 +794,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static zalsalio.ui.IMemoryPrefetcher* GetMemoryPrefetcher(boost.cft* self)
+	internal unsafe static zalsalio.ui.IMemoryPrefetcher* GetMemoryPrefetcher(boost.shared_ptr_IMemoryPrefetcher* self)
 	{
 		return *(zalsalio.ui.IMemoryPrefetcher**)self;
 	}
 
-	internal unsafe static boost.cft* InitEmpty(boost.cft* self)
+	internal unsafe static boost.shared_ptr_IMemoryPrefetcher* InitEmpty(boost.shared_ptr_IMemoryPrefetcher* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -835,53 +835,53 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static boost.cfs* InitEmpty(boost.cfs* self)
+	internal unsafe static boost.shared_ptr_INativeDatabaseEventPublisher* InitEmpty(boost.shared_ptr_INativeDatabaseEventPublisher* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 
-	internal unsafe static boost.cfr* InitEmpty(boost.cfr* self)
+	internal unsafe static boost.shared_ptr_INativeProcessEventPublisher* InitEmpty(boost.shared_ptr_INativeProcessEventPublisher* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 
-	internal unsafe static zalsalio.ui.InterprocessMessaging* GetInterprocessMessaging(boost.ckm* self)
+	internal unsafe static zalsalio.ui.InterprocessMessaging* GetInterprocessMessaging(boost.scoped_ptr_InterprocessMessaging* self)
 	{
 		return *(zalsalio.ui.InterprocessMessaging**)self;
 	}
 
-	internal unsafe static void DestroyInterprocessMessaging(boost.ckm* self)
+	internal unsafe static void DestroyInterprocessMessaging(boost.scoped_ptr_InterprocessMessaging* self)
 	{
 		CheckedDelete(*(zalsalio.ui.InterprocessMessaging**)self);
 	}
 
-	internal unsafe static boost.ckm* InitInterprocessMessaging(boost.ckm* self, zalsalio.ui.InterprocessMessaging* p)
+	internal unsafe static boost.scoped_ptr_InterprocessMessaging* InitInterprocessMessaging(boost.scoped_ptr_InterprocessMessaging* self, zalsalio.ui.InterprocessMessaging* p)
 	{
 		*(zalsalio.ui.InterprocessMessaging**)self = p;
 		return self;
 	}
 
-	internal unsafe static zalsalio.ui.tray.ProductTrayIcon* GetTrayIcon(boost.ckn* self)
+	internal unsafe static zalsalio.ui.tray.ProductTrayIcon* GetTrayIcon(boost.scoped_ptr_ProductTrayIcon* self)
 	{
 		return *(zalsalio.ui.tray.ProductTrayIcon**)self;
 	}
 
-	internal unsafe static boost.ckn* InitTrayIcon(boost.ckn* self, zalsalio.ui.tray.ProductTrayIcon* p)
+	internal unsafe static boost.scoped_ptr_ProductTrayIcon* InitTrayIcon(boost.scoped_ptr_ProductTrayIcon* self, zalsalio.ui.tray.ProductTrayIcon* p)
 	{
 		*(zalsalio.ui.tray.ProductTrayIcon**)self = p;
 		return self;
 	}
 
-	internal unsafe static zalsalio.IServiceHolder** AddressOf(eka.cko* self)
+	internal unsafe static zalsalio.IServiceHolder** AddressOf(eka.objptr_t_IServiceHolder* self)
 	{
 		return (zalsalio.IServiceHolder**)self;
 	}
 
-	internal unsafe static eka.cko* InitEmpty(eka.cko* self)
+	internal unsafe static eka.objptr_t_IServiceHolder* InitEmpty(eka.objptr_t_IServiceHolder* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -889,11 +889,11 @@ internal unsafe partial class Module1
 
 	internal unsafe static eka.ane* ConstructWithServiceLocator(eka.ane* self, eka.IServiceLocator* sl)
 	{
-		InitServiceLocatorPointer((eka.ang*)self, sl);
+		InitServiceLocatorPointer((eka.ServiceLocatorHolder*)self, sl);
 		return self;
 	}
 
-	internal unsafe static boost.uj* InitEmpty(boost.uj* self)
+	internal unsafe static boost.shared_ptr_ProductState* InitEmpty(boost.shared_ptr_ProductState* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -911,7 +911,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static boost.bfa* InitEmpty(boost.bfa* self)
+	internal unsafe static boost.shared_ptr_Localizer* InitEmpty(boost.shared_ptr_Localizer* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -919,17 +919,17 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasValue(boost.tn* self)
+	internal unsafe static bool HasValue(boost.optional_optional_int* self)
 	{
 		return *(byte*)self != 0;
 	}
 
-	internal unsafe static boost.tj* GetStorage(boost.tn* self)
+	internal unsafe static boost.optional_int* GetStorage(boost.optional_optional_int* self)
 	{
-		return (boost.tj*)((byte*)self + 4);
+		return (boost.optional_int*)((byte*)self + 4);
 	}
 
-	internal unsafe static void ResetOptional(boost.optional_detail.vl* self)
+	internal unsafe static void ResetOptional(boost.optional_detail.optional_base_optional_int* self)
 	{
 		if (*(byte*)self != 0)
 		{
@@ -937,18 +937,18 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void ForwardCall(boost.signals2.vn* self, uint first, int second)
+	internal unsafe static void ForwardCall(boost.signals2.signal_void_uint_int* self, uint first, int second)
 	{
 		InvokeSignal(*(int*)((byte*)self + 8), first, second);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasValue(boost.tj* self)
+	internal unsafe static bool HasValue(boost.optional_int* self)
 	{
 		return *(byte*)self != 0;
 	}
 
-	internal unsafe static int* GetValuePointer(boost.tj* self)
+	internal unsafe static int* GetValuePointer(boost.optional_int* self)
 	{
 		return (int*)((byte*)self + 4);
 	}
@@ -989,12 +989,12 @@ internal unsafe partial class Module1
 		DestroyTree((std.aan*)self, (std.acy*)self);
 	}
 
-	internal unsafe static void SetModuleHandle(eka.detail.wa* self, HINSTANCE__* h)
+	internal unsafe static void SetModuleHandle(eka.detail.ModuleHandleHolder* self, HINSTANCE__* h)
 	{
 		*(HINSTANCE__**)self = h;
 	}
 
-	internal unsafe static void CheckModuleHolder(eka.detail.wa* self)
+	internal unsafe static void CheckModuleHolder(eka.detail.ModuleHandleHolder* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -1002,7 +1002,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static eka.detail.wa* InitModuleHandle(eka.detail.wa* self, HINSTANCE__* h)
+	internal unsafe static eka.detail.ModuleHandleHolder* InitModuleHandle(eka.detail.ModuleHandleHolder* self, HINSTANCE__* h)
 	{
 		*(HINSTANCE__**)self = h;
 		return self;
@@ -1010,20 +1010,20 @@ internal unsafe partial class Module1
 
 	internal unsafe static int GetModuleHolderValue(eka.su* self)
 	{
-		return ResetModuleHandle((eka.detail.wa*)self);
+		return ResetModuleHandle((eka.detail.ModuleHandleHolder*)self);
 	}
 
-	internal unsafe static eka.IServiceLocator** AddressOf(eka.mn* self)
+	internal unsafe static eka.IServiceLocator** AddressOf(eka.objptr_t_IServiceLocator* self)
 	{
 		return (eka.IServiceLocator**)self;
 	}
 
-	internal unsafe static eka.IServiceLocator* GetServiceLocator(eka.mn* self)
+	internal unsafe static eka.IServiceLocator* GetServiceLocator(eka.objptr_t_IServiceLocator* self)
 	{
 		return *(eka.IServiceLocator**)self;
 	}
 
-	internal unsafe static eka.mn* InitEmpty(eka.mn* self)
+	internal unsafe static eka.objptr_t_IServiceLocator* InitEmpty(eka.objptr_t_IServiceLocator* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -1080,22 +1080,22 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static void Reserve(eka.detail.lw* self, uint n)
+	internal unsafe static void Reserve(eka.detail.fixed_string_buffer_36* self, uint n)
 	{
 		SetFixedStringSize((eka.xg*)self, n);
 	}
 
-	internal unsafe static uint GetInlineCapacity(eka.detail.lw* self)
+	internal unsafe static uint GetInlineCapacity(eka.detail.fixed_string_buffer_36* self)
 	{
 		return 36u;
 	}
 
-	internal unsafe static sbyte* GetAlignedStorage(eka.detail.lw* self)
+	internal unsafe static sbyte* GetAlignedStorage(eka.detail.fixed_string_buffer_36* self)
 	{
 		return (sbyte*)self - *((byte*)self + 36) + 36;
 	}
 
-	internal unsafe static sbyte* GetBuffer(eka.detail.lw* self)
+	internal unsafe static sbyte* GetBuffer(eka.detail.fixed_string_buffer_36* self)
 	{
 		return (sbyte*)self;
 	}
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
         d = FindInBuffer(b, f, _Off, c, e);
         return d;
     }
-    internal static int ResetModuleHandle(eka.detail.wa* a)
+    internal static int ResetModuleHandle(eka.detail.ModuleHandleHolder* a)
     {
         int result;
         if (((((((int*)(a))[0]) != 0) ? 1 : 0) != 0))
@@ -1231,8 +1231,8 @@ internal unsafe partial class Module1
 		if (x != null)
 		{
 			uint num;
-			boost.tq* num2;
-			num2 = (boost.tq*)((nint)x + 8);
+			boost.shared_ptr_DuplicateProcessGuard* num2;
+			num2 = (boost.shared_ptr_DuplicateProcessGuard*)((nint)x + 8);
 			num = (uint)(*(int*)((nint)num2 + 4));
 			if (num != 0)
 			{
@@ -1495,7 +1495,7 @@ internal unsafe partial class Module1
 		// The files name no tray_menu_command member, so no command has a handler here: each is ignored.
 	}
 
-	internal unsafe static eka.detail.xm* ConstructFixedString(eka.detail.xm* self, eka.dc value)
+	internal unsafe static eka.detail.fixed_string_impl_36* ConstructFixedString(eka.detail.fixed_string_impl_36* self, eka.basic_string_view_char value)
 	{
 		// A fixed string of 36 chars (byte 36 holds 36 - size) from a view: data at +0, size at +4.
 		sbyte* data = *(sbyte**)&value;
@@ -1744,7 +1744,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void DeleteInstance(eka.detail.cjs* self)
+	internal unsafe static void DeleteInstance(eka.detail.TracerObject* self)
 	{
 		@delete(self);
 	}
@@ -1754,7 +1754,7 @@ internal unsafe partial class Module1
 		// The loader's members are not in these files: its destructor has nothing here to release.
 	}
 
-	internal unsafe static void InitServiceLocatorPointer(eka.ang* self, eka.IServiceLocator* sl)
+	internal unsafe static void InitServiceLocatorPointer(eka.ServiceLocatorHolder* self, eka.IServiceLocator* sl)
 	{
 		*(eka.IServiceLocator**)self = sl;
 		if (sl != null)
@@ -1763,7 +1763,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void* FindObjectInterface(eka.detail.cjq* self, uint iid)
+	internal unsafe static void* FindObjectInterface(eka.detail.TracerObjectImpl* self, uint iid)
 	{
 		// The object's interface map is not in these files: it answers for no interface.
 		return FindInterface(self, iid, null, null, 0u);

@@ -37,12 +37,12 @@ internal partial class Module1
 		return (char*)(*(int*)path);
 	}
 
-	internal unsafe static void VisitTrackedObjects(tracked_objects_visitor* v, bsu* t, int tag)
+	internal unsafe static void VisitTrackedObjects(tracked_objects_visitor* v, bind_t_InterprocessMessaging* t, int tag)
 	{
-		Accept((bta*)((nint)t + 4), v);
+		Accept((list_value_Messaging_arg1_arg2*)((nint)t + 4), v);
 	}
 
-	internal unsafe static void DestroyVariantAlternative(int internal_which, destroyer* visitor, void* storage, tb* t, hv.has_fallback_type_ fallback, int logicalWhich)
+	internal unsafe static void DestroyVariantAlternative(int internal_which, destroyer* visitor, void* storage, shared_ptr_void* t, void_shared_ptr_variant.has_fallback_type_ fallback, int logicalWhich)
 	{
 		uint num = (uint)(*(int*)((nint)storage + 4));
 		if (num != 0)
@@ -51,60 +51,60 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyVariantAlternative(int internal_which, destroyer* visitor, void* storage, foreign_void_shared_ptr* t, hv.has_fallback_type_ fallback, int logicalWhich)
+	internal unsafe static void DestroyVariantAlternative(int internal_which, destroyer* visitor, void* storage, foreign_void_shared_ptr* t, void_shared_ptr_variant.has_fallback_type_ fallback, int logicalWhich)
 	{
 		DestroyForeignSharedPointer((foreign_void_shared_ptr*)storage, 0u);
 	}
 
-	internal unsafe static void VisitInvalidAlternative(int internalWhich, destroyer* visitor, void* storage, apply_visitor_unrolled* step, hv.has_fallback_type_ fallback, int logicalWhich)
+	internal unsafe static void VisitInvalidAlternative(int internalWhich, destroyer* visitor, void* storage, apply_visitor_unrolled* step, void_shared_ptr_variant.has_fallback_type_ fallback, int logicalWhich)
 	{
 		ForcedReturn();
 	}
 
-	internal unsafe static void VisitInvalidAlternative(int internalWhich, int logicalWhich, destroyer* visitor, void* storage, il step, hv.has_fallback_type_ fallback, bge* nextWhich, auj* noBackup)
+	internal unsafe static void VisitInvalidAlternative(int internalWhich, int logicalWhich, destroyer* visitor, void* storage, true_ step, void_shared_ptr_variant.has_fallback_type_ fallback, int_20* nextWhich, visitation_impl_step_end* noBackup)
 	{
 		ForcedReturn();
 	}
 
-	internal unsafe static ka* ConstructExactArgs(ka* self, _Exact_args_t tag)
+	internal unsafe static tuple_empty* ConstructExactArgs(tuple_empty* self, _Exact_args_t tag)
 	{
 		return self;
 	}
 
-	internal unsafe static auk* StoreArgument(auk* self, int* _Arg)
+	internal unsafe static _Tuple_val_int_ref* StoreArgument(_Tuple_val_int_ref* self, int* _Arg)
 	{
 		*(int*)self = (int)_Arg;
 		return self;
 	}
 
-	internal unsafe static apk* StoreThisArgument(apk* self, _Exact_args_t tag, ahs* _This_arg)
+	internal unsafe static tuple_group_key_ref* StoreThisArgument(tuple_group_key_ref* self, _Exact_args_t tag, ahs* _This_arg)
 	{
 		*(int*)self = (int)_This_arg;
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, agv* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, shared_ptr_grouped_list* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, afb* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, grouped_list_int_connection_body* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static asz* StoreThisArgument(asz* self, uint* _This_arg)
+	internal unsafe static tuple_uint_ref* StoreThisArgument(tuple_uint_ref* self, uint* _This_arg)
 	{
 		*(int*)self = (int)_This_arg;
 		return self;
 	}
 
-	internal unsafe static asz* Forward(asz* _Arg)
+	internal unsafe static tuple_uint_ref* Forward(tuple_uint_ref* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static uint* GetKey(amc* _Val)
+	internal unsafe static uint* GetKey(pair_const_uint_shared_ptr* _Val)
 	{
 		return (uint*)_Val;
 	}
@@ -119,18 +119,18 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructSharedPointer(ahu* ppx, afc* p)
+	internal unsafe static void ConstructSharedPointer(shared_ptr_connection_body* ppx, connection_body_void_uint_int* p)
 	{
 	}
 
-	internal unsafe static ald* ConstructPair(ald* self, aib** _Val1, bool* _Val2)
+	internal unsafe static pair_Tree_node_group_map_ptr_bool* ConstructPair(pair_Tree_node_group_map_ptr_bool* self, _Tree_node_group_map** _Val1, bool* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(byte*)((nint)self + 4) = *(byte*)_Val2;
 		return self;
 	}
 
-	internal unsafe static ahy* Forward(ahy* _Arg)
+	internal unsafe static pair_const_group_key_list_iterator* Forward(pair_const_group_key_list_iterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -145,7 +145,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void CopyRange(tb* begin, tb* end, tb* where, afx* tag)
+	internal unsafe static void CopyRange(shared_ptr_void* begin, shared_ptr_void* end, shared_ptr_void* where, false_type* tag)
 	{
 		UninitializedCopySharedPointers(begin, end, where);
 	}
@@ -155,22 +155,22 @@ internal partial class Module1
 		return (char*)path;
 	}
 
-	internal unsafe static big* Forward(big* _Arg)
+	internal unsafe static value_InterprocessMessaging_ptr* Forward(value_InterprocessMessaging_ptr* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static bfz* Forward(bfz* _Arg)
+	internal unsafe static arg_1* Forward(arg_1* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static bdb* Forward(bdb* _Arg)
+	internal unsafe static arg_2* Forward(arg_2* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static afb* GetPointer(afb* t)
+	internal unsafe static grouped_list_int_connection_body* GetPointer(grouped_list_int_connection_body* t)
 	{
 		return t;
 	}
@@ -180,17 +180,17 @@ internal partial class Module1
 		return t;
 	}
 
-	internal unsafe static amv* Forward(amv* _Arg)
+	internal unsafe static group_key_less_int* Forward(group_key_less_int* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static alt* AddressOf(alt* o)
+	internal unsafe static sp_ms_deleter_invocation_state* AddressOf(sp_ms_deleter_invocation_state* o)
 	{
 		return o;
 	}
 
-	internal unsafe static alt* NullPointer(alt* value)
+	internal unsafe static sp_ms_deleter_invocation_state* NullPointer(sp_ms_deleter_invocation_state* value)
 	{
 		return null;
 	}
@@ -210,24 +210,24 @@ internal partial class Module1
 		return (void*)((nint)self + 16);
 	}
 
-	internal unsafe static void* GetUntypedDeleter(auq* self)
+	internal unsafe static void* GetUntypedDeleter(sp_counted_impl_p_grouped_list* self)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetDeleter(auq* self, type_info* type)
+	internal unsafe static void* GetDeleter(sp_counted_impl_p_grouped_list* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetLocalDeleter(auq* self, type_info* type)
+	internal unsafe static void* GetLocalDeleter(sp_counted_impl_p_grouped_list* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void Dispose(auq* self)
+	internal unsafe static void Dispose(sp_counted_impl_p_grouped_list* self)
 	{
-		afb* ptr = (afb*)(*(int*)((nint)self + 12));
+		grouped_list_int_connection_body* ptr = (grouped_list_int_connection_body*)(*(int*)((nint)self + 12));
 		if (ptr != null)
 		{
 			DestroyGroupedList(ptr, 1u);
@@ -239,7 +239,7 @@ internal partial class Module1
 		return (void*)((nint)self + 16);
 	}
 
-	internal unsafe static void Release(afc* value)
+	internal unsafe static void Release(connection_body_void_uint_int* value)
 	{
 	}
 
@@ -247,7 +247,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static amu* Forward(amu* self)
+	internal unsafe static allocator_Tree_node_group_map* Forward(allocator_Tree_node_group_map* self)
 	{
 		return self;
 	}
@@ -264,7 +264,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static bsu* Forward(bsu* _Arg)
+	internal unsafe static bind_t_InterprocessMessaging* Forward(bind_t_InterprocessMessaging* _Arg)
 	{
 		return _Arg;
 	}
@@ -274,12 +274,12 @@ internal partial class Module1
 		return (char*)(*(int*)r);
 	}
 
-	internal unsafe static void VisitTrackedObjects(bsu* self, tracked_objects_visitor* v)
+	internal unsafe static void VisitTrackedObjects(bind_t_InterprocessMessaging* self, tracked_objects_visitor* v)
 	{
-		Accept((bta*)((nint)self + 4), v);
+		Accept((list_value_Messaging_arg1_arg2*)((nint)self + 4), v);
 	}
 
-	internal unsafe static void DestroyVariantAlternative(int internalWhich, destroyer* visitor, void* storage, tb* operand, il step)
+	internal unsafe static void DestroyVariantAlternative(int internalWhich, destroyer* visitor, void* storage, shared_ptr_void* operand, true_ step)
 	{
 		uint num = (uint)(*(int*)((nint)storage + 4));
 		if (num != 0)
@@ -288,23 +288,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyVariantAlternative(int internalWhich, destroyer* visitor, void* storage, foreign_void_shared_ptr* operand, il step)
+	internal unsafe static void DestroyVariantAlternative(int internalWhich, destroyer* visitor, void* storage, foreign_void_shared_ptr* operand, true_ step)
 	{
 		DestroyForeignSharedPointer((foreign_void_shared_ptr*)storage, 0u);
 	}
 
-	internal unsafe static awv* StoreArgument(awv* self, ahs* _Arg)
+	internal unsafe static _Tuple_val_group_key_ref* StoreArgument(_Tuple_val_group_key_ref* self, ahs* _Arg)
 	{
 		*(int*)self = (int)_Arg;
 		return self;
 	}
 
-	internal unsafe static ahs* GetThisArgument(apk* _Tuple)
+	internal unsafe static ahs* GetThisArgument(tuple_group_key_ref* _Tuple)
 	{
 		return (ahs*)(*(int*)_Tuple);
 	}
 
-	internal unsafe static void CheckedDelete(afb* x)
+	internal unsafe static void CheckedDelete(grouped_list_int_connection_body* x)
 	{
 		if (x != null)
 		{
@@ -312,18 +312,18 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static asz* StoreThisArgument(asz* self, _Exact_args_t tag, uint* _This_arg)
+	internal unsafe static tuple_uint_ref* StoreThisArgument(tuple_uint_ref* self, _Exact_args_t tag, uint* _This_arg)
 	{
 		*(int*)self = (int)_This_arg;
 		return self;
 	}
 
-	internal unsafe static void* ToVoidPointer(amc* _It)
+	internal unsafe static void* ToVoidPointer(pair_const_uint_shared_ptr* _It)
 	{
 		return (void*)_It;
 	}
 
-	internal unsafe static amc* ConstructPair(amc* self, piecewise_construct_t tag, asz* _Val1, ka* _Val2)
+	internal unsafe static pair_const_uint_shared_ptr* ConstructPair(pair_const_uint_shared_ptr* self, piecewise_construct_t tag, tuple_uint_ref* _Val1, tuple_empty* _Val2)
 	{
 		uint* ptr = (uint*)(*(int*)_Val1);
 		*(int*)self = *(int*)ptr;
@@ -338,24 +338,24 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static tb* CopyRange(tb* _First, tb* _Last, tb* _Dest)
+	internal unsafe static shared_ptr_void* CopyRange(shared_ptr_void* _First, shared_ptr_void* _Last, shared_ptr_void* _Dest)
 	{
 		return UninitializedCopySharedPointers(_First, _Last, _Dest);
 	}
 
-	internal unsafe static tb* Unwrap(tb** _It)
+	internal unsafe static shared_ptr_void* Unwrap(shared_ptr_void** _It)
 	{
-		return (tb*)(*(int*)_It);
+		return (shared_ptr_void*)(*(int*)_It);
 	}
 
-	internal unsafe static int Distance(tb** _First, tb** _Last)
+	internal unsafe static int Distance(shared_ptr_void** _First, shared_ptr_void** _Last)
 	{
 		return (*(int*)_Last - *(int*)_First) >> 3;
 	}
 
-	internal unsafe static tb* Advance(tb** _It, int _Off)
+	internal unsafe static shared_ptr_void* Advance(shared_ptr_void** _It, int _Off)
 	{
-		return (tb*)((nint)(*(int*)_It) + (nint)_Off * 8);
+		return (shared_ptr_void*)((nint)(*(int*)_It) + (nint)_Off * 8);
 	}
 
 	internal unsafe static char* GetRangeString(bid* r)
@@ -363,32 +363,32 @@ internal partial class Module1
 		return (char*)r;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, agq* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, shared_ptr_slot* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, ajx* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, slot_void_uint_int* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static btc* ConstructTuple(btc* self, _Exact_args_t tag, bfz* _This_arg, bdb* second)
+	internal unsafe static tuple_arg1_arg2* ConstructTuple(tuple_arg1_arg2* self, _Exact_args_t tag, arg_1* _This_arg, arg_2* second)
 	{
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, aak* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, shared_ptr_signal_impl* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, acj* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, signal_impl_void_uint_int* pointer)
 	{
 		return self;
 	}
 
-	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, afu* pointer)
+	internal unsafe static sp_any_pointer* InitializeAnyPointer(sp_any_pointer* self, shared_ptr_mutex* pointer)
 	{
 		return self;
 	}
@@ -418,87 +418,87 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static void* GetUntypedDeleter(awz* self)
+	internal unsafe static void* GetUntypedDeleter(sp_counted_impl_p_mutex* self)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetDeleter(awz* self, type_info* type)
+	internal unsafe static void* GetDeleter(sp_counted_impl_p_mutex* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetLocalDeleter(awz* self, type_info* type)
+	internal unsafe static void* GetLocalDeleter(sp_counted_impl_p_mutex* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void Dispose(awz* self)
+	internal unsafe static void Dispose(sp_counted_impl_p_mutex* self)
 	{
 		CheckedDelete((boost.signals2.mutex*)(*(int*)((nint)self + 12)));
 	}
 
-	internal unsafe static void* GetUntypedDeleter(axb* self)
+	internal unsafe static void* GetUntypedDeleter(sp_counted_impl_p_signal_impl* self)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetDeleter(axb* self, type_info* type)
+	internal unsafe static void* GetDeleter(sp_counted_impl_p_signal_impl* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetLocalDeleter(axb* self, type_info* type)
+	internal unsafe static void* GetLocalDeleter(sp_counted_impl_p_signal_impl* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void Dispose(axb* self)
+	internal unsafe static void Dispose(sp_counted_impl_p_signal_impl* self)
 	{
-		CheckedDelete((acj*)(*(int*)((nint)self + 12)));
+		CheckedDelete((signal_impl_void_uint_int*)(*(int*)((nint)self + 12)));
 	}
 
-	internal unsafe static void* GetUntypedDeleter(axc* self)
-	{
-		return null;
-	}
-
-	internal unsafe static void* GetDeleter(axc* self, type_info* type)
+	internal unsafe static void* GetUntypedDeleter(sp_counted_impl_p_slot* self)
 	{
 		return null;
 	}
 
-	internal unsafe static void* GetLocalDeleter(axc* self, type_info* type)
+	internal unsafe static void* GetDeleter(sp_counted_impl_p_slot* self, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void Dispose(axc* self)
+	internal unsafe static void* GetLocalDeleter(sp_counted_impl_p_slot* self, type_info* type)
+	{
+		return null;
+	}
+
+	internal unsafe static void Dispose(sp_counted_impl_p_slot* self)
 	{
 		DeleteSlot(*(int*)((nint)self + 12));
 	}
 
-	internal unsafe static hv* AssignAlternative(hv* self, int internalWhich, aqu* visitor, void* storage, apply_visitor_unrolled* step, hu.has_fallback_type_ fallback, int logicalWhich)
+	internal unsafe static void_shared_ptr_variant* AssignAlternative(void_shared_ptr_variant* self, int internalWhich, invoke_visitor_lock_weak_ptr_visitor* visitor, void* storage, apply_visitor_unrolled* step, void_weak_ptr_variant.has_fallback_type_ fallback, int logicalWhich)
 	{
 		ResetVariant(self);
 		return null;
 	}
 
-	internal unsafe static hv* AssignAlternative(hv* self, int internalWhich, int logicalWhich, aqu* visitor, void* storage, il step, hu.has_fallback_type_ fallback, bge* nextWhich, auj* noBackup)
+	internal unsafe static void_shared_ptr_variant* AssignAlternative(void_shared_ptr_variant* self, int internalWhich, int logicalWhich, invoke_visitor_lock_weak_ptr_visitor* visitor, void* storage, true_ step, void_weak_ptr_variant.has_fallback_type_ fallback, int_20* nextWhich, visitation_impl_step_end* noBackup)
 	{
 		ResetVariant(self);
 		return null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool CompareAlternative(int internalWhich, aqt* visitor, void* storage, apply_visitor_unrolled* step, hu.has_fallback_type_ fallback, int logicalWhich)
+	internal unsafe static bool CompareAlternative(int internalWhich, invoke_visitor_expired_weak_ptr_visitor* visitor, void* storage, apply_visitor_unrolled* step, void_weak_ptr_variant.has_fallback_type_ fallback, int logicalWhich)
 	{
 		IsSupported();
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool CompareAlternative(int internalWhich, int logicalWhich, aqt* visitor, void* storage, il step, hu.has_fallback_type_ fallback, bge* nextWhich, auj* noBackup)
+	internal unsafe static bool CompareAlternative(int internalWhich, int logicalWhich, invoke_visitor_expired_weak_ptr_visitor* visitor, void* storage, true_ step, void_weak_ptr_variant.has_fallback_type_ fallback, int_20* nextWhich, visitation_impl_step_end* noBackup)
 	{
 		IsSupported();
 		return false;
@@ -509,20 +509,20 @@ internal partial class Module1
 		return (char*)(*(int*)p);
 	}
 
-	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, bif* t, int tag)
+	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, mf_InterprocessMessaging* t, int tag)
 	{
 	}
 
-	internal unsafe static void Accept(bta* self, tracked_objects_visitor* v)
+	internal unsafe static void Accept(list_value_Messaging_arg1_arg2* self, tracked_objects_visitor* v)
 	{
 	}
 
-	internal unsafe static tb* GetWeakPointerStorage(void* storage)
+	internal unsafe static shared_ptr_void* GetWeakPointerStorage(void* storage)
 	{
-		return (tb*)storage;
+		return (shared_ptr_void*)storage;
 	}
 
-	internal unsafe static void DestroyOperand(destroyer* self, tb* operand, int tag)
+	internal unsafe static void DestroyOperand(destroyer* self, shared_ptr_void* operand, int tag)
 	{
 		uint num = (uint)(*(int*)((nint)operand + 4));
 		if (num != 0)
@@ -541,23 +541,23 @@ internal partial class Module1
 		DestroyForeignSharedPointer(operand, 0u);
 	}
 
-	internal unsafe static apk* Forward(apk* _Arg)
+	internal unsafe static tuple_group_key_ref* Forward(tuple_group_key_ref* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static axi* StoreArgument(axi* self, uint* _Arg)
+	internal unsafe static _Tuple_val_uint_ref* StoreArgument(_Tuple_val_uint_ref* self, uint* _Arg)
 	{
 		*(int*)self = (int)_Arg;
 		return self;
 	}
 
-	internal unsafe static uint* GetThisArgument(asz* _Tuple)
+	internal unsafe static uint* GetThisArgument(tuple_uint_ref* _Tuple)
 	{
 		return (uint*)(*(int*)_Tuple);
 	}
 
-	internal unsafe static amc* ConstructPair(amc* self, asz* _Val1, ka* _Val2, iv firstIndexes, iu secondIndexes)
+	internal unsafe static pair_const_uint_shared_ptr* ConstructPair(pair_const_uint_shared_ptr* self, tuple_uint_ref* _Val1, tuple_empty* _Val2, index_sequence_0 firstIndexes, index_sequence_empty secondIndexes)
 	{
 		uint* ptr = (uint*)(*(int*)_Val1);
 		*(int*)self = *(int*)ptr;
@@ -567,11 +567,11 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void VerifyRange(tb** _First, tb** _Last)
+	internal unsafe static void VerifyRange(shared_ptr_void** _First, shared_ptr_void** _Last)
 	{
 	}
 
-	internal unsafe static void Assign(tb** _It, tb** _UIt)
+	internal unsafe static void Assign(shared_ptr_void** _It, shared_ptr_void** _UIt)
 	{
 		*(int*)_It = *(int*)_UIt;
 	}
@@ -581,17 +581,17 @@ internal partial class Module1
 		return (char*)r;
 	}
 
-	internal unsafe static btd* ConstructTuple(btd* self, _Exact_args_t tag, bdb* _This_arg)
+	internal unsafe static tuple_arg2* ConstructTuple(tuple_arg2* self, _Exact_args_t tag, arg_2* _This_arg)
 	{
 		return self;
 	}
 
-	internal unsafe static btl* ConstructTuple(btl* self, bfz* _Arg)
+	internal unsafe static _Tuple_val_arg1* ConstructTuple(_Tuple_val_arg1* self, arg_1* _Arg)
 	{
 		return self;
 	}
 
-	internal unsafe static void CheckedDelete(acj* x)
+	internal unsafe static void CheckedDelete(signal_impl_void_uint_int* x)
 	{
 		if (x != null)
 		{
@@ -619,7 +619,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void* Destroy(acj* self, uint flags)
+	internal unsafe static void* Destroy(signal_impl_void_uint_int* self, uint flags)
 	{
 		DestroySignalImpl(self);
 		if ((flags & 1) != 0)
@@ -659,17 +659,17 @@ internal partial class Module1
 		delete((void*)(*(int*)((nint)self + 12)), 1u);
 	}
 
-	internal unsafe static tb* ReleaseRange(axl* self)
+	internal unsafe static shared_ptr_void* ReleaseRange(_Uninitialized_backout_shared_ptr_void* self)
 	{
 		int last = *(int*)((nint)self + 4);
 		*(int*)self = last;
-		return (tb*)last;
+		return (shared_ptr_void*)last;
 	}
 
-	internal unsafe static void DestroyRange(axl* self)
+	internal unsafe static void DestroyRange(_Uninitialized_backout_shared_ptr_void* self)
 	{
-		tb* ptr = (tb*)(*(int*)((nint)self + 4));
-		for (tb* ptr2 = (tb*)(*(int*)self); ptr2 != ptr; ptr2 = (tb*)((nint)ptr2 + 8))
+		shared_ptr_void* ptr = (shared_ptr_void*)(*(int*)((nint)self + 4));
+		for (shared_ptr_void* ptr2 = (shared_ptr_void*)(*(int*)self); ptr2 != ptr; ptr2 = (shared_ptr_void*)((nint)ptr2 + 8))
 		{
 			uint num = (uint)(*(int*)((nint)ptr2 + 4));
 			if (num != 0)
@@ -679,14 +679,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static axl* ConstructRange(axl* self, tb* _Dest)
+	internal unsafe static _Uninitialized_backout_shared_ptr_void* ConstructRange(_Uninitialized_backout_shared_ptr_void* self, shared_ptr_void* _Dest)
 	{
 		*(int*)self = (int)_Dest;
 		*(int*)((nint)self + 4) = (int)_Dest;
 		return self;
 	}
 
-	internal unsafe static btm* ConstructVisitEach(btm* self, tracked_objects_visitor* v)
+	internal unsafe static accept_lambda_tracked_objects_visitor* ConstructVisitEach(accept_lambda_tracked_objects_visitor* self, tracked_objects_visitor* v)
 	{
 		*(int*)self = (int)v;
 		return self;
@@ -714,7 +714,7 @@ internal partial class Module1
 		ManageSmallFunctor(in_buffer, out_buffer, op);
 	}
 
-	internal unsafe static hv* ResetVariant(hv* self)
+	internal unsafe static void_shared_ptr_variant* ResetVariant(void_shared_ptr_variant* self)
 	{
 		return null;
 	}
@@ -725,16 +725,16 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void VisitTracked(tracked_objects_visitor* self, bif* t)
+	internal unsafe static void VisitTracked(tracked_objects_visitor* self, mf_InterprocessMessaging* t)
 	{
 	}
 
-	internal unsafe static asz* Move(asz* _Arg)
+	internal unsafe static tuple_uint_ref* Move(tuple_uint_ref* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static tb** Forward(tb** _Arg)
+	internal unsafe static shared_ptr_void** Forward(shared_ptr_void** _Arg)
 	{
 		return _Arg;
 	}
@@ -744,7 +744,7 @@ internal partial class Module1
 		return (char*)self;
 	}
 
-	internal unsafe static btq* ConstructTuple(btq* self, bdb* _Arg)
+	internal unsafe static _Tuple_val_arg2* ConstructTuple(_Tuple_val_arg2* self, arg_2* _Arg)
 	{
 		return self;
 	}
@@ -764,7 +764,7 @@ internal partial class Module1
 		delete(x, 1u);
 	}
 
-	internal unsafe static void DestroyRange(tb* _First, tb* _Last)
+	internal unsafe static void DestroyRange(shared_ptr_void* _First, shared_ptr_void* _Last)
 	{
 		if (_First != _Last)
 		{
@@ -775,29 +775,29 @@ internal partial class Module1
 				{
 					ReleaseCountedBase(num);
 				}
-				_First = (tb*)((nint)_First + 8);
+				_First = (shared_ptr_void*)((nint)_First + 8);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static btr* ConstructArgumentList(btr* self, uint* second, int* first)
+	internal unsafe static list_uint_ref_int_ref* ConstructArgumentList(list_uint_ref_int_ref* self, uint* second, int* first)
 	{
 		*(int*)self = (int)first;
 		*(int*)((nint)self + 4) = (int)second;
 		return self;
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bif* t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, mf_InterprocessMessaging* t, false_* tag)
 	{
 	}
 
-	internal unsafe static btm* Forward(btm* _Arg)
+	internal unsafe static accept_lambda_tracked_objects_visitor* Forward(accept_lambda_tracked_objects_visitor* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static btb* Forward(btb* _Arg)
+	internal unsafe static tuple_value_Messaging_arg1_arg2* Forward(tuple_value_Messaging_arg1_arg2* _Arg)
 	{
 		return _Arg;
 	}
@@ -807,12 +807,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static tb* Forward(tb* _Arg)
+	internal unsafe static shared_ptr_void* Forward(shared_ptr_void* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static void ReleaseWeak(tb* _Obj)
+	internal unsafe static void ReleaseWeak(shared_ptr_void* _Obj)
 	{
 		uint num = (uint)(*(int*)((nint)_Obj + 4));
 		if (num != 0)
@@ -821,125 +821,125 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static tj* ApplyArguments(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments)
+	internal unsafe static optional_int* ApplyArguments(list_value_Messaging_arg1_arg2* _Left, optional_int* _Right, type_optional_int tag, mf_InterprocessMessaging* f, list_uint_ref_int_ref* arguments)
 	{
-		InvokeBoundMemberFunction(_Left, _Right, default(bij), f, arguments, default(bij));
+		InvokeBoundMemberFunction(_Left, _Right, default(type_optional_int), f, arguments, default(type_optional_int));
 		return _Right;
 	}
 
-	internal unsafe static bsu* AddressOf(bsu* o)
+	internal unsafe static bind_t_InterprocessMessaging* AddressOf(bind_t_InterprocessMessaging* o)
 	{
 		return o;
 	}
 
-	internal unsafe static void VisitReference(tracked_objects_visitor* self, bif* t, go* tag)
+	internal unsafe static void VisitReference(tracked_objects_visitor* self, mf_InterprocessMessaging* t, false_* tag)
 	{
 	}
 
-	internal unsafe static big* GetElement2(btb* _Tuple)
+	internal unsafe static value_InterprocessMessaging_ptr* GetElement2(tuple_value_Messaging_arg1_arg2* _Tuple)
 	{
-		return (big*)((nint)_Tuple + 4);
+		return (value_InterprocessMessaging_ptr*)((nint)_Tuple + 4);
 	}
 
-	internal unsafe static void ApplyVisitEach(btm* b, big* value)
-	{
-	}
-
-	internal unsafe static bfz* GetElement1(btb* _Tuple)
-	{
-		return (bfz*)((nint)_Tuple + 1);
-	}
-
-	internal unsafe static void ApplyVisitEach(btm* b, bfz* value)
+	internal unsafe static void ApplyVisitEach(accept_lambda_tracked_objects_visitor* b, value_InterprocessMessaging_ptr* value)
 	{
 	}
 
-	internal unsafe static bdb* GetElement0(btb* _Tuple)
+	internal unsafe static arg_1* GetElement1(tuple_value_Messaging_arg1_arg2* _Tuple)
 	{
-		return (bdb*)_Tuple;
+		return (arg_1*)((nint)_Tuple + 1);
 	}
 
-	internal unsafe static void ApplyVisitEach(btm* b, bdb* value)
+	internal unsafe static void ApplyVisitEach(accept_lambda_tracked_objects_visitor* b, arg_1* value)
 	{
 	}
 
-	internal unsafe static tb* Move(tb* _Val)
+	internal unsafe static arg_2* GetElement0(tuple_value_Messaging_arg1_arg2* _Tuple)
+	{
+		return (arg_2*)_Tuple;
+	}
+
+	internal unsafe static void ApplyVisitEach(accept_lambda_tracked_objects_visitor* b, arg_2* value)
+	{
+	}
+
+	internal unsafe static shared_ptr_void* Move(shared_ptr_void* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void* ToVoidPointer(tb* _It)
+	internal unsafe static void* ToVoidPointer(shared_ptr_void* _It)
 	{
 		return _It;
 	}
 
-	internal unsafe static bif* GetFunction(bif* f, int tag)
+	internal unsafe static mf_InterprocessMessaging* GetFunction(mf_InterprocessMessaging* f, int tag)
 	{
 		return f;
 	}
 
-	internal unsafe static big* GetConstElement2(btb* _Tuple)
+	internal unsafe static value_InterprocessMessaging_ptr* GetConstElement2(tuple_value_Messaging_arg1_arg2* _Tuple)
 	{
-		return (big*)((nint)_Tuple + 4);
+		return (value_InterprocessMessaging_ptr*)((nint)_Tuple + 4);
 	}
 
-	internal unsafe static bfz* GetConstElement1(btb* _Tuple)
+	internal unsafe static arg_1* GetConstElement1(tuple_value_Messaging_arg1_arg2* _Tuple)
 	{
-		return (bfz*)((nint)_Tuple + 1);
+		return (arg_1*)((nint)_Tuple + 1);
 	}
 
-	internal unsafe static bdb* GetConstElement0(btb* _Tuple)
+	internal unsafe static arg_2* GetConstElement0(tuple_value_Messaging_arg1_arg2* _Tuple)
 	{
-		return (bdb*)_Tuple;
+		return (arg_2*)_Tuple;
 	}
 
-	internal unsafe static bif* AddressOf(bif* o)
+	internal unsafe static mf_InterprocessMessaging* AddressOf(mf_InterprocessMessaging* o)
 	{
 		return o;
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bif** t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, mf_InterprocessMessaging** t, true_* tag)
 	{
 	}
 
-	internal unsafe static void VisitEach(tracked_objects_visitor* v, big* t, int tag)
+	internal unsafe static void VisitEach(tracked_objects_visitor* v, value_InterprocessMessaging_ptr* t, int tag)
 	{
 	}
 
-	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, bfz* t, int tag)
+	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, arg_1* t, int tag)
 	{
 	}
 
-	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, bdb* t, int tag)
+	internal unsafe static void VisitEach(tracked_objects_visitor* visitor, arg_2* t, int tag)
 	{
 	}
 
-	internal unsafe static InterprocessMessaging** SelectArgument(btr* self, big* v)
+	internal unsafe static InterprocessMessaging** SelectArgument(list_uint_ref_int_ref* self, value_InterprocessMessaging_ptr* v)
 	{
 		return (InterprocessMessaging**)v;
 	}
 
-	internal unsafe static uint* SelectArgument(btr* self, bfz placeholder)
+	internal unsafe static uint* SelectArgument(list_uint_ref_int_ref* self, arg_1 placeholder)
 	{
 		return (uint*)(*(int*)((nint)self + 4));
 	}
 
-	internal unsafe static int* SelectArgument(btr* self, bdb placeholder)
+	internal unsafe static int* SelectArgument(list_uint_ref_int_ref* self, arg_2 placeholder)
 	{
 		return (int*)(*(int*)self);
 	}
 
-	internal unsafe static InterprocessMessaging** GetMessaging(big* self)
+	internal unsafe static InterprocessMessaging** GetMessaging(value_InterprocessMessaging_ptr* self)
 	{
 		return (InterprocessMessaging**)self;
 	}
 
-	internal unsafe static InterprocessMessaging** GetConstMessaging(big* self)
+	internal unsafe static InterprocessMessaging** GetConstMessaging(value_InterprocessMessaging_ptr* self)
 	{
 		return (InterprocessMessaging**)self;
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bif* t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, mf_InterprocessMessaging* t, true_* tag)
 	{
 	}
 
@@ -947,11 +947,11 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void VisitTracked(tracked_objects_visitor* self, bfz* t)
+	internal unsafe static void VisitTracked(tracked_objects_visitor* self, arg_1* t)
 	{
 	}
 
-	internal unsafe static void VisitTracked(tracked_objects_visitor* self, bdb* t)
+	internal unsafe static void VisitTracked(tracked_objects_visitor* self, arg_2* t)
 	{
 	}
 
@@ -970,7 +970,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bif** t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, mf_InterprocessMessaging** t, false_* tag)
 	{
 	}
 
@@ -978,69 +978,69 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bfz* t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_1* t, false_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bdb* t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_2* t, false_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging** t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging** t, false_* tag)
 	{
 	}
 
-	internal unsafe static void VisitReference(tracked_objects_visitor* self, bfz* t, go* tag)
+	internal unsafe static void VisitReference(tracked_objects_visitor* self, arg_1* t, false_* tag)
 	{
 	}
 
-	internal unsafe static void VisitReference(tracked_objects_visitor* self, bdb* t, go* tag)
+	internal unsafe static void VisitReference(tracked_objects_visitor* self, arg_2* t, false_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging** t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging** t, true_* tag)
 	{
 	}
 
-	internal unsafe static bfz* AddressOf(bfz* o)
-	{
-		return o;
-	}
-
-	internal unsafe static void Visit(tracked_objects_visitor* self, bfz** t, il* tag)
-	{
-	}
-
-	internal unsafe static bdb* AddressOf(bdb* o)
+	internal unsafe static arg_1* AddressOf(arg_1* o)
 	{
 		return o;
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bdb** t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_1** t, true_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging* t, il* tag)
+	internal unsafe static arg_2* AddressOf(arg_2* o)
+	{
+		return o;
+	}
+
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_2** t, true_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bfz* t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, InterprocessMessaging* t, true_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bdb* t, il* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_1* t, true_* tag)
 	{
 	}
 
-	internal unsafe static void VisitReference(tracked_objects_visitor* self, InterprocessMessaging** t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_2* t, true_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bfz** t, go* tag)
+	internal unsafe static void VisitReference(tracked_objects_visitor* self, InterprocessMessaging** t, false_* tag)
 	{
 	}
 
-	internal unsafe static void Visit(tracked_objects_visitor* self, bdb** t, go* tag)
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_1** t, false_* tag)
+	{
+	}
+
+	internal unsafe static void Visit(tracked_objects_visitor* self, arg_2** t, false_* tag)
 	{
 	}
 
@@ -1106,7 +1106,7 @@ internal partial class Module1
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
 	}
 
-	internal unsafe static void ReleaseWeak(uj* self)
+	internal unsafe static void ReleaseWeak(shared_ptr_ProductState* self)
 	{
 		uint num = (uint)(*(int*)((nint)self + 4));
 		if (num != 0)
@@ -1115,7 +1115,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ReleaseWeak(bfa* self)
+	internal unsafe static void ReleaseWeak(shared_ptr_Localizer* self)
 	{
 		uint num = (uint)(*(int*)((nint)self + 4));
 		if (num != 0)
@@ -1153,7 +1153,7 @@ internal partial class Module1
 		// alternative; its body is BOOST_ASSERT(false), which a release build compiles out.
 	}
 
-	internal unsafe static void* DestroyGroupedList(afb* self, uint flags)
+	internal unsafe static void* DestroyGroupedList(grouped_list_int_connection_body* self, uint flags)
 	{
 		// grouped_list scalar deleting destructor: _list (+0), _group_map (+8: head +12, size +16;
 		// 32-byte tree nodes: _Left +0, _Right +8, _Isnil +13), _group_key_compare (+20).
@@ -1184,10 +1184,10 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static tb* UninitializedCopySharedPointers(tb* _First, tb* _Last, tb* _Dest)
+	internal unsafe static shared_ptr_void* UninitializedCopySharedPointers(shared_ptr_void* _First, shared_ptr_void* _Last, shared_ptr_void* _Dest)
 	{
 		// std::uninitialized_copy of shared_ptr<void>: copy px and pn, add_ref_copy on pn.
-		for (; _First != _Last; _First = (tb*)((nint)_First + 8), _Dest = (tb*)((nint)_Dest + 8))
+		for (; _First != _Last; _First = (shared_ptr_void*)((nint)_First + 8), _Dest = (shared_ptr_void*)((nint)_Dest + 8))
 		{
 			uint num = (uint)(*(int*)((nint)_First + 4));
 			*(int*)_Dest = *(int*)_First;
@@ -1202,7 +1202,7 @@ internal partial class Module1
 
 	internal unsafe static void DeleteSlot(int x)
 	{
-		// checked_delete of the slot held by sp_counted_impl_p (axc): slot_base::_tracked_objects
+		// checked_delete of the slot held by sp_counted_impl_p (sp_counted_impl_p_slot): slot_base::_tracked_objects
 		// (vector<void_weak_ptr_variant>, 12-byte elements) at +0, boost::function at +12.
 		if (x == 0)
 		{
@@ -1232,7 +1232,7 @@ internal partial class Module1
 			}
 			else
 			{
-				WeakPtrDestroy((boost.tg*)((nint)element + 4));
+				WeakPtrDestroy((boost.weak_ptr_connection_body_base*)((nint)element + 4));
 			}
 		}
 		if (first != 0)
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroySignalImpl(acj* self)
+	internal unsafe static void DestroySignalImpl(signal_impl_void_uint_int* self)
 	{
 		// ~signal_impl: _mutex (shared_ptr at +12), _garbage_collector_it (+8), _shared_state (shared_ptr at +0).
 		uint num = (uint)(*(int*)((nint)self + 16));
@@ -1276,7 +1276,7 @@ internal partial class Module1
 
 	internal unsafe static void ManageSmallFunctor(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op)
 	{
-		// functor_manager_common<bind_t>::manage_small: the 8-byte bind_t (bsu) is kept in the buffer.
+		// functor_manager_common<bind_t>::manage_small: the 8-byte bind_t (bind_t_InterprocessMessaging) is kept in the buffer.
 		switch (*(byte*)&op)
 		{
 		case 0:
@@ -1308,13 +1308,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static tj* InvokeBoundMemberFunction(bta* _Left, tj* _Right, bij tag, bif* f, btr* arguments, bij unused)
+	internal unsafe static optional_int* InvokeBoundMemberFunction(list_value_Messaging_arg1_arg2* _Left, optional_int* _Right, type_optional_int tag, mf_InterprocessMessaging* f, list_uint_ref_int_ref* arguments, type_optional_int unused)
 	{
 		// list3::operator(): (a1->*f)(a[a2_], a[a3_]) with the result (optional<int>) returned through _Right.
-		InterprocessMessaging* messaging = *SelectArgument(arguments, (big*)_Left);
-		uint second = *SelectArgument(arguments, default(bfz));
-		int first = *SelectArgument(arguments, default(bdb));
-		return ((delegate* unmanaged[Thiscall]<InterprocessMessaging*, tj*, uint, int, tj*>)(*(int*)f))(messaging, _Right, second, first);
+		InterprocessMessaging* messaging = *SelectArgument(arguments, (value_InterprocessMessaging_ptr*)_Left);
+		uint second = *SelectArgument(arguments, default(arg_1));
+		int first = *SelectArgument(arguments, default(arg_2));
+		return ((delegate* unmanaged[Thiscall]<InterprocessMessaging*, optional_int*, uint, int, optional_int*>)(*(int*)f))(messaging, _Right, second, first);
 	}
 
 	private static int globalLocaleImpl;

@@ -129,7 +129,7 @@ public unsafe class UiTests
     public void RegisterServicesRegistersSixSingletonsInTheContainerBehindTheHandle()
     {
         var container = new UnityContainer();
-        var handle = (msclr.cjn*)Native.Alloc(4);
+        var handle = (msclr.gcroot_IUnityContainer*)Native.Alloc(4);
         Assert.True(handle == Module1.InitContainerHandle(handle, container));
         Assert.Same(container, GCHandle.FromIntPtr(new IntPtr(*(int*)handle)).Target);
 

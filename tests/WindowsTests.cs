@@ -109,7 +109,7 @@ public unsafe class WindowsTests
         Assert.Equal(3, Module1.ToFirstCommandIndex(null, 1003u));
         Assert.Equal(4, Module1.ToSecondCommandIndex(null, 2004u));
         var core = (zalsalio.ui.UiCoreImpl*)Native.Alloc(136);
-        var callback = (zalsalio.ui.ay.__l2.chj*)Native.Alloc(4);
+        var callback = (zalsalio.ui.ay.__l2.lambda_TrayMenuCommand*)Native.Alloc(4);
         Module1.OnTrayMenuCommand(Module1.InitTrayCallback(callback, core), 1001u, 0);   // HandleTrayMenuCommand: no command has a handler
         int window = Window(0x100);
         *(int*)((byte*)core + 20) = window;

@@ -13,12 +13,12 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void mrm(boost.signals2.detail.tf* a, boost.tb* piece_of_trash)
+    internal static unsafe void mrm(boost.signals2.detail.tf* a, boost.shared_ptr_void* piece_of_trash)
     {
-        jml((boost.signals2.detail.vr*)a, piece_of_trash);
+        jml((boost.signals2.detail.auto_buffer_shared_ptr_void*)a, piece_of_trash);
     }
 
-    internal static unsafe boost.hv* mrn(std.acs* a, uint _Count)
+    internal static unsafe boost.void_shared_ptr_variant* mrn(std.acs* a, uint _Count)
     {
         if (_Count > 357913941)
         {
@@ -38,10 +38,10 @@ internal partial class Module1
         {
             v2 = null;
         }
-        return (boost.hv*)v2;
+        return (boost.void_shared_ptr_variant*)v2;
     }
 
-    internal static unsafe HINSTANCE__* mro(eka.detail.wa* a)
+    internal static unsafe HINSTANCE__* mro(eka.detail.ModuleHandleHolder* a)
     {
         HINSTANCE__* p = *(HINSTANCE__**)a;
         return p;
@@ -136,7 +136,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe eka.IObject* mry(eka.ld* a)
+    internal static unsafe eka.IObject* mry(eka.objptr_t_IObject* a)
     {
         eka.IObject* v1 = *(eka.IObject**)a;
         *(int*)a = 0;
@@ -295,9 +295,9 @@ internal partial class Module1
     internal static unsafe void msq(boost.aln* a, boost.aln* other)
     {
         boost.detail.sp_counted_base* v1;
-        boost.signals2.vn* v2 = *(boost.signals2.vn**)a;
-        *(boost.signals2.vn**)a = *(boost.signals2.vn**)other;
-        *(boost.signals2.vn**)other = v2;
+        boost.signals2.signal_void_uint_int* v2 = *(boost.signals2.signal_void_uint_int**)a;
+        *(boost.signals2.signal_void_uint_int**)a = *(boost.signals2.signal_void_uint_int**)other;
+        *(boost.signals2.signal_void_uint_int**)other = v2;
         v1 = *(boost.detail.sp_counted_base**)((nint)other + 0x4);
         *(boost.detail.sp_counted_base**)((nint)other + 0x4) = *(boost.detail.sp_counted_base**)((nint)a + 0x4);
         *(boost.detail.sp_counted_base**)((nint)a + 0x4) = v1;
@@ -358,7 +358,7 @@ internal partial class Module1
         return (std.acm*)a;
     }
 
-    internal static unsafe void mtf(boost.signals2.detail.ahb* a, boost.hv* x)
+    internal static unsafe void mtf(boost.signals2.detail.ahb* a, boost.void_shared_ptr_variant* x)
     {
         uint v2;
         v2 = (uint)(*(int*)((nint)a + 0x80));
@@ -375,13 +375,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe HINSTANCE__* mtg(eka.detail.wa* a)
+    internal static unsafe HINSTANCE__* mtg(eka.detail.ModuleHandleHolder* a)
     {
         HINSTANCE__* v1 = *(HINSTANCE__**)a;
         return v1;
     }
 
-    internal static unsafe sbyte* pnn(eka.detail.lw* a)
+    internal static unsafe sbyte* pnn(eka.detail.fixed_string_buffer_36* a)
     {
         return (sbyte*)a;
     }
@@ -431,7 +431,7 @@ internal partial class Module1
         return 0x7ffffff;
     }
 
-    internal static unsafe void mtq(boost.signals2.detail.ahb* a, boost.hv* x)
+    internal static unsafe void mtq(boost.signals2.detail.ahb* a, boost.void_shared_ptr_variant* x)
     {
         hbb(*(int*)((nint)a + 0x80) * 12 + *(int*)((nint)a + 0x7c), x);
         *(int*)((nint)a + 0x80) = *(int*)((nint)a + 0x80) + 1;
@@ -535,25 +535,25 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe boost.hv* mum(boost.signals2.detail.ahb* a)
+    internal static unsafe boost.void_shared_ptr_variant* mum(boost.signals2.detail.ahb* a)
     {
-        boost.hv* retval = (boost.hv*)(*(int*)((nint)a + 0x80) * 12 + *(int*)((nint)a + 0x7c));
+        boost.void_shared_ptr_variant* retval = (boost.void_shared_ptr_variant*)(*(int*)((nint)a + 0x80) * 12 + *(int*)((nint)a + 0x7c));
         return retval;
     }
 
-    internal static unsafe boost.hv* mun(boost.signals2.detail.ahb* a)
+    internal static unsafe boost.void_shared_ptr_variant* mun(boost.signals2.detail.ahb* a)
     {
-        boost.hv* v1 = *(boost.hv**)((nint)a + 0x7c);
+        boost.void_shared_ptr_variant* v1 = *(boost.void_shared_ptr_variant**)((nint)a + 0x7c);
         return v1;
     }
 
-    internal static unsafe boost.hv* muo(boost.signals2.detail.ahb* a, uint capacity_arg)
+    internal static unsafe boost.void_shared_ptr_variant* muo(boost.signals2.detail.ahb* a, uint capacity_arg)
     {
         if (capacity_arg > 10)
         {
             return mrn((std.acs*)a, capacity_arg);
         }
-        return (boost.hv*)a;
+        return (boost.void_shared_ptr_variant*)a;
     }
 
     internal static unsafe void mup(eka.types.adt* a, eka.property* storage, uint size, uint capacity)
@@ -592,7 +592,7 @@ internal partial class Module1
 
     internal static unsafe std.afw* mvc(std.afw* a, std._Zero_then_variadic_args_t A_0)
     {
-        *(eka.cjt**)a = null;
+        *(eka.objptr_t_ITraceStateProvider**)a = null;
         *(eka.ITracer**)((nint)a + 0x4) = null;
         return a;
     }
@@ -624,7 +624,7 @@ internal partial class Module1
 
     internal static unsafe eka.stream.ajf* mvo(eka.stream.ajf* os, eka.lv* arg)
     {
-        nge(*(eka.types.ly**)os, (eka.stream.format_options_t*)((nint)os + 0x4), (eka.detail.lw*)arg);
+        nge(*(eka.types.ly**)os, (eka.stream.format_options_t*)((nint)os + 0x4), (eka.detail.fixed_string_buffer_36*)arg);
         return os;
     }
 
@@ -705,7 +705,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe eka.ku* mvu(eka.ku* _Arg)
+    internal static unsafe eka.result_errinfo* mvu(eka.result_errinfo* _Arg)
     {
         return _Arg;
     }
@@ -867,7 +867,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe eka.cjt* mxc(eka.cjt* a, eka.cjt* p)
+    internal static unsafe eka.objptr_t_ITraceStateProvider* mxc(eka.objptr_t_ITraceStateProvider* a, eka.objptr_t_ITraceStateProvider* p)
     {
         eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* v2 = *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)p;
         *(eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)p = null;
@@ -890,9 +890,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe eka.cjr* mxg(eka.cjr* a, eka.attach_ref_t __unnamed000, eka.detail.cjs* p)
+    internal static unsafe eka.objptr_t_TracerObject* mxg(eka.objptr_t_TracerObject* a, eka.attach_ref_t __unnamed000, eka.detail.TracerObject* p)
     {
-        *(eka.detail.cjs**)a = p;
+        *(eka.detail.TracerObject**)a = p;
         return a;
     }
 
@@ -906,9 +906,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe eka.mr* mle(eka.mr* a, eka.attach_ref_t __unnamed000, eka.detail.cjs* p)
+    internal static unsafe eka.mr* mle(eka.mr* a, eka.attach_ref_t __unnamed000, eka.detail.TracerObject* p)
     {
-        *(eka.detail.cjs**)a = p;
+        *(eka.detail.TracerObject**)a = p;
         return a;
     }
 
@@ -924,19 +924,19 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void mxn(boost.signals2.ajy* a, zalsalio.ui.ay.__l2.chj* f)
+    internal static unsafe void mxn(boost.signals2.ajy* a, zalsalio.ui.ay.__l2.lambda_TrayMenuCommand* f)
     {
-        zalsalio.ui.ay.__l2.chj v1 = *(zalsalio.ui.ay.__l2.chj*)f;
+        zalsalio.ui.ay.__l2.lambda_TrayMenuCommand v1 = *(zalsalio.ui.ay.__l2.lambda_TrayMenuCommand*)f;
         nhj((boost.arf*)((nint)a + 0x10), v1);
     }
 
-    internal static unsafe eka.cjl* mlq(eka.cjl* a, eka.attach_ref_t __unnamed000, zalsalio.bl.IDatabase* p)
+    internal static unsafe eka.objptr_t_IDatabase* mlq(eka.objptr_t_IDatabase* a, eka.attach_ref_t __unnamed000, zalsalio.bl.IDatabase* p)
     {
         *(zalsalio.bl.IDatabase**)a = p;
         return a;
     }
 
-    internal static unsafe eka.cjm* mxs(eka.cjm* a, eka.cjm* p)
+    internal static unsafe eka.objptr_t_IPluginInstallStatistics* mxs(eka.objptr_t_IPluginInstallStatistics* a, eka.objptr_t_IPluginInstallStatistics* p)
     {
         zalsalio.bl.statistics.IPluginInstallStatistics* v2 = *(zalsalio.bl.statistics.IPluginInstallStatistics**)p;
         *(zalsalio.bl.statistics.IPluginInstallStatistics**)p = null;
@@ -1033,12 +1033,12 @@ internal partial class Module1
         delete((void*)v3, 28);
     }
 
-    internal static unsafe void* myg(boost.hv* _It)
+    internal static unsafe void* myg(boost.void_shared_ptr_variant* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe boost.hv** myh(boost.hv** _Arg)
+    internal static unsafe boost.void_shared_ptr_variant** myh(boost.void_shared_ptr_variant** _Arg)
     {
         return _Arg;
     }
@@ -1164,7 +1164,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void mzk(eka.detail.xm* a, sbyte* dest, sbyte* src, uint n)
+    internal static unsafe void mzk(eka.detail.fixed_string_impl_36* a, sbyte* dest, sbyte* src, uint n)
     {
         if (n != 0)
         {

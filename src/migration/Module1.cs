@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     {
         return default(eka.typeid_t);
     }
-    internal static eka.ku* lzb(eka.ku* a, int value)
+    internal static eka.result_errinfo* lzb(eka.result_errinfo* a, int value)
     {
         *((int*)a) =  value;
         return a;
@@ -33,11 +33,11 @@ internal unsafe partial class Module1
         return ((eka.lz*)(a));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool lze(eka.dc* a)
+    internal static bool lze(eka.basic_string_view_char* a)
     {
         return ((int*)(a))[1] == 0;
     }
-    internal static eka.dc* fpt(eka.dc* a, sbyte* data)
+    internal static eka.basic_string_view_char* fpt(eka.basic_string_view_char* a, sbyte* data)
     {
         sbyte * b = data;
         do
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
         ((int*)(a))[1] = c;
         return a;
     }
-    internal static void* lzh(boost.cft* a, uint A_0)
+    internal static void* lzh(boost.shared_ptr_IMemoryPrefetcher* a, uint A_0)
     {
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
 
         return a;
     }
-    internal static void* lzi(boost.cfs* a, uint A_0)
+    internal static void* lzi(boost.shared_ptr_INativeDatabaseEventPublisher* a, uint A_0)
     {
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
 
         return a;
     }
-    internal static void* lzj(boost.cfr* a, uint A_0)
+    internal static void* lzj(boost.shared_ptr_INativeProcessEventPublisher* a, uint A_0)
     {
         uint b = ((uint)((int)(((int*)(a))[1])));
         if (b != 0)
@@ -128,23 +128,23 @@ internal unsafe partial class Module1
         ((int*)a)[0] = (int)element;
         return a;
     }
-    internal static zalsalio.bl.statistics.IPluginInstallStatistics* lzv(eka.cjm* a)
+    internal static zalsalio.bl.statistics.IPluginInstallStatistics* lzv(eka.objptr_t_IPluginInstallStatistics* a)
     {
         return ((zalsalio.bl.statistics.IPluginInstallStatistics*)(((int*)(a))[0]));
     }
-    internal static zalsalio.service.IClient* lzw(eka.cjo* a)
+    internal static zalsalio.service.IClient* lzw(eka.objptr_t_IClient* a)
     {
         return ((zalsalio.service.IClient*)(((int*)(a))[0]));
     }
-    internal static eka.detail.cjs* lzy(eka.detail.cjs** val, eka.detail.cjs* newVal)
+    internal static eka.detail.TracerObject* lzy(eka.detail.TracerObject** val, eka.detail.TracerObject* newVal)
     {
-        eka.detail.cjs * result = *val;
+        eka.detail.TracerObject * result = *val;
         *val = newVal;
 
-        eka.detail.cjs * old_value = result;
+        eka.detail.TracerObject * old_value = result;
         return old_value;
     }
-    internal static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* lzz(eka.cjt* a)
+    internal static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider* lzz(eka.objptr_t_ITraceStateProvider* a)
     {
         return ((eka.trace.dont_ever_use_this_namespace.ITraceStateProvider*)(((int*)(a))[0]));
     }
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
         ((int*)(a))[0] = moi(((std.clj*)(a)));
         return a;
     }
-    internal static zalsalio.ui.IMemoryPrefetcher* mai(boost.cft* a)
+    internal static zalsalio.ui.IMemoryPrefetcher* mai(boost.shared_ptr_IMemoryPrefetcher* a)
     {
         return ((zalsalio.ui.IMemoryPrefetcher*)(((int*)(a))[0]));
     }
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     {
         delete(_Ptr, 1U);
     }
-    internal static void mao(boost.cfs* a, boost.cfs* other)
+    internal static void mao(boost.shared_ptr_INativeDatabaseEventPublisher* a, boost.shared_ptr_INativeDatabaseEventPublisher* other)
     {
         boost.detail.sp_counted_base* b;
         zalsalio.ui.INativeDatabaseEventPublisher* c = ((zalsalio.ui.INativeDatabaseEventPublisher*)(((int*)(a))[0]));
@@ -212,11 +212,11 @@ internal unsafe partial class Module1
         ((int*)(other))[1] = ((int*)(a))[1];
         ((int*)(a))[1] = (int)b;
     }
-    internal static zalsalio.ui.INativeDatabaseEventPublisher* maq(boost.cfs* a)
+    internal static zalsalio.ui.INativeDatabaseEventPublisher* maq(boost.shared_ptr_INativeDatabaseEventPublisher* a)
     {
         return ((zalsalio.ui.INativeDatabaseEventPublisher*)(((int*)(a))[0]));
     }
-    internal static void mar(boost.cfr* a, boost.cfr* other)
+    internal static void mar(boost.shared_ptr_INativeProcessEventPublisher* a, boost.shared_ptr_INativeProcessEventPublisher* other)
     {
         boost.detail.sp_counted_base* b;
         zalsalio.ui.INativeProcessEventPublisher* c = ((zalsalio.ui.INativeProcessEventPublisher*)(((int*)(a))[0]));
@@ -226,17 +226,17 @@ internal unsafe partial class Module1
         ((int*)(other))[1] = ((int*)(a))[1];
         ((int*)(a))[1] = (int)b;
     }
-    internal static zalsalio.ui.INativeProcessEventPublisher* mas(boost.cfr* a)
+    internal static zalsalio.ui.INativeProcessEventPublisher* mas(boost.shared_ptr_INativeProcessEventPublisher* a)
     {
         return ((zalsalio.ui.INativeProcessEventPublisher*)(((int*)(a))[0]));
     }
-    internal static void mat(boost.ckm* a, boost.ckm* b)
+    internal static void mat(boost.scoped_ptr_InterprocessMessaging* a, boost.scoped_ptr_InterprocessMessaging* b)
     {
         zalsalio.ui.InterprocessMessaging * c = ((zalsalio.ui.InterprocessMessaging*)(((int*)(b))[0]));
         ((int*)(b))[0] = ((int*)(a))[0];
         ((int*)(a))[0] = (int)c;
     }
-    internal static void mau(boost.ckn* a, boost.ckn* b)
+    internal static void mau(boost.scoped_ptr_ProductTrayIcon* a, boost.scoped_ptr_ProductTrayIcon* b)
     {
         zalsalio.ui.tray.ProductTrayIcon * c = ((zalsalio.ui.tray.ProductTrayIcon*)(((int*)(b))[0]));
         ((int*)(b))[0] = ((int*)(a))[0];
@@ -244,10 +244,10 @@ internal unsafe partial class Module1
     }
     internal static eka.anf* mav(eka.anf* a, eka.IServiceLocator* locator)
     {
-        InitServiceLocatorPointer(((eka.ang*)(a)), locator);
+        InitServiceLocatorPointer(((eka.ServiceLocatorHolder*)(a)), locator);
         return a;
     }
-    internal static void maw(boost.bfa* a, boost.bfa* other)
+    internal static void maw(boost.shared_ptr_Localizer* a, boost.shared_ptr_Localizer* other)
     {
         boost.detail.sp_counted_base* b;
         zalsalio.product_helper.Localizer* c = ((zalsalio.product_helper.Localizer*)(((int*)(a))[0]));
@@ -258,15 +258,15 @@ internal unsafe partial class Module1
         ((int*)(a))[1] = (int)b;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool max(boost.tn* a)
+    internal static bool max(boost.optional_optional_int* a)
     {
         return (((byte*)(a))[0]) == 0;
     }
-    internal static boost.tj* may(boost.tn* a)
+    internal static boost.optional_int* may(boost.optional_optional_int* a)
     {
-        return ((boost.tj*)((nint)a + 4));
+        return ((boost.optional_int*)((nint)a + 4));
     }
-    internal static void maz(boost.optional_detail.vl* a)
+    internal static void maz(boost.optional_detail.optional_base_optional_int* a)
     {
         if (((sbyte*)(a))[0] != 0)
         {
@@ -278,11 +278,11 @@ internal unsafe partial class Module1
         return ((boost.signals2.detail.ack*)(((int*)(a))[0]));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool mbd(boost.tj* a)
+    internal static bool mbd(boost.optional_int* a)
     {
         return (((byte*)(a))[0]) == 0;
     }
-    internal static int* mbe(boost.tj* a)
+    internal static int* mbe(boost.optional_int* a)
     {
         return ((int*)((nint)a + 4));
     }
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
         return ((std.acy*)(a));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool mbn(eka.detail.wa* a)
+    internal static bool mbn(eka.detail.ModuleHandleHolder* a)
     {
         return (((int*)(a))[0]) != 0;
     }
@@ -333,13 +333,13 @@ internal unsafe partial class Module1
     {
         return Win32ErrorToResult(0);
     }
-    internal static void mbq(eka.mn* a, eka.mn* other)
+    internal static void mbq(eka.objptr_t_IServiceLocator* a, eka.objptr_t_IServiceLocator* other)
     {
         eka.IServiceLocator * b = ((eka.IServiceLocator*)(((int*)(a))[0]));
         ((int*)(a))[0] = ((int*)(other))[0];
         ((int*)(other))[0] = (int)b;
     }
-    internal static eka.IServiceLocator* mbr(eka.mn* a)
+    internal static eka.IServiceLocator* mbr(eka.objptr_t_IServiceLocator* a)
     {
         return ((eka.IServiceLocator*)(((int*)(a))[0]));
     }
@@ -473,7 +473,7 @@ internal unsafe partial class Module1
     {
         return ((boost.signals2.detail.aew*)(((int*)(a))[0]));
     }
-    internal static boost.signals2.detail.acj.invocation_janitor* mdn(boost.signals2.detail.acj.invocation_janitor* a, boost.signals2.detail.afa* cache, boost.signals2.detail.acj* sig, boost.signals2.detail.afb* connection_bodies)
+    internal static boost.signals2.detail.signal_impl_void_uint_int.invocation_janitor* mdn(boost.signals2.detail.signal_impl_void_uint_int.invocation_janitor* a, boost.signals2.detail.afa* cache, boost.signals2.detail.signal_impl_void_uint_int* sig, boost.signals2.detail.grouped_list_int_connection_body* connection_bodies)
     {
         ((int*)a)[0] = (int)cache;
         ((int*)a)[1] = (int)sig;
@@ -486,7 +486,7 @@ internal unsafe partial class Module1
         ((int*)a)[1] = (int)b;
         return a;
     }
-    internal static boost.signals2.afe* mdq(boost.signals2.detail.acj.invocation_state* a)
+    internal static boost.signals2.afe* mdq(boost.signals2.detail.signal_impl_void_uint_int.invocation_state* a)
     {
         return ((boost.signals2.afe*)(((int*)(a))[2]));
     }
@@ -513,20 +513,20 @@ internal unsafe partial class Module1
     internal static void mdx(std.ciq* a, zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last)
     {
     }
-    internal static void med(boost.optional_detail.vl* a)
+    internal static void med(boost.optional_detail.optional_base_optional_int* a)
     {
         ((sbyte*)(a))[0] = 0;
     }
-    internal static boost.tj* mee(boost.optional_detail.vl* a)
+    internal static boost.optional_int* mee(boost.optional_detail.optional_base_optional_int* a)
     {
-        return ((boost.tj*)((nint)a + 4));
+        return ((boost.optional_int*)((nint)a + 4));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool mef(boost.optional_detail.vl* a)
+    internal static bool mef(boost.optional_detail.optional_base_optional_int* a)
     {
         return ((byte*)(a))[0] != 0;
     }
-    internal static boost.aeo* gka(boost.aeo* a)
+    internal static boost.shared_ptr_invocation_state* gka(boost.shared_ptr_invocation_state* a)
     {
         ((int*)a)[0] = 0;
         ((int*)a)[1] = 0;
@@ -547,12 +547,12 @@ internal unsafe partial class Module1
         ((int*)(b))[0] = ((int*)(a))[0];
         return b;
     }
-    internal static int* men(boost.optional_detail.acl* a)
+    internal static int* men(boost.optional_detail.optional_base_int* a)
     {
         return ((int*)((nint)a + 4));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool meo(boost.optional_detail.acl* a)
+    internal static bool meo(boost.optional_detail.optional_base_int* a)
     {
         return ((byte*)(a))[0] != 0;
     }
@@ -705,7 +705,7 @@ internal unsafe partial class Module1
     {
         return ((std.cki*)(a));
     }
-    internal static void mfx(boost.cft* a, boost.cft* other)
+    internal static void mfx(boost.shared_ptr_IMemoryPrefetcher* a, boost.shared_ptr_IMemoryPrefetcher* other)
     {
         boost.detail.sp_counted_base* b;
         zalsalio.ui.IMemoryPrefetcher* c = ((zalsalio.ui.IMemoryPrefetcher*)(((int*)(a))[0]));
@@ -715,18 +715,18 @@ internal unsafe partial class Module1
         ((int*)(other))[1] = ((int*)(a))[1];
         ((int*)(a))[1] = (int)b;
     }
-    internal static boost.tn* mga(boost.tn* a)
+    internal static boost.optional_optional_int* mga(boost.optional_optional_int* a)
     {
         ((sbyte*)(a))[0] = 0;
         return a;
     }
-    internal static boost.tj* mgb(boost.optional_detail.agy* a)
+    internal static boost.optional_int* mgb(boost.optional_detail.agy* a)
     {
-        return ((boost.tj*)(a));
+        return ((boost.optional_int*)(a));
     }
-    internal static boost.tj* mgc(boost.optional_detail.agy* a)
+    internal static boost.optional_int* mgc(boost.optional_detail.agy* a)
     {
-        return ((boost.tj*)(a));
+        return ((boost.optional_int*)(a));
     }
     internal static void mge(boost.aeq* a, boost.aeq* other)
     {
@@ -803,9 +803,9 @@ internal unsafe partial class Module1
         ((sbyte*)(a))[0] = 0;
         return a;
     }
-    internal static boost.signals2.detail.afc* mgy(boost.ahu* a)
+    internal static boost.signals2.detail.connection_body_void_uint_int* mgy(boost.shared_ptr_connection_body* a)
     {
-        return ((boost.signals2.detail.afc*)(((int*)(a))[0]));
+        return ((boost.signals2.detail.connection_body_void_uint_int*)(((int*)(a))[0]));
     }
     internal static std.fk* mgz(std.fk* a, int _Off)
     {
@@ -821,7 +821,7 @@ internal unsafe partial class Module1
     {
         return ((void*)(a));
     }
-    internal static boost.optional_detail.vl* mhd(boost.optional_detail.vl* a)
+    internal static boost.optional_detail.optional_base_optional_int* mhd(boost.optional_detail.optional_base_optional_int* a)
     {
         ((sbyte*)(a))[0] = 0;
         return a;
@@ -865,9 +865,9 @@ internal unsafe partial class Module1
     {
         ((sbyte*)(a))[0] = 0;
     }
-    internal static boost.signals2.detail.afc* mhr(boost.ahu* a)
+    internal static boost.signals2.detail.connection_body_void_uint_int* mhr(boost.shared_ptr_connection_body* a)
     {
-        return ((boost.signals2.detail.afc*)(((int*)(a))[0]));
+        return ((boost.signals2.detail.connection_body_void_uint_int*)(((int*)(a))[0]));
     }
     internal static eka.cmp* mhs(eka.cmp* a, eka.IServiceLocator* locator)
     {
@@ -914,7 +914,7 @@ internal unsafe partial class Module1
     {
         return ((std.acs*)(a));
     }
-    internal static eka.ld* hnn(eka.ld* a, eka.ld* p)
+    internal static eka.objptr_t_IObject* hnn(eka.objptr_t_IObject* a, eka.objptr_t_IObject* p)
     {
         eka.IObject * t = ((eka.IObject*)(((int*)(p))[0]));
         ((int*)(p))[0] = 0;

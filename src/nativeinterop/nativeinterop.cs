@@ -84,7 +84,7 @@ internal partial class Module1
         return GetLastError() == ErrorAccessDenied;
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.tq* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_DuplicateProcessGuard* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -93,7 +93,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.tb* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_void* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -125,7 +125,7 @@ internal partial class Module1
 
     internal static unsafe void ConnectionDestroy(boost.signals2.connection* connection)
     {
-        WeakPtrDestroy((boost.tg*)connection);
+        WeakPtrDestroy((boost.weak_ptr_connection_body_base*)connection);
     }
 
     internal static unsafe boost.signals2.mutex* MutexConstruct(boost.signals2.mutex* mutex)
@@ -216,10 +216,10 @@ internal partial class Module1
 
     internal static unsafe void LibraryDestroy(eka.sw* library)
     {
-        ScopedLibraryDestroy((eka.detail.ada*)library);
+        ScopedLibraryDestroy((eka.detail.ScopedLibraryHandle*)library);
     }
 
-    internal static unsafe void ScopedLibraryDestroy(eka.detail.ada* library)
+    internal static unsafe void ScopedLibraryDestroy(eka.detail.ScopedLibraryHandle* library)
     {
         uint module = *(uint*)library;
         if (module != 0u)
@@ -229,7 +229,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe eka.detail.ada* ScopedLibraryConstruct(eka.detail.ada* library, HINSTANCE__* h)
+    internal static unsafe eka.detail.ScopedLibraryHandle* ScopedLibraryConstruct(eka.detail.ScopedLibraryHandle* library, HINSTANCE__* h)
     {
         *(int*)library = (int)h;
         return library;
@@ -246,14 +246,14 @@ internal partial class Module1
         return h != null;
     }
 
-    internal static unsafe boost.tj* OptionalConstruct(boost.tj* optional, int* val)
+    internal static unsafe boost.optional_int* OptionalConstruct(boost.optional_int* optional, int* val)
     {
         *(byte*)optional = 1;
         *(int*)((nint)optional + 4) = *val;
         return optional;
     }
 
-    internal static unsafe boost.tj* OptionalConstruct(boost.tj* optional)
+    internal static unsafe boost.optional_int* OptionalConstruct(boost.optional_int* optional)
     {
         *(byte*)optional = 0;
         return optional;
@@ -278,9 +278,9 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe boost.hu* IteratorDereference(std.vs* iterator)
+    internal static unsafe boost.void_weak_ptr_variant* IteratorDereference(std.vs* iterator)
     {
-        return (boost.hu*)*(int*)iterator;
+        return (boost.void_weak_ptr_variant*)*(int*)iterator;
     }
 
     internal static unsafe std.vs* IteratorConstruct(std.vs* iterator)
@@ -301,19 +301,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe boost.tb* SharedPtrConstruct(boost.tb* pointer)
+    internal static unsafe boost.shared_ptr_void* SharedPtrConstruct(boost.shared_ptr_void* pointer)
     {
         *(int*)pointer = 0;
         *(int*)((nint)pointer + 4) = 0;
         return pointer;
     }
 
-    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* SharedPtrGet(boost.tq* pointer)
+    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* SharedPtrGet(boost.shared_ptr_DuplicateProcessGuard* pointer)
     {
         return (zalsalio.product_helper.DuplicateProcessGuard*)*(int*)pointer;
     }
 
-    internal static unsafe ushort* AtlArrayElementAt(ATL.bos* array, int nIndex)
+    internal static unsafe ushort* AtlArrayElementAt(ATL.CSimpleArray_ushort* array, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 4))
         {
@@ -324,7 +324,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void AtlArrayRemoveAll(ATL.bos* array)
+    internal static unsafe void AtlArrayRemoveAll(ATL.CSimpleArray_ushort* array)
     {
         uint data = *(uint*)array;
         if (data != 0u)
@@ -337,12 +337,12 @@ internal partial class Module1
         *(int*)((nint)array + 8) = 0;
     }
 
-    internal static unsafe int AtlArrayGetCount(ATL.bos* array)
+    internal static unsafe int AtlArrayGetCount(ATL.CSimpleArray_ushort* array)
     {
         return *(int*)((nint)array + 4);
     }
 
-    internal static unsafe ATL.bos* AtlArrayConstruct(ATL.bos* array)
+    internal static unsafe ATL.CSimpleArray_ushort* AtlArrayConstruct(ATL.CSimpleArray_ushort* array)
     {
         *(int*)array = 0;
         *(int*)((nint)array + 4) = 0;
@@ -361,7 +361,7 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.aak* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_signal_impl* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -370,21 +370,21 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void MembersDestroy(boost.signals2.detail.vr.members_type* members)
+    internal static unsafe void MembersDestroy(boost.signals2.detail.auto_buffer_shared_ptr_void.members_type* members)
     {
     }
 
-    internal static unsafe void OptionalDestroy(eka.bpe* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_FileChannelConfig* optional)
     {
         FileChannelOptionalDestroy((eka.optional_detail.bpv*)optional);
     }
 
-    internal static unsafe void OptionalDestroy(eka.bpf* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_RotationFileChannelConfig* optional)
     {
         RotationFileChannelOptionalDestroy((eka.optional_detail.bps*)optional);
     }
 
-    internal static unsafe void OptionalDestroy(eka.bpg* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_SystemLogChannelConfig* optional)
     {
         SystemLogChannelOptionalReset((eka.optional_detail.bpq*)optional);
     }
@@ -405,7 +405,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ScopedLibraryIsLoaded(eka.detail.ada* library)
+    internal static unsafe bool ScopedLibraryIsLoaded(eka.detail.ScopedLibraryHandle* library)
     {
         return *(int*)library != 0;
     }
@@ -424,19 +424,19 @@ internal partial class Module1
         return Win32ErrorToResult((uint)error);
     }
 
-    internal static unsafe boost.signals2.detail.acj* SharedPtrGet(boost.aak* pointer)
+    internal static unsafe boost.signals2.detail.signal_impl_void_uint_int* SharedPtrGet(boost.shared_ptr_signal_impl* pointer)
     {
-        return (boost.signals2.detail.acj*)*(int*)pointer;
+        return (boost.signals2.detail.signal_impl_void_uint_int*)*(int*)pointer;
     }
 
-    internal static unsafe boost.optional_detail.acl* OptionalConstruct(boost.optional_detail.acl* optional, boost.optional_detail.init_value_tag tag, int* val)
+    internal static unsafe boost.optional_detail.optional_base_int* OptionalConstruct(boost.optional_detail.optional_base_int* optional, boost.optional_detail.init_value_tag tag, int* val)
     {
         *(byte*)optional = 1;
         *(int*)((nint)optional + 4) = *val;
         return optional;
     }
 
-    internal static unsafe boost.optional_detail.acl* OptionalConstruct(boost.optional_detail.acl* optional)
+    internal static unsafe boost.optional_detail.optional_base_int* OptionalConstruct(boost.optional_detail.optional_base_int* optional)
     {
         *(byte*)optional = 0;
         return optional;
@@ -462,15 +462,15 @@ internal partial class Module1
         return *(int*)iterator == *(int*)_Right;
     }
 
-    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator, boost.hu* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator, boost.void_weak_ptr_variant* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         return iterator;
     }
 
-    internal static unsafe void VariantDestroy(boost.hv* variant)
+    internal static unsafe void VariantDestroy(boost.void_shared_ptr_variant* variant)
     {
-        boost.hv* storage = (boost.hv*)((nint)variant + 4);
+        boost.void_shared_ptr_variant* storage = (boost.void_shared_ptr_variant*)((nint)variant + 4);
         int which = *(int*)variant;
         if (which < 0)
         {
@@ -509,7 +509,7 @@ internal partial class Module1
         return (void*)config;
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.aeo* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_invocation_state* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -529,47 +529,47 @@ internal partial class Module1
         BasicStringDestroy((eka.types.ly*)((nint)config + 8));
     }
 
-    internal static unsafe void ConnectionBodyUnlock(boost.signals2.detail.afc* body)
+    internal static unsafe void ConnectionBodyUnlock(boost.signals2.detail.connection_body_void_uint_int* body)
     {
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)((nint)body + 28));
     }
 
-    internal static unsafe void ConnectionBodyLock(boost.signals2.detail.afc* body)
+    internal static unsafe void ConnectionBodyLock(boost.signals2.detail.connection_body_void_uint_int* body)
     {
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)((nint)body + 28));
     }
 
-    internal static unsafe boost.signals2.detail.afb* InvocationStateConnectionBodies(boost.signals2.detail.acj.invocation_state* state)
+    internal static unsafe boost.signals2.detail.grouped_list_int_connection_body* InvocationStateConnectionBodies(boost.signals2.detail.signal_impl_void_uint_int.invocation_state* state)
     {
-        return (boost.signals2.detail.afb*)*(int*)state;
+        return (boost.signals2.detail.grouped_list_int_connection_body*)*(int*)state;
     }
 
-    internal static unsafe void UniqueLockDestroy(boost.signals2.detail.aff* @lock)
+    internal static unsafe void UniqueLockDestroy(boost.signals2.detail.unique_lock_mutex* @lock)
     {
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)@lock);
     }
 
-    internal static unsafe app_core.tracer_controller.ConsoleChannelConfig* OptionalValue(eka.bpp* optional)
+    internal static unsafe app_core.tracer_controller.ConsoleChannelConfig* OptionalValue(eka.optional_ConsoleChannelConfig* optional)
     {
         return (app_core.tracer_controller.ConsoleChannelConfig*)optional;
     }
 
-    internal static unsafe app_core.tracer_controller.SystemLogChannelConfig* OptionalValue(eka.bpg* optional)
+    internal static unsafe app_core.tracer_controller.SystemLogChannelConfig* OptionalValue(eka.optional_SystemLogChannelConfig* optional)
     {
         return (app_core.tracer_controller.SystemLogChannelConfig*)optional;
     }
 
-    internal static unsafe app_core.tracer_controller.RotationFileChannelConfig* OptionalValue(eka.bpf* optional)
+    internal static unsafe app_core.tracer_controller.RotationFileChannelConfig* OptionalValue(eka.optional_RotationFileChannelConfig* optional)
     {
         return (app_core.tracer_controller.RotationFileChannelConfig*)optional;
     }
 
-    internal static unsafe app_core.tracer_controller.MemoryChannelConfig* OptionalValue(eka.bpu* optional)
+    internal static unsafe app_core.tracer_controller.MemoryChannelConfig* OptionalValue(eka.optional_MemoryChannelConfig* optional)
     {
         return (app_core.tracer_controller.MemoryChannelConfig*)optional;
     }
 
-    internal static unsafe app_core.tracer_controller.FileChannelConfig* OptionalValue(eka.bpe* optional)
+    internal static unsafe app_core.tracer_controller.FileChannelConfig* OptionalValue(eka.optional_FileChannelConfig* optional)
     {
         return (app_core.tracer_controller.FileChannelConfig*)optional;
     }
@@ -579,18 +579,18 @@ internal partial class Module1
         FileChannelConfigAssign((app_core.tracer_controller.FileChannelConfig*)optional, x);
     }
 
-    internal static unsafe boost.signals2.detail.acj.invocation_state* SharedPtrGet(boost.aeo* pointer)
+    internal static unsafe boost.signals2.detail.signal_impl_void_uint_int.invocation_state* SharedPtrGet(boost.shared_ptr_invocation_state* pointer)
     {
-        return (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+        return (boost.signals2.detail.signal_impl_void_uint_int.invocation_state*)*(int*)pointer;
     }
 
-    internal static unsafe std.fg* ConnectionListBegin(boost.signals2.detail.afb* list, std.fg* result)
+    internal static unsafe std.fg* ConnectionListBegin(boost.signals2.detail.grouped_list_int_connection_body* list, std.fg* result)
     {
         *(int*)result = *(int*)list;
         return result;
     }
 
-    internal static unsafe boost.signals2.mutex* SharedPtrGet(boost.afu* pointer)
+    internal static unsafe boost.signals2.mutex* SharedPtrGet(boost.shared_ptr_mutex* pointer)
     {
         return (boost.signals2.mutex*)*(int*)pointer;
     }
@@ -600,7 +600,7 @@ internal partial class Module1
         return (std.acq*)list;
     }
 
-    internal static unsafe void* MembersAddress(boost.signals2.detail.vr.members_type* members)
+    internal static unsafe void* MembersAddress(boost.signals2.detail.auto_buffer_shared_ptr_void.members_type* members)
     {
         return (void*)members;
     }
@@ -614,7 +614,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.afu* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_mutex* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -623,7 +623,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SharedPtrDestroy(boost.agq* pointer)
+    internal static unsafe void SharedPtrDestroy(boost.shared_ptr_slot* pointer)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -632,26 +632,26 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe boost.iterators.fz* IteratorSelf(boost.iterators.fz* iterator)
+    internal static unsafe boost.iterators.function_output_iterator_does_nothing* IteratorSelf(boost.iterators.function_output_iterator_does_nothing* iterator)
     {
         return iterator;
     }
 
-    internal static unsafe boost.signals2.detail.afb* SharedPtrGet(boost.agv* pointer)
+    internal static unsafe boost.signals2.detail.grouped_list_int_connection_body* SharedPtrGet(boost.shared_ptr_grouped_list* pointer)
     {
-        return (boost.signals2.detail.afb*)*(int*)pointer;
+        return (boost.signals2.detail.grouped_list_int_connection_body*)*(int*)pointer;
     }
 
-    internal static unsafe boost.signals2.detail.aff* UniqueLockConstruct(boost.signals2.detail.aff* @lock, boost.signals2.mutex* m)
+    internal static unsafe boost.signals2.detail.unique_lock_mutex* UniqueLockConstruct(boost.signals2.detail.unique_lock_mutex* @lock, boost.signals2.mutex* m)
     {
         *(int*)@lock = (int)m;
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)m);
         return @lock;
     }
 
-    internal static unsafe void SharedPtrSwap(boost.aeo* pointer, boost.aeo* other)
+    internal static unsafe void SharedPtrSwap(boost.shared_ptr_invocation_state* pointer, boost.shared_ptr_invocation_state* other)
     {
-        boost.signals2.detail.acj.invocation_state* target = (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+        boost.signals2.detail.signal_impl_void_uint_int.invocation_state* target = (boost.signals2.detail.signal_impl_void_uint_int.invocation_state*)*(int*)pointer;
         *(int*)pointer = *(int*)other;
         *(int*)other = (int)target;
         boost.detail.sp_counted_base* counter = (boost.detail.sp_counted_base*)*(int*)((nint)other + 4);
@@ -665,7 +665,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe boost.signals2.mutex* SharedPtrArrow(boost.afu* pointer)
+    internal static unsafe boost.signals2.mutex* SharedPtrArrow(boost.shared_ptr_mutex* pointer)
     {
         return (boost.signals2.mutex*)*(int*)pointer;
     }
@@ -680,7 +680,7 @@ internal partial class Module1
         return storage;
     }
 
-    internal static unsafe void AutoBufferDestroyBack(boost.signals2.detail.vr* buffer, uint n, boost.afx* tag)
+    internal static unsafe void AutoBufferDestroyBack(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer, uint n, boost.false_type* tag)
     {
         nint element = *(int*)((nint)buffer + 84) + *(int*)((nint)buffer + 88) * 8 - 8;
         nint stop = element - (int)(n << 3);
@@ -696,9 +696,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SharedPtrSwap(boost.agq* pointer, boost.agq* other)
+    internal static unsafe void SharedPtrSwap(boost.shared_ptr_slot* pointer, boost.shared_ptr_slot* other)
     {
-        boost.signals2.ajx* target = (boost.signals2.ajx*)*(int*)pointer;
+        boost.signals2.slot_void_uint_int* target = (boost.signals2.slot_void_uint_int*)*(int*)pointer;
         *(int*)pointer = *(int*)other;
         *(int*)other = (int)target;
         boost.detail.sp_counted_base* counter = (boost.detail.sp_counted_base*)*(int*)((nint)other + 4);
@@ -706,31 +706,31 @@ internal partial class Module1
         *(int*)((nint)pointer + 4) = (int)counter;
     }
 
-    internal static unsafe boost.agq* SharedPtrConstruct(boost.agq* pointer)
+    internal static unsafe boost.shared_ptr_slot* SharedPtrConstruct(boost.shared_ptr_slot* pointer)
     {
         *(int*)pointer = 0;
         *(int*)((nint)pointer + 4) = 0;
         return pointer;
     }
 
-    internal static unsafe std.ahs* ConnectionBodySlot(boost.signals2.detail.afc* body)
+    internal static unsafe std.ahs* ConnectionBodySlot(boost.signals2.detail.connection_body_void_uint_int* body)
     {
         return (std.ahs*)((nint)body + 36);
     }
 
-    internal static unsafe boost.signals2.detail.afc* SharedPtrGet(boost.ahu* pointer)
+    internal static unsafe boost.signals2.detail.connection_body_void_uint_int* SharedPtrGet(boost.shared_ptr_connection_body* pointer)
     {
-        return (boost.signals2.detail.afc*)*(int*)pointer;
+        return (boost.signals2.detail.connection_body_void_uint_int*)*(int*)pointer;
     }
 
-    internal static unsafe boost.ahu* ListIteratorValue(std.fg* iterator)
+    internal static unsafe boost.shared_ptr_connection_body* ListIteratorValue(std.fg* iterator)
     {
-        return (boost.ahu*)(*(int*)iterator + 8);
+        return (boost.shared_ptr_connection_body*)(*(int*)iterator + 8);
     }
 
-    internal static unsafe boost.signals2.detail.acj.invocation_state* SharedPtrArrow(boost.aeo* pointer)
+    internal static unsafe boost.signals2.detail.signal_impl_void_uint_int.invocation_state* SharedPtrArrow(boost.shared_ptr_invocation_state* pointer)
     {
-        return (boost.signals2.detail.acj.invocation_state*)*(int*)pointer;
+        return (boost.signals2.detail.signal_impl_void_uint_int.invocation_state*)*(int*)pointer;
     }
 
     internal static unsafe void* AlignedStorageAddress(boost.detail.aligned_storage.ahw* storage)
@@ -738,12 +738,12 @@ internal partial class Module1
         return (void*)storage;
     }
 
-    internal static unsafe std.afy* AutoBufferAllocator(boost.signals2.detail.vr* buffer)
+    internal static unsafe std.afy* AutoBufferAllocator(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer)
     {
         return (std.afy*)buffer;
     }
 
-    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.vr* buffer, boost.tb* @where)
+    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer, boost.shared_ptr_void* @where)
     {
         uint counter = *(uint*)((nint)@where + 4);
         if (counter != 0u)
@@ -752,12 +752,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe boost.ahu* ListIteratorValue(std.gf* iterator)
+    internal static unsafe boost.shared_ptr_connection_body* ListIteratorValue(std.gf* iterator)
     {
-        return (boost.ahu*)(*(int*)iterator + 8);
+        return (boost.shared_ptr_connection_body*)(*(int*)iterator + 8);
     }
 
-    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.vr* buffer, boost.tb* @where, boost.afx* tag)
+    internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer, boost.shared_ptr_void* @where, boost.false_type* tag)
     {
         uint counter = *(uint*)((nint)@where + 4);
         if (counter != 0u)
@@ -766,7 +766,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* SharedPtrDelete(boost.tb* pointer, uint flags)
+    internal static unsafe void* SharedPtrDelete(boost.shared_ptr_void* pointer, uint flags)
     {
         uint counter = *(uint*)((nint)pointer + 4);
         if (counter != 0u)
@@ -913,20 +913,20 @@ internal partial class Module1
         return category;
     }
 
-    internal static unsafe void AtlArrayDestroy(ATL.bos* array)
+    internal static unsafe void AtlArrayDestroy(ATL.CSimpleArray_ushort* array)
     {
         AtlArrayRemoveAll(array);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ExpiredWeakPtrVisit(boost.signals2.detail.expired_weak_ptr_visitor* visitor, boost.hu* visitable)
+    internal static unsafe bool ExpiredWeakPtrVisit(boost.signals2.detail.expired_weak_ptr_visitor* visitor, boost.void_weak_ptr_variant* visitable)
     {
         return VariantApplyExpiredVisitor(visitable, visitor);
     }
 
-    internal static unsafe boost._bi.bsu* BindListConstruct(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    internal static unsafe boost._bi.bind_t_InterprocessMessaging* BindListConstruct(boost._bi.bind_t_InterprocessMessaging* list, boost._mfi.mf_InterprocessMessaging f, zalsalio.ui.InterprocessMessaging* a1, boost.arg_1 a2, boost.arg_2 a3)
     {
-        boost._mfi.bif function = f;
+        boost._mfi.mf_InterprocessMessaging function = f;
         BindConstruct(list, function, a1, a2, a3);
         return list;
     }
@@ -954,9 +954,9 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void VariantApplyDestroyer(boost.hv* variant, boost.detail.variant.destroyer* visitor)
+    internal static unsafe void VariantApplyDestroyer(boost.void_shared_ptr_variant* variant, boost.detail.variant.destroyer* visitor)
     {
-        boost.hv* storage = (boost.hv*)((nint)variant + 4);
+        boost.void_shared_ptr_variant* storage = (boost.void_shared_ptr_variant*)((nint)variant + 4);
         int which = *(int*)variant;
         if (which < 0)
         {
@@ -1016,14 +1016,14 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void SwapPointers(boost.signals2.detail.acj.invocation_state** _Left, boost.signals2.detail.acj.invocation_state** _Right)
+    internal static unsafe void SwapPointers(boost.signals2.detail.signal_impl_void_uint_int.invocation_state** _Left, boost.signals2.detail.signal_impl_void_uint_int.invocation_state** _Right)
     {
-        boost.signals2.detail.acj.invocation_state* left = *_Left;
+        boost.signals2.detail.signal_impl_void_uint_int.invocation_state* left = *_Left;
         *_Left = *_Right;
         *_Right = left;
     }
 
-    internal static unsafe void ConnectionBodyDisconnectIfExpired(boost.signals2.detail.afc* body, boost.signals2.detail.aep* lock_arg)
+    internal static unsafe void ConnectionBodyDisconnectIfExpired(boost.signals2.detail.connection_body_void_uint_int* body, boost.signals2.detail.garbage_collecting_lock_mutex* lock_arg)
     {
         uint slot = *(uint*)((nint)body + 20);
         if (slot != 0u && SlotBaseExpired(slot) && *(byte*)((nint)body + 12) != 0)
@@ -1033,9 +1033,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SwapPointers(boost.signals2.ajx** _Left, boost.signals2.ajx** _Right)
+    internal static unsafe void SwapPointers(boost.signals2.slot_void_uint_int** _Left, boost.signals2.slot_void_uint_int** _Right)
     {
-        boost.signals2.ajx* left = *_Left;
+        boost.signals2.slot_void_uint_int* left = *_Left;
         *_Left = *_Right;
         *_Right = left;
     }
@@ -1066,7 +1066,7 @@ internal partial class Module1
         ConnectionListDestroy((std.alr*)list);
     }
 
-    internal static unsafe void SetFlag(boost.detail.alt* flag)
+    internal static unsafe void SetFlag(boost.detail.sp_ms_deleter_invocation_state* flag)
     {
         *(byte*)flag = 1;
     }
@@ -1080,7 +1080,7 @@ internal partial class Module1
     [DllImport("kernel32.dll", EntryPoint="LeaveCriticalSection", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
     internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    internal static unsafe void WeakPtrDestroy(boost.tg* pointer)
+    internal static unsafe void WeakPtrDestroy(boost.weak_ptr_connection_body_base* pointer)
     {
         // ~weak_ptr: weak_count at +4; sp_counted_base::weak_release (weak count +8, destroy() vtable slot 2).
         uint counter = *(uint*)((nint)pointer + 4);
@@ -1151,7 +1151,7 @@ internal partial class Module1
         byte visitor = 0;
         for (int element = *(int*)slot; element != *(int*)((nint)slot + 4); element += 12)
         {
-            if (ExpiredWeakPtrVisit((boost.signals2.detail.expired_weak_ptr_visitor*)&visitor, (boost.hu*)element))
+            if (ExpiredWeakPtrVisit((boost.signals2.detail.expired_weak_ptr_visitor*)&visitor, (boost.void_weak_ptr_variant*)element))
             {
                 return true;
             }
@@ -1190,7 +1190,7 @@ internal partial class Module1
         return config;
     }
 
-    internal static unsafe boost._bi.bsu* BindConstruct(boost._bi.bsu* list, boost._mfi.bif f, zalsalio.ui.InterprocessMessaging* a1, boost.bfz a2, boost.bdb a3)
+    internal static unsafe boost._bi.bind_t_InterprocessMessaging* BindConstruct(boost._bi.bind_t_InterprocessMessaging* list, boost._mfi.mf_InterprocessMessaging f, zalsalio.ui.InterprocessMessaging* a1, boost.arg_1 a2, boost.arg_2 a3)
     {
         // bind_t(f, list3(a1, a2, a3)): f_ (mf2) at +0, value<InterprocessMessaging*> at +4; the placeholders are empty.
         *(int*)list = *(int*)&f;
@@ -1199,7 +1199,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool VariantApplyExpiredVisitor(boost.hu* visitable, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
+    internal static unsafe bool VariantApplyExpiredVisitor(boost.void_weak_ptr_variant* visitable, boost.signals2.detail.expired_weak_ptr_visitor* visitor)
     {
         // apply_visitor(expired_weak_ptr_visitor) on variant<weak_ptr<trackable_pointee>, weak_ptr<void>, foreign_void_weak_ptr>.
         int which = *(int*)visitable;
@@ -1228,7 +1228,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConnectionBodyDecrementSlotRefcount(boost.signals2.detail.connection_body_base* body, boost.signals2.detail.aep* lock_arg)
+    internal static unsafe void ConnectionBodyDecrementSlotRefcount(boost.signals2.detail.connection_body_base* body, boost.signals2.detail.garbage_collecting_lock_mutex* lock_arg)
     {
         // connection_body_base::dec_slot_refcount: m_slot_refcount at +16; at zero
         // lock_arg.add_trash(release_slot()) (release_slot: vtable slot 4, shared_ptr<void> returned through a pointer).
@@ -1260,8 +1260,8 @@ internal partial class Module1
             uint bytes = newCapacity * 8u;
             int newBuffer = (int)(bytes >= 4096u ? AllocateAligned(bytes) : @new(bytes));
             int oldBuffer = *(int*)(garbage + 84);
-            UninitializedCopySharedPointers((boost.tb*)oldBuffer, (boost.tb*)(oldBuffer + (int)(size * 8u)), (boost.tb*)newBuffer);
-            AutoBufferDestroyBack((boost.signals2.detail.vr*)lock_arg, size, null);
+            UninitializedCopySharedPointers((boost.shared_ptr_void*)oldBuffer, (boost.shared_ptr_void*)(oldBuffer + (int)(size * 8u)), (boost.shared_ptr_void*)newBuffer);
+            AutoBufferDestroyBack((boost.signals2.detail.auto_buffer_shared_ptr_void*)lock_arg, size, null);
             if (capacity > 10u)
             {
                 uint oldBytes = capacity * 8u;

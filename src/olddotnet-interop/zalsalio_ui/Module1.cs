@@ -5,7 +5,7 @@ using System.Security;
 internal partial class Module1
 {
 
-    internal static unsafe void* jku(boost.detail.alt* self)
+    internal static unsafe void* jku(boost.detail.sp_ms_deleter_invocation_state* self)
     {
         return (void*)((byte*)self + 4);
     }
@@ -60,39 +60,39 @@ internal partial class Module1
         return *(boost.signals2.vm**)self;
     }
 
-    internal static unsafe boost.iterators.fz* jle(boost.iterators.fz* self, int unused)
+    internal static unsafe boost.iterators.function_output_iterator_does_nothing* jle(boost.iterators.function_output_iterator_does_nothing* self, int unused)
     {
         return self;
     }
 
-    internal static unsafe boost.iterators.fz.output_proxy* jlf(boost.iterators.fz* self, boost.iterators.fz.output_proxy* b)
+    internal static unsafe boost.iterators.function_output_iterator_does_nothing.output_proxy* jlf(boost.iterators.function_output_iterator_does_nothing* self, boost.iterators.function_output_iterator_does_nothing.output_proxy* b)
     {
-        *(boost.iterators.fz**)b = self;
+        *(boost.iterators.function_output_iterator_does_nothing**)b = self;
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jlg(boost.agq* self)
+    internal static unsafe bool jlg(boost.shared_ptr_slot* self)
     {
         return *(int*)self == 0;
     }
 
-    internal static unsafe boost.signals2.ajx* jlh(boost.signals2.detail.afc* self)
+    internal static unsafe boost.signals2.slot_void_uint_int* jlh(boost.signals2.detail.connection_body_void_uint_int* self)
     {
-        return *(boost.signals2.ajx**)((byte*)self + 20);
+        return *(boost.signals2.slot_void_uint_int**)((byte*)self + 20);
     }
 
-    internal static unsafe boost.signals2.ajx* plr(boost.signals2.detail.afc* self)
+    internal static unsafe boost.signals2.slot_void_uint_int* plr(boost.signals2.detail.connection_body_void_uint_int* self)
     {
-        return *(boost.signals2.ajx**)((byte*)self + 20);
+        return *(boost.signals2.slot_void_uint_int**)((byte*)self + 20);
     }
 
-    internal static unsafe void jlj(eka.detail.ada* self, HINSTANCE__* h)
+    internal static unsafe void jlj(eka.detail.ScopedLibraryHandle* self, HINSTANCE__* h)
     {
         *(HINSTANCE__**)self = h;
     }
 
-    internal static unsafe HINSTANCE__* jlk(eka.detail.ada* self)
+    internal static unsafe HINSTANCE__* jlk(eka.detail.ScopedLibraryHandle* self)
     {
         return *(HINSTANCE__**)self;
     }
@@ -147,7 +147,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void jlv(boost.agv* self)
+    internal static unsafe void jlv(boost.shared_ptr_grouped_list* self)
     {
         uint _Size = (uint)*(int*)((byte*)self + 4);
         if (_Size != 0)
@@ -165,7 +165,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe boost.iterators.fz.output_proxy* jlx(boost.iterators.fz.output_proxy* self, boost.signals2.detail.does_nothing* f)
+    internal static unsafe boost.iterators.function_output_iterator_does_nothing.output_proxy* jlx(boost.iterators.function_output_iterator_does_nothing.output_proxy* self, boost.signals2.detail.does_nothing* f)
     {
         *(boost.signals2.detail.does_nothing**)self = f;
         return self;
@@ -186,12 +186,12 @@ internal partial class Module1
         return (int*)((byte*)self + 4);
     }
 
-    internal static unsafe boost.signals2.ajx* jmb(boost.agq* self)
+    internal static unsafe boost.signals2.slot_void_uint_int* jmb(boost.shared_ptr_slot* self)
     {
-        return *(boost.signals2.ajx**)self;
+        return *(boost.signals2.slot_void_uint_int**)self;
     }
 
-    internal static unsafe HINSTANCE__* jmc(eka.detail.ada* self)
+    internal static unsafe HINSTANCE__* jmc(eka.detail.ScopedLibraryHandle* self)
     {
         return *(HINSTANCE__**)self;
     }
@@ -222,7 +222,7 @@ internal partial class Module1
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)sync);
     }
 
-    internal static unsafe void jml(boost.signals2.detail.vr* self, boost.tb* x)
+    internal static unsafe void jml(boost.signals2.detail.auto_buffer_shared_ptr_void* self, boost.shared_ptr_void* x)
     {
         uint size = (uint)*(int*)((byte*)self + 88);
         if ((int)size != *(int*)((byte*)self + 80))
@@ -250,24 +250,24 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe boost.tb* jmz(boost.signals2.detail.vr* self, uint new_capacity, boost.aox* allocatorTag)
+    internal static unsafe boost.shared_ptr_void* jmz(boost.signals2.detail.auto_buffer_shared_ptr_void* self, uint new_capacity, boost.aox* allocatorTag)
     {
-        boost.tb* storage;
+        boost.shared_ptr_void* storage;
         if (new_capacity > 10)
         {
             storage = jnf((std.afy*)self, new_capacity);
         }
         else
         {
-            storage = (boost.tb*)self;
+            storage = (boost.shared_ptr_void*)self;
         }
-        boost.tb* begin = *(boost.tb**)((byte*)self + 84);
-        UninitializedCopySharedPointers(begin, (boost.tb*)((byte*)begin + *(int*)((byte*)self + 88)*8), storage);
+        boost.shared_ptr_void* begin = *(boost.shared_ptr_void**)((byte*)self + 84);
+        UninitializedCopySharedPointers(begin, (boost.shared_ptr_void*)((byte*)begin + *(int*)((byte*)self + 88)*8), storage);
         return storage;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jna(boost.signals2.detail.afb* self, std.ahs* arg1, std.ahs* arg2)
+    internal static unsafe bool jna(boost.signals2.detail.grouped_list_int_connection_body* self, std.ahs* arg1, std.ahs* arg2)
     {
         int key1 = *(int*)arg1;
         int key2 = *(int*)arg2;
@@ -284,26 +284,26 @@ internal partial class Module1
         return !secondLess;
     }
 
-    internal static unsafe boost.tb* jnc(boost.signals2.detail.vr* self)
+    internal static unsafe boost.shared_ptr_void* jnc(boost.signals2.detail.auto_buffer_shared_ptr_void* self)
     {
-        return (boost.tb*)((byte*)*(boost.tb**)((byte*)self + 84) + *(int*)((byte*)self + 88)*8);
+        return (boost.shared_ptr_void*)((byte*)*(boost.shared_ptr_void**)((byte*)self + 84) + *(int*)((byte*)self + 88)*8);
     }
 
-    internal static unsafe boost.tb* jnd(boost.signals2.detail.vr* self)
+    internal static unsafe boost.shared_ptr_void* jnd(boost.signals2.detail.auto_buffer_shared_ptr_void* self)
     {
-        return *(boost.tb**)((byte*)self + 84);
+        return *(boost.shared_ptr_void**)((byte*)self + 84);
     }
 
-    internal static unsafe boost.tb* jne(boost.signals2.detail.vr* self, uint capacity_arg)
+    internal static unsafe boost.shared_ptr_void* jne(boost.signals2.detail.auto_buffer_shared_ptr_void* self, uint capacity_arg)
     {
         if (capacity_arg > 10)
         {
             return jnf((std.afy*)self, capacity_arg);
         }
-        return (boost.tb*)self;
+        return (boost.shared_ptr_void*)self;
     }
 
-    internal static unsafe boost.tb* jnf(std.afy* self, uint _Count)
+    internal static unsafe boost.shared_ptr_void* jnf(std.afy* self, uint _Count)
     {
         if (_Count > 0x1FFFFFFF)
         {
@@ -323,7 +323,7 @@ internal partial class Module1
         {
             _Ptr = null;
         }
-        return (boost.tb*)_Ptr;
+        return (boost.shared_ptr_void*)_Ptr;
     }
 
     internal static unsafe std.ahs* jni(std.ahs* self)
@@ -333,12 +333,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe boost.tb* jnk(boost.tb* _Arg)
+    internal static unsafe boost.shared_ptr_void* jnk(boost.shared_ptr_void* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.hu* jnm(boost.hu* _Arg)
+    internal static unsafe boost.void_weak_ptr_variant* jnm(boost.void_weak_ptr_variant* _Arg)
     {
         return _Arg;
     }
@@ -402,7 +402,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void joa(boost.signals2.detail.connection_body_base* self, boost.signals2.detail.aep* lock_arg)
+    internal static unsafe void joa(boost.signals2.detail.connection_body_base* self, boost.signals2.detail.garbage_collecting_lock_mutex* lock_arg)
     {
         if (*(byte*)((byte*)self + 12) != 0)
         {
@@ -411,7 +411,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe boost.iterators.fz.output_proxy* job(boost.iterators.fz.output_proxy* self, boost.hv* value)
+    internal static unsafe boost.iterators.function_output_iterator_does_nothing.output_proxy* job(boost.iterators.function_output_iterator_does_nothing.output_proxy* self, boost.void_shared_ptr_variant* value)
     {
         return self;
     }
@@ -427,32 +427,32 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe boost.signals2.detail.acj.invocation_state** joe(boost.signals2.detail.acj.invocation_state** _Arg)
+    internal static unsafe boost.signals2.detail.signal_impl_void_uint_int.invocation_state** joe(boost.signals2.detail.signal_impl_void_uint_int.invocation_state** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.signals2.detail.acj.invocation_state* jog(boost.signals2.detail.acj.invocation_state* t)
+    internal static unsafe boost.signals2.detail.signal_impl_void_uint_int.invocation_state* jog(boost.signals2.detail.signal_impl_void_uint_int.invocation_state* t)
     {
         return t;
     }
 
-    internal static unsafe boost.signals2.detail.afb* joh(boost.signals2.detail.afb* t)
+    internal static unsafe boost.signals2.detail.grouped_list_int_connection_body* joh(boost.signals2.detail.grouped_list_int_connection_body* t)
     {
         return t;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* joi(boost.detail.sp_any_pointer* self, boost.aeo* pointee)
+    internal static unsafe boost.detail.sp_any_pointer* joi(boost.detail.sp_any_pointer* self, boost.shared_ptr_invocation_state* pointee)
     {
         return self;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* joj(boost.detail.sp_any_pointer* self, boost.signals2.detail.acj.invocation_state* pointee)
+    internal static unsafe boost.detail.sp_any_pointer* joj(boost.detail.sp_any_pointer* self, boost.signals2.detail.signal_impl_void_uint_int.invocation_state* pointee)
     {
         return self;
     }
 
-    internal static unsafe boost.signals2.ajx** jol(boost.signals2.ajx** _Arg)
+    internal static unsafe boost.signals2.slot_void_uint_int** jol(boost.signals2.slot_void_uint_int** _Arg)
     {
         return _Arg;
     }
@@ -551,7 +551,7 @@ internal partial class Module1
         return capacity << 2;
     }
 
-    internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where)
+    internal static unsafe void jpi(boost.shared_ptr_void* begin, boost.shared_ptr_void* end, boost.shared_ptr_void* where)
     {
         UninitializedCopySharedPointers(begin, end, where);
     }
@@ -717,12 +717,12 @@ internal partial class Module1
         *(std.ahn**)((byte*)self + 4) = (std.ahn*)hyi((std.amu*)((byte*)self + 4));
     }
 
-    internal static unsafe boost._mfi.bif* jre(boost._mfi.bif* _Arg)
+    internal static unsafe boost._mfi.mf_InterprocessMessaging* jre(boost._mfi.mf_InterprocessMessaging* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* jrg(boost.detail.sp_any_pointer* self, boost.tq* pointee)
+    internal static unsafe boost.detail.sp_any_pointer* jrg(boost.detail.sp_any_pointer* self, boost.shared_ptr_DuplicateProcessGuard* pointee)
     {
         return self;
     }
@@ -747,18 +747,18 @@ internal partial class Module1
         return *path;
     }
 
-    internal static unsafe boost.signals2.detail.value_tag jrp(boost._bi.bsu* function)
+    internal static unsafe boost.signals2.detail.value_tag jrp(boost._bi.bind_t_InterprocessMessaging* function)
     {
         boost.signals2.detail.value_tag retstr = default;
         return retstr;
     }
 
-    internal static unsafe boost._bi.bsu* jrq(boost._bi.bsu* f, boost.signals2.detail.value_tag tag)
+    internal static unsafe boost._bi.bind_t_InterprocessMessaging* jrq(boost._bi.bind_t_InterprocessMessaging* f, boost.signals2.detail.value_tag tag)
     {
         return f;
     }
 
-    internal static unsafe void jrs(boost.signals2.detail.tracked_objects_visitor* visitor, boost._bi.bsu* t)
+    internal static unsafe void jrs(boost.signals2.detail.tracked_objects_visitor* visitor, boost._bi.bind_t_InterprocessMessaging* t)
     {
         kaz((boost._bi.bta*)((byte*)t + 4), visitor);
     }
@@ -767,7 +767,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void jru(int internal_which, int logical_which, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.go backupPolicy, boost.hv.has_fallback_type_ no_backup_flag, boost.mpl.ast* typeList, boost.detail.variant.asv* tagList)
+    internal static unsafe void jru(int internal_which, int logical_which, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.go backupPolicy, boost.void_shared_ptr_variant.has_fallback_type_ no_backup_flag, boost.mpl.ast* typeList, boost.detail.variant.asv* tagList)
     {
         uint _Size;
         switch (logical_which)
@@ -801,7 +801,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrw(boost.signals2.detail.does_nothing* self, boost.hv* value)
+    internal static unsafe void jrw(boost.signals2.detail.does_nothing* self, boost.void_shared_ptr_variant* value)
     {
     }
 
@@ -842,7 +842,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void jsf(boost.aeo* ppx, boost.signals2.detail.acj.invocation_state* p)
+    internal static unsafe void jsf(boost.shared_ptr_invocation_state* ppx, boost.signals2.detail.signal_impl_void_uint_int.invocation_state* p)
     {
     }
 
@@ -917,22 +917,22 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe boost.signals2.ajx* jsy(boost.signals2.ajx* t)
+    internal static unsafe boost.signals2.slot_void_uint_int* jsy(boost.signals2.slot_void_uint_int* t)
     {
         return t;
     }
 
-    internal static unsafe boost.afu* jsz(boost.afu* t)
+    internal static unsafe boost.shared_ptr_mutex* jsz(boost.shared_ptr_mutex* t)
     {
         return t;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* jta(boost.detail.sp_any_pointer* self, boost.ahu* pointee)
+    internal static unsafe boost.detail.sp_any_pointer* jta(boost.detail.sp_any_pointer* self, boost.shared_ptr_connection_body* pointee)
     {
         return self;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* jtb(boost.detail.sp_any_pointer* self, boost.signals2.detail.afc* pointee)
+    internal static unsafe boost.detail.sp_any_pointer* jtb(boost.detail.sp_any_pointer* self, boost.signals2.detail.connection_body_void_uint_int* pointee)
     {
         return self;
     }
@@ -947,7 +947,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void jpi(boost.tb* begin, boost.tb* end, boost.tb* where, std.random_access_iterator_tag iteratorCategory)
+    internal static unsafe void jpi(boost.shared_ptr_void* begin, boost.shared_ptr_void* end, boost.shared_ptr_void* where, std.random_access_iterator_tag iteratorCategory)
     {
         UninitializedCopySharedPointers(begin, end, where);
     }
@@ -1027,7 +1027,7 @@ internal partial class Module1
 
     internal static unsafe void jtz(boost.detail.atf* self)
     {
-        juy((boost.detail.alt*)((byte*)self + 16));
+        juy((boost.detail.sp_ms_deleter_invocation_state*)((byte*)self + 16));
     }
 
     internal static unsafe void* jub(boost.detail.atg* self)
@@ -1050,13 +1050,13 @@ internal partial class Module1
         jvd(*(int*)((byte*)self + 12));
     }
 
-    internal static unsafe void juh(boost.signals2.detail.acj.invocation_state* state)
+    internal static unsafe void juh(boost.signals2.detail.signal_impl_void_uint_int.invocation_state* state)
     {
     }
 
-    internal static unsafe void jui(boost.signals2.detail.aep* self, boost.tb* piece_of_trash)
+    internal static unsafe void jui(boost.signals2.detail.garbage_collecting_lock_mutex* self, boost.shared_ptr_void* piece_of_trash)
     {
-        jml((boost.signals2.detail.vr*)self, piece_of_trash);
+        jml((boost.signals2.detail.auto_buffer_shared_ptr_void*)self, piece_of_trash);
     }
 
     internal static unsafe std.aik* juj(std.aik* self)
@@ -1089,17 +1089,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void jut(boost.detail.alt* self, boost.signals2.detail.acj.invocation_state* state)
+    internal static unsafe void jut(boost.detail.sp_ms_deleter_invocation_state* self, boost.signals2.detail.signal_impl_void_uint_int.invocation_state* state)
     {
         juy(self);
     }
 
-    internal static unsafe void juu(boost.detail.alt* self)
+    internal static unsafe void juu(boost.detail.sp_ms_deleter_invocation_state* self)
     {
         juy(self);
     }
 
-    internal static unsafe boost.detail.alt* juv(boost.detail.alt* self)
+    internal static unsafe boost.detail.sp_ms_deleter_invocation_state* juv(boost.detail.sp_ms_deleter_invocation_state* self)
     {
         *(sbyte*)self = 0;
         return self;
@@ -1110,16 +1110,16 @@ internal partial class Module1
         return (std.aco*)self;
     }
 
-    internal static unsafe void juy(boost.detail.alt* self)
+    internal static unsafe void juy(boost.detail.sp_ms_deleter_invocation_state* self)
     {
         if (*(byte*)self != 0)
         {
-            jva((boost.signals2.detail.acj.invocation_state*)((byte*)self + 4));
+            jva((boost.signals2.detail.signal_impl_void_uint_int.invocation_state*)((byte*)self + 4));
             *(sbyte*)self = 0;
         }
     }
 
-    internal static unsafe void* juz(boost.signals2.detail.acj.invocation_state* self, uint flags)
+    internal static unsafe void* juz(boost.signals2.detail.signal_impl_void_uint_int.invocation_state* self, uint flags)
     {
         jva(self);
         if ((flags & 1) != 0)

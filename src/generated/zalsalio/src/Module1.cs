@@ -333,24 +333,24 @@ internal unsafe partial class Module1
         return (double**)((nint)v + 8);
     }
 
-    internal static unsafe eka.ld* ftv(eka.types.variant_t* v)
+    internal static unsafe eka.objptr_t_IObject* ftv(eka.types.variant_t* v)
     {
-        return (eka.ld*)((nint)v + 8);
+        return (eka.objptr_t_IObject*)((nint)v + 8);
     }
 
-    internal static unsafe eka.ld* phx(eka.types.variant_t* v)
+    internal static unsafe eka.objptr_t_IObject* phx(eka.types.variant_t* v)
     {
-        return (eka.ld*)((nint)v + 8);
+        return (eka.objptr_t_IObject*)((nint)v + 8);
     }
 
-    internal static unsafe eka.ld** ftw(eka.types.variant_t* v)
+    internal static unsafe eka.objptr_t_IObject** ftw(eka.types.variant_t* v)
     {
-        return (eka.ld**)((nint)v + 8);
+        return (eka.objptr_t_IObject**)((nint)v + 8);
     }
 
-    internal static unsafe eka.ld** phy(eka.types.variant_t* v)
+    internal static unsafe eka.objptr_t_IObject** phy(eka.types.variant_t* v)
     {
-        return (eka.ld**)((nint)v + 8);
+        return (eka.objptr_t_IObject**)((nint)v + 8);
     }
 
     internal static unsafe eka.types.ly* ftx(eka.types.variant_t* v)
@@ -1016,17 +1016,17 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static unsafe sbyte* gaf(eka.dc* a)
+    internal static unsafe sbyte* gaf(eka.basic_string_view_char* a)
     {
         return (sbyte*)(*(int*)a);
     }
 
-    internal static unsafe sbyte* gag(eka.dc* a)
+    internal static unsafe sbyte* gag(eka.basic_string_view_char* a)
     {
         return (sbyte*)((int)((sbyte*)(*(int*)a)) + *(int*)((nint)a + 4));
     }
 
-    internal static unsafe sbyte* gah(eka.dc* a)
+    internal static unsafe sbyte* gah(eka.basic_string_view_char* a)
     {
         return (sbyte*)(*(int*)a);
     }

@@ -127,24 +127,24 @@ internal partial class Module1
       return vector;
     }
 
-    internal static unsafe void DestroyStringReference(eka.cuu* reference) {
+    internal static unsafe void DestroyStringReference(eka.owned_string_ptr* reference) {
       DeleteString(*(int*)reference);
     }
 
-    internal static unsafe eka.cuu* InitStringReference(eka.cuu* reference, eka.types.mg* @string) {
+    internal static unsafe eka.owned_string_ptr* InitStringReference(eka.owned_string_ptr* reference, eka.types.mg* @string) {
       *(int*)reference = (int)@string;
       return reference;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeContainerHandle(msclr.cjn* handle)
+    internal static unsafe void FreeContainerHandle(msclr.gcroot_IUnityContainer* handle)
     {
       System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle)).Free();
       *(int*)handle = 0;
     }
 
-    internal static unsafe msclr.cjn* InitContainerHandle(msclr.cjn* handle,
+    internal static unsafe msclr.gcroot_IUnityContainer* InitContainerHandle(msclr.gcroot_IUnityContainer* handle,
         DaldarioLab.UI.Framework.IoC.IUnityContainer t) {
       *(int*)handle = (int)(nint)System.Runtime.InteropServices.GCHandle.ToIntPtr(
         System.Runtime.InteropServices.GCHandle.Alloc(t));
@@ -162,15 +162,15 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetStringEnd(eka.detail.cuq* text)
     {
-      return GetStringEnd((eka.cuy*)text);
+      return GetStringEnd((eka.basic_string_char*)text);
     }
 
-    internal static unsafe void DestroyString(eka.cuy* text)
+    internal static unsafe void DestroyString(eka.basic_string_char* text)
     {
       FreeStringStorage(text);
     }
 
-    internal static unsafe zalsalio.trace.ITracerController* GetTracerController(eka.cuj* pointer)
+    internal static unsafe zalsalio.trace.ITracerController* GetTracerController(eka.objptr_t_ITracerController* pointer)
     {
       return (zalsalio.trace.ITracerController*)(*(int*)pointer);
     }
@@ -233,7 +233,7 @@ internal partial class Module1
       return reference;
     }
 
-    internal static unsafe eka.IObject* GetObject(eka.ld* pointer)
+    internal static unsafe eka.IObject* GetObject(eka.objptr_t_IObject* pointer)
     {
       return (eka.IObject*)(*(int*)pointer);
     }
@@ -280,7 +280,7 @@ internal partial class Module1
       return (eka.types.bpm*)buffer;
     }
 
-    internal static unsafe sbyte* GetStringEnd(eka.cuy* text) {
+    internal static unsafe sbyte* GetStringEnd(eka.basic_string_char* text) {
       sbyte freeSpace = *((sbyte*)text + 11);
       if (freeSpace < 0)
         return (sbyte*)(*(int*)((byte*)text + 4) + *(int*)text);
@@ -372,32 +372,32 @@ internal partial class Module1
       return (uint)(*(int*)((byte*)buffer + 8) - *(int*)buffer >> 1);
     }
 
-    internal static unsafe uint GetInplaceSize(eka.cuy.inplace_layout_type* layout) {
+    internal static unsafe uint GetInplaceSize(eka.basic_string_char.inplace_layout_type* layout) {
       return 11u - *((byte*)layout + 11);
     }
 
-    internal static unsafe uint GetHeapCapacity(eka.cuy.heap_layout_type* layout) {
+    internal static unsafe uint GetHeapCapacity(eka.basic_string_char.heap_layout_type* layout) {
       return (uint)(*(int*)((byte*)layout + 8) << 1);
     }
 
-    internal static unsafe eka.abi_v2_allocator* GetAllocator(eka.cuy* text)
+    internal static unsafe eka.abi_v2_allocator* GetAllocator(eka.basic_string_char* text)
     {
       return (eka.abi_v2_allocator*)text;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsHeapLayout(eka.cuy* text) {
+    internal static unsafe bool IsHeapLayout(eka.basic_string_char* text) {
       return *((sbyte*)text + 11) < 0;
     }
 
-    internal static unsafe eka.cuy.layout_type* GetLayout(eka.cuy* text)
+    internal static unsafe eka.basic_string_char.layout_type* GetLayout(eka.basic_string_char* text)
     {
-      return (eka.cuy.layout_type*)text;
+      return (eka.basic_string_char.layout_type*)text;
     }
 
-    internal static unsafe eka.cuy.layout_type* GetLayoutView(eka.cuy* text)
+    internal static unsafe eka.basic_string_char.layout_type* GetLayoutView(eka.basic_string_char* text)
     {
-      return (eka.cuy.layout_type*)text;
+      return (eka.basic_string_char.layout_type*)text;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -445,9 +445,9 @@ internal partial class Module1
       return (eka.types.bqo*)buffer;
     }
 
-    internal static unsafe eka.cuy.layout_type* GetLayout(eka.cvt* text)
+    internal static unsafe eka.basic_string_char.layout_type* GetLayout(eka.cvt* text)
     {
-      return (eka.cuy.layout_type*)text;
+      return (eka.basic_string_char.layout_type*)text;
     }
 
     internal static unsafe eka.abi_v2_allocator* GetAllocator(eka.cvt* text)
@@ -455,12 +455,12 @@ internal partial class Module1
       return (eka.abi_v2_allocator*)text;
     }
 
-    internal static unsafe eka.cuy.layout_type* GetLayoutView(eka.cvt* text)
+    internal static unsafe eka.basic_string_char.layout_type* GetLayoutView(eka.cvt* text)
     {
-      return (eka.cuy.layout_type*)text;
+      return (eka.basic_string_char.layout_type*)text;
     }
 
-    internal static unsafe uint GetInplaceFreeSpace(eka.cuy.inplace_layout_type* layout) {
+    internal static unsafe uint GetInplaceFreeSpace(eka.basic_string_char.inplace_layout_type* layout) {
       return *((byte*)layout + 11);
     }
 
@@ -711,12 +711,12 @@ internal partial class Module1
       return allocator;
     }
 
-    internal static unsafe zalsalio.trace.ITracerController** GetTracerControllerAddress(eka.cuj* pointer)
+    internal static unsafe zalsalio.trace.ITracerController** GetTracerControllerAddress(eka.objptr_t_ITracerController* pointer)
     {
       return (zalsalio.trace.ITracerController**)pointer;
     }
 
-    internal static unsafe eka.cuj* InitTracerControllerPointer(eka.cuj* pointer)
+    internal static unsafe eka.objptr_t_ITracerController* InitTracerControllerPointer(eka.objptr_t_ITracerController* pointer)
     {
       *(int*)pointer = 0;
       return pointer;
@@ -804,7 +804,7 @@ internal partial class Module1
       return _Arg;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.gk tag, sbyte* b)
+    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_3 tag, sbyte* b)
     {
       *(sbyte*)sequence = 3;
       *((sbyte*)sequence + 1) = 0;
@@ -814,7 +814,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.gl tag, sbyte* b, sbyte* c)
+    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_2 tag, sbyte* b, sbyte* c)
     {
       *(sbyte*)sequence = 2;
       *((sbyte*)sequence + 1) = 0;
@@ -824,7 +824,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.gm tag, sbyte* b, sbyte* c, sbyte* d)
+    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_1 tag, sbyte* b, sbyte* c, sbyte* d)
     {
       *(sbyte*)sequence = 1;
       *((sbyte*)sequence + 1) = 0;
@@ -845,7 +845,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, eka.mpl_v2.gm tag, char* b)
+    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, eka.mpl_v2.int_1 tag, char* b)
     {
       *(sbyte*)sequence = 1;
       *(short*)((byte*)sequence + 2) = 0;
@@ -861,7 +861,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.cuj* MoveTracerControllerPointer(eka.cuj* target, eka.cuj* p)
+    internal static unsafe eka.objptr_t_ITracerController* MoveTracerControllerPointer(eka.objptr_t_ITracerController* target, eka.objptr_t_ITracerController* p)
     {
       zalsalio.trace.ITracerController* itracerController = (zalsalio.trace.ITracerController*)(*(int*)p);
       *(int*)p = 0;
@@ -938,7 +938,7 @@ internal partial class Module1
         bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
     }
 
-    internal static unsafe void FreeStringStorage(eka.cuy* text) {
+    internal static unsafe void FreeStringStorage(eka.basic_string_char* text) {
       if (IsHeapLayout(text))
         FreeHeapMemory((void*)(*(int*)text));
     }

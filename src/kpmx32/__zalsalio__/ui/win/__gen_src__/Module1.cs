@@ -27,7 +27,7 @@ internal partial class Module1
 
 	internal unsafe static eka.stream.ajf* mjc(eka.stream.detail.aje* os, eka.lv* value)
 	{
-		nge(*(int*)os, (eka.stream.format_options_t*)((nint)os + 4), (eka.detail.lw*)value);
+		nge(*(int*)os, (eka.stream.format_options_t*)((nint)os + 4), (eka.detail.fixed_string_buffer_36*)value);
 		return (eka.stream.ajf*)os;
 	}
 
@@ -72,7 +72,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static eka.mn* mjp(eka.mn* _Arg)
+	internal unsafe static eka.objptr_t_IServiceLocator* mjp(eka.objptr_t_IServiceLocator* _Arg)
 	{
 		return _Arg;
 	}
@@ -85,7 +85,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static eka.ld* hnn(eka.ld* a, eka.attach_ref_t __unnamed000, eka.IObject* p)
+	internal unsafe static eka.objptr_t_IObject* hnn(eka.objptr_t_IObject* a, eka.attach_ref_t __unnamed000, eka.IObject* p)
 	{
 		*(int*)a = (int)p;
 		return a;
@@ -256,9 +256,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static eka.mr* mle(eka.mr* a, eka.cjr* p)
+	internal unsafe static eka.mr* mle(eka.mr* a, eka.objptr_t_TracerObject* p)
 	{
-		eka.detail.cjs* result = (eka.detail.cjs*)(*(int*)p);
+		eka.detail.TracerObject* result = (eka.detail.TracerObject*)(*(int*)p);
 		*(int*)p = 0;
 		*(int*)a = (int)result;
 		return a;
@@ -270,14 +270,14 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static boost._bi.cmz* mll(boost._bi.cmz* a, g.chb f, zalsalio.ui.UiCoreImpl* a1, boost.bfz a2, boost.bdb a3)
+	internal unsafe static boost._bi.cmz* mll(boost._bi.cmz* a, g.chb f, zalsalio.ui.UiCoreImpl* a1, boost.arg_1 a2, boost.arg_2 a3)
 	{
 		boost._mfi.cha f2 = f;
 		mux(a, f2, a1, a2, a3);
 		return a;
 	}
 
-	internal unsafe static eka.cjl* mlq(eka.cjl* a, eka.cjl* p)
+	internal unsafe static eka.objptr_t_IDatabase* mlq(eka.objptr_t_IDatabase* a, eka.objptr_t_IDatabase* p)
 	{
 		zalsalio.bl.IDatabase* result = (zalsalio.bl.IDatabase*)(*(int*)p);
 		*(int*)p = 0;
@@ -293,9 +293,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint mmd(eka.detail.cjs* p)
+	internal unsafe static uint mmd(eka.detail.TracerObject* p)
 	{
-		return lvh((eka.detail.cjq*)p);
+		return lvh((eka.detail.TracerObjectImpl*)p);
 	}
 
 	internal unsafe static int* mmf(std.apn* _Source)
@@ -381,7 +381,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static eka.detail.cjs* mnh(eka.detail.cjs* _Arg)
+	internal unsafe static eka.detail.TracerObject* mnh(eka.detail.TracerObject* _Arg)
 	{
 		return _Arg;
 	}
@@ -558,7 +558,7 @@ internal partial class Module1
 		*(int*)_Right = (int)ptr;
 	}
 
-	internal unsafe static void mow(boost.signals2.detail.aex* a, boost.signals2.detail.aep* lock_arg)
+	internal unsafe static void mow(boost.signals2.detail.aex* a, boost.signals2.detail.garbage_collecting_lock_mutex* lock_arg)
 	{
 		uint num = (uint)(*(int*)((nint)a + 20));
 		if (num != 0 && SlotBaseExpired(num) && *(sbyte*)((nint)a + 12) != 0)
@@ -662,8 +662,8 @@ internal partial class Module1
 	internal unsafe static void* mpj(zalsalio.ui.InterprocessMessaging* a, uint A_0)
 	{
 		uint num;
-		boost.tq* num2;
-		num2 = (boost.tq*)((nint)a + 8);
+		boost.shared_ptr_DuplicateProcessGuard* num2;
+		num2 = (boost.shared_ptr_DuplicateProcessGuard*)((nint)a + 8);
 		num = (uint)(*(int*)((nint)num2 + 4));
 		if (num != 0)
 		{
@@ -679,8 +679,8 @@ internal partial class Module1
 	internal unsafe static void mpm(zalsalio.ui.InterprocessMessaging* a)
 	{
 		uint num;
-		boost.tq* num2;
-		num2 = (boost.tq*)((nint)a + 8);
+		boost.shared_ptr_DuplicateProcessGuard* num2;
+		num2 = (boost.shared_ptr_DuplicateProcessGuard*)((nint)a + 8);
 		num = (uint)(*(int*)((nint)num2 + 4));
 		if (num != 0)
 		{
@@ -767,7 +767,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.gc* mqc(std.gc* a, boost.hv* _Val)
+	internal unsafe static std.gc* mqc(std.gc* a, boost.void_shared_ptr_variant* _Val)
 	{
 		mtf(*(int*)a, _Val);
 		return a;
@@ -790,14 +790,14 @@ internal partial class Module1
 		return (byte)((*(int*)a == 0) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static boost.signals2.vn* mqg(boost.aln* a)
+	internal unsafe static boost.signals2.signal_void_uint_int* mqg(boost.aln* a)
 	{
-		return (boost.signals2.vn*)(*(int*)a);
+		return (boost.signals2.signal_void_uint_int*)(*(int*)a);
 	}
 
-	internal unsafe static boost.signals2.vn* mqh(boost.aln* a)
+	internal unsafe static boost.signals2.signal_void_uint_int* mqh(boost.aln* a)
 	{
-		return (boost.signals2.vn*)(*(int*)a);
+		return (boost.signals2.signal_void_uint_int*)(*(int*)a);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -816,30 +816,30 @@ internal partial class Module1
 		return (boost.signals2.ajy*)(*(int*)((nint)a + 20));
 	}
 
-	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics** mqm(eka.cjm* a)
+	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics** mqm(eka.objptr_t_IPluginInstallStatistics* a)
 	{
 		return (zalsalio.bl.statistics.IPluginInstallStatistics**)a;
 	}
 
-	internal unsafe static eka.cjm* mqn(eka.cjm* a)
+	internal unsafe static eka.objptr_t_IPluginInstallStatistics* mqn(eka.objptr_t_IPluginInstallStatistics* a)
 	{
 		*(int*)a = 0;
 		return a;
 	}
 
-	internal unsafe static zalsalio.bl.IDatabase* mqo(eka.cjl* a)
+	internal unsafe static zalsalio.bl.IDatabase* mqo(eka.objptr_t_IDatabase* a)
 	{
 		zalsalio.bl.IDatabase* result = (zalsalio.bl.IDatabase*)(*(int*)a);
 		*(int*)a = 0;
 		return result;
 	}
 
-	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider** mqp(eka.cjt* a)
+	internal unsafe static eka.trace.dont_ever_use_this_namespace.ITraceStateProvider** mqp(eka.objptr_t_ITraceStateProvider* a)
 	{
 		return (eka.trace.dont_ever_use_this_namespace.ITraceStateProvider**)a;
 	}
 
-	internal unsafe static eka.cjt* mqq(eka.cjt* a)
+	internal unsafe static eka.objptr_t_ITraceStateProvider* mqq(eka.objptr_t_ITraceStateProvider* a)
 	{
 		*(int*)a = 0;
 		return a;
@@ -907,7 +907,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void mqz(boost.uj* a, boost.uj* other)
+	internal unsafe static void mqz(boost.shared_ptr_ProductState* a, boost.shared_ptr_ProductState* other)
 	{
 		boost.detail.sp_counted_base* result = (boost.detail.sp_counted_base*)(*(int*)((nint)other + 4));
 		zalsalio.ui.tray.ProductState* result2 = (zalsalio.ui.tray.ProductState*)(*(int*)a);

@@ -246,7 +246,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe eka.dc* flm(eka.dc* self, sbyte* str, uint len)
+	internal static unsafe eka.basic_string_view_char* flm(eka.basic_string_view_char* self, sbyte* str, uint len)
 	{
 		*((int*)(self)) = ((int)(str));
 		*((int*)(((byte*)(self)) + 4)) = ((int)(len));
@@ -401,7 +401,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe eka.dc* fmu(eka.rtti.detail.block_decoder* self, eka.dc* block)
+	internal static unsafe eka.basic_string_view_char* fmu(eka.rtti.detail.block_decoder* self, eka.basic_string_view_char* block)
 	{
 		int tmp = ((int)((*((int*)(self)))));
 		*((int*)(block)) = ((int)(tmp));
@@ -732,14 +732,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe eka.dc* fpt(eka.dc* self, sbyte* data, uint size)
+	internal static unsafe eka.basic_string_view_char* fpt(eka.basic_string_view_char* self, sbyte* data, uint size)
 	{
 		*((int*)(self)) = ((int)(data));
 		*((int*)(((byte*)(self)) + 4)) = ((int)(size));
 		return self;
 	}
 
-	internal static unsafe uint fpu(eka.dc* self)
+	internal static unsafe uint fpu(eka.basic_string_view_char* self)
 	{
 		uint result = ((uint)((*((int*)(((byte*)(self)) + 4)))));
 		return result;
