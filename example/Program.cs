@@ -47,9 +47,9 @@ static unsafe class Host
     }
 
     // An empty std::wstring (size 0, capacity 7, inline), filled by the library's own append.
-    static std.kc* WString(string text)
+    static std.wstring* WString(string text)
     {
-        var s = (std.kc*)Module1.@new(24);
+        var s = (std.wstring*)Module1.@new(24);
         *(int*)((byte*)s + 16) = 0;
         *(int*)((byte*)s + 20) = 7;
         *(char*)s = '\0';

@@ -55,19 +55,19 @@ internal partial class Module1
 
     internal static unsafe uint MaxSize(std.cag* allocator) => 134217727u;
 
-    internal static unsafe std.afi* GetAllocator(std.up* self) => (std.afi*)self;
+    internal static unsafe std.afi* GetAllocator(std.vector_RecentAccountData* self) => (std.afi*)self;
 
-    internal static unsafe void MoveRange(std.up* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.hm __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afi*)self);
+    internal static unsafe void MoveRange(std.vector_RecentAccountData* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afi*)self);
 
-    internal static unsafe uint Capacity(std.up* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 52);
+    internal static unsafe uint Capacity(std.vector_RecentAccountData* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 52);
 
     internal static unsafe uint MaxSize(std.afi* allocator) => 82595524u;
 
-    internal static unsafe std.afj* GetAllocator(std.uq* self) => (std.afj*)self;
+    internal static unsafe std.afj* GetAllocator(std.vector_wstring* self) => (std.afj*)self;
 
-    internal static unsafe void MoveRange(std.uq* self, std.kc* _First, std.kc* _Last, std.kc* _Dest, std.hm __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afj*)self);
+    internal static unsafe void MoveRange(std.vector_wstring* self, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afj*)self);
 
-    internal static unsafe uint Capacity(std.uq* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 24);
+    internal static unsafe uint Capacity(std.vector_wstring* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 24);
 
     internal static unsafe uint MaxSize(std.afj* allocator) => 178956970u;
 
@@ -84,7 +84,7 @@ internal partial class Module1
         {
             return;
         }
-        std.zq* buffers = (std.zq*)address;
+        std.numpunct_char* buffers = (std.numpunct_char*)address;
         free(*(int*)((nint)buffers + 8));
         free(*(int*)((nint)buffers + 16));
         free(*(int*)((nint)buffers + 20));
@@ -99,7 +99,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool TryConvert(int* arg, std.kb* result)
+    internal static unsafe bool TryConvert(int* arg, std.basic_string_char* result)
     {
         return ConvertIntToString(arg, result);
     }
@@ -119,7 +119,7 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.RecentAccountData** Forward(zalsalio.ui.RecentAccountData** _Arg) => _Arg;
 
-    internal static unsafe void* VoidifyIterator(std.kc* _It) => _It;
+    internal static unsafe void* VoidifyIterator(std.wstring* _It) => _It;
 
     internal static unsafe zalsalio.ui.IUiProvider* Forward(zalsalio.ui.IUiProvider* @object) => @object;
 
@@ -175,7 +175,7 @@ internal partial class Module1
         return unchecked(_Count * 52u);
     }
 
-    internal static unsafe std.kc* GetUnwrapped(std.kc** _It) => *_It;
+    internal static unsafe std.wstring* GetUnwrapped(std.wstring** _It) => *_It;
 
     internal static uint GetEntryByteCount(uint _Count)
     {
@@ -188,14 +188,14 @@ internal partial class Module1
 
     internal static unsafe sbyte NarrowByte(sbyte _Byte, sbyte* __unnamed001, _Cvtvec* __unnamed002) => _Byte;
 
-    internal static unsafe std.kc* Release(std.cao* self)
+    internal static unsafe std.wstring* Release(std.cao* self)
     {
-        std.kc* last = (std.kc*)*(int*)((nint)self + 4);
+        std.wstring* last = (std.wstring*)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe std.cao* InitBackout(std.cao* self, std.kc* _Dest, std.afj* _Al_)
+    internal static unsafe std.cao* InitBackout(std.cao* self, std.wstring* _Dest, std.afj* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -237,18 +237,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe HICON__** Release(std.car* self)
+    internal static unsafe HICON__** Release(std._Uninitialized_backout_al_HICON* self)
     {
         HICON__** last = (HICON__**)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe void DestroyBackout(std.car* self)
+    internal static unsafe void DestroyBackout(std._Uninitialized_backout_al_HICON* self)
     {
     }
 
-    internal static unsafe std.car* InitBackout(std.car* self, HICON__** _Dest, std.bzk* _Al_)
+    internal static unsafe std._Uninitialized_backout_al_HICON* InitBackout(std._Uninitialized_backout_al_HICON* self, HICON__** _Dest, std.bzk* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -256,14 +256,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe zalsalio.ui.tray.Submenu* Release(std.cas* self)
+    internal static unsafe zalsalio.ui.tray.Submenu* Release(std._Uninitialized_backout_al_Submenu* self)
     {
         zalsalio.ui.tray.Submenu* last = (zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe void DestroyBackout(std.cas* self)
+    internal static unsafe void DestroyBackout(std._Uninitialized_backout_al_Submenu* self)
     {
         zalsalio.ui.tray.Submenu* current;
         zalsalio.ui.tray.Submenu* last = (zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4);
@@ -275,7 +275,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.cas* InitBackout(std.cas* self, zalsalio.ui.tray.Submenu* _Dest, std.bzi* _Al_)
+    internal static unsafe std._Uninitialized_backout_al_Submenu* InitBackout(std._Uninitialized_backout_al_Submenu* self, zalsalio.ui.tray.Submenu* _Dest, std.bzi* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -334,11 +334,11 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe zalsalio.statistics.IUiStatistics* AsInterface(std.hm __unnamed000, zalsalio.statistics.IUiStatistics* @object, eka.mpl_v2.byr __unnamed002) => @object;
+    internal static unsafe zalsalio.statistics.IUiStatistics* AsInterface(std.true_type __unnamed000, zalsalio.statistics.IUiStatistics* @object, eka.mpl_v2.byr __unnamed002) => @object;
 
-    internal static unsafe zalsalio.ui.IUiProvider* AsInterface(std.hm __unnamed000, zalsalio.ui.IUiProvider* @object, eka.mpl_v2.bys __unnamed002) => @object;
+    internal static unsafe zalsalio.ui.IUiProvider* AsInterface(std.true_type __unnamed000, zalsalio.ui.IUiProvider* @object, eka.mpl_v2.bys __unnamed002) => @object;
 
-    internal static unsafe void EmplaceBack(std.cas* self, zalsalio.ui.tray.Submenu* value)
+    internal static unsafe void EmplaceBack(std._Uninitialized_backout_al_Submenu* self, zalsalio.ui.tray.Submenu* value)
     {
         MoveConstruct((zalsalio.ui.tray.Submenu*)*(int*)((nint)self + 4), value);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 44;
@@ -407,10 +407,10 @@ internal partial class Module1
 
     internal static unsafe std._Facet_base** Forward(std._Facet_base** _Arg) => _Arg;
 
-    internal static unsafe eka.types.cax* ConstructRange(eka.types.cax* self, std.kb* r)
+    internal static unsafe eka.types.cax* ConstructRange(eka.types.cax* self, std.basic_string_char* r)
     {
-        InitConstBegin((std.fl*)self, r);
-        InitConstEnd((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std._String_const_iterator_char*)self, r);
+        InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
         return self;
     }
 
@@ -481,10 +481,10 @@ internal partial class Module1
         return unchecked((uint)magnitude);
     }
 
-    internal static unsafe eka.types.cax* ConstructConstRange(eka.types.cax* self, std.kb* r)
+    internal static unsafe eka.types.cax* ConstructConstRange(eka.types.cax* self, std.basic_string_char* r)
     {
-        InitConstBegin((std.fl*)self, r);
-        InitConstEnd((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std._String_const_iterator_char*)self, r);
+        InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
         return self;
     }
 
@@ -498,28 +498,28 @@ internal partial class Module1
 
     internal static unsafe char* End(eka.basic_string_view_wchar* _Cont) => (char*)(*(int*)((nint)_Cont + 4) * 2 + *(int*)_Cont);
 
-    internal static unsafe int Difference(std.fl* self, std.fl* _Right) => *(int*)self - *(int*)_Right;
+    internal static unsafe int Difference(std._String_const_iterator_char* self, std._String_const_iterator_char* _Right) => *(int*)self - *(int*)_Right;
 
     internal static unsafe char* GetDataEnd(eka.basic_string_view_wchar* self) => (char*)(*(int*)((nint)self + 4) * 2 + *(int*)self);
 
     internal static unsafe char* GetData(eka.basic_string_view_wchar* self) => *(char**)self;
 
-    internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.kb* r)
+    internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.basic_string_char* r)
     {
-        InitConstBegin((std.fl*)self, r);
-        InitConstEnd((std.fl*)((nint)self + 4), r);
+        InitConstBegin((std._String_const_iterator_char*)self, r);
+        InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
         return self;
     }
 
-    internal static unsafe sbyte* GetUnwrapped(std.fl* _It) => *(sbyte**)_It;
+    internal static unsafe sbyte* GetUnwrapped(std._String_const_iterator_char* _It) => *(sbyte**)_It;
 
     internal static unsafe int Distance(sbyte** _First, sbyte** _Last) => *(int*)_Last - *(int*)_First;
 
     internal static unsafe sbyte* GetUnwrapped(sbyte** _It, int _Off) => *_It;
 
-    internal static unsafe sbyte* GetRawPointer(std.fl* self) => *(sbyte**)self;
+    internal static unsafe sbyte* GetRawPointer(std._String_const_iterator_char* self) => *(sbyte**)self;
 
-    internal static unsafe void VerifyRange(std.fl* _First, std.fl* _Last)
+    internal static unsafe void VerifyRange(std._String_const_iterator_char* _First, std._String_const_iterator_char* _Last)
     {
     }
 
@@ -534,7 +534,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* Unfancy(sbyte* _Ptr) => _Ptr;
 
-    internal static unsafe std.fl* InitBegin(std.fl* self, std.kb* r)
+    internal static unsafe std._String_const_iterator_char* InitBegin(std._String_const_iterator_char* self, std.basic_string_char* r)
     {
         sbyte* data = (sbyte*)r;
         int isLarge = (16u <= (uint)*(int*)((nint)r + 20)) ? 1 : 0;
@@ -546,7 +546,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.fl* InitEnd(std.fl* self, std.kb* r)
+    internal static unsafe std._String_const_iterator_char* InitEnd(std._String_const_iterator_char* self, std.basic_string_char* r)
     {
         sbyte* data = (sbyte*)r;
         int isLarge = (16u <= (uint)*(int*)((nint)r + 20)) ? 1 : 0;
@@ -569,7 +569,7 @@ internal partial class Module1
 
     internal static unsafe sbyte** Forward(sbyte** _Arg) => _Arg;
 
-    internal static unsafe std.fl* InitConstBegin(std.fl* self, std.kb* c)
+    internal static unsafe std._String_const_iterator_char* InitConstBegin(std._String_const_iterator_char* self, std.basic_string_char* c)
     {
         sbyte* data = (sbyte*)c;
         int isLarge = (16u <= (uint)*(int*)((nint)c + 20)) ? 1 : 0;
@@ -581,7 +581,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.fl* InitConstEnd(std.fl* self, std.kb* c)
+    internal static unsafe std._String_const_iterator_char* InitConstEnd(std._String_const_iterator_char* self, std.basic_string_char* c)
     {
         sbyte* data = (sbyte*)c;
         int isLarge = (16u <= (uint)*(int*)((nint)c + 20)) ? 1 : 0;
@@ -593,7 +593,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.fl* End(std.kb* self, std.fl* result)
+    internal static unsafe std._String_const_iterator_char* End(std.basic_string_char* self, std._String_const_iterator_char* result)
     {
         sbyte* data = (sbyte*)self;
         int isLarge = (16u <= (uint)*(int*)((nint)self + 20)) ? 1 : 0;
@@ -605,7 +605,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.fl* Begin(std.kb* self, std.fl* result)
+    internal static unsafe std._String_const_iterator_char* Begin(std.basic_string_char* self, std._String_const_iterator_char* result)
     {
         sbyte* data = (sbyte*)self;
         int isLarge = (16u <= (uint)*(int*)((nint)self + 20)) ? 1 : 0;
@@ -700,28 +700,28 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.ccw* self, std.ccw* _Right) => *(int*)self != *(int*)_Right;
+    internal static unsafe bool NotEqual(std._List_unchecked_const_iterator_wstr_pair* self, std._List_unchecked_const_iterator_wstr_pair* _Right) => *(int*)self != *(int*)_Right;
 
-    internal static unsafe std.ccx* GetValuePointer(std.ccw* self) => (std.ccx*)(*(int*)self + 8);
+    internal static unsafe std.pair_wstring_t_wstring_t* GetValuePointer(std._List_unchecked_const_iterator_wstr_pair* self) => (std.pair_wstring_t_wstring_t*)(*(int*)self + 8);
 
-    internal static unsafe std.ccs* Assign(std.ccs* self, std.ccs* _Right)
+    internal static unsafe std.unordered_map_wstring_t_wstring_t* Assign(std.unordered_map_wstring_t_wstring_t* self, std.unordered_map_wstring_t_wstring_t* _Right)
     {
-        MoveAssignHash((std.cct*)self, (std.cct*)_Right);
+        MoveAssignHash((std._Hash_wstring_t_wstring_t*)self, (std._Hash_wstring_t_wstring_t*)_Right);
         return self;
     }
 
-    internal static unsafe void Tidy(std.ccy* self)
+    internal static unsafe void Tidy(std._Hash_vec_wstr_pair_it* self)
     {
         TidyBucketVector(self);
     }
 
-    internal static unsafe std.ccw* GetHead(std.cct* self, std.ccw* result)
+    internal static unsafe std._List_unchecked_const_iterator_wstr_pair* GetHead(std._Hash_wstring_t_wstring_t* self, std._List_unchecked_const_iterator_wstr_pair* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
     }
 
-    internal static unsafe void Tidy(std.ccz* self)
+    internal static unsafe void Tidy(std.list_wstr_pair* self)
     {
         TidyList(self);
     }
@@ -743,64 +743,64 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Equal(std.ccw* self, std.ccw* _Right) => *(int*)self == *(int*)_Right;
+    internal static unsafe bool Equal(std._List_unchecked_const_iterator_wstr_pair* self, std._List_unchecked_const_iterator_wstr_pair* _Right) => *(int*)self == *(int*)_Right;
 
-    internal static unsafe std.ccw* GetHead(std.ccz* self, std.ccw* result)
+    internal static unsafe std._List_unchecked_const_iterator_wstr_pair* GetHead(std.list_wstr_pair* self, std._List_unchecked_const_iterator_wstr_pair* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.cde* GetAllocator(std.cde* self) => self;
+    internal static unsafe std.allocator_wstr_pair* GetAllocator(std.allocator_wstr_pair* self) => self;
 
-    internal static unsafe std.cdd* InitEmpty(std.cdd* self)
+    internal static unsafe std._Uhash_compare_wstring_t* InitEmpty(std._Uhash_compare_wstring_t* self)
     {
         *(float*)self = 0f;
         return self;
     }
 
-    internal static unsafe std.ccw* InitIterator(std.ccw* self, std.cdk* _Pnode, std.cdl* _Plist)
+    internal static unsafe std._List_unchecked_const_iterator_wstr_pair* InitIterator(std._List_unchecked_const_iterator_wstr_pair* self, std._List_node_wstr_pair* _Pnode, std._List_val_wstr_pair* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    internal static unsafe std.cdn* GetAllocator(std.cdm* self) => (std.cdn*)self;
+    internal static unsafe std.allocator_wstr_pair_it* GetAllocator(std._Compressed_pair_Vector_val_wstr_pair_it* self) => (std.allocator_wstr_pair_it*)self;
 
-    internal static unsafe void Swap(std.cdo* self, std.cdo* _Right)
+    internal static unsafe void Swap(std._Vector_val_wstr_pair_it* self, std._Vector_val_wstr_pair_it* _Right)
     {
-        std.cce* first = *(std.cce**)self;
+        std._List_unchecked_iterator_wstr_pair* first = *(std._List_unchecked_iterator_wstr_pair**)self;
         *(int*)self = *(int*)_Right;
         *(int*)_Right = (int)first;
-        std.cce* last = *(std.cce**)((nint)self + 4);
+        std._List_unchecked_iterator_wstr_pair* last = *(std._List_unchecked_iterator_wstr_pair**)((nint)self + 4);
         *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)_Right + 4) = (int)last;
-        std.cce* end = *(std.cce**)((nint)self + 8);
+        std._List_unchecked_iterator_wstr_pair* end = *(std._List_unchecked_iterator_wstr_pair**)((nint)self + 8);
         *(int*)((nint)self + 8) = *(int*)((nint)_Right + 8);
         *(int*)((nint)_Right + 8) = (int)end;
     }
 
-    internal static unsafe uint Size(std.ccy* self) => (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
+    internal static unsafe uint Size(std._Hash_vec_wstr_pair_it* self) => (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
 
-    internal static unsafe float* GetMaxLoadFactorPointer(std.cct* self) => (float*)self;
+    internal static unsafe float* GetMaxLoadFactorPointer(std._Hash_wstring_t_wstring_t* self) => (float*)self;
 
-    internal static unsafe std.cce* GetHead(std.cct* self, std.cce* result)
+    internal static unsafe std._List_unchecked_iterator_wstr_pair* GetHead(std._Hash_wstring_t_wstring_t* self, std._List_unchecked_iterator_wstr_pair* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
     }
 
-    internal static unsafe std.cdp* GetAllocator(std.ccz* self) => (std.cdp*)self;
+    internal static unsafe std.allocator_List_node_wstr_pair* GetAllocator(std.list_wstr_pair* self) => (std.allocator_List_node_wstr_pair*)self;
 
-    internal static unsafe std.cce* GetHead(std.ccz* self, std.cce* result)
+    internal static unsafe std._List_unchecked_iterator_wstr_pair* GetHead(std.list_wstr_pair* self, std._List_unchecked_iterator_wstr_pair* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe void Swap(std.ccz* self, std.ccz* _Right)
+    internal static unsafe void Swap(std.list_wstr_pair* self, std.list_wstr_pair* _Right)
     {
-        std.cdk* head = *(std.cdk**)self;
+        std._List_node_wstr_pair* head = *(std._List_node_wstr_pair**)self;
         *(int*)self = *(int*)_Right;
         *(int*)_Right = (int)head;
         uint size = (uint)*(int*)((nint)self + 4);
@@ -808,7 +808,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = (int)size;
     }
 
-    internal static unsafe std.ccz* InitList(std.ccz* self, std.cde* _Al)
+    internal static unsafe std.list_wstr_pair* InitList(std.list_wstr_pair* self, std.allocator_wstr_pair* _Al)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -1192,7 +1192,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ConvertIntToString(int* arg, std.kb* result)
+    internal static unsafe bool ConvertIntToString(int* arg, std.basic_string_char* result)
     {
         byte* writer = stackalloc byte[16];
         sbyte* buffer = stackalloc sbyte[12];
@@ -1208,7 +1208,7 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe void TidyBucketVector(std.ccy* self)
+    internal static unsafe void TidyBucketVector(std._Hash_vec_wstr_pair_it* self)
     {
         if (*(int*)self != 0)
         {
@@ -1216,36 +1216,36 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void TidyList(std.ccz* self)
+    internal static unsafe void TidyList(std.list_wstr_pair* self)
     {
-        std.cdk* head = *(std.cdk**)self;
+        std._List_node_wstr_pair* head = *(std._List_node_wstr_pair**)self;
         if (head == null)
         {
             return;
         }
-        std.cdk* node = *(std.cdk**)head;
-        *(std.cdk**)head = head;
-        *(std.cdk**)((nint)head + 4) = head;
+        std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)head;
+        *(std._List_node_wstr_pair**)head = head;
+        *(std._List_node_wstr_pair**)((nint)head + 4) = head;
         *(int*)((nint)self + 4) = 0;
         while (node != head)
         {
-            std.cdk* next = *(std.cdk**)node;
+            std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
             TidyString((eka.types.aau*)((nint)node + 40), 0);
             TidyString((eka.types.aau*)((nint)node + 8), 0);
-            DeallocateNode((std.cdp*)self, node);
+            DeallocateNode((std.allocator_List_node_wstr_pair*)self, node);
             node = next;
         }
-        DeallocateNode((std.cdp*)self, head);
+        DeallocateNode((std.allocator_List_node_wstr_pair*)self, head);
     }
 
-    internal static unsafe std.cct* MoveAssignHash(std.cct* self, std.cct* _Right)
+    internal static unsafe std._Hash_wstring_t_wstring_t* MoveAssignHash(std._Hash_wstring_t_wstring_t* self, std._Hash_wstring_t_wstring_t* _Right)
     {
         if (self != _Right)
         {
             ClearHash(self);
             *(float*)self = *(float*)_Right;
-            Swap((std.ccz*)((nint)self + 4), (std.ccz*)((nint)_Right + 4));
-            Swap((std.cdo*)((nint)self + 12), (std.cdo*)((nint)_Right + 12));
+            Swap((std.list_wstr_pair*)((nint)self + 4), (std.list_wstr_pair*)((nint)_Right + 4));
+            Swap((std._Vector_val_wstr_pair_it*)((nint)self + 12), (std._Vector_val_wstr_pair_it*)((nint)_Right + 12));
             int mask = *(int*)((nint)self + 24);
             *(int*)((nint)self + 24) = *(int*)((nint)_Right + 24);
             *(int*)((nint)_Right + 24) = mask;

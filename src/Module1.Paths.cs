@@ -3,37 +3,37 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe std.cce* ConstructIteratorProxy(std.cce* self, std.cdk* node, std.cdl* proxy) {
-		*(std.cdk**)self = node;
+	internal static unsafe std._List_unchecked_iterator_wstr_pair* ConstructIteratorProxy(std._List_unchecked_iterator_wstr_pair* self, std._List_node_wstr_pair* node, std._List_val_wstr_pair* proxy) {
+		*(std._List_node_wstr_pair**)self = node;
 		return self;
 	}
-	internal static unsafe std.cce* AllocateWords(std.cdn* self, uint _Count) {
+	internal static unsafe std._List_unchecked_iterator_wstr_pair* AllocateWords(std.allocator_wstr_pair_it* self, uint _Count) {
 		if (_Count > 1073741823u) {
 			ThrowBadArrayNewLength();
 		}
 		uint size = _Count * 4u;
 		void* memory = size >= 4096u ? AllocateAligned(size) : size == 0u ? null : @new(size);
-		return (std.cce*)memory;
+		return (std._List_unchecked_iterator_wstr_pair*)memory;
 	}
-	internal static unsafe std.cdp* GetNodeAllocator(std.cdt* self) {
-		return (std.cdp*)self;
+	internal static unsafe std.allocator_List_node_wstr_pair* GetNodeAllocator(std._Compressed_pair_List_val_wstr_pair* self) {
+		return (std.allocator_List_node_wstr_pair*)self;
 	}
-	internal static unsafe void CreateListHead(std.ccz* self) {
-		std.cdk* head = AllocateNodes((std.cdp*)self, 1u);
-		*(std.cdk**)head = head;
-		*(std.cdk**)((nint)head + 4) = head;
-		*(std.cdk**)self = head;
+	internal static unsafe void CreateListHead(std.list_wstr_pair* self) {
+		std._List_node_wstr_pair* head = AllocateNodes((std.allocator_List_node_wstr_pair*)self, 1u);
+		*(std._List_node_wstr_pair**)head = head;
+		*(std._List_node_wstr_pair**)((nint)head + 4) = head;
+		*(std._List_node_wstr_pair**)self = head;
 	}
-	internal static unsafe float* GetMaxLoadFactorPointer(std.cdd* self) {
+	internal static unsafe float* GetMaxLoadFactorPointer(std._Uhash_compare_wstring_t* self) {
 		return (float*)self;
 	}
-	internal static unsafe std.cdk* AllocateNodes(std.cdp* self, uint _Count) {
+	internal static unsafe std._List_node_wstr_pair* AllocateNodes(std.allocator_List_node_wstr_pair* self, uint _Count) {
 		if (_Count > 59652323u) {
 			ThrowBadArrayNewLength();
 		}
 		uint size = _Count * 72u;
 		void* memory = size >= 4096u ? AllocateAligned(size) : size == 0u ? null : @new(size);
-		return (std.cdk*)memory;
+		return (std._List_node_wstr_pair*)memory;
 	}
 	internal static unsafe eka.types.mg* ForwardPath(eka.types.mg* _Arg) {
 		return _Arg;
@@ -83,21 +83,21 @@ internal partial class Module1
 	internal static unsafe void FreeBuffer(void* ptr, uint n) {
 		FreeHeapMemory(ptr);
 	}
-	internal static unsafe std.ccs* ForwardListAllocator(std.ccs* _Arg) {
+	internal static unsafe std.unordered_map_wstring_t_wstring_t* ForwardListAllocator(std.unordered_map_wstring_t_wstring_t* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe void DestroyStrings(std.cce* _First, std.cce* _Last) {
+	internal static unsafe void DestroyStrings(std._List_unchecked_iterator_wstr_pair* _First, std._List_unchecked_iterator_wstr_pair* _Last) {
 	}
-	internal static unsafe std.cdn* ForwardWordAllocator(std.cdn* _Arg) {
+	internal static unsafe std.allocator_wstr_pair_it* ForwardWordAllocator(std.allocator_wstr_pair_it* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.ccz* ConstructList(std.ccz* self, std._Move_allocator_tag tag, std.cdp* _Al) {
+	internal static unsafe std.list_wstr_pair* ConstructList(std.list_wstr_pair* self, std._Move_allocator_tag tag, std.allocator_List_node_wstr_pair* _Al) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		CreateListHead(self);
 		return self;
 	}
-	internal static unsafe std.ccy* ConstructBucketVector(std.ccy* self, std.cdn* _Al) {
+	internal static unsafe std._Hash_vec_wstr_pair_it* ConstructBucketVector(std._Hash_vec_wstr_pair_it* self, std.allocator_wstr_pair_it* _Al) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
@@ -108,38 +108,38 @@ internal partial class Module1
 		*(int*)_Val = *(int*)_New_val;
 		return (uint)previous;
 	}
-	internal static unsafe std.ccy* ConstructBucketVectorFromPairAllocator(std.ccy* self, std.cde* _Al) {
+	internal static unsafe std._Hash_vec_wstr_pair_it* ConstructBucketVectorFromPairAllocator(std._Hash_vec_wstr_pair_it* self, std.allocator_wstr_pair* _Al) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
-	internal static unsafe void DeallocateNode(std.cdp* _Al, std.cdk* _Ptr) {
+	internal static unsafe void DeallocateNode(std.allocator_List_node_wstr_pair* _Al, std._List_node_wstr_pair* _Ptr) {
 		delete(_Ptr, 72u);
 	}
-	internal static unsafe std.cee* ConstructHasherPair(std.cee* self, std._Zero_then_variadic_args_t tag, std._Zero_then_variadic_args_t* hasher, float* maxLoadFactor) {
+	internal static unsafe std._Compressed_pair_hash_wstring_t* ConstructHasherPair(std._Compressed_pair_hash_wstring_t* self, std._Zero_then_variadic_args_t tag, std._Zero_then_variadic_args_t* hasher, float* maxLoadFactor) {
 		*(float*)self = *maxLoadFactor;
 		return self;
 	}
-	internal static unsafe void SwapIterators(std.cce** _Left, std.cce** _Right) {
-		std.cce* temp = *_Left;
+	internal static unsafe void SwapIterators(std._List_unchecked_iterator_wstr_pair** _Left, std._List_unchecked_iterator_wstr_pair** _Right) {
+		std._List_unchecked_iterator_wstr_pair* temp = *_Left;
 		*_Left = *_Right;
 		*_Right = temp;
 	}
-	internal static unsafe std.cce* DereferenceIterator(std.cce** _It) {
+	internal static unsafe std._List_unchecked_iterator_wstr_pair* DereferenceIterator(std._List_unchecked_iterator_wstr_pair** _It) {
 		return *_It;
 	}
-	internal static unsafe void SwapNodes(std.cdk** _Left, std.cdk** _Right) {
-		std.cdk* temp = *_Left;
+	internal static unsafe void SwapNodes(std._List_node_wstr_pair** _Left, std._List_node_wstr_pair** _Right) {
+		std._List_node_wstr_pair* temp = *_Left;
 		*_Left = *_Right;
 		*_Right = temp;
 	}
-	internal static unsafe std.cdt* ConstructNodeAllocatorPair(std.cdt* self, std._One_then_variadic_args_t tag, std.cde* _Val1) {
+	internal static unsafe std._Compressed_pair_List_val_wstr_pair* ConstructNodeAllocatorPair(std._Compressed_pair_List_val_wstr_pair* self, std._One_then_variadic_args_t tag, std.allocator_wstr_pair* _Val1) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe void AssignNode(std.cdk** _Obj, std.cdk** source) {
+	internal static unsafe void AssignNode(std._List_node_wstr_pair** _Obj, std._List_node_wstr_pair** source) {
 		*_Obj = *source;
 	}
 	internal static uint GetNodesByteSize(uint _Count) {
@@ -148,157 +148,157 @@ internal partial class Module1
 		}
 		return _Count * 72u;
 	}
-	internal static unsafe std.cce* CollapseRangeGuard(std.cef* self) {
-		std.cce* last = *(std.cce**)((nint)self + 4);
-		*(std.cce**)self = last;
+	internal static unsafe std._List_unchecked_iterator_wstr_pair* CollapseRangeGuard(std._Uninitialized_backout_wstr_pair_it* self) {
+		std._List_unchecked_iterator_wstr_pair* last = *(std._List_unchecked_iterator_wstr_pair**)((nint)self + 4);
+		*(std._List_unchecked_iterator_wstr_pair**)self = last;
 		return last;
 	}
-	internal static unsafe void DestroyRangeGuard(std.cef* self) {
+	internal static unsafe void DestroyRangeGuard(std._Uninitialized_backout_wstr_pair_it* self) {
 	}
-	internal static unsafe std.cef* ConstructRangeGuard(std.cef* self, std.cce* _Dest) {
-		*(std.cce**)self = _Dest;
-		*(std.cce**)((nint)self + 4) = _Dest;
+	internal static unsafe std._Uninitialized_backout_wstr_pair_it* ConstructRangeGuard(std._Uninitialized_backout_wstr_pair_it* self, std._List_unchecked_iterator_wstr_pair* _Dest) {
+		*(std._List_unchecked_iterator_wstr_pair**)self = _Dest;
+		*(std._List_unchecked_iterator_wstr_pair**)((nint)self + 4) = _Dest;
 		return self;
 	}
-	internal static unsafe std.cdk* ReleaseNode(std.cei* self) {
-		std.cdk* node = *(std.cdk**)((nint)self + 4);
+	internal static unsafe std._List_node_wstr_pair* ReleaseNode(std._Alloc_construct_ptr_List_node_wstr_pair* self) {
+		std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)((nint)self + 4);
 		*(int*)((nint)self + 4) = 0;
 		return node;
 	}
-	internal static unsafe void RehashForInsert(std.cct* self) {
+	internal static unsafe void RehashForInsert(std._Hash_wstring_t_wstring_t* self) {
 		uint requiredSize = (uint)(*(int*)((nint)self + 8) + 1);
 		ForcedRehash(self, DesiredBucketCount(self, requiredSize));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool CheckRehashRequired(std.cct* self) {
+	internal static unsafe bool CheckRehashRequired(std._Hash_wstring_t_wstring_t* self) {
 		float maxLoadFactor = *(float*)self;
 		return maxLoadFactor < (double)(float)(uint)(*(int*)((nint)self + 8) + 1) / (double)(float)(uint)*(int*)((nint)self + 28);
 	}
-	internal static unsafe std.cdk* InsertNode(std.cct* self, uint _Hashval, std.cdk* _Insert_before, std.cdk* _Newnode) {
-		std.cdk* previous = *(std.cdk**)((nint)_Insert_before + 4);
+	internal static unsafe std._List_node_wstr_pair* InsertNode(std._Hash_wstring_t_wstring_t* self, uint _Hashval, std._List_node_wstr_pair* _Insert_before, std._List_node_wstr_pair* _Newnode) {
+		std._List_node_wstr_pair* previous = *(std._List_node_wstr_pair**)((nint)_Insert_before + 4);
 		*(int*)((nint)self + 8) = *(int*)((nint)self + 8) + 1;
-		*(std.cdk**)_Newnode = _Insert_before;
-		*(std.cdk**)((nint)_Newnode + 4) = previous;
-		*(std.cdk**)previous = _Newnode;
-		*(std.cdk**)((nint)_Insert_before + 4) = _Newnode;
+		*(std._List_node_wstr_pair**)_Newnode = _Insert_before;
+		*(std._List_node_wstr_pair**)((nint)_Newnode + 4) = previous;
+		*(std._List_node_wstr_pair**)previous = _Newnode;
+		*(std._List_node_wstr_pair**)((nint)_Insert_before + 4) = _Newnode;
 		byte* buckets = *(byte**)((nint)self + 12);
-		std.cdk** bucket = (std.cdk**)(buckets + (*(int*)((nint)self + 24) & (int)_Hashval) * 8);
-		std.cdk* bucketFirst = *bucket;
-		if (bucketFirst == *(std.cdk**)((nint)self + 4)) {
+		std._List_node_wstr_pair** bucket = (std._List_node_wstr_pair**)(buckets + (*(int*)((nint)self + 24) & (int)_Hashval) * 8);
+		std._List_node_wstr_pair* bucketFirst = *bucket;
+		if (bucketFirst == *(std._List_node_wstr_pair**)((nint)self + 4)) {
 			*bucket = _Newnode;
-			*(std.cdk**)((nint)bucket + 4) = _Newnode;
+			*(std._List_node_wstr_pair**)((nint)bucket + 4) = _Newnode;
 		} else if (bucketFirst == _Insert_before) {
 			*bucket = _Newnode;
-		} else if (*(std.cdk**)((nint)bucket + 4) == previous) {
-			*(std.cdk**)((nint)bucket + 4) = _Newnode;
+		} else if (*(std._List_node_wstr_pair**)((nint)bucket + 4) == previous) {
+			*(std._List_node_wstr_pair**)((nint)bucket + 4) = _Newnode;
 		}
 		return _Newnode;
 	}
-	internal static unsafe std.cdl* ConstructNodeProxy(std.cdl* self) {
+	internal static unsafe std._List_val_wstr_pair* ConstructNodeProxy(std._List_val_wstr_pair* self) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.cek* MakeListIterator(std.ccz* self, std.cek* result, std.cdk* _Where) {
-		*(std.cdk**)result = _Where;
+	internal static unsafe std._List_iterator_wstr_pair* MakeListIterator(std.list_wstr_pair* self, std._List_iterator_wstr_pair* result, std._List_node_wstr_pair* _Where) {
+		*(std._List_node_wstr_pair**)result = _Where;
 		return result;
 	}
 	internal static unsafe char* GetPathEnd(eka.types.mg* self) {
 		return *(char**)self + *(int*)((nint)self + 4);
 	}
-	internal static unsafe std.cek* ConstructIterator(std.cek* self, std.cdk* node, std.cdl* proxy) {
-		*(std.cdk**)self = node;
+	internal static unsafe std._List_iterator_wstr_pair* ConstructIterator(std._List_iterator_wstr_pair* self, std._List_node_wstr_pair* node, std._List_val_wstr_pair* proxy) {
+		*(std._List_node_wstr_pair**)self = node;
 		return self;
 	}
-	internal static unsafe std.cem* ConstructConstIterator(std.cem* self, std.cdk* node, std.cdl* proxy) {
-		*(std.cdk**)self = node;
+	internal static unsafe std._List_const_iterator_wstr_pair* ConstructConstIterator(std._List_const_iterator_wstr_pair* self, std._List_node_wstr_pair* node, std._List_val_wstr_pair* proxy) {
+		*(std._List_node_wstr_pair**)self = node;
 		return self;
 	}
 	internal static unsafe char* GetPathBegin(eka.types.mg* @in) {
 		return *(char**)@in;
 	}
-	internal static unsafe void FreeHeldNode(std.cei* self) {
-		std.cdk* node = *(std.cdk**)((nint)self + 4);
+	internal static unsafe void FreeHeldNode(std._Alloc_construct_ptr_List_node_wstr_pair* self) {
+		std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)((nint)self + 4);
 		if (node != null) {
 			delete(node, 72u);
 		}
 	}
-	internal static unsafe float GetMaxLoadFactor(std.cct* self) {
+	internal static unsafe float GetMaxLoadFactor(std._Hash_wstring_t_wstring_t* self) {
 		return *(float*)self;
 	}
-	internal static unsafe uint GetBucketCount(std.cct* self) {
+	internal static unsafe uint GetBucketCount(std._Hash_wstring_t_wstring_t* self) {
 		return (uint)*(int*)((nint)self + 28);
 	}
-	internal static unsafe uint GetListMaxSize(std.ccz* self) {
+	internal static unsafe uint GetListMaxSize(std.list_wstr_pair* self) {
 		return 59652323u;
 	}
-	internal static unsafe void DisposeClearGuard(std.cct._Clear_guard* self) {
-		std.cct* target = *(std.cct**)self;
+	internal static unsafe void DisposeClearGuard(std._Hash_wstring_t_wstring_t._Clear_guard* self) {
+		std._Hash_wstring_t_wstring_t* target = *(std._Hash_wstring_t_wstring_t**)self;
 		if (target != null) {
 			ClearHash(target);
 		}
 	}
-	internal static unsafe std.cct._Clear_guard* ConstructClearGuard(std.cct._Clear_guard* self, std.cct* _Target_) {
-		*(std.cct**)self = _Target_;
+	internal static unsafe std._Hash_wstring_t_wstring_t._Clear_guard* ConstructClearGuard(std._Hash_wstring_t_wstring_t._Clear_guard* self, std._Hash_wstring_t_wstring_t* _Target_) {
+		*(std._Hash_wstring_t_wstring_t**)self = _Target_;
 		return self;
 	}
-	internal static unsafe std.ccx* GetNodeValue(std.cce* self) {
-		return (std.ccx*)(*(byte**)self + 8);
+	internal static unsafe std.pair_wstring_t_wstring_t* GetNodeValue(std._List_unchecked_iterator_wstr_pair* self) {
+		return (std.pair_wstring_t_wstring_t*)(*(byte**)self + 8);
 	}
-	internal static unsafe uint GetBucketVectorMaxSize(std.ccy* self) {
+	internal static unsafe uint GetBucketVectorMaxSize(std._Hash_vec_wstr_pair_it* self) {
 		return 1073741823u;
 	}
-	internal static unsafe float* GetTableMaxLoadFactorPointer(std.cct* self) {
+	internal static unsafe float* GetTableMaxLoadFactorPointer(std._Hash_wstring_t_wstring_t* self) {
 		return (float*)self;
 	}
-	internal static unsafe uint GetMinimumBuckets(std.cct* self, uint _For_size) {
+	internal static unsafe uint GetMinimumBuckets(std._Hash_wstring_t_wstring_t* self, uint _For_size) {
 		float maxLoadFactor = *(float*)self;
 		return (uint)Math.Ceiling((float)((float)_For_size / maxLoadFactor));
 	}
-	internal static unsafe uint GetBucketIndex(std.cct* self, eka.types.mg* _Keyval) {
+	internal static unsafe uint GetBucketIndex(std._Hash_wstring_t_wstring_t* self, eka.types.mg* _Keyval) {
 		uint hash = ComputeHash(_Keyval);
 		return (uint)*(int*)((nint)self + 24) & hash;
 	}
-	internal static unsafe std.cdk* SpliceNodes(std.cdk* _Before, std.cdk* _First, std.cdk* _Last) {
-		std.cdk* firstPrevious = *(std.cdk**)((nint)_First + 4);
-		*(std.cdk**)firstPrevious = _Last;
-		std.cdk* lastPrevious = *(std.cdk**)((nint)_Last + 4);
-		*(std.cdk**)lastPrevious = _Before;
-		std.cdk* beforePrevious = *(std.cdk**)((nint)_Before + 4);
-		*(std.cdk**)beforePrevious = _First;
-		*(std.cdk**)((nint)_Before + 4) = lastPrevious;
-		*(std.cdk**)((nint)_Last + 4) = firstPrevious;
-		*(std.cdk**)((nint)_First + 4) = beforePrevious;
+	internal static unsafe std._List_node_wstr_pair* SpliceNodes(std._List_node_wstr_pair* _Before, std._List_node_wstr_pair* _First, std._List_node_wstr_pair* _Last) {
+		std._List_node_wstr_pair* firstPrevious = *(std._List_node_wstr_pair**)((nint)_First + 4);
+		*(std._List_node_wstr_pair**)firstPrevious = _Last;
+		std._List_node_wstr_pair* lastPrevious = *(std._List_node_wstr_pair**)((nint)_Last + 4);
+		*(std._List_node_wstr_pair**)lastPrevious = _Before;
+		std._List_node_wstr_pair* beforePrevious = *(std._List_node_wstr_pair**)((nint)_Before + 4);
+		*(std._List_node_wstr_pair**)beforePrevious = _First;
+		*(std._List_node_wstr_pair**)((nint)_Before + 4) = lastPrevious;
+		*(std._List_node_wstr_pair**)((nint)_Last + 4) = firstPrevious;
+		*(std._List_node_wstr_pair**)((nint)_First + 4) = beforePrevious;
 		return _Last;
 	}
-	internal static unsafe std.cdp* GetListNodeAllocator(std.ccz* self) {
-		return (std.cdp*)self;
+	internal static unsafe std.allocator_List_node_wstr_pair* GetListNodeAllocator(std.list_wstr_pair* self) {
+		return (std.allocator_List_node_wstr_pair*)self;
 	}
-	internal static unsafe uint GetNodeAllocatorMaxSize(std.cdp* allocator) {
+	internal static unsafe uint GetNodeAllocatorMaxSize(std.allocator_List_node_wstr_pair* allocator) {
 		return 59652323u;
 	}
-	internal static unsafe std.cdn* GetBucketAllocator(std.cdm* self) {
-		return (std.cdn*)self;
+	internal static unsafe std.allocator_wstr_pair_it* GetBucketAllocator(std._Compressed_pair_Vector_val_wstr_pair_it* self) {
+		return (std.allocator_wstr_pair_it*)self;
 	}
-	internal static unsafe uint GetWordAllocatorMaxSize(std.cdn* allocator) {
+	internal static unsafe uint GetWordAllocatorMaxSize(std.allocator_wstr_pair_it* allocator) {
 		return 1073741823u;
 	}
-	internal static unsafe std.cdp* GetPairNodeAllocator(std.cdt* self) {
-		return (std.cdp*)self;
+	internal static unsafe std.allocator_List_node_wstr_pair* GetPairNodeAllocator(std._Compressed_pair_List_val_wstr_pair* self) {
+		return (std.allocator_List_node_wstr_pair*)self;
 	}
-	internal static unsafe float* GetTraitsMaxLoadFactorPointer(std.cdd* self) {
+	internal static unsafe float* GetTraitsMaxLoadFactorPointer(std._Uhash_compare_wstring_t* self) {
 		return (float*)self;
 	}
-	internal static unsafe void DestroyNodeProxy(std.cdl* self) {
+	internal static unsafe void DestroyNodeProxy(std._List_val_wstr_pair* self) {
 	}
 	internal static unsafe int ComparePaths(eka.types.mg* left, eka.types.mg* right) {
 		return ComparePathStrings(left, right);
 	}
-	internal static unsafe std.cep* ConstructEqualityPair(std.cep* self, std._Zero_then_variadic_args_t tag, float* maxLoadFactor) {
+	internal static unsafe std._Compressed_pair_equal_to_wstring_t* ConstructEqualityPair(std._Compressed_pair_equal_to_wstring_t* self, std._Zero_then_variadic_args_t tag, float* maxLoadFactor) {
 		*(float*)self = *maxLoadFactor;
 		return self;
 	}
-	internal static unsafe std.cdp* RebindNodeAllocator(std.cdp* self, std.cde* source) {
+	internal static unsafe std.allocator_List_node_wstr_pair* RebindNodeAllocator(std.allocator_List_node_wstr_pair* self, std.allocator_wstr_pair* source) {
 		return self;
 	}
 	internal static unsafe uint GetPathLength(eka.types.mg* path) {
@@ -311,94 +311,94 @@ internal partial class Module1
 	internal static unsafe char** ForwardCharPointer(char** _Arg) {
 		return _Arg;
 	}
-	internal static unsafe eka.types.mg* GetKeyFromValue(std.ccx* _Val) {
+	internal static unsafe eka.types.mg* GetKeyFromValue(std.pair_wstring_t_wstring_t* _Val) {
 		return (eka.types.mg*)_Val;
 	}
-	internal static unsafe uint HashKey(std.cdd* self, eka.types.mg* _Keyval) {
+	internal static unsafe uint HashKey(std._Uhash_compare_wstring_t* self, eka.types.mg* _Keyval) {
 		return ComputeHash(_Keyval);
 	}
-	internal static unsafe std.cdp* ForwardNodeAllocator(std.cdp* _Arg) {
+	internal static unsafe std.allocator_List_node_wstr_pair* ForwardNodeAllocator(std.allocator_List_node_wstr_pair* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.cdm* ConstructWordVector(std.cdm* self, std._One_then_variadic_args_t tag, std.cdn* _Val1) {
+	internal static unsafe std._Compressed_pair_Vector_val_wstr_pair_it* ConstructWordVector(std._Compressed_pair_Vector_val_wstr_pair_it* self, std._One_then_variadic_args_t tag, std.allocator_wstr_pair_it* _Val1) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
-	internal static unsafe std.cde* ForwardPairAllocator(std.cde* _Arg) {
+	internal static unsafe std.allocator_wstr_pair* ForwardPairAllocator(std.allocator_wstr_pair* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.cdm* ConstructWordVectorFromPairAllocator(std.cdm* self, std._One_then_variadic_args_t tag, std.cde* _Val1) {
+	internal static unsafe std._Compressed_pair_Vector_val_wstr_pair_it* ConstructWordVectorFromPairAllocator(std._Compressed_pair_Vector_val_wstr_pair_it* self, std._One_then_variadic_args_t tag, std.allocator_wstr_pair* _Val1) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
-	internal static unsafe void DestroyNodePointer(std.cdk** _Obj) {
+	internal static unsafe void DestroyNodePointer(std._List_node_wstr_pair** _Obj) {
 	}
 	internal static unsafe float* ForwardFloat(float* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe void DestroyIterators(std.cce** _First, std.cce** _Last) {
+	internal static unsafe void DestroyIterators(std._List_unchecked_iterator_wstr_pair** _First, std._List_unchecked_iterator_wstr_pair** _Last) {
 	}
-	internal static unsafe std.cdk** ForwardNodePointer(std.cdk** _Val) {
+	internal static unsafe std._List_node_wstr_pair** ForwardNodePointer(std._List_node_wstr_pair** _Val) {
 		return _Val;
 	}
-	internal static unsafe void* GetNodePointerAddress(std.cdk** _It) {
+	internal static unsafe void* GetNodePointerAddress(std._List_node_wstr_pair** _It) {
 		return _It;
 	}
-	internal static unsafe std.ccx* ForwardValue(std.ccx* _Val) {
+	internal static unsafe std.pair_wstring_t_wstring_t* ForwardValue(std.pair_wstring_t_wstring_t* _Val) {
 		return _Val;
 	}
-	internal static unsafe std.cdk* ExchangeNodePointer(std.cdk** _Val, void** _New_val) {
-		std.cdk* previous = *_Val;
+	internal static unsafe std._List_node_wstr_pair* ExchangeNodePointer(std._List_node_wstr_pair** _Val, void** _New_val) {
+		std._List_node_wstr_pair* previous = *_Val;
 		*(void**)_Val = *_New_val;
 		return previous;
 	}
-	internal static unsafe std.cdl* ForwardNodeProxy(std.cdl* _Val) {
+	internal static unsafe std._List_val_wstr_pair* ForwardNodeProxy(std._List_val_wstr_pair* _Val) {
 		return _Val;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool KeysDiffer(std.cdd* self, eka.types.mg* _Keyval1, eka.types.mg* _Keyval2) {
+	internal static unsafe bool KeysDiffer(std._Uhash_compare_wstring_t* self, eka.types.mg* _Keyval1, eka.types.mg* _Keyval2) {
 		return ComparePathStrings(_Keyval1, _Keyval2) != 0;
 	}
-	internal static unsafe void AllocateHeldNode(std.cei* self) {
+	internal static unsafe void AllocateHeldNode(std._Alloc_construct_ptr_List_node_wstr_pair* self) {
 		*(int*)((nint)self + 4) = 0;
-		std.cdp* allocator = *(std.cdp**)self;
-		*(std.cdk**)((nint)self + 4) = AllocateNodes(allocator, 1u);
+		std.allocator_List_node_wstr_pair* allocator = *(std.allocator_List_node_wstr_pair**)self;
+		*(std._List_node_wstr_pair**)((nint)self + 4) = AllocateNodes(allocator, 1u);
 	}
-	internal static unsafe std.cei* ConstructNodeHolder(std.cei* self, std.cdp* _Al_) {
-		*(std.cdp**)self = _Al_;
+	internal static unsafe std._Alloc_construct_ptr_List_node_wstr_pair* ConstructNodeHolder(std._Alloc_construct_ptr_List_node_wstr_pair* self, std.allocator_List_node_wstr_pair* _Al_) {
+		*(std.allocator_List_node_wstr_pair**)self = _Al_;
 		*(int*)((nint)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.cdo* ConstructEmptyVector(std.cdo* self) {
+	internal static unsafe std._Vector_val_wstr_pair_it* ConstructEmptyVector(std._Vector_val_wstr_pair_it* self) {
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
 		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
-	internal static unsafe std.ceu* GetHasher(std.cee* self) {
-		return (std.ceu*)self;
+	internal static unsafe std.hash_wstring_t* GetHasher(std._Compressed_pair_hash_wstring_t* self) {
+		return (std.hash_wstring_t*)self;
 	}
-	internal static unsafe std.cev* GetKeyEquality(std.cep* self) {
-		return (std.cev*)self;
+	internal static unsafe std.equal_to_wstring_t* GetKeyEquality(std._Compressed_pair_equal_to_wstring_t* self) {
+		return (std.equal_to_wstring_t*)self;
 	}
-	internal static unsafe uint HashWithHasher(std.ceu* self, eka.types.mg* s) {
+	internal static unsafe uint HashWithHasher(std.hash_wstring_t* self, eka.types.mg* s) {
 		return ComputeHash(s);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool KeysEqual(std.cev* self, eka.types.mg* _Left, eka.types.mg* _Right) {
+	internal static unsafe bool KeysEqual(std.equal_to_wstring_t* self, eka.types.mg* _Left, eka.types.mg* _Right) {
 		return ComparePathStrings(_Left, _Right) == 0;
 	}
 	internal static unsafe int ComparePathsOrdered(eka.gp tag, eka.types.mg* left, eka.types.mg* right) {
 		return ComparePathStrings(left, right);
 	}
-	internal static unsafe std.cdn* RebindWordAllocator(std.cdn* self, std.cde* source) {
+	internal static unsafe std.allocator_wstr_pair_it* RebindWordAllocator(std.allocator_wstr_pair_it* self, std.allocator_wstr_pair* source) {
 		return self;
 	}
-	internal static unsafe std.cce** ForwardIteratorPointer(std.cce** _Arg) {
+	internal static unsafe std._List_unchecked_iterator_wstr_pair** ForwardIteratorPointer(std._List_unchecked_iterator_wstr_pair** _Arg) {
 		return _Arg;
 	}
 	internal static unsafe char* GetRangeEnd(eka.types.ajv* path) {
@@ -421,13 +421,13 @@ internal partial class Module1
 		}
 		return path;
 	}
-	internal static unsafe void ConstructValue(std.cdp* allocator, std.ccx* _Ptr, char** key, eka.types.mg* value) {
+	internal static unsafe void ConstructValue(std.allocator_List_node_wstr_pair* allocator, std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.mg* value) {
 		ConstructStringPair(_Ptr, key, value);
 	}
-	internal static unsafe std.cek* ForwardIterator(std.cek* _Arg) {
+	internal static unsafe std._List_iterator_wstr_pair* ForwardIterator(std._List_iterator_wstr_pair* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe std.cce* ForwardListIterator(std.cce* _Arg) {
+	internal static unsafe std._List_unchecked_iterator_wstr_pair* ForwardListIterator(std._List_unchecked_iterator_wstr_pair* _Arg) {
 		return _Arg;
 	}
 	internal static unsafe uint ComputeHash(eka.types.mg* s) {
@@ -474,10 +474,10 @@ internal partial class Module1
 	internal static unsafe int TruncatePath(eka.types.mg* path, uint size) {
 		return ResizePath(path, size);
 	}
-	internal static unsafe void* GetValueAddress(std.ccx* _It) {
+	internal static unsafe void* GetValueAddress(std.pair_wstring_t_wstring_t* _It) {
 		return _It;
 	}
-	internal static unsafe void* GetIteratorAddress(std.cce* _It) {
+	internal static unsafe void* GetIteratorAddress(std._List_unchecked_iterator_wstr_pair* _It) {
 		return _It;
 	}
 	internal static unsafe void AdvanceCharPointer(char** _Where, int _Off) {
@@ -495,24 +495,24 @@ internal partial class Module1
 		char* data = *(char**)path;
 		return data == data + *(int*)((nint)path + 4);
 	}
-	internal static unsafe char* GetCharIteratorPointer(std.iy* self) {
+	internal static unsafe char* GetCharIteratorPointer(std.reverse_iterator_wchar_ptr* self) {
 		return *(char**)self;
 	}
-	internal static unsafe std.iy* ConstructCharIterator(std.iy* self, char* it) {
+	internal static unsafe std.reverse_iterator_wchar_ptr* ConstructCharIterator(std.reverse_iterator_wchar_ptr* self, char* it) {
 		*(char**)self = it;
 		return self;
 	}
-	internal static unsafe std.iy* ForwardCharIterator(std.iy* _It) {
+	internal static unsafe std.reverse_iterator_wchar_ptr* ForwardCharIterator(std.reverse_iterator_wchar_ptr* _It) {
 		return _It;
 	}
-	internal static unsafe std.iy* DecrementCharIterator(std.iy* self) {
+	internal static unsafe std.reverse_iterator_wchar_ptr* DecrementCharIterator(std.reverse_iterator_wchar_ptr* self) {
 		*(char**)self = *(char**)self - 1;
 		return self;
 	}
-	internal static unsafe char* GetPreviousChar(std.iy* self) {
+	internal static unsafe char* GetPreviousChar(std.reverse_iterator_wchar_ptr* self) {
 		return *(char**)self - 1;
 	}
-	internal static unsafe std.iy* AssignCharIterator(std.iy* self, char* _Right) {
+	internal static unsafe std.reverse_iterator_wchar_ptr* AssignCharIterator(std.reverse_iterator_wchar_ptr* self, char* _Right) {
 		*(char**)self = _Right;
 		return self;
 	}
@@ -532,10 +532,10 @@ internal partial class Module1
 		AssignAllocator((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
 		TakeContents(self, src);
 	}
-	internal static unsafe void DestroyCharIterators(std.iy* _First, std.iy* _Last) {
+	internal static unsafe void DestroyCharIterators(std.reverse_iterator_wchar_ptr* _First, std.reverse_iterator_wchar_ptr* _Last) {
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool CharIteratorsDiffer(std.iy* _Left, std.iy* _Right) {
+	internal static unsafe bool CharIteratorsDiffer(std.reverse_iterator_wchar_ptr* _Left, std.reverse_iterator_wchar_ptr* _Right) {
 		return *(char**)_Left != *(char**)_Right;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -609,7 +609,7 @@ internal partial class Module1
 		hash ^= hash >> 15;
 		return hash;
 	}
-	internal static unsafe uint DesiredBucketCount(std.cct* self, uint _For_size) {
+	internal static unsafe uint DesiredBucketCount(std._Hash_wstring_t_wstring_t* self, uint _For_size) {
 		uint oldBuckets = (uint)*(int*)((nint)self + 28);
 		uint minimumBuckets = 8u;
 		uint loadFactorBuckets = GetMinimumBuckets(self, _For_size);
@@ -623,36 +623,36 @@ internal partial class Module1
 		}
 		return requiredBuckets;
 	}
-	internal static unsafe void ForcedRehash(std.cct* self, uint buckets) {
+	internal static unsafe void ForcedRehash(std._Hash_wstring_t_wstring_t* self, uint buckets) {
 		if (buckets > 268435456u) {
 			throw new InvalidOperationException("invalid hash bucket count");
 		}
 		buckets = RoundUp(buckets);
-		std.cdk* head = *(std.cdk**)((nint)self + 4);
+		std._List_node_wstr_pair* head = *(std._List_node_wstr_pair**)((nint)self + 4);
 		uint words = buckets << 1;
 		if (words > (uint)((*(int*)((nint)self + 20) - *(int*)((nint)self + 12)) >> 2)) {
-			TidyBucketVector((std.ccy*)((nint)self + 12));
-			std.cce* storage = AllocateWords((std.cdn*)((nint)self + 12), words);
+			TidyBucketVector((std._Hash_vec_wstr_pair_it*)((nint)self + 12));
+			std._List_unchecked_iterator_wstr_pair* storage = AllocateWords((std.allocator_wstr_pair_it*)((nint)self + 12), words);
 			*(int*)((nint)self + 12) = (int)storage;
 			*(int*)((nint)self + 20) = (int)storage + (int)(words * 4u);
 		}
-		std.cdk** bucketsBegin = *(std.cdk***)((nint)self + 12);
+		std._List_node_wstr_pair** bucketsBegin = *(std._List_node_wstr_pair***)((nint)self + 12);
 		*(int*)((nint)self + 16) = (int)bucketsBegin + (int)(words * 4u);
 		for (uint i = 0u; i < words; i++) {
 			bucketsBegin[i] = head;
 		}
 		*(int*)((nint)self + 24) = (int)(buckets - 1u);
 		*(int*)((nint)self + 28) = (int)buckets;
-		std.cdk* node = *(std.cdk**)head;
+		std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)head;
 		while (node != head) {
-			std.cdk* next = *(std.cdk**)node;
-			std.cdk** bucketLow = bucketsBegin + GetBucketIndex(self, (eka.types.mg*)((nint)node + 8)) * 2u;
-			std.cdk** bucketHigh = bucketLow + 1;
+			std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
+			std._List_node_wstr_pair** bucketLow = bucketsBegin + GetBucketIndex(self, (eka.types.mg*)((nint)node + 8)) * 2u;
+			std._List_node_wstr_pair** bucketHigh = bucketLow + 1;
 			if (*bucketLow == head) {
 				*bucketLow = node;
 				*bucketHigh = node;
 			} else {
-				std.cdk* insertBefore = *(std.cdk**)(*bucketHigh);
+				std._List_node_wstr_pair* insertBefore = *(std._List_node_wstr_pair**)(*bucketHigh);
 				if (insertBefore != node) {
 					SpliceNodes(insertBefore, node, next);
 				}
@@ -661,30 +661,30 @@ internal partial class Module1
 			node = next;
 		}
 	}
-	internal static unsafe void ClearHash(std.cct* self) {
+	internal static unsafe void ClearHash(std._Hash_wstring_t_wstring_t* self) {
 		if (*(int*)((nint)self + 8) == 0) {
 			return;
 		}
-		std.cdk* head = *(std.cdk**)((nint)self + 4);
-		std.cdk* node = *(std.cdk**)head;
-		*(std.cdk**)head = head;
-		*(std.cdk**)((nint)head + 4) = head;
+		std._List_node_wstr_pair* head = *(std._List_node_wstr_pair**)((nint)self + 4);
+		std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)head;
+		*(std._List_node_wstr_pair**)head = head;
+		*(std._List_node_wstr_pair**)((nint)head + 4) = head;
 		*(int*)((nint)self + 8) = 0;
 		while (node != head) {
-			std.cdk* next = *(std.cdk**)node;
+			std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
 			TidyString((eka.types.aau*)((nint)node + 40), 0);
 			TidyString((eka.types.aau*)((nint)node + 8), 0);
-			DeallocateNode((std.cdp*)((nint)self + 4), node);
+			DeallocateNode((std.allocator_List_node_wstr_pair*)((nint)self + 4), node);
 			node = next;
 		}
-		std.cdk** bucket = *(std.cdk***)((nint)self + 12);
-		std.cdk** bucketsEnd = *(std.cdk***)((nint)self + 16);
+		std._List_node_wstr_pair** bucket = *(std._List_node_wstr_pair***)((nint)self + 12);
+		std._List_node_wstr_pair** bucketsEnd = *(std._List_node_wstr_pair***)((nint)self + 16);
 		while (bucket != bucketsEnd) {
 			*bucket = head;
 			bucket++;
 		}
 	}
-	internal static unsafe void ConstructStringPair(std.ccx* _Ptr, char** key, eka.types.mg* value) {
+	internal static unsafe void ConstructStringPair(std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.mg* value) {
 		eka.types.mg* first = (eka.types.mg*)_Ptr;
 		*(int*)first = (int)((nint)first + 16);
 		*(int*)((nint)first + 4) = 0;

@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) _Myend;
         return a;
     }
-    internal static void PushBackString(std.bgs * a, std.kc * _Val)
+    internal static void PushBackString(std.bgs * a, std.wstring * _Val)
     {
         ListEmplace(a, *((uint *) a), _Val);
     }
@@ -185,29 +185,29 @@ internal unsafe partial class Module1
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
-    internal static zalsalio.ui.RecentAccountData * ElementAt(std.up * a, uint _Pos)
+    internal static zalsalio.ui.RecentAccountData * ElementAt(std.vector_RecentAccountData * a, uint _Pos)
     {
         return (zalsalio.ui.RecentAccountData *) (((nint) (_Pos * 52)) + (*((uint *) a)));
     }
-    internal static uint Size(std.up * a)
+    internal static uint Size(std.vector_RecentAccountData * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 52);
     }
-    internal static std.bza * End(std.up * a, std.bza * b)
+    internal static std.bza * End(std.vector_RecentAccountData * a, std.bza * b)
     {
         *(uint *) b = *((uint *) ((nint) a + 4));
         return b;
     }
-    internal static std.bza * Begin(std.up * a, std.bza * b)
+    internal static std.bza * Begin(std.vector_RecentAccountData * a, std.bza * b)
     {
         *(uint *) b = *((uint *) a);
         return b;
     }
-    internal static void PushBackRecentAccount(std.up * a, zalsalio.ui.RecentAccountData * _Val)
+    internal static void PushBackRecentAccount(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * _Val)
     {
         EmplaceBackRecentAccount(a, _Val);
     }
-    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccount(std.up * a, zalsalio.ui.RecentAccountData * b)
+    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccount(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * b)
     {
         uint _Last = *((uint *) ((nint) a + 4));
         if (_Last != *((uint *) ((nint) a + 8)))
@@ -218,7 +218,7 @@ internal unsafe partial class Module1
         _Count = (int) _Last;
         return EmplaceReallocate(a, _Count, b);
     }
-    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccountInPlace(std.up * a, zalsalio.ui.RecentAccountData * b)
+    internal static zalsalio.ui.RecentAccountData * EmplaceBackRecentAccountInPlace(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * b)
     {
         CopyRecentAccount((zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4)), b);
         uint _Idest = *((uint *) ((nint) a + 4));
@@ -226,11 +226,11 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 4) = _Idest + 52;
         return (zalsalio.ui.RecentAccountData *) __ireturn;
     }
-    internal static void DestroyContainer(std.up * a)
+    internal static void DestroyContainer(std.vector_RecentAccountData * a)
     {
         Tidy(a);
     }
-    internal static std.up * InitRecentAccountVector(std.up * a, std.up * _Right)
+    internal static std.vector_RecentAccountData * InitRecentAccountVector(std.vector_RecentAccountData * a, std.vector_RecentAccountData * _Right)
     {
         zalsalio.ui.RecentAccountData * _Myfirst;
         zalsalio.ui.RecentAccountData * _Myend = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) _Right + 8));
@@ -244,26 +244,26 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) _Myend;
         return a;
     }
-    internal static std.up * InitRecentAccountVector(std.up * a)
+    internal static std.vector_RecentAccountData * InitRecentAccountVector(std.vector_RecentAccountData * a)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static std.kc * ElementAt(std.uq * a, uint _Pos)
+    internal static std.wstring * ElementAt(std.vector_wstring * a, uint _Pos)
     {
-        return (std.kc *) (((nint) (_Pos * 24)) + (*((uint *) a)));
+        return (std.wstring *) (((nint) (_Pos * 24)) + (*((uint *) a)));
     }
-    internal static uint Size(std.uq * a)
+    internal static uint Size(std.vector_wstring * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 24);
     }
-    internal static void PushBackString(std.uq * a, std.kc * _Val)
+    internal static void PushBackString(std.vector_wstring * a, std.wstring * _Val)
     {
         EmplaceBackString(a, _Val);
     }
-    internal static std.kc * EmplaceBackString(std.uq * a, std.kc * b)
+    internal static std.wstring * EmplaceBackString(std.vector_wstring * a, std.wstring * b)
     {
         uint _Last = *((uint *) ((nint) a + 4));
         if (_Last != *((uint *) ((nint) a + 8)))
@@ -274,11 +274,11 @@ internal unsafe partial class Module1
         _Count = (int) _Last;
         return EmplaceReallocate(a, _Count, b);
     }
-    internal static void DestroyContainer(std.uq * a)
+    internal static void DestroyContainer(std.vector_wstring * a)
     {
         Tidy(a);
     }
-    internal static std.uq * InitStringVector(std.uq * a)
+    internal static std.vector_wstring * InitStringVector(std.vector_wstring * a)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
@@ -325,19 +325,19 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 4) = (uint) size;
         return a;
     }
-    internal static sbyte GetThousandsSeparator(std.zq * a)
+    internal static sbyte GetThousandsSeparator(std.numpunct_char * a)
     {
         return (sbyte) *((byte *) ((nint) a + 13));
     }
-    internal static sbyte GetDecimalPoint(std.zq * a)
+    internal static sbyte GetDecimalPoint(std.numpunct_char * a)
     {
         return (sbyte) *((byte *) ((nint) a + 12));
     }
-    internal static uint Size(std.kc * a)
+    internal static uint Size(std.wstring * a)
     {
         return *((uint *) ((nint) a + 16));
     }
-    internal static int CompareWith(std.kb * a, sbyte * _Ptr)
+    internal static int CompareWith(std.basic_string_char * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
         if (*(_Ptr) != 0)
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
         }
         return CompareCharRanges(_UOldPtr, _UOldSize, _Ptr, (uint) _UNewN);
     }
-    internal static int CompareWith(std.kb * a, std.kb * _Right)
+    internal static int CompareWith(std.basic_string_char * a, std.basic_string_char * _Right)
     {
         uint _Rightsize = *((uint *) ((nint) _Right + 16));
         sbyte * _Rightptr = (sbyte *) _Right;
@@ -439,18 +439,18 @@ internal unsafe partial class Module1
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
-    internal static std.afi * GetConstAllocator(std.up * a)
+    internal static std.afi * GetConstAllocator(std.vector_RecentAccountData * a)
     {
         return (std.afi *) a;
     }
-    internal static void OrphanRange(std.up * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
+    internal static void OrphanRange(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
     {
     }
-    internal static std.afj * GetConstAllocator(std.uq * a)
+    internal static std.afj * GetConstAllocator(std.vector_wstring * a)
     {
         return (std.afj *) a;
     }
-    internal static void OrphanRange(std.uq * a, std.kc * A_0, std.kc * A_1)
+    internal static void OrphanRange(std.vector_wstring * a, std.wstring * A_0, std.wstring * A_1)
     {
     }
     internal static zalsalio.ui.IUiProvider * PeekUiProvider(eka.ur * a)
@@ -506,17 +506,17 @@ internal unsafe partial class Module1
     {
         return *((uint *) ((nint) a + 8));
     }
-    internal static void ReleaseBuffers(std.zq * a)
+    internal static void ReleaseBuffers(std.numpunct_char * a)
     {
         free((void*) *((uint *) ((nint) a + 8)));
         free((void*) *((uint *) ((nint) a + 16)));
         free((void*) *((uint *) ((nint) a + 20)));
     }
-    internal static uint Size(std.kb * a)
+    internal static uint Size(std.basic_string_char * a)
     {
         return *((uint *) ((nint) a + 16));
     }
-    internal static sbyte * ElementAt(std.kb * a, uint _Off)
+    internal static sbyte * ElementAt(std.basic_string_char * a, uint _Off)
     {
         sbyte * _Ptr = (sbyte *) a;
         if (16 <= *((uint *) ((nint) a + 20)))
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         }
         return (sbyte *) ((nint) _Ptr + (int) _Off);
     }
-    internal static std.kb * Assign(std.kb * a, sbyte * _Ptr)
+    internal static std.basic_string_char * Assign(std.basic_string_char * a, sbyte * _Ptr)
     {
         sbyte * _UFirst = _Ptr;
         if (*(_Ptr) != 0)
@@ -692,7 +692,7 @@ internal unsafe partial class Module1
         }
         return (HBITMAP__ * *) _Ptr;
     }
-    internal static std.kc * AppendWideString(std.kc * _Left, std.kc * _Right)
+    internal static std.wstring * AppendWideString(std.wstring * _Left, std.wstring * _Right)
     {
         uint _Len = *((uint *) ((nint) _Right + 16));
         char * _UNew_ptr = (char *) _Right;
@@ -708,11 +708,11 @@ internal unsafe partial class Module1
         return _First1;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorEqual(std.fl * a, std.fl * _Right)
+    internal static bool IteratorEqual(std._String_const_iterator_char * a, std._String_const_iterator_char * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.fl * IteratorConstruct(std.fl * a, sbyte * _Parg, std._Container_base0 * _Pstring)
+    internal static std._String_const_iterator_char * IteratorConstruct(std._String_const_iterator_char * a, sbyte * _Parg, std._Container_base0 * _Pstring)
     {
         *(uint *) a = (uint) _Parg;
         return a;
@@ -729,10 +729,10 @@ internal unsafe partial class Module1
     {
         return (std.bzm *) a;
     }
-    internal static void IteratorCompatible(std.fl * a, std.fl * _Right)
+    internal static void IteratorCompatible(std._String_const_iterator_char * a, std._String_const_iterator_char * _Right)
     {
     }
-    internal static std.fl * IteratorAdvance(std.fl * a, int _Off)
+    internal static std._String_const_iterator_char * IteratorAdvance(std._String_const_iterator_char * a, int _Off)
     {
         *(uint *) a = *((uint *) a) + (uint) _Off;
         return a;
@@ -776,7 +776,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) *(d);
         return a;
     }
-    internal static std.kc * Move(std.kc * _Arg)
+    internal static std.wstring * Move(std.wstring * _Arg)
     {
         return _Arg;
     }
@@ -820,11 +820,11 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static std.kc * ForwardConst(std.kc * _Arg)
+    internal static std.wstring * ForwardConst(std.wstring * _Arg)
     {
         return _Arg;
     }
-    internal static std.kc * Unfancy(std.kc * _Ptr)
+    internal static std.wstring * Unfancy(std.wstring * _Ptr)
     {
         return _Ptr;
     }
@@ -902,7 +902,7 @@ internal unsafe partial class Module1
     internal static void DestroyRange(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.bzm * _Al)
     {
     }
-    internal static std.kc * AddressOf(std.kc * _Val)
+    internal static std.wstring * AddressOf(std.wstring * _Val)
     {
         return _Val;
     }
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static uint CalculateGrowth(std.up * a, uint _Newsize)
+    internal static uint CalculateGrowth(std.vector_RecentAccountData * a, uint _Newsize)
     {
         uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 52);
         if (_Oldcapacity > 82595524 - (uint) (_Oldcapacity >> 1))
@@ -951,15 +951,15 @@ internal unsafe partial class Module1
         uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
         return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
     }
-    internal static void MoveRange(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    internal static void MoveRange(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
         UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
     }
-    internal static zalsalio.ui.RecentAccountData * UninitializedMove(std.up * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
+    internal static zalsalio.ui.RecentAccountData * UninitializedMove(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
         return UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
     }
-    internal static uint MaxSize(std.up * a)
+    internal static uint MaxSize(std.vector_RecentAccountData * a)
     {
         return 82595524;
     }
@@ -999,7 +999,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static uint CalculateGrowth(std.uq * a, uint _Newsize)
+    internal static uint CalculateGrowth(std.vector_wstring * a, uint _Newsize)
     {
         uint _Oldcapacity = (uint) ((*((uint *) ((nint) a + 8)) - *((uint *) a)) / 24);
         if (_Oldcapacity > 178956970 - (uint) (_Oldcapacity >> 1))
@@ -1009,19 +1009,19 @@ internal unsafe partial class Module1
         uint _Newcapacity = (uint) (_Oldcapacity >> 1) + _Oldcapacity;
         return _Newcapacity >= _Newsize ? _Newcapacity : _Newsize;
     }
-    internal static void MoveRange(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    internal static void MoveRange(std.vector_wstring * a, std.wstring * _First, std.wstring * _Last, std.wstring * _Dest)
     {
         UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
     }
-    internal static std.kc * UninitializedMove(std.uq * a, std.kc * _First, std.kc * _Last, std.kc * _Dest)
+    internal static std.wstring * UninitializedMove(std.vector_wstring * a, std.wstring * _First, std.wstring * _Last, std.wstring * _Dest)
     {
         return UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
     }
-    internal static uint MaxSize(std.uq * a)
+    internal static uint MaxSize(std.vector_wstring * a)
     {
         return 178956970;
     }
-    internal static std.kc * Allocate(std.afj * a, uint _Count)
+    internal static std.wstring * Allocate(std.afj * a, uint _Count)
     {
         if (_Count > 178956970)
         {
@@ -1044,7 +1044,7 @@ internal unsafe partial class Module1
                 _Ptr = null;
             }
         }
-        return (std.kc *) _Ptr;
+        return (std.wstring *) _Ptr;
     }
     internal static std.afj * GetAllocator(std.afj * a)
     {
@@ -1109,14 +1109,14 @@ internal unsafe partial class Module1
     }
     internal static zalsalio.ui.RecentAccountData * CopyRecentAccount(zalsalio.ui.RecentAccountData * a, zalsalio.ui.RecentAccountData * _Right)
     {
-        CopyWideString((std.kc *) a, (std.kc *) _Right, default(std.gx));
-        CopyWideString((std.kc *) ((nint) a + 24), (std.kc *) ((nint) _Right + 24), default(std.gx));
+        CopyWideString((std.wstring *) a, (std.wstring *) _Right, default(std.gx));
+        CopyWideString((std.wstring *) ((nint) a + 24), (std.wstring *) ((nint) _Right + 24), default(std.gx));
         *(uint *) ((nint) a + 48) = *((uint *) ((nint) _Right + 48));
         return a;
     }
-    internal static std.kc * EmplaceBackInPlace(std.uq * a, std.kc * b)
+    internal static std.wstring * EmplaceBackInPlace(std.vector_wstring * a, std.wstring * b)
     {
-        std.kc * _Result = (std.kc *) *((uint *) ((nint) a + 4));
+        std.wstring * _Result = (std.wstring *) *((uint *) ((nint) a + 4));
         CopyWideString(_Result, b, default(std.gx));
         *(uint *) ((nint) a + 4) = (uint) ((nint) _Result + 24);
         return _Result;
@@ -1167,7 +1167,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void Tidy(std.up * a)
+    internal static void Tidy(std.vector_RecentAccountData * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1183,7 +1183,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void Tidy(std.uq * a)
+    internal static void Tidy(std.vector_wstring * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1223,7 +1223,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static std.cae * ListEmplace(std.bgs * a, uint _Where, std.kc * _Val)
+    internal static std.cae * ListEmplace(std.bgs * a, uint _Where, std.wstring * _Val)
     {
         if (*((uint *) ((nint) a + 4)) == MaxSize(a))
         {
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module1
         uint _Newnode = *((uint *) ((nint) _Op + 4));
         try
         {
-            CopyWideString((std.kc *) ((nint) _Newnode + 8), _Val, default(std.gx));
+            CopyWideString((std.wstring *) ((nint) _Newnode + 8), _Val, default(std.gx));
             *(uint *) ((nint) a + 4) = *((uint *) ((nint) a + 4)) + 1;
             uint _Insert_after = *((uint *) ((nint) _Where + 4));
             *(uint *) _Newnode = _Where;
@@ -1250,7 +1250,7 @@ internal unsafe partial class Module1
         }
         return (std.cae *) _Newnode;
     }
-    internal static zalsalio.ui.RecentAccountData * EmplaceReallocate(std.up * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
+    internal static zalsalio.ui.RecentAccountData * EmplaceReallocate(std.vector_RecentAccountData * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
     {
         zalsalio.ui.RecentAccountData * _Myfirst = (zalsalio.ui.RecentAccountData *) *((uint *) a);
         zalsalio.ui.RecentAccountData * _Mylast = (zalsalio.ui.RecentAccountData *) *((uint *) ((nint) a + 4));
@@ -1280,10 +1280,10 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) (_Newcapacity * 52));
         return _Newptr;
     }
-    internal static std.kc * EmplaceReallocate(std.uq * a, int _Whereptr, std.kc * _Val)
+    internal static std.wstring * EmplaceReallocate(std.vector_wstring * a, int _Whereptr, std.wstring * _Val)
     {
-        std.kc * _Myfirst = (std.kc *) *((uint *) a);
-        std.kc * _Mylast = (std.kc *) *((uint *) ((nint) a + 4));
+        std.wstring * _Myfirst = (std.wstring *) *((uint *) a);
+        std.wstring * _Mylast = (std.wstring *) *((uint *) ((nint) a + 4));
         uint _Whereoff = (uint) ((_Whereptr - (int) _Myfirst) / 24);
         uint _Oldsize = (uint) (((int) _Mylast - (int) _Myfirst) / 24);
         if (_Oldsize == MaxSize(a))
@@ -1292,8 +1292,8 @@ internal unsafe partial class Module1
         }
         uint _Newsize = _Oldsize + 1;
         uint _Newcapacity = CalculateGrowth(a, _Newsize);
-        std.kc * _Newvec = Allocate(GetConstAllocator(a), _Newcapacity);
-        std.kc * _Newptr = (std.kc *) ((nint) _Newvec + (int) (_Whereoff * 24));
+        std.wstring * _Newvec = Allocate(GetConstAllocator(a), _Newcapacity);
+        std.wstring * _Newptr = (std.wstring *) ((nint) _Newvec + (int) (_Whereoff * 24));
         CopyWideString(_Newptr, _Val, default(std.gx));
         if (_Whereptr == (int) _Mylast)
         {
@@ -1301,8 +1301,8 @@ internal unsafe partial class Module1
         }
         else
         {
-            UninitializedMove(a, _Myfirst, (std.kc *) _Whereptr, _Newvec);
-            UninitializedMove(a, (std.kc *) _Whereptr, _Mylast, (std.kc *) ((nint) _Newptr + 24));
+            UninitializedMove(a, _Myfirst, (std.wstring *) _Whereptr, _Newvec);
+            UninitializedMove(a, (std.wstring *) _Whereptr, _Mylast, (std.wstring *) ((nint) _Newptr + 24));
         }
         Tidy(a);
         *(uint *) a = (uint) _Newvec;
@@ -1326,20 +1326,20 @@ internal unsafe partial class Module1
     internal static zalsalio.ui.tray.Submenu * UninitializedMove(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.bzi * _Al)
     {
         byte * _Backout = stackalloc byte[12];
-        InitBackout((std.cas *) _Backout, _Dest, _Al);
+        InitBackout((std._Uninitialized_backout_al_Submenu *) _Backout, _Dest, _Al);
         try
         {
             for (; _First != _Last; _First = (zalsalio.ui.tray.Submenu *) ((nint) _First + 44))
             {
-                EmplaceBack((std.cas *) _Backout, _First);
+                EmplaceBack((std._Uninitialized_backout_al_Submenu *) _Backout, _First);
             }
         }
         catch
         {
-            DestroyBackout((std.cas *) _Backout);
+            DestroyBackout((std._Uninitialized_backout_al_Submenu *) _Backout);
             throw;
         }
-        return Release((std.cas *) _Backout);
+        return Release((std._Uninitialized_backout_al_Submenu *) _Backout);
     }
     internal static zalsalio.ui.RecentAccountData * UninitializedMove(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.afi * _Al)
     {
@@ -1351,11 +1351,11 @@ internal unsafe partial class Module1
         }
         return Release((std.cap *) _Backout);
     }
-    internal static std.kc * UninitializedMove(std.kc * _First, std.kc * _Last, std.kc * _Dest, std.afj * _Al)
+    internal static std.wstring * UninitializedMove(std.wstring * _First, std.wstring * _Last, std.wstring * _Dest, std.afj * _Al)
     {
         byte * _Backout = stackalloc byte[12];
         InitBackout((std.cao *) _Backout, _Dest, _Al);
-        for (; _First != _Last; _First = (std.kc *) ((nint) _First + 24))
+        for (; _First != _Last; _First = (std.wstring *) ((nint) _First + 24))
         {
             uint _Ptr = *((uint *) ((nint) _Backout + 4));
             memmove((void *) _Ptr, (void *) _First, 24);
@@ -1423,7 +1423,7 @@ internal unsafe partial class Module1
         InitView((eka.basic_string_view_wchar *) _View, s);
         return ComparePathStrings(a, (eka.types.mg *) _View);
     }
-    internal static std.kb * Assign(std.kb * a, sbyte * _Ptr, uint _Count)
+    internal static std.basic_string_char * Assign(std.basic_string_char * a, sbyte * _Ptr, uint _Count)
     {
         uint _Old_capacity = *((uint *) ((nint) a + 20));
         if (_Count <= _Old_capacity)
@@ -1471,7 +1471,7 @@ internal unsafe partial class Module1
         *(uint *) a = (uint) _New_ptr;
         return a;
     }
-    internal static std.kc * AppendWideString(std.kc * a, char * _Ptr, uint _Count)
+    internal static std.wstring * AppendWideString(std.wstring * a, char * _Ptr, uint _Count)
     {
         uint _Old_size = *((uint *) ((nint) a + 16));
         uint _Old_capacity = *((uint *) ((nint) a + 20));

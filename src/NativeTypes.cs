@@ -507,80 +507,80 @@ namespace std
     internal struct cao { }
     internal struct cap { }
     internal struct caq { }
-    internal struct car { }
-    internal struct cas { }
-    internal struct cce { }
-    internal struct ccs { }
-    internal struct cct
+    internal struct _Uninitialized_backout_al_HICON { }
+    internal struct _Uninitialized_backout_al_Submenu { }
+    internal struct _List_unchecked_iterator_wstr_pair { }
+    internal struct unordered_map_wstring_t_wstring_t { }
+    internal struct _Hash_wstring_t_wstring_t
     {
         internal struct _Clear_guard { }
     }
-    internal struct ccw { }
-    internal struct ccx { }
-    internal struct ccy { }
-    internal struct ccz { }
+    internal struct _List_unchecked_const_iterator_wstr_pair { }
+    internal struct pair_wstring_t_wstring_t { }
+    internal struct _Hash_vec_wstr_pair_it { }
+    internal struct list_wstr_pair { }
     internal struct cda { }
-    internal struct cdd { }
-    internal struct cde { }
-    internal struct cdk { }
-    internal struct cdl { }
-    internal struct cdm { }
-    internal struct cdn { }
-    internal struct cdo { }
-    internal struct cdp { }
+    internal struct _Uhash_compare_wstring_t { }
+    internal struct allocator_wstr_pair { }
+    internal struct _List_node_wstr_pair { }
+    internal struct _List_val_wstr_pair { }
+    internal struct _Compressed_pair_Vector_val_wstr_pair_it { }
+    internal struct allocator_wstr_pair_it { }
+    internal struct _Vector_val_wstr_pair_it { }
+    internal struct allocator_List_node_wstr_pair { }
     internal struct cdr { }
-    internal struct cdt { }
-    internal struct cee { }
-    internal struct cef { }
-    internal struct cei { }
-    internal struct cek { }
-    internal struct cem { }
-    internal struct cep { }
-    internal struct ceu { }
-    internal struct cev { }
-    internal struct cgh { }
-    internal struct cgi { }
-    internal struct ciq { }
-    internal struct civ { }
-    internal struct cji { }
-    internal struct ckb { }
-    internal struct cki { }
-    internal struct ckj { }
-    internal struct ckk { }
-    internal struct ckl { }
-    internal struct cli { }
-    internal struct clj { }
+    internal struct _Compressed_pair_List_val_wstr_pair { }
+    internal struct _Compressed_pair_hash_wstring_t { }
+    internal struct _Uninitialized_backout_wstr_pair_it { }
+    internal struct _Alloc_construct_ptr_List_node_wstr_pair { }
+    internal struct _List_iterator_wstr_pair { }
+    internal struct _List_const_iterator_wstr_pair { }
+    internal struct _Compressed_pair_equal_to_wstring_t { }
+    internal struct hash_wstring_t { }
+    internal struct equal_to_wstring_t { }
+    internal struct initializer_list_CmdArgValue_wstring { }
+    internal struct pair_CmdArgValue_wstring { }
+    internal struct vector_VirtualMemoryArea { }
+    internal struct map_CmdArgValue_wstring { }
+    internal struct atomic_int { }
+    internal struct _Tree_CmdArgValue_wstring { }
+    internal struct allocator_VirtualMemoryArea { }
+    internal struct _Atomic_storage_int { }
+    internal struct unique_ptr_EkaModuleLoader { }
+    internal struct unique_ptr_MessageLoop { }
+    internal struct _Tree_val_CmdArgValue_wstring { }
+    internal struct allocator_Tree_node_CmdArgValue_wstring { }
     internal struct dd { }
     internal struct exception { }
-    internal struct fg { }
+    internal struct _List_iterator_connection_body { }
     internal struct fk { }
-    internal struct fl { }
+    internal struct _String_const_iterator_char { }
     internal struct ge { }
     internal struct gf { }
     internal struct gx { }
-    internal struct hm { }
-    internal struct hy { }
-    internal struct iy { }
-    internal struct kb { }
-    internal struct kc { }
+    internal struct true_type { }
+    internal struct _Tree_group_map { }
+    internal struct reverse_iterator_wchar_ptr { }
+    internal struct basic_string_char { }
+    internal struct wstring { }
     internal struct locale { }
     internal enum memory_order { memory_order_relaxed, memory_order_consume, memory_order_acquire, memory_order_release, memory_order_acq_rel, memory_order_seq_cst }
     internal struct piecewise_construct_t { }
     internal struct sx { }
     internal struct sy { }
-    internal struct tc { }
+    internal struct vector_void_weak_ptr_variant { }
     internal struct tk { }
     internal struct tl { }
     internal struct type_info { }
-    internal struct up { }
-    internal struct uq { }
+    internal struct vector_RecentAccountData { }
+    internal struct vector_wstring { }
     internal struct vo { }
     internal struct vp { }
-    internal struct vs { }
+    internal struct _Vector_const_iterator_weak_ptr_variant { }
     internal struct vy { }
     internal struct vz { }
     internal struct xi { }
-    internal struct zq { }
+    internal struct numpunct_char { }
 }
 namespace zalsalio
 {

@@ -28,12 +28,12 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static char** AddressOf(std.iy* self)
+	internal unsafe static char** AddressOf(std.reverse_iterator_wchar_ptr* self)
 	{
 		return (char**)self;
 	}
 
-	internal unsafe static std.iy* Forward(std.iy* _Arg)
+	internal unsafe static std.reverse_iterator_wchar_ptr* Forward(std.reverse_iterator_wchar_ptr* _Arg)
 	{
 		return _Arg;
 	}
@@ -476,9 +476,9 @@ internal unsafe partial class Module1
 		return *(eka.ITracer**)((byte*)self + 56);
 	}
 
-	internal unsafe static void DestroyContainer(std.civ* self)
+	internal unsafe static void DestroyContainer(std.map_CmdArgValue_wstring* self)
 	{
-		DestroyTree((std.cli*)self, (std.clj*)self);
+		DestroyTree((std._Tree_val_CmdArgValue_wstring*)self, (std.allocator_Tree_node_CmdArgValue_wstring*)self);
 	}
 
 	internal unsafe static eka.types.ly* GetPrefix(eka.trace.PrefixTracer* self)
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ContainsPattern(std.kc* str, std.kc* pattern)
+	internal unsafe static bool ContainsPattern(std.wstring* str, std.wstring* pattern)
 	{
 		bool found;
 		if (FindSubstring(str, pattern, 0u) == uint.MaxValue)
@@ -645,7 +645,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static int GetStateValue(zalsalio.ui.UiCoreImpl* self)
 	{
-		return AtomicLoad((std.ckj*)((byte*)self + 132));
+		return AtomicLoad((std._Atomic_storage_int*)((byte*)self + 132));
 	}
 
 	internal unsafe static zalsalio.bl.statistics.IPluginInstallStatistics* GetPluginInstallStatistics(eka.objptr_t_IPluginInstallStatistics* self)
@@ -762,34 +762,34 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static std.cgh* InitRange(std.cgh* self, std.cgi* _First_arg, std.cgi* _Last_arg)
+	internal unsafe static std.initializer_list_CmdArgValue_wstring* InitRange(std.initializer_list_CmdArgValue_wstring* self, std.pair_CmdArgValue_wstring* _First_arg, std.pair_CmdArgValue_wstring* _Last_arg)
 	{
-		*(std.cgi**)self = _First_arg;
-		*(std.cgi**)((byte*)self + 4) = _Last_arg;
+		*(std.pair_CmdArgValue_wstring**)self = _First_arg;
+		*(std.pair_CmdArgValue_wstring**)((byte*)self + 4) = _Last_arg;
 		return self;
 	}
 
-	internal unsafe static void DestroyContainer(std.ckb* self)
+	internal unsafe static void DestroyContainer(std._Tree_CmdArgValue_wstring* self)
 	{
-		DestroyTree((std.cli*)self, (std.clj*)self);
+		DestroyTree((std._Tree_val_CmdArgValue_wstring*)self, (std.allocator_Tree_node_CmdArgValue_wstring*)self);
 	}
 
-	internal unsafe static zalsalio.ui.VirtualMemoryArea* GetVirtualMemoryArea(std.ciq* self, uint _Pos)
+	internal unsafe static zalsalio.ui.VirtualMemoryArea* GetVirtualMemoryArea(std.vector_VirtualMemoryArea* self, uint _Pos)
 	{
 		return (zalsalio.ui.VirtualMemoryArea*)(*(byte**)self + _Pos * 8);
 	}
 
-	internal unsafe static uint VirtualMemoryAreaCount(std.ciq* self)
+	internal unsafe static uint VirtualMemoryAreaCount(std.vector_VirtualMemoryArea* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 3);
 	}
 
-	internal unsafe static void ClearVirtualMemoryAreas(std.ciq* self)
+	internal unsafe static void ClearVirtualMemoryAreas(std.vector_VirtualMemoryArea* self)
 	{
 		EmptyVirtualMemoryAreas(self);
 	}
 
-	internal unsafe static std.cki* Forward(std.cki* self)
+	internal unsafe static std.allocator_VirtualMemoryArea* Forward(std.allocator_VirtualMemoryArea* self)
 	{
 		return self;
 	}
@@ -806,12 +806,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static int ReadState(std.cji* self)
+	internal unsafe static int ReadState(std.atomic_int* self)
 	{
-		return AtomicLoad((std.ckj*)self);
+		return AtomicLoad((std._Atomic_storage_int*)self);
 	}
 
-	internal unsafe static void DeleteModuleLoader(std.ckk* self)
+	internal unsafe static void DeleteModuleLoader(std.unique_ptr_EkaModuleLoader* self)
 	{
 		zalsalio.EkaModuleLoader* loader = *(zalsalio.EkaModuleLoader**)self;
 		if (loader != null)
@@ -821,12 +821,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static zalsalio.ui.MessageLoop* GetMessageLoop(std.ckl* self)
+	internal unsafe static zalsalio.ui.MessageLoop* GetMessageLoop(std.unique_ptr_MessageLoop* self)
 	{
 		return *(zalsalio.ui.MessageLoop**)self;
 	}
 
-	internal unsafe static void DeleteMessageLoop(std.ckl* self)
+	internal unsafe static void DeleteMessageLoop(std.unique_ptr_MessageLoop* self)
 	{
 		void* loop = *(void**)self;
 		if (loop != null)
@@ -1152,7 +1152,7 @@ internal unsafe partial class Module1
         return (std.ala*)_Ptr;
     }
 
-    internal static uint FindSubstring(std.kc* a, std.kc* _Right, uint _Off)
+    internal static uint FindSubstring(std.wstring* a, std.wstring* _Right, uint _Off)
     {
         char * b;
         uint d;
@@ -1509,7 +1509,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static void EmptyVirtualMemoryAreas(std.ciq* self)
+	internal unsafe static void EmptyVirtualMemoryAreas(std.vector_VirtualMemoryArea* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
@@ -1614,7 +1614,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyTree(std.cli* self, std.clj* _Al)
+	internal unsafe static void DestroyTree(std._Tree_val_CmdArgValue_wstring* self, std.allocator_Tree_node_CmdArgValue_wstring* _Al)
 	{
 		byte* head = *(byte**)self;
 		EraseTree(*(byte**)(head + 4));
@@ -1718,7 +1718,7 @@ internal unsafe partial class Module1
 		return System.Threading.Volatile.Read(ref *(int*)atomic);
 	}
 
-	internal unsafe static int AtomicLoad(std.ckj* self)
+	internal unsafe static int AtomicLoad(std._Atomic_storage_int* self)
 	{
 		return System.Threading.Volatile.Read(ref *(int*)self);
 	}

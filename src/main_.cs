@@ -709,7 +709,7 @@ internal partial class Module1
 		ManageSmallFunctor(in_buffer, out_buffer, op);
 	}
 
-	internal unsafe static void Manage(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op, hm tag)
+	internal unsafe static void Manage(function_buffer* in_buffer, function_buffer* out_buffer, functor_manager_operation_type op, true_type tag)
 	{
 		ManageSmallFunctor(in_buffer, out_buffer, op);
 	}

@@ -11,7 +11,7 @@ static unsafe class Native
     }
 
     /// <summary>An MSVC x86 std::wstring: 8-char inline buffer or heap pointer at +0, size +16, capacity +20.</summary>
-    public static std.kc* WString(string text)
+    public static std.wstring* WString(string text)
     {
         byte* s = Alloc(24);
         char* data = (char*)s;
@@ -26,7 +26,7 @@ static unsafe class Native
         data[text.Length] = '\0';
         *(int*)(s + 16) = text.Length;
         *(int*)(s + 20) = capacity;
-        return (std.kc*)s;
+        return (std.wstring*)s;
     }
 
     public static string ReadWString(void* s)

@@ -253,7 +253,7 @@ public unsafe class PathsTraceListsTests
     public void RecentAccountVectorIsFilledAndWalkedWithItsIterators()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.InitRecentAccountVector((std.up*)v);
+        var vector = Module1.InitRecentAccountVector((std.vector_RecentAccountData*)v);
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank", "user"));
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail.example.cc", "user.name@example.cc"));
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
@@ -293,7 +293,7 @@ public unsafe class PathsTraceListsTests
     public void RecentVectorGrowsInPlaceOrMovesAndIsFreed()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.InitRecentAccountVector((std.up*)v);
+        var vector = Module1.InitRecentAccountVector((std.vector_RecentAccountData*)v);
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 1, "bank.example.cc", "user"));
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail", "user.name@example.cc"));
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));

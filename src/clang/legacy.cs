@@ -321,15 +321,15 @@ internal partial class Module1
         return (std.clk*)a;
     }
 
-    internal static unsafe void msw(std.ciq* a, uint _Newcapacity)
+    internal static unsafe void msw(std.vector_VirtualMemoryArea* a, uint _Newcapacity)
     {
-        zalsalio.ui.VirtualMemoryArea* v1 = mtm((std.cki*)a, _Newcapacity);
+        zalsalio.ui.VirtualMemoryArea* v1 = mtm((std.allocator_VirtualMemoryArea*)a, _Newcapacity);
         *(zalsalio.ui.VirtualMemoryArea**)a = v1;
         *(zalsalio.ui.VirtualMemoryArea**)((nint)a + 0x4) = v1;
         *(zalsalio.ui.VirtualMemoryArea**)((nint)a + 0x8) = (zalsalio.ui.VirtualMemoryArea*)((int)_Newcapacity * 8 + (int)v1);
     }
 
-    internal static unsafe uint msx(std.ciq* a)
+    internal static unsafe uint msx(std.vector_VirtualMemoryArea* a)
     {
         return 0x1fffffff;
     }
@@ -393,17 +393,17 @@ internal partial class Module1
         return retval;
     }
 
-    internal static unsafe std.cki* pnv(std.ciq* a)
+    internal static unsafe std.allocator_VirtualMemoryArea* pnv(std.vector_VirtualMemoryArea* a)
     {
-        return (std.cki*)a;
+        return (std.allocator_VirtualMemoryArea*)a;
     }
 
-    internal static unsafe uint mtl(std.cki* A_0)
+    internal static unsafe uint mtl(std.allocator_VirtualMemoryArea* A_0)
     {
         return 0x1fffffff;
     }
 
-    internal static unsafe zalsalio.ui.VirtualMemoryArea* mtm(std.cki* a, uint _Count)
+    internal static unsafe zalsalio.ui.VirtualMemoryArea* mtm(std.allocator_VirtualMemoryArea* a, uint _Count)
     {
         if (_Count > 0x1fffffff)
         {
@@ -471,9 +471,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.cki* pny(std.cmm* a)
+    internal static unsafe std.allocator_VirtualMemoryArea* pny(std.cmm* a)
     {
-        return (std.cki*)a;
+        return (std.allocator_VirtualMemoryArea*)a;
     }
 
     internal static unsafe void mud(eka.types.age* a)
@@ -912,7 +912,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.ckl* mxk(std.ckl* a, zalsalio.ui.MessageLoop* _Ptr)
+    internal static unsafe std.unique_ptr_MessageLoop* mxk(std.unique_ptr_MessageLoop* a, zalsalio.ui.MessageLoop* _Ptr)
     {
         *(zalsalio.ui.MessageLoop**)a = _Ptr;
         return a;
@@ -950,12 +950,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe zalsalio.cmd_args.CmdArgValue* mxx(std.cgi* _Val)
+    internal static unsafe zalsalio.cmd_args.CmdArgValue* mxx(std.pair_CmdArgValue_wstring* _Val)
     {
         return (zalsalio.cmd_args.CmdArgValue*)_Val;
     }
 
-    internal static unsafe void mxy(std.cli* a, std.clj* _Al, std.clh* _Rootnode)
+    internal static unsafe void mxy(std._Tree_val_CmdArgValue_wstring* a, std.allocator_Tree_node_CmdArgValue_wstring* _Al, std.clh* _Rootnode)
     {
         if (*(sbyte*)((nint)_Rootnode + 0xd) == 0)
         {
@@ -969,7 +969,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void mxz(std.clj* _Al, std.clh* _Ptr)
+    internal static unsafe void mxz(std.allocator_Tree_node_CmdArgValue_wstring* _Al, std.clh* _Ptr)
     {
         void* v1;
         const uint v2 = 0x2c;
@@ -978,7 +978,7 @@ internal partial class Module1
         delete((void*)v3, 44);
     }
 
-    internal static unsafe std.cki* mya(std.cki* _Arg)
+    internal static unsafe std.allocator_VirtualMemoryArea* mya(std.allocator_VirtualMemoryArea* _Arg)
     {
         return _Arg;
     }
@@ -1116,7 +1116,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void myw(std.cgi** _First, std.cgi** _Last)
+    internal static unsafe void myw(std.pair_CmdArgValue_wstring** _First, std.pair_CmdArgValue_wstring** _Last)
     {
     }
 

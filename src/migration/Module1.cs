@@ -154,28 +154,28 @@ internal unsafe partial class Module1
         bool result = size <= 8U;
         return result;
     }
-    internal static std.cka* mab(std.cka* a, std.clh* _Pnode, std.cli* _Plist)
+    internal static std.cka* mab(std.cka* a, std.clh* _Pnode, std._Tree_val_CmdArgValue_wstring* _Plist)
     {
         ((int*)a)[0] = (int)_Pnode;
         return a;
     }
-    internal static std.cli* mad(std.ckb* a)
+    internal static std._Tree_val_CmdArgValue_wstring* mad(std._Tree_CmdArgValue_wstring* a)
     {
-        return ((std.cli*)(a));
+        return ((std._Tree_val_CmdArgValue_wstring*)(a));
     }
-    internal static std.cli* pnp(std.ckb* a)
+    internal static std._Tree_val_CmdArgValue_wstring* pnp(std._Tree_CmdArgValue_wstring* a)
     {
-        return ((std.cli*)(a));
+        return ((std._Tree_val_CmdArgValue_wstring*)(a));
     }
-    internal static std.clj* mae(std.ckb* a)
+    internal static std.allocator_Tree_node_CmdArgValue_wstring* mae(std._Tree_CmdArgValue_wstring* a)
     {
-        return ((std.clj*)(a));
+        return ((std.allocator_Tree_node_CmdArgValue_wstring*)(a));
     }
-    internal static std.ckb* mag(std.ckb* a, std.clk* _Parg)
+    internal static std._Tree_CmdArgValue_wstring* mag(std._Tree_CmdArgValue_wstring* a, std.clk* _Parg)
     {
         ((int*)(a))[0] = 0;
         ((int*)(a))[1] = 0;
-        ((int*)(a))[0] = moi(((std.clj*)(a)));
+        ((int*)(a))[0] = moi(((std.allocator_Tree_node_CmdArgValue_wstring*)(a)));
         return a;
     }
     internal static zalsalio.ui.IMemoryPrefetcher* mai(boost.shared_ptr_IMemoryPrefetcher* a)
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
     {
         return AtomicAdd(((uint*)a), 1U);
     }
-    internal static void mco(std.kc* a, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    internal static void mco(std.wstring* a, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
     {
         uint b = ((uint)((int)(((int*)(a))[4])));
         if (_Newsize <= b)
@@ -490,27 +490,27 @@ internal unsafe partial class Module1
     {
         return ((boost.signals2.afe*)(((int*)(a))[2]));
     }
-    internal static std.cgi* mds(std.cgh* a)
+    internal static std.pair_CmdArgValue_wstring* mds(std.initializer_list_CmdArgValue_wstring* a)
     {
-        return ((std.cgi*)(((int*)(a))[1]));
+        return ((std.pair_CmdArgValue_wstring*)(((int*)(a))[1]));
     }
-    internal static std.cgi* mdt(std.cgh* a)
+    internal static std.pair_CmdArgValue_wstring* mdt(std.initializer_list_CmdArgValue_wstring* a)
     {
-        return ((std.cgi*)(((int*)(a))[0]));
+        return ((std.pair_CmdArgValue_wstring*)(((int*)(a))[0]));
     }
-    internal static std.clj* mdu(std.cmd* a)
+    internal static std.allocator_Tree_node_CmdArgValue_wstring* mdu(std.cmd* a)
     {
-        return ((std.clj*)(a));
+        return ((std.allocator_Tree_node_CmdArgValue_wstring*)(a));
     }
-    internal static void mdv(std.ckb* a)
+    internal static void mdv(std._Tree_CmdArgValue_wstring* a)
     {
-        ((int*)(a))[0] = moi(((std.clj*)(a)));
+        ((int*)(a))[0] = moi(((std.allocator_Tree_node_CmdArgValue_wstring*)(a)));
     }
-    internal static std.cki* mdw(std.ciq* a)
+    internal static std.allocator_VirtualMemoryArea* mdw(std.vector_VirtualMemoryArea* a)
     {
-        return ((std.cki*)(a));
+        return ((std.allocator_VirtualMemoryArea*)(a));
     }
-    internal static void mdx(std.ciq* a, zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last)
+    internal static void mdx(std.vector_VirtualMemoryArea* a, zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last)
     {
     }
     internal static void med(boost.optional_detail.optional_base_optional_int* a)
@@ -603,7 +603,7 @@ internal unsafe partial class Module1
         ((sbyte*)a)[(int)size] = 0;
         ((sbyte*)a)[31] = (sbyte)(31 - (int)size);
     }
-    internal static void mff(std.kc* a, uint _Newsize)
+    internal static void mff(std.wstring* a, uint _Newsize)
     {
         char * b = (char*)a;
         if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
         ((int*)(a))[4] = ((int)(_Newsize));
         ((short*)(((nint)b + checked((int)((_Newsize * 2U))))))[0] = 0;
     }
-    internal static std.aet* mfg(std.kc* a, std.aet* b)
+    internal static std.aet* mfg(std.wstring* a, std.aet* b)
     {
         char * c = (char*)a;
         if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
@@ -701,9 +701,9 @@ internal unsafe partial class Module1
         ((int*)a)[0] = (int)_Parg;
         return a;
     }
-    internal static std.cki* mfw(std.cmm* a)
+    internal static std.allocator_VirtualMemoryArea* mfw(std.cmm* a)
     {
-        return ((std.cki*)(a));
+        return ((std.allocator_VirtualMemoryArea*)(a));
     }
     internal static void mfx(boost.shared_ptr_IMemoryPrefetcher* a, boost.shared_ptr_IMemoryPrefetcher* other)
     {

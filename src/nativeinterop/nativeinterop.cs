@@ -24,7 +24,7 @@ internal partial class Module1
         return count;
     }
 
-    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* DuplicateProcessGuardConstruct(zalsalio.product_helper.DuplicateProcessGuard* guard, std.kc* mutexName)
+    internal static unsafe zalsalio.product_helper.DuplicateProcessGuard* DuplicateProcessGuardConstruct(zalsalio.product_helper.DuplicateProcessGuard* guard, std.wstring* mutexName)
     {
         *(int*)guard = (int)CreateSingleInstanceMutex(mutexName);
         return guard;
@@ -42,12 +42,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsDuplicateProcessRunning(std.kc* mutexName)
+    internal static unsafe bool IsDuplicateProcessRunning(std.wstring* mutexName)
     {
         return MutexExists(mutexName);
     }
 
-    internal static unsafe void* CreateSingleInstanceMutex(std.kc* mutexName)
+    internal static unsafe void* CreateSingleInstanceMutex(std.wstring* mutexName)
     {
         char* name = (char*)mutexName;
         if (*(uint*)((nint)mutexName + 20) >= ShortStringCapacity)
@@ -66,7 +66,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool MutexExists(std.kc* mutexName)
+    internal static unsafe bool MutexExists(std.wstring* mutexName)
     {
         char* name = (char*)mutexName;
         if (*(uint*)((nint)mutexName + 20) >= ShortStringCapacity)
@@ -102,9 +102,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.tc* SlotTrackedObjects(boost.signals2.slot_base* slot)
+    internal static unsafe std.vector_void_weak_ptr_variant* SlotTrackedObjects(boost.signals2.slot_base* slot)
     {
-        return (std.tc*)slot;
+        return (std.vector_void_weak_ptr_variant*)slot;
     }
 
     internal static unsafe boost.signals2.detail.tracked_objects_visitor* TrackedObjectsVisitorConstruct(boost.signals2.detail.tracked_objects_visitor* visitor, boost.signals2.slot_base* slot)
@@ -267,35 +267,35 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEqual(std.vs* iterator, std.vs* _Right)
+    internal static unsafe bool IteratorNotEqual(std._Vector_const_iterator_weak_ptr_variant* iterator, std._Vector_const_iterator_weak_ptr_variant* _Right)
     {
         return *(int*)iterator != *(int*)_Right;
     }
 
-    internal static unsafe std.vs* IteratorIncrement(std.vs* iterator)
+    internal static unsafe std._Vector_const_iterator_weak_ptr_variant* IteratorIncrement(std._Vector_const_iterator_weak_ptr_variant* iterator)
     {
         *(int*)iterator = *(int*)iterator + 12;
         return iterator;
     }
 
-    internal static unsafe boost.void_weak_ptr_variant* IteratorDereference(std.vs* iterator)
+    internal static unsafe boost.void_weak_ptr_variant* IteratorDereference(std._Vector_const_iterator_weak_ptr_variant* iterator)
     {
         return (boost.void_weak_ptr_variant*)*(int*)iterator;
     }
 
-    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator)
+    internal static unsafe std._Vector_const_iterator_weak_ptr_variant* IteratorConstruct(std._Vector_const_iterator_weak_ptr_variant* iterator)
     {
         *(int*)iterator = 0;
         return iterator;
     }
 
-    internal static unsafe std.vs* TrackedObjectsEnd(std.tc* trackedObjects, std.vs* result)
+    internal static unsafe std._Vector_const_iterator_weak_ptr_variant* TrackedObjectsEnd(std.vector_void_weak_ptr_variant* trackedObjects, std._Vector_const_iterator_weak_ptr_variant* result)
     {
         *(int*)result = *(int*)((nint)trackedObjects + 4);
         return result;
     }
 
-    internal static unsafe std.vs* TrackedObjectsBegin(std.tc* trackedObjects, std.vs* result)
+    internal static unsafe std._Vector_const_iterator_weak_ptr_variant* TrackedObjectsBegin(std.vector_void_weak_ptr_variant* trackedObjects, std._Vector_const_iterator_weak_ptr_variant* result)
     {
         *(int*)result = *(int*)trackedObjects;
         return result;
@@ -350,7 +350,7 @@ internal partial class Module1
         return array;
     }
 
-    internal static unsafe char* WideStringData(std.kc* text)
+    internal static unsafe char* WideStringData(std.wstring* text)
     {
         char* data = (char*)text;
         if (*(uint*)((nint)text + 20) >= ShortStringCapacity)
@@ -457,12 +457,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorEqual(std.vs* iterator, std.vs* _Right)
+    internal static unsafe bool IteratorEqual(std._Vector_const_iterator_weak_ptr_variant* iterator, std._Vector_const_iterator_weak_ptr_variant* _Right)
     {
         return *(int*)iterator == *(int*)_Right;
     }
 
-    internal static unsafe std.vs* IteratorConstruct(std.vs* iterator, boost.void_weak_ptr_variant* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std._Vector_const_iterator_weak_ptr_variant* IteratorConstruct(std._Vector_const_iterator_weak_ptr_variant* iterator, boost.void_weak_ptr_variant* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         return iterator;
@@ -518,7 +518,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fg* NullConstruct(std.fg* iterator)
+    internal static unsafe std._List_iterator_connection_body* NullConstruct(std._List_iterator_connection_body* iterator)
     {
         *(int*)iterator = 0;
         return iterator;
@@ -584,7 +584,7 @@ internal partial class Module1
         return (boost.signals2.detail.signal_impl_void_uint_int.invocation_state*)*(int*)pointer;
     }
 
-    internal static unsafe std.fg* ConnectionListBegin(boost.signals2.detail.grouped_list_int_connection_body* list, std.fg* result)
+    internal static unsafe std._List_iterator_connection_body* ConnectionListBegin(boost.signals2.detail.grouped_list_int_connection_body* list, std._List_iterator_connection_body* result)
     {
         *(int*)result = *(int*)list;
         return result;
@@ -610,7 +610,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal static unsafe void IteratorCompatible(std.vs* iterator, std.vs* _Right)
+    internal static unsafe void IteratorCompatible(std._Vector_const_iterator_weak_ptr_variant* iterator, std._Vector_const_iterator_weak_ptr_variant* _Right)
     {
     }
 
@@ -659,7 +659,7 @@ internal partial class Module1
         *(int*)((nint)pointer + 4) = (int)counter;
     }
 
-    internal static unsafe std.fg* ListHead(std.agz* list, std.fg* result)
+    internal static unsafe std._List_iterator_connection_body* ListHead(std.agz* list, std._List_iterator_connection_body* result)
     {
         *(int*)result = *(int*)list;
         return result;
@@ -723,7 +723,7 @@ internal partial class Module1
         return (boost.signals2.detail.connection_body_void_uint_int*)*(int*)pointer;
     }
 
-    internal static unsafe boost.shared_ptr_connection_body* ListIteratorValue(std.fg* iterator)
+    internal static unsafe boost.shared_ptr_connection_body* ListIteratorValue(std._List_iterator_connection_body* iterator)
     {
         return (boost.shared_ptr_connection_body*)(*(int*)iterator + 8);
     }
@@ -782,13 +782,13 @@ internal partial class Module1
         return (void*)pointer;
     }
 
-    internal static unsafe std.fg* ListMakeIterator(std.agz* list, std.fg* result, std.ahn* _Where)
+    internal static unsafe std._List_iterator_connection_body* ListMakeIterator(std.agz* list, std._List_iterator_connection_body* result, std.ahn* _Where)
     {
         *(int*)result = (int)_Where;
         return result;
     }
 
-    internal static unsafe std.ge* ContainerEnd(std.hy* container, std.ge* result)
+    internal static unsafe std.ge* ContainerEnd(std._Tree_group_map* container, std.ge* result)
     {
         *(int*)result = *(int*)((nint)container + 4);
         return result;

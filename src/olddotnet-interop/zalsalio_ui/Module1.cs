@@ -97,7 +97,7 @@ internal partial class Module1
         return *(HINSTANCE__**)self;
     }
 
-    internal static unsafe void jlo(std.hy* self)
+    internal static unsafe void jlo(std._Tree_group_map* self)
     {
         if (0x7FFFFFF == *(int*)((byte*)self + 8))
         {
@@ -128,7 +128,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.tc* hmg(std.tc* self)
+    internal static unsafe std.vector_void_weak_ptr_variant* hmg(std.vector_void_weak_ptr_variant* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -196,7 +196,7 @@ internal partial class Module1
         return *(HINSTANCE__**)self;
     }
 
-    internal static unsafe uint jmh(std.hy* self)
+    internal static unsafe uint jmh(std._Tree_group_map* self)
     {
         return 0x7FFFFFFu;
     }
@@ -458,7 +458,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jom(std.hy* self, std.aib* _Bound, std.ahs* _Keyval)
+    internal static unsafe bool jom(std._Tree_group_map* self, std.aib* _Bound, std.ahs* _Keyval)
     {
         if (*(sbyte*)((byte*)_Bound + 13) != 0)
         {
@@ -712,7 +712,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void jrd(std.hy* self)
+    internal static unsafe void jrd(std._Tree_group_map* self)
     {
         *(std.ahn**)((byte*)self + 4) = (std.ahn*)hyi((std.amu*)((byte*)self + 4));
     }
@@ -937,7 +937,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.fg* jtd(std.fg* _Arg)
+    internal static unsafe std._List_iterator_connection_body* jtd(std._List_iterator_connection_body* _Arg)
     {
         return _Arg;
     }

@@ -57,7 +57,7 @@ internal partial class Module1
       return 0;
     }
 
-    internal static unsafe int NavigateToFavoriteAccount(zalsalio.ui.UiProviderImpl* provider, std.kc* accountName)
+    internal static unsafe int NavigateToFavoriteAccount(zalsalio.ui.UiProviderImpl* provider, std.wstring* accountName)
     {
       char* accountText = (char*)accountName;
       if (*(uint*)((byte*)accountName + 20) >= 8u)
@@ -66,7 +66,7 @@ internal partial class Module1
       return 0;
     }
 
-    internal static unsafe int NavigateToRecentAccount(zalsalio.ui.UiProviderImpl* provider, std.kc* accountName, std.kc* loginName)
+    internal static unsafe int NavigateToRecentAccount(zalsalio.ui.UiProviderImpl* provider, std.wstring* accountName, std.wstring* loginName)
     {
       char* accountText = (char*)accountName;
       if (*(uint*)((byte*)accountName + 20) >= 8u)
@@ -328,7 +328,7 @@ internal partial class Module1
       return reference;
     }
 
-    internal static unsafe void CopyWideString(std.kc* target, std.kc* _Right, std.gx tag)
+    internal static unsafe void CopyWideString(std.wstring* target, std.wstring* _Right, std.gx tag)
     {
       uint size = *(uint*)((byte*)_Right + 16);
       char* data = (char*)_Right;
@@ -645,7 +645,7 @@ internal partial class Module1
       }
     }
 
-    internal static unsafe std.kc* Forward(std.kc* _Val)
+    internal static unsafe std.wstring* Forward(std.wstring* _Val)
     {
       return _Val;
     }
@@ -756,7 +756,7 @@ internal partial class Module1
 
     internal static unsafe void MoveFavoriteAccounts(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest,
-        std.hm tag) {
+        std.true_type tag) {
       UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
     }
 
@@ -887,7 +887,7 @@ internal partial class Module1
       return allocator;
     }
 
-    internal static unsafe void ConstructWideString(std.kc* target, char* data, uint size) {
+    internal static unsafe void ConstructWideString(std.wstring* target, char* data, uint size) {
       if (size > 2147483646u)
         throw new System.InvalidOperationException("string too long");
       if (size < 8u)
@@ -919,7 +919,7 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.FavoriteAccountData* CopyConstructFavoriteAccount(zalsalio.ui.FavoriteAccountData* target,
         zalsalio.ui.FavoriteAccountData* source) {
-      CopyWideString((std.kc*)target, (std.kc*)source, default(std.gx));
+      CopyWideString((std.wstring*)target, (std.wstring*)source, default(std.gx));
       *(int*)((byte*)target + 24) = *(int*)((byte*)source + 24);
       return target;
     }

@@ -123,136 +123,136 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkh(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgv* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkh(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgv* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mki(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhn* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mki(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhn* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkj(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.ek* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkj(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.ek* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkk(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhi* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkk(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhi* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkl(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhk* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkl(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhk* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkm(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhj* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkm(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhj* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkn(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgz* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkn(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgz* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mko(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.br* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mko(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.br* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkp(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bp* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkp(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bp* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkq(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bq* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkq(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bq* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkr(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgj* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkr(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgj* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mks(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.dz* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mks(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.dz* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkt(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgy* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkt(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bgy* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mku(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgk* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mku(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgk* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkv(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgl* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkv(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgl* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkw(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.el* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkw(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.el* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkx(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bho* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkx(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bho* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mky(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhp* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mky(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.bhp* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
-	internal unsafe static std.cgi* mkz(std.cgi* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgb* _Val2)
+	internal unsafe static std.pair_CmdArgValue_wstring* mkz(std.pair_CmdArgValue_wstring* a, zalsalio.cmd_args.CmdArgValue* _Val1, g.cgb* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
-		gba((std.kc*)((nint)a + 4), (char*)_Val2);
+		gba((std.wstring*)((nint)a + 4), (char*)_Val2);
 		return a;
 	}
 
@@ -264,7 +264,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.ckk* mlh(std.ckk* a)
+	internal unsafe static std.unique_ptr_EkaModuleLoader* mlh(std.unique_ptr_EkaModuleLoader* a)
 	{
 		*(int*)a = 0;
 		return a;
@@ -304,7 +304,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mmh(std.ckb* a, std.clh* _Bound, zalsalio.cmd_args.CmdArgValue* _Keyval)
+	internal unsafe static bool mmh(std._Tree_CmdArgValue_wstring* a, std.clh* _Bound, zalsalio.cmd_args.CmdArgValue* _Keyval)
 	{
 		int num;
 		if (*(sbyte*)((nint)_Bound + 13) == 0 && *(int*)_Keyval >= *(int*)((nint)_Bound + 16))
@@ -318,7 +318,7 @@ internal partial class Module1
 		return (byte)num != 0;
 	}
 
-	internal unsafe static std.cmm* mmj(std.cmm* a, std._One_then_variadic_args_t __unnamed000, std.cki* _Val1)
+	internal unsafe static std.cmm* mmj(std.cmm* a, std._One_then_variadic_args_t __unnamed000, std.allocator_VirtualMemoryArea* _Val1)
 	{
 		*(int*)a = 0;
 		*(int*)((nint)a + 4) = 0;
@@ -391,30 +391,30 @@ internal partial class Module1
 		FreeHeapMemory(ptr);
 	}
 
-	internal unsafe static std.cli* mnj(std.cli* _Val)
+	internal unsafe static std._Tree_val_CmdArgValue_wstring* mnj(std._Tree_val_CmdArgValue_wstring* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static std.cli* mnk(std.cli* _Val)
+	internal unsafe static std._Tree_val_CmdArgValue_wstring* mnk(std._Tree_val_CmdArgValue_wstring* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void mnl(std.ckb* a, std.cgi* _First, std.cgi* _Last)
+	internal unsafe static void mnl(std._Tree_CmdArgValue_wstring* a, std.pair_CmdArgValue_wstring* _First, std.pair_CmdArgValue_wstring* _Last)
 	{
-		std.cgi* ptr = _First;
+		std.pair_CmdArgValue_wstring* ptr = _First;
 		std.clh* clauses = (std.clh*)(*(int*)a);
 		while (ptr != _Last)
 		{
 			myx(a, clauses, ptr);
-			ptr = (std.cgi*)((nint)ptr + 28);
+			ptr = (std.pair_CmdArgValue_wstring*)((nint)ptr + 28);
 		}
 	}
 
-	internal unsafe static std.cgi* mnm(std.cgi** _It)
+	internal unsafe static std.pair_CmdArgValue_wstring* mnm(std.pair_CmdArgValue_wstring** _It)
 	{
-		return (std.cgi*)(*(int*)_It);
+		return (std.pair_CmdArgValue_wstring*)(*(int*)_It);
 	}
 
 	internal unsafe static std.cne* mnn(std.cne* a, std._One_then_variadic_args_t __unnamed000, std.clk* _Val1, std._Zero_then_variadic_args_t* _Val2)
@@ -511,7 +511,7 @@ internal partial class Module1
 		*(int*)_Right = (int)ptr;
 	}
 
-	internal unsafe static std.clh* moi(std.clj* _Al)
+	internal unsafe static std.clh* moi(std.allocator_Tree_node_CmdArgValue_wstring* _Al)
 	{
 		std.clh* result = mqt(_Al, 1u);
 		*(int*)result = (int)result;
@@ -522,7 +522,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void moj(zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last, std.cki* _Al)
+	internal unsafe static void moj(zalsalio.ui.VirtualMemoryArea* _First, zalsalio.ui.VirtualMemoryArea* _Last, std.allocator_VirtualMemoryArea* _Al)
 	{
 	}
 
@@ -851,12 +851,12 @@ internal partial class Module1
 		return (byte)((*(int*)_Left < *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static std.clk* mqs(std.ckb* a)
+	internal unsafe static std.clk* mqs(std._Tree_CmdArgValue_wstring* a)
 	{
 		return (std.clk*)a;
 	}
 
-	internal unsafe static std.clh* mqt(std.clj* a, uint _Count)
+	internal unsafe static std.clh* mqt(std.allocator_Tree_node_CmdArgValue_wstring* a, uint _Count)
 	{
 		if (_Count > 97612893u)
 		{
@@ -875,7 +875,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void mqv(std.ciq* a, uint _Newcapacity)
+	internal unsafe static void mqv(std.vector_VirtualMemoryArea* a, uint _Newcapacity)
 	{
 		if (_Newcapacity > 536870911u)
 		{
@@ -884,9 +884,9 @@ internal partial class Module1
 		msw(a, _Newcapacity);
 	}
 
-	internal unsafe static zalsalio.ui.VirtualMemoryArea* mqw(std.ciq* a, zalsalio.ui.VirtualMemoryArea* _Dest, uint _Count, std._Value_init_tag __unnamed002)
+	internal unsafe static zalsalio.ui.VirtualMemoryArea* mqw(std.vector_VirtualMemoryArea* a, zalsalio.ui.VirtualMemoryArea* _Dest, uint _Count, std._Value_init_tag __unnamed002)
 	{
-		return nam(_Dest, _Count, (std.cki*)a);
+		return nam(_Dest, _Count, (std.allocator_VirtualMemoryArea*)a);
 	}
 
 	internal unsafe static zalsalio.statistics.IUiStatistics* mqx(eka.uo* a)
