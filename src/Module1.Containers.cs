@@ -38,7 +38,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ReleaseNodeHolder(std.cak* self)
+    internal static unsafe void ReleaseNodeHolder(std._Alloc_construct_ptr_List_node_wstring* self)
     {
         uint node = (uint)*(int*)((nint)self + 4);
         if (node != 0)
@@ -47,37 +47,37 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ans* GetFirst(std.anr* self) => (std.ans*)self;
+    internal static unsafe std.default_delete_Facet_base* GetFirst(std._Compressed_pair_unique_ptr_Facet_base* self) => (std.default_delete_Facet_base*)self;
 
-    internal static unsafe std.cag* GetAllocator(std.cal* self) => (std.cag*)self;
+    internal static unsafe std.allocator_List_node_wstring* GetAllocator(std._Compressed_pair_list_wstring* self) => (std.allocator_List_node_wstring*)self;
 
-    internal static unsafe std.cag* GetAllocator(std.bgs* self) => (std.cag*)self;
+    internal static unsafe std.allocator_List_node_wstring* GetAllocator(std.list_wstring* self) => (std.allocator_List_node_wstring*)self;
 
-    internal static unsafe uint MaxSize(std.cag* allocator) => 134217727u;
+    internal static unsafe uint MaxSize(std.allocator_List_node_wstring* allocator) => 134217727u;
 
-    internal static unsafe std.afi* GetAllocator(std.vector_RecentAccountData* self) => (std.afi*)self;
+    internal static unsafe std.allocator_RecentAccountData* GetAllocator(std.vector_RecentAccountData* self) => (std.allocator_RecentAccountData*)self;
 
-    internal static unsafe void MoveRange(std.vector_RecentAccountData* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afi*)self);
+    internal static unsafe void MoveRange(std.vector_RecentAccountData* self, zalsalio.ui.RecentAccountData* _First, zalsalio.ui.RecentAccountData* _Last, zalsalio.ui.RecentAccountData* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.allocator_RecentAccountData*)self);
 
     internal static unsafe uint Capacity(std.vector_RecentAccountData* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 52);
 
-    internal static unsafe uint MaxSize(std.afi* allocator) => 82595524u;
+    internal static unsafe uint MaxSize(std.allocator_RecentAccountData* allocator) => 82595524u;
 
-    internal static unsafe std.afj* GetAllocator(std.vector_wstring* self) => (std.afj*)self;
+    internal static unsafe std.allocator_wstring* GetAllocator(std.vector_wstring* self) => (std.allocator_wstring*)self;
 
-    internal static unsafe void MoveRange(std.vector_wstring* self, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.afj*)self);
+    internal static unsafe void MoveRange(std.vector_wstring* self, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.true_type __unnamed003) => UninitializedMove(_First, _Last, _Dest, (std.allocator_wstring*)self);
 
     internal static unsafe uint Capacity(std.vector_wstring* self) => (uint)((*(int*)((nint)self + 8) - *(int*)self) / 24);
 
-    internal static unsafe uint MaxSize(std.afj* allocator) => 178956970u;
+    internal static unsafe uint MaxSize(std.allocator_wstring* allocator) => 178956970u;
 
-    internal static unsafe std.cag* GetConstAllocator(std.cal* self) => (std.cag*)self;
+    internal static unsafe std.allocator_List_node_wstring* GetConstAllocator(std._Compressed_pair_list_wstring* self) => (std.allocator_List_node_wstring*)self;
 
-    internal static unsafe std.afi* GetAllocator(std.agw* self) => (std.afi*)self;
+    internal static unsafe std.allocator_RecentAccountData* GetAllocator(std._Compressed_pair_vector_RecentAccountData* self) => (std.allocator_RecentAccountData*)self;
 
-    internal static unsafe std.afj* GetAllocator(std.agx* self) => (std.afj*)self;
+    internal static unsafe std.allocator_wstring* GetAllocator(std._Compressed_pair_vector_wstring* self) => (std.allocator_wstring*)self;
 
-    internal static unsafe void ReleaseBuffers(std.aos* self)
+    internal static unsafe void ReleaseBuffers(std._Tidy_guard_numpunct_char* self)
     {
         int address = *(int*)self;
         if (address == 0)
@@ -92,7 +92,7 @@ internal partial class Module1
 
     internal static unsafe int CompareWith(eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
-    internal static unsafe std.amq* InitFacetHolder(std.amq* self, std._Facet_base* _Ptr)
+    internal static unsafe std.unique_ptr_Facet_base* InitFacetHolder(std.unique_ptr_Facet_base* self, std._Facet_base* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
@@ -106,7 +106,7 @@ internal partial class Module1
 
     internal static unsafe eka.types.ly* Forward(eka.types.ly* _Arg) => _Arg;
 
-    internal static unsafe std.bzh* Forward(std.bzh* _Arg) => _Arg;
+    internal static unsafe std.allocator_FavoriteAccountData* Forward(std.allocator_FavoriteAccountData* _Arg) => _Arg;
 
     internal static unsafe zalsalio.ui.FavoriteAccountData** Forward(zalsalio.ui.FavoriteAccountData** _Arg) => _Arg;
 
@@ -115,7 +115,7 @@ internal partial class Module1
 
     internal static unsafe void* VoidifyIterator(zalsalio.ui.RecentAccountData* _It) => _It;
 
-    internal static unsafe std.afi* Forward(std.afi* _Arg) => _Arg;
+    internal static unsafe std.allocator_RecentAccountData* Forward(std.allocator_RecentAccountData* _Arg) => _Arg;
 
     internal static unsafe zalsalio.ui.RecentAccountData** Forward(zalsalio.ui.RecentAccountData** _Arg) => _Arg;
 
@@ -123,13 +123,13 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.IUiProvider* Forward(zalsalio.ui.IUiProvider* @object) => @object;
 
-    internal static unsafe std.bzi* Forward(std.bzi* _Arg) => _Arg;
+    internal static unsafe std.allocator_Submenu* Forward(std.allocator_Submenu* _Arg) => _Arg;
 
     internal static unsafe zalsalio.ui.tray.Submenu* GetUnwrapped(zalsalio.ui.tray.Submenu** _It) => *_It;
 
-    internal static unsafe std.bzk* Forward(std.bzk* _Arg) => _Arg;
+    internal static unsafe std.allocator_HICON* Forward(std.allocator_HICON* _Arg) => _Arg;
 
-    internal static unsafe HICON__** UninitializedMove(HICON__** _First, HICON__** _Last, HICON__** _Dest, std.bzk* _Al)
+    internal static unsafe HICON__** UninitializedMove(HICON__** _First, HICON__** _Last, HICON__** _Dest, std.allocator_HICON* _Al)
     {
         int byteCount = (int)((nint)_Last - (nint)_First);
         memmove(_Dest, _First, (uint)byteCount);
@@ -138,9 +138,9 @@ internal partial class Module1
 
     internal static unsafe HICON__** GetUnwrapped(HICON__*** _It) => *_It;
 
-    internal static unsafe std.bzm* Forward(std.bzm* _Arg) => _Arg;
+    internal static unsafe std.allocator_HBITMAP* Forward(std.allocator_HBITMAP* _Arg) => _Arg;
 
-    internal static unsafe HBITMAP__** UninitializedMove(HBITMAP__** _First, HBITMAP__** _Last, HBITMAP__** _Dest, std.bzm* _Al)
+    internal static unsafe HBITMAP__** UninitializedMove(HBITMAP__** _First, HBITMAP__** _Last, HBITMAP__** _Dest, std.allocator_HBITMAP* _Al)
     {
         int byteCount = (int)((nint)_Last - (nint)_First);
         memmove(_Dest, _First, (uint)byteCount);
@@ -153,9 +153,9 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.tray.Submenu* Unfancy(zalsalio.ui.tray.Submenu* _Ptr) => _Ptr;
 
-    internal static unsafe void Destroy(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr) => DestroySubmenu(_Ptr, 0u);
+    internal static unsafe void Destroy(std.allocator_Submenu* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr) => DestroySubmenu(_Ptr, 0u);
 
-    internal static unsafe void Construct(std.cae** _Obj, std.cae** value) => *(int*)_Obj = *(int*)value;
+    internal static unsafe void Construct(std._List_node_wstring** _Obj, std._List_node_wstring** value) => *(int*)_Obj = *(int*)value;
 
     internal static unsafe std._Facet_base* Exchange(std._Facet_base** _Val, void** _New_val)
     {
@@ -188,14 +188,14 @@ internal partial class Module1
 
     internal static unsafe sbyte NarrowByte(sbyte _Byte, sbyte* __unnamed001, _Cvtvec* __unnamed002) => _Byte;
 
-    internal static unsafe std.wstring* Release(std.cao* self)
+    internal static unsafe std.wstring* Release(std._Uninitialized_backout_wstring* self)
     {
         std.wstring* last = (std.wstring*)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe std.cao* InitBackout(std.cao* self, std.wstring* _Dest, std.afj* _Al_)
+    internal static unsafe std._Uninitialized_backout_wstring* InitBackout(std._Uninitialized_backout_wstring* self, std.wstring* _Dest, std.allocator_wstring* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -203,14 +203,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe zalsalio.ui.RecentAccountData* Release(std.cap* self)
+    internal static unsafe zalsalio.ui.RecentAccountData* Release(std._Uninitialized_backout_RecentAccountData* self)
     {
         zalsalio.ui.RecentAccountData* last = (zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe std.cap* InitBackout(std.cap* self, zalsalio.ui.RecentAccountData* _Dest, std.afi* _Al_)
+    internal static unsafe std._Uninitialized_backout_RecentAccountData* InitBackout(std._Uninitialized_backout_RecentAccountData* self, zalsalio.ui.RecentAccountData* _Dest, std.allocator_RecentAccountData* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -218,18 +218,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe HBITMAP__** Release(std.caq* self)
+    internal static unsafe HBITMAP__** Release(std._Uninitialized_backout_HBITMAP* self)
     {
         HBITMAP__** last = (HBITMAP__**)*(int*)((nint)self + 4);
         *(int*)self = (int)last;
         return last;
     }
 
-    internal static unsafe void DestroyBackout(std.caq* self)
+    internal static unsafe void DestroyBackout(std._Uninitialized_backout_HBITMAP* self)
     {
     }
 
-    internal static unsafe std.caq* InitBackout(std.caq* self, HBITMAP__** _Dest, std.bzm* _Al_)
+    internal static unsafe std._Uninitialized_backout_HBITMAP* InitBackout(std._Uninitialized_backout_HBITMAP* self, HBITMAP__** _Dest, std.allocator_HBITMAP* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -248,7 +248,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std._Uninitialized_backout_al_HICON* InitBackout(std._Uninitialized_backout_al_HICON* self, HICON__** _Dest, std.bzk* _Al_)
+    internal static unsafe std._Uninitialized_backout_al_HICON* InitBackout(std._Uninitialized_backout_al_HICON* self, HICON__** _Dest, std.allocator_HICON* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -275,7 +275,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std._Uninitialized_backout_al_Submenu* InitBackout(std._Uninitialized_backout_al_Submenu* self, zalsalio.ui.tray.Submenu* _Dest, std.bzi* _Al_)
+    internal static unsafe std._Uninitialized_backout_al_Submenu* InitBackout(std._Uninitialized_backout_al_Submenu* self, zalsalio.ui.tray.Submenu* _Dest, std.allocator_Submenu* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((nint)self + 4) = (int)_Dest;
@@ -283,14 +283,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void AllocateNodeHolder(std.cak* self)
+    internal static unsafe void AllocateNodeHolder(std._Alloc_construct_ptr_List_node_wstring* self)
     {
         *(int*)((nint)self + 4) = 0;
         int allocator = *(int*)self;
-        *(int*)((nint)self + 4) = (int)Allocate((std.cag*)allocator, 1u);
+        *(int*)((nint)self + 4) = (int)Allocate((std.allocator_List_node_wstring*)allocator, 1u);
     }
 
-    internal static unsafe std.cak* InitNodeHolder(std.cak* self, std.cag* _Al_)
+    internal static unsafe std._Alloc_construct_ptr_List_node_wstring* InitNodeHolder(std._Alloc_construct_ptr_List_node_wstring* self, std.allocator_List_node_wstring* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((nint)self + 4) = 0;
@@ -315,7 +315,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cae* Allocate(std.cag* self, uint _Count)
+    internal static unsafe std._List_node_wstring* Allocate(std.allocator_List_node_wstring* self, uint _Count)
     {
         if (_Count > 134217727u)
         {
@@ -323,12 +323,12 @@ internal partial class Module1
         }
         uint byteCount = unchecked(_Count * 32u);
         void* memory = (byteCount >= 4096u) ? AllocateAligned(byteCount) : ((byteCount != 0) ? @new(byteCount) : null);
-        return (std.cae*)memory;
+        return (std._List_node_wstring*)memory;
     }
 
     internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
-    internal static unsafe std.anr* InitCompressedPair(std.anr* self, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** facet)
+    internal static unsafe std._Compressed_pair_unique_ptr_Facet_base* InitCompressedPair(std._Compressed_pair_unique_ptr_Facet_base* self, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** facet)
     {
         *(int*)self = *(int*)facet;
         return self;
@@ -368,15 +368,15 @@ internal partial class Module1
 
     internal static unsafe sbyte* ReadValue(sbyte** _Val) => *_Val;
 
-    internal static unsafe std.cae** Move(std.cae** _Val) => _Val;
+    internal static unsafe std._List_node_wstring** Move(std._List_node_wstring** _Val) => _Val;
 
-    internal static unsafe void* VoidifyIterator(std.cae** _It) => _It;
+    internal static unsafe void* VoidifyIterator(std._List_node_wstring** _It) => _It;
 
-    internal static unsafe std.cae** Forward(std.cae** _Arg) => _Arg;
+    internal static unsafe std._List_node_wstring** Forward(std._List_node_wstring** _Arg) => _Arg;
 
     internal static unsafe zalsalio.ui.RecentAccountData* Move(zalsalio.ui.RecentAccountData* _Arg) => _Arg;
 
-    internal static unsafe void EmplaceBack(std.cap* self, zalsalio.ui.RecentAccountData* value)
+    internal static unsafe void EmplaceBack(std._Uninitialized_backout_RecentAccountData* self, zalsalio.ui.RecentAccountData* value)
     {
         MoveConstruct((zalsalio.ui.RecentAccountData*)*(int*)((nint)self + 4), value);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 52;
@@ -416,19 +416,19 @@ internal partial class Module1
 
     internal static unsafe zalsalio.ui.tray.Submenu* Forward(zalsalio.ui.tray.Submenu* _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.bzi* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr, zalsalio.ui.tray.Submenu* value) => MoveConstruct(_Ptr, value);
+    internal static unsafe void Construct(std.allocator_Submenu* __unnamed000, zalsalio.ui.tray.Submenu* _Ptr, zalsalio.ui.tray.Submenu* value) => MoveConstruct(_Ptr, value);
 
     internal static unsafe HICON__** Forward(HICON__** _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.bzk* __unnamed000, HICON__** _Ptr, HICON__** value) => *(int*)_Ptr = *(int*)value;
+    internal static unsafe void Construct(std.allocator_HICON* __unnamed000, HICON__** _Ptr, HICON__** value) => *(int*)_Ptr = *(int*)value;
 
     internal static unsafe HBITMAP__** Forward(HBITMAP__** _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.bzm* __unnamed000, HBITMAP__** _Ptr, HBITMAP__** value) => *(int*)_Ptr = *(int*)value;
+    internal static unsafe void Construct(std.allocator_HBITMAP* __unnamed000, HBITMAP__** _Ptr, HBITMAP__** value) => *(int*)_Ptr = *(int*)value;
 
     internal static unsafe zalsalio.ui.RecentAccountData* Forward(zalsalio.ui.RecentAccountData* _Arg) => _Arg;
 
-    internal static unsafe void Construct(std.afi* __unnamed000, zalsalio.ui.RecentAccountData* _Ptr, zalsalio.ui.RecentAccountData* value) => MoveConstruct(_Ptr, value);
+    internal static unsafe void Construct(std.allocator_RecentAccountData* __unnamed000, zalsalio.ui.RecentAccountData* _Ptr, zalsalio.ui.RecentAccountData* value) => MoveConstruct(_Ptr, value);
 
     internal static unsafe sbyte* DereferenceIterator(sbyte** _It) => *_It;
 

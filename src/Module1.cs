@@ -113,52 +113,52 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void CoTaskMemFree(void* p0);
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorNotEqual(std.byx * a, std.byx * _Right)
+    internal static bool IteratorNotEqual(std._Vector_const_iterator_RecentAccountData * a, std._Vector_const_iterator_RecentAccountData * _Right)
     {
         return *((uint *) a) != *((uint *) _Right);
     }
-    internal static std.byx * IteratorIncrement(std.byx * a)
+    internal static std._Vector_const_iterator_RecentAccountData * IteratorIncrement(std._Vector_const_iterator_RecentAccountData * a)
     {
         *(uint *) a = *((uint *) a) + 52;
         return a;
     }
-    internal static zalsalio.ui.RecentAccountData * IteratorDereference(std.byx * a)
+    internal static zalsalio.ui.RecentAccountData * IteratorDereference(std._Vector_const_iterator_RecentAccountData * a)
     {
         return (zalsalio.ui.RecentAccountData *) *((uint *) a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorNotEqual(std.byy * a, std.byy * _Right)
+    internal static bool IteratorNotEqual(std._Vector_const_iterator_FavoriteAccountData * a, std._Vector_const_iterator_FavoriteAccountData * _Right)
     {
         return *((uint *) a) != *((uint *) _Right);
     }
-    internal static std.byy * IteratorIncrement(std.byy * a)
+    internal static std._Vector_const_iterator_FavoriteAccountData * IteratorIncrement(std._Vector_const_iterator_FavoriteAccountData * a)
     {
         *(uint *) a = *((uint *) a) + 28;
         return a;
     }
-    internal static zalsalio.ui.FavoriteAccountData * IteratorDereference(std.byy * a)
+    internal static zalsalio.ui.FavoriteAccountData * IteratorDereference(std._Vector_const_iterator_FavoriteAccountData * a)
     {
         return (zalsalio.ui.FavoriteAccountData *) *((uint *) a);
     }
-    internal static uint Size(std.bgr * a)
+    internal static uint Size(std.vector_FavoriteAccountData * a)
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 28);
     }
-    internal static std.byz * End(std.bgr * a, std.byz * b)
+    internal static std._Vector_iterator_FavoriteAccountData * End(std.vector_FavoriteAccountData * a, std._Vector_iterator_FavoriteAccountData * b)
     {
         *(uint *) b = *((uint *) ((nint) a + 4));
         return b;
     }
-    internal static std.byz * Begin(std.bgr * a, std.byz * b)
+    internal static std._Vector_iterator_FavoriteAccountData * Begin(std.vector_FavoriteAccountData * a, std._Vector_iterator_FavoriteAccountData * b)
     {
         *(uint *) b = *((uint *) a);
         return b;
     }
-    internal static void DestroyContainer(std.bgr * a)
+    internal static void DestroyContainer(std.vector_FavoriteAccountData * a)
     {
         Tidy(a);
     }
-    internal static std.bgr * InitFavoriteAccountVector(std.bgr * a, std.bgr * _Right)
+    internal static std.vector_FavoriteAccountData * InitFavoriteAccountVector(std.vector_FavoriteAccountData * a, std.vector_FavoriteAccountData * _Right)
     {
         zalsalio.ui.FavoriteAccountData * _Myfirst;
         zalsalio.ui.FavoriteAccountData * _Myend = (zalsalio.ui.FavoriteAccountData *) *((uint *) ((nint) _Right + 8));
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = (uint) _Myend;
         return a;
     }
-    internal static void PushBackString(std.bgs * a, std.wstring * _Val)
+    internal static void PushBackString(std.list_wstring * a, std.wstring * _Val)
     {
         ListEmplace(a, *((uint *) a), _Val);
     }
@@ -193,12 +193,12 @@ internal unsafe partial class Module1
     {
         return (uint) ((*((uint *) ((nint) a + 4)) - *((uint *) a)) / 52);
     }
-    internal static std.bza * End(std.vector_RecentAccountData * a, std.bza * b)
+    internal static std._Vector_iterator_RecentAccountData * End(std.vector_RecentAccountData * a, std._Vector_iterator_RecentAccountData * b)
     {
         *(uint *) b = *((uint *) ((nint) a + 4));
         return b;
     }
-    internal static std.bza * Begin(std.vector_RecentAccountData * a, std.bza * b)
+    internal static std._Vector_iterator_RecentAccountData * Begin(std.vector_RecentAccountData * a, std._Vector_iterator_RecentAccountData * b)
     {
         *(uint *) b = *((uint *) a);
         return b;
@@ -297,15 +297,15 @@ internal unsafe partial class Module1
     {
         return (zalsalio.product_helper.Localizer *) *((uint *) a);
     }
-    internal static void DestroyContainer(std.bzb * a)
+    internal static void DestroyContainer(std.vector_Submenu * a)
     {
         Tidy(a);
     }
-    internal static void DestroyContainer(std.bzc * a)
+    internal static void DestroyContainer(std.vector_HICON * a)
     {
         Tidy(a);
     }
-    internal static void DestroyContainer(std.bzd * a)
+    internal static void DestroyContainer(std.vector_HBITMAP * a)
     {
         Tidy(a);
     }
@@ -377,78 +377,78 @@ internal unsafe partial class Module1
     {
         return a;
     }
-    internal static std.byz * IteratorConstruct(std.byz * a, zalsalio.ui.FavoriteAccountData * A_0, std._Container_base0 * A_1)
+    internal static std._Vector_iterator_FavoriteAccountData * IteratorConstruct(std._Vector_iterator_FavoriteAccountData * a, zalsalio.ui.FavoriteAccountData * A_0, std._Container_base0 * A_1)
     {
         *(uint *) a = (uint) A_0;
         return a;
     }
-    internal static std.bza * IteratorConstruct(std.bza * a, zalsalio.ui.RecentAccountData * A_0, std._Container_base0 * A_1)
+    internal static std._Vector_iterator_RecentAccountData * IteratorConstruct(std._Vector_iterator_RecentAccountData * a, zalsalio.ui.RecentAccountData * A_0, std._Container_base0 * A_1)
     {
         *(uint *) a = (uint) A_0;
         return a;
     }
-    internal static void DestroyTidyGuard(std.bze * a)
+    internal static void DestroyTidyGuard(std._Tidy_guard_vector_HBITMAP * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != 0)
         {
-            Tidy((std.bzd *) _Src);
+            Tidy((std.vector_HBITMAP *) _Src);
         }
     }
-    internal static void DestroyTidyGuard(std.bzf * a)
+    internal static void DestroyTidyGuard(std._Tidy_guard_vector_HICON * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != 0)
         {
-            Tidy((std.bzc *) _Src);
+            Tidy((std.vector_HICON *) _Src);
         }
     }
-    internal static void DestroyTidyGuard(std.bzg * a)
+    internal static void DestroyTidyGuard(std._Tidy_guard_vector_Submenu * a)
     {
         uint _Src = *((uint *) a);
         if (_Src != 0)
         {
-            Tidy((std.bzb *) _Src);
+            Tidy((std.vector_Submenu *) _Src);
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorEqual(std.byx * a, std.byx * _Right)
+    internal static bool IteratorEqual(std._Vector_const_iterator_RecentAccountData * a, std._Vector_const_iterator_RecentAccountData * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.byx * IteratorConstruct(std.byx * a, zalsalio.ui.RecentAccountData * _Parg, std._Container_base0 * _Pvector)
+    internal static std._Vector_const_iterator_RecentAccountData * IteratorConstruct(std._Vector_const_iterator_RecentAccountData * a, zalsalio.ui.RecentAccountData * _Parg, std._Container_base0 * _Pvector)
     {
         *(uint *) a = (uint) _Parg;
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorEqual(std.byy * a, std.byy * _Right)
+    internal static bool IteratorEqual(std._Vector_const_iterator_FavoriteAccountData * a, std._Vector_const_iterator_FavoriteAccountData * _Right)
     {
         return (*((uint *) a) == *((uint *) _Right));
     }
-    internal static std.byy * IteratorConstruct(std.byy * a, zalsalio.ui.FavoriteAccountData * _Parg, std._Container_base0 * _Pvector)
+    internal static std._Vector_const_iterator_FavoriteAccountData * IteratorConstruct(std._Vector_const_iterator_FavoriteAccountData * a, zalsalio.ui.FavoriteAccountData * _Parg, std._Container_base0 * _Pvector)
     {
         *(uint *) a = (uint) _Parg;
         return a;
     }
-    internal static std.bzh * GetConstAllocator(std.bgr * a)
+    internal static std.allocator_FavoriteAccountData * GetConstAllocator(std.vector_FavoriteAccountData * a)
     {
-        return (std.bzh *) a;
+        return (std.allocator_FavoriteAccountData *) a;
     }
     internal static zalsalio.statistics.IUiStatistics * PeekUiStatistics(eka.uo * a)
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
-    internal static std.afi * GetConstAllocator(std.vector_RecentAccountData * a)
+    internal static std.allocator_RecentAccountData * GetConstAllocator(std.vector_RecentAccountData * a)
     {
-        return (std.afi *) a;
+        return (std.allocator_RecentAccountData *) a;
     }
     internal static void OrphanRange(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * A_0, zalsalio.ui.RecentAccountData * A_1)
     {
     }
-    internal static std.afj * GetConstAllocator(std.vector_wstring * a)
+    internal static std.allocator_wstring * GetConstAllocator(std.vector_wstring * a)
     {
-        return (std.afj *) a;
+        return (std.allocator_wstring *) a;
     }
     internal static void OrphanRange(std.vector_wstring * a, std.wstring * A_0, std.wstring * A_1)
     {
@@ -457,48 +457,48 @@ internal unsafe partial class Module1
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
-    internal static std.bzi * GetAllocator(std.bzb * a)
+    internal static std.allocator_Submenu * GetAllocator(std.vector_Submenu * a)
     {
-        return (std.bzi *) a;
+        return (std.allocator_Submenu *) a;
     }
-    internal static void AllocateStorage(std.bzb * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.vector_Submenu * a, uint _Newcapacity)
     {
-        zalsalio.ui.tray.Submenu * _Newvec = Allocate((std.bzi *) (a), _Newcapacity);
+        zalsalio.ui.tray.Submenu * _Newvec = Allocate((std.allocator_Submenu *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 44);
     }
-    internal static std.bzi * CopyAllocator(std.bzi * a, std.bzi * _Al)
+    internal static std.allocator_Submenu * CopyAllocator(std.allocator_Submenu * a, std.allocator_Submenu * _Al)
     {
         return a;
     }
-    internal static std.bzk * GetAllocator(std.bzc * a)
+    internal static std.allocator_HICON * GetAllocator(std.vector_HICON * a)
     {
-        return (std.bzk *) a;
+        return (std.allocator_HICON *) a;
     }
-    internal static void AllocateStorage(std.bzc * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.vector_HICON * a, uint _Newcapacity)
     {
-        HICON__ * * _Newvec = Allocate((std.bzk *) (a), _Newcapacity);
+        HICON__ * * _Newvec = Allocate((std.allocator_HICON *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
     }
-    internal static std.bzk * CopyAllocator(std.bzk * a, std.bzk * _Al)
+    internal static std.allocator_HICON * CopyAllocator(std.allocator_HICON * a, std.allocator_HICON * _Al)
     {
         return a;
     }
-    internal static std.bzm * GetAllocator(std.bzd * a)
+    internal static std.allocator_HBITMAP * GetAllocator(std.vector_HBITMAP * a)
     {
-        return (std.bzm *) a;
+        return (std.allocator_HBITMAP *) a;
     }
-    internal static void AllocateStorage(std.bzd * a, uint _Newcapacity)
+    internal static void AllocateStorage(std.vector_HBITMAP * a, uint _Newcapacity)
     {
-        HBITMAP__ * * _Newvec = Allocate((std.bzm *) (a), _Newcapacity);
+        HBITMAP__ * * _Newvec = Allocate((std.allocator_HBITMAP *) (a), _Newcapacity);
         *(uint *) a = (uint) _Newvec;
         *(uint *) ((nint) a + 4) = (uint) _Newvec;
         *(uint *) ((nint) a + 8) = (uint) ((nint) _Newvec + (int) _Newcapacity * 4);
     }
-    internal static std.bzm * CopyAllocator(std.bzm * a, std.bzm * _Al)
+    internal static std.allocator_HBITMAP * CopyAllocator(std.allocator_HBITMAP * a, std.allocator_HBITMAP * _Al)
     {
         return a;
     }
@@ -539,7 +539,7 @@ internal unsafe partial class Module1
         int _UNewN = (int) (nint) ((_UFirst - _Ptr));
         return Assign(a, _Ptr, (uint) _UNewN);
     }
-    internal static sbyte * StringData(std.abk * a)
+    internal static sbyte * StringData(std._String_val_char * a)
     {
         sbyte * _Ptr = (sbyte *) a;
         if (16 <= *((uint *) ((nint) a + 20)))
@@ -556,33 +556,33 @@ internal unsafe partial class Module1
     {
         return (sbyte) *((uint *) _Meta);
     }
-    internal static void IteratorCompatible(std.byx * a, std.byx * _Right)
+    internal static void IteratorCompatible(std._Vector_const_iterator_RecentAccountData * a, std._Vector_const_iterator_RecentAccountData * _Right)
     {
     }
-    internal static void IteratorCompatible(std.byy * a, std.byy * _Right)
+    internal static void IteratorCompatible(std._Vector_const_iterator_FavoriteAccountData * a, std._Vector_const_iterator_FavoriteAccountData * _Right)
     {
     }
-    internal static std.bzh * GetConstAllocator(std.bzt * a)
+    internal static std.allocator_FavoriteAccountData * GetConstAllocator(std._Compressed_pair_vector_FavoriteAccountData * a)
     {
-        return (std.bzh *) a;
+        return (std.allocator_FavoriteAccountData *) a;
     }
-    internal static std.afi * GetConstAllocator(std.agw * a)
+    internal static std.allocator_RecentAccountData * GetConstAllocator(std._Compressed_pair_vector_RecentAccountData * a)
     {
-        return (std.afi *) a;
+        return (std.allocator_RecentAccountData *) a;
     }
-    internal static std.afj * GetConstAllocator(std.agx * a)
+    internal static std.allocator_wstring * GetConstAllocator(std._Compressed_pair_vector_wstring * a)
     {
-        return (std.afj *) a;
+        return (std.allocator_wstring *) a;
     }
-    internal static std.bzi * GetAllocator(std.bzu * a)
+    internal static std.allocator_Submenu * GetAllocator(std._Compressed_pair_vector_Submenu * a)
     {
-        return (std.bzi *) a;
+        return (std.allocator_Submenu *) a;
     }
-    internal static std.bzi * GetConstAllocator(std.bzb * a)
+    internal static std.allocator_Submenu * GetConstAllocator(std.vector_Submenu * a)
     {
-        return (std.bzi *) a;
+        return (std.allocator_Submenu *) a;
     }
-    internal static void DestroyRange(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last)
+    internal static void DestroyRange(std.vector_Submenu * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last)
     {
         zalsalio.ui.tray.Submenu * _Val = _First;
         if (_First != _Last)
@@ -595,7 +595,7 @@ internal unsafe partial class Module1
             while (_Val != _Last);
         }
     }
-    internal static zalsalio.ui.tray.Submenu * Allocate(std.bzi * a, uint _Count)
+    internal static zalsalio.ui.tray.Submenu * Allocate(std.allocator_Submenu * a, uint _Count)
     {
         if (_Count > 97612893)
         {
@@ -620,18 +620,18 @@ internal unsafe partial class Module1
         }
         return (zalsalio.ui.tray.Submenu *) _Ptr;
     }
-    internal static std.bzk * GetAllocator(std.bzv * a)
+    internal static std.allocator_HICON * GetAllocator(std._Compressed_pair_vector_HICON * a)
     {
-        return (std.bzk *) a;
+        return (std.allocator_HICON *) a;
     }
-    internal static std.bzk * GetConstAllocator(std.bzc * a)
+    internal static std.allocator_HICON * GetConstAllocator(std.vector_HICON * a)
     {
-        return (std.bzk *) a;
+        return (std.allocator_HICON *) a;
     }
-    internal static void DestroyRange(std.bzc * a, HICON__ * * _First, HICON__ * * _Last)
+    internal static void DestroyRange(std.vector_HICON * a, HICON__ * * _First, HICON__ * * _Last)
     {
     }
-    internal static HICON__ * * Allocate(std.bzk * a, uint _Count)
+    internal static HICON__ * * Allocate(std.allocator_HICON * a, uint _Count)
     {
         if (_Count > 1073741823)
         {
@@ -656,18 +656,18 @@ internal unsafe partial class Module1
         }
         return (HICON__ * *) _Ptr;
     }
-    internal static std.bzm * GetAllocator(std.bzw * a)
+    internal static std.allocator_HBITMAP * GetAllocator(std._Compressed_pair_vector_HBITMAP * a)
     {
-        return (std.bzm *) a;
+        return (std.allocator_HBITMAP *) a;
     }
-    internal static std.bzm * GetConstAllocator(std.bzd * a)
+    internal static std.allocator_HBITMAP * GetConstAllocator(std.vector_HBITMAP * a)
     {
-        return (std.bzm *) a;
+        return (std.allocator_HBITMAP *) a;
     }
-    internal static void DestroyRange(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last)
+    internal static void DestroyRange(std.vector_HBITMAP * a, HBITMAP__ * * _First, HBITMAP__ * * _Last)
     {
     }
-    internal static HBITMAP__ * * Allocate(std.bzm * a, uint _Count)
+    internal static HBITMAP__ * * Allocate(std.allocator_HBITMAP * a, uint _Count)
     {
         if (_Count > 1073741823)
         {
@@ -717,17 +717,17 @@ internal unsafe partial class Module1
         *(uint *) a = (uint) _Parg;
         return a;
     }
-    internal static std.bzi * GetConstAllocator(std.bzu * a)
+    internal static std.allocator_Submenu * GetConstAllocator(std._Compressed_pair_vector_Submenu * a)
     {
-        return (std.bzi *) a;
+        return (std.allocator_Submenu *) a;
     }
-    internal static std.bzk * GetConstAllocator(std.bzv * a)
+    internal static std.allocator_HICON * GetConstAllocator(std._Compressed_pair_vector_HICON * a)
     {
-        return (std.bzk *) a;
+        return (std.allocator_HICON *) a;
     }
-    internal static std.bzm * GetConstAllocator(std.bzw * a)
+    internal static std.allocator_HBITMAP * GetConstAllocator(std._Compressed_pair_vector_HBITMAP * a)
     {
-        return (std.bzm *) a;
+        return (std.allocator_HBITMAP *) a;
     }
     internal static void IteratorCompatible(std._String_const_iterator_char * a, std._String_const_iterator_char * _Right)
     {
@@ -755,11 +755,11 @@ internal unsafe partial class Module1
         NullTerminate(traceStream);
         return traceStream;
     }
-    internal static std.cad * AddressOf(std.cad * _Val)
+    internal static std._Vector_val_FavoriteAccountData * AddressOf(std._Vector_val_FavoriteAccountData * _Val)
     {
         return _Val;
     }
-    internal static std.bzh * Move(std.bzh * _Arg)
+    internal static std.allocator_FavoriteAccountData * Move(std.allocator_FavoriteAccountData * _Arg)
     {
         return _Arg;
     }
@@ -769,7 +769,7 @@ internal unsafe partial class Module1
         *(uint *) _Val = (uint) *(_New_val);
         return _Old_val;
     }
-    internal static std.bzt * InitCompressedPair(std.bzt * a, std._One_then_variadic_args_t __unnamed000, std.bzh * _Val1, zalsalio.ui.FavoriteAccountData * * b, zalsalio.ui.FavoriteAccountData * * c, zalsalio.ui.FavoriteAccountData * * d)
+    internal static std._Compressed_pair_vector_FavoriteAccountData * InitCompressedPair(std._Compressed_pair_vector_FavoriteAccountData * a, std._One_then_variadic_args_t __unnamed000, std.allocator_FavoriteAccountData * _Val1, zalsalio.ui.FavoriteAccountData * * b, zalsalio.ui.FavoriteAccountData * * c, zalsalio.ui.FavoriteAccountData * * d)
     {
         *(uint *) a = (uint) *(b);
         *(uint *) ((nint) a + 4) = (uint) *(c);
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
     {
         return _Arg;
     }
-    internal static std.bfs * AddressOf(std.bfs * _Val)
+    internal static std._Vector_val_RecentAccountData * AddressOf(std._Vector_val_RecentAccountData * _Val)
     {
         return _Val;
     }
@@ -792,11 +792,11 @@ internal unsafe partial class Module1
     {
         return _Ptr;
     }
-    internal static void CopyConstruct(std.afi * __unnamed000, zalsalio.ui.RecentAccountData * _Ptr, zalsalio.ui.RecentAccountData * a)
+    internal static void CopyConstruct(std.allocator_RecentAccountData * __unnamed000, zalsalio.ui.RecentAccountData * _Ptr, zalsalio.ui.RecentAccountData * a)
     {
         CopyRecentAccount(_Ptr, a);
     }
-    internal static std.afi * Move(std.afi * _Arg)
+    internal static std.allocator_RecentAccountData * Move(std.allocator_RecentAccountData * _Arg)
     {
         return _Arg;
     }
@@ -806,14 +806,14 @@ internal unsafe partial class Module1
         *(uint *) _Val = (uint) *(_New_val);
         return _Old_val;
     }
-    internal static std.agw * InitCompressedPair(std.agw * a, std._One_then_variadic_args_t __unnamed000, std.afi * _Val1, zalsalio.ui.RecentAccountData * * b, zalsalio.ui.RecentAccountData * * c, zalsalio.ui.RecentAccountData * * d)
+    internal static std._Compressed_pair_vector_RecentAccountData * InitCompressedPair(std._Compressed_pair_vector_RecentAccountData * a, std._One_then_variadic_args_t __unnamed000, std.allocator_RecentAccountData * _Val1, zalsalio.ui.RecentAccountData * * b, zalsalio.ui.RecentAccountData * * c, zalsalio.ui.RecentAccountData * * d)
     {
         *(uint *) a = (uint) *(b);
         *(uint *) ((nint) a + 4) = (uint) *(c);
         *(uint *) ((nint) a + 8) = (uint) *(d);
         return a;
     }
-    internal static std.agw * InitCompressedPair(std.agw * a, std._Zero_then_variadic_args_t A_0)
+    internal static std._Compressed_pair_vector_RecentAccountData * InitCompressedPair(std._Compressed_pair_vector_RecentAccountData * a, std._Zero_then_variadic_args_t A_0)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
@@ -828,47 +828,47 @@ internal unsafe partial class Module1
     {
         return _Ptr;
     }
-    internal static std.agx * InitCompressedPair(std.agx * a, std._Zero_then_variadic_args_t A_0)
+    internal static std._Compressed_pair_vector_wstring * InitCompressedPair(std._Compressed_pair_vector_wstring * a, std._Zero_then_variadic_args_t A_0)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static std.bzu * InitCompressedPair(std.bzu * a, std._One_then_variadic_args_t __unnamed000, std.bzi * _Val1)
+    internal static std._Compressed_pair_vector_Submenu * InitCompressedPair(std._Compressed_pair_vector_Submenu * a, std._One_then_variadic_args_t __unnamed000, std.allocator_Submenu * _Val1)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static zalsalio.ui.tray.Submenu * UninitializedMove(std.bzb * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
+    internal static zalsalio.ui.tray.Submenu * UninitializedMove(std.vector_Submenu * a, zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.bzi *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_Submenu *) (a));
     }
-    internal static std.bzv * InitCompressedPair(std.bzv * a, std._One_then_variadic_args_t __unnamed000, std.bzk * _Val1)
-    {
-        *(uint *) a = 0;
-        *(uint *) ((nint) a + 4) = 0;
-        *(uint *) ((nint) a + 8) = 0;
-        return a;
-    }
-    internal static HICON__ * * UninitializedMove(std.bzc * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
-    {
-        return UninitializedMove(_First, _Last, _Dest, (std.bzk *) (a));
-    }
-    internal static std.bzw * InitCompressedPair(std.bzw * a, std._One_then_variadic_args_t __unnamed000, std.bzm * _Val1)
+    internal static std._Compressed_pair_vector_HICON * InitCompressedPair(std._Compressed_pair_vector_HICON * a, std._One_then_variadic_args_t __unnamed000, std.allocator_HICON * _Val1)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static HBITMAP__ * * UninitializedMove(std.bzd * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
+    internal static HICON__ * * UninitializedMove(std.vector_HICON * a, HICON__ * * _First, HICON__ * * _Last, HICON__ * * _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.bzm *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_HICON *) (a));
     }
-    internal static void DestroyRange(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.bzi * _Al)
+    internal static std._Compressed_pair_vector_HBITMAP * InitCompressedPair(std._Compressed_pair_vector_HBITMAP * a, std._One_then_variadic_args_t __unnamed000, std.allocator_HBITMAP * _Val1)
+    {
+        *(uint *) a = 0;
+        *(uint *) ((nint) a + 4) = 0;
+        *(uint *) ((nint) a + 8) = 0;
+        return a;
+    }
+    internal static HBITMAP__ * * UninitializedMove(std.vector_HBITMAP * a, HBITMAP__ * * _First, HBITMAP__ * * _Last, HBITMAP__ * * _Dest)
+    {
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_HBITMAP *) (a));
+    }
+    internal static void DestroyRange(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, std.allocator_Submenu * _Al)
     {
         if (_First != _Last)
         {
@@ -888,7 +888,7 @@ internal unsafe partial class Module1
         }
         return (uint) (_Count * 44);
     }
-    internal static void DestroyRange(HICON__ * * _First, HICON__ * * _Last, std.bzk * _Al)
+    internal static void DestroyRange(HICON__ * * _First, HICON__ * * _Last, std.allocator_HICON * _Al)
     {
     }
     internal static uint GetPointerByteCount(uint _Count)
@@ -899,42 +899,42 @@ internal unsafe partial class Module1
         }
         return (uint) (_Count * 4);
     }
-    internal static void DestroyRange(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.bzm * _Al)
+    internal static void DestroyRange(HBITMAP__ * * _First, HBITMAP__ * * _Last, std.allocator_HBITMAP * _Al)
     {
     }
     internal static std.wstring * AddressOf(std.wstring * _Val)
     {
         return _Val;
     }
-    internal static std._Facet_base * Release(std.amq * a)
+    internal static std._Facet_base * Release(std.unique_ptr_Facet_base * a)
     {
         std._Facet_base * _Psave = (std._Facet_base *) *((uint *) a);
         *(uint *) a = 0;
         return _Psave;
     }
-    internal static std.cad * InitVector(std.cad * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
+    internal static std._Vector_val_FavoriteAccountData * InitVector(std._Vector_val_FavoriteAccountData * a, zalsalio.ui.FavoriteAccountData * _First, zalsalio.ui.FavoriteAccountData * _Last, zalsalio.ui.FavoriteAccountData * _End)
     {
         *(uint *) a = (uint) _First;
         *(uint *) ((nint) a + 4) = (uint) _Last;
         *(uint *) ((nint) a + 8) = (uint) _End;
         return a;
     }
-    internal static std.cag * GetConstAllocator(std.bgs * a)
+    internal static std.allocator_List_node_wstring * GetConstAllocator(std.list_wstring * a)
     {
-        return (std.cag *) a;
+        return (std.allocator_List_node_wstring *) a;
     }
-    internal static uint MaxSize(std.bgs * a)
+    internal static uint MaxSize(std.list_wstring * a)
     {
         return 134217727;
     }
-    internal static std.bfs * InitVector(std.bfs * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _End)
+    internal static std._Vector_val_RecentAccountData * InitVector(std._Vector_val_RecentAccountData * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _End)
     {
         *(uint *) a = (uint) _First;
         *(uint *) ((nint) a + 4) = (uint) _Last;
         *(uint *) ((nint) a + 8) = (uint) _End;
         return a;
     }
-    internal static std.bfs * InitVector(std.bfs * a)
+    internal static std._Vector_val_RecentAccountData * InitVector(std._Vector_val_RecentAccountData * a)
     {
         *(uint *) a = 0;
         *(uint *) ((nint) a + 4) = 0;
@@ -953,17 +953,17 @@ internal unsafe partial class Module1
     }
     internal static void MoveRange(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
-        UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
+        UninitializedMove(_First, _Last, _Dest, (std.allocator_RecentAccountData *) (a));
     }
     internal static zalsalio.ui.RecentAccountData * UninitializedMove(std.vector_RecentAccountData * a, zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.afi *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_RecentAccountData *) (a));
     }
     internal static uint MaxSize(std.vector_RecentAccountData * a)
     {
         return 82595524;
     }
-    internal static zalsalio.ui.RecentAccountData * Allocate(std.afi * a, uint _Count)
+    internal static zalsalio.ui.RecentAccountData * Allocate(std.allocator_RecentAccountData * a, uint _Count)
     {
         if (_Count > 82595524)
         {
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
         }
         return (zalsalio.ui.RecentAccountData *) _Ptr;
     }
-    internal static std.afi * GetAllocator(std.afi * a)
+    internal static std.allocator_RecentAccountData * GetAllocator(std.allocator_RecentAccountData * a)
     {
         return a;
     }
@@ -1011,17 +1011,17 @@ internal unsafe partial class Module1
     }
     internal static void MoveRange(std.vector_wstring * a, std.wstring * _First, std.wstring * _Last, std.wstring * _Dest)
     {
-        UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
+        UninitializedMove(_First, _Last, _Dest, (std.allocator_wstring *) (a));
     }
     internal static std.wstring * UninitializedMove(std.vector_wstring * a, std.wstring * _First, std.wstring * _Last, std.wstring * _Dest)
     {
-        return UninitializedMove(_First, _Last, _Dest, (std.afj *) (a));
+        return UninitializedMove(_First, _Last, _Dest, (std.allocator_wstring *) (a));
     }
     internal static uint MaxSize(std.vector_wstring * a)
     {
         return 178956970;
     }
-    internal static std.wstring * Allocate(std.afj * a, uint _Count)
+    internal static std.wstring * Allocate(std.allocator_wstring * a, uint _Count)
     {
         if (_Count > 178956970)
         {
@@ -1046,7 +1046,7 @@ internal unsafe partial class Module1
         }
         return (std.wstring *) _Ptr;
     }
-    internal static std.afj * GetAllocator(std.afj * a)
+    internal static std.allocator_wstring * GetAllocator(std.allocator_wstring * a)
     {
         return a;
     }
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
         *(a + 1) = 0;
         *(a + 2) = 0;
     }
-    internal static void Tidy(std.bgr * a)
+    internal static void Tidy(std.vector_FavoriteAccountData * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1196,7 +1196,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void Tidy(std.bzb * a)
+    internal static void Tidy(std.vector_Submenu * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1205,7 +1205,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void Tidy(std.bzc * a)
+    internal static void Tidy(std.vector_HICON * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1214,7 +1214,7 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static void Tidy(std.bzd * a)
+    internal static void Tidy(std.vector_HBITMAP * a)
     {
         uint _Myfirst = *((uint *) a);
         if (_Myfirst != 0)
@@ -1223,15 +1223,15 @@ internal unsafe partial class Module1
             TidyVector((uint *) a);
         }
     }
-    internal static std.cae * ListEmplace(std.bgs * a, uint _Where, std.wstring * _Val)
+    internal static std._List_node_wstring * ListEmplace(std.list_wstring * a, uint _Where, std.wstring * _Val)
     {
         if (*((uint *) ((nint) a + 4)) == MaxSize(a))
         {
             throw new System.InvalidOperationException("list too long");
         }
         byte * _Op = stackalloc byte[8];
-        InitNodeHolder((std.cak *) _Op, GetAllocator(a));
-        AllocateNodeHolder((std.cak *) _Op);
+        InitNodeHolder((std._Alloc_construct_ptr_List_node_wstring *) _Op, GetAllocator(a));
+        AllocateNodeHolder((std._Alloc_construct_ptr_List_node_wstring *) _Op);
         uint _Newnode = *((uint *) ((nint) _Op + 4));
         try
         {
@@ -1246,9 +1246,9 @@ internal unsafe partial class Module1
         }
         finally
         {
-            ReleaseNodeHolder((std.cak *) _Op);
+            ReleaseNodeHolder((std._Alloc_construct_ptr_List_node_wstring *) _Op);
         }
-        return (std.cae *) _Newnode;
+        return (std._List_node_wstring *) _Newnode;
     }
     internal static zalsalio.ui.RecentAccountData * EmplaceReallocate(std.vector_RecentAccountData * a, int _Whereptr, zalsalio.ui.RecentAccountData * _Val)
     {
@@ -1323,7 +1323,7 @@ internal unsafe partial class Module1
         }
         return _Left_size > _Right_size ? 1 : 0;
     }
-    internal static zalsalio.ui.tray.Submenu * UninitializedMove(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.bzi * _Al)
+    internal static zalsalio.ui.tray.Submenu * UninitializedMove(zalsalio.ui.tray.Submenu * _First, zalsalio.ui.tray.Submenu * _Last, zalsalio.ui.tray.Submenu * _Dest, std.allocator_Submenu * _Al)
     {
         byte * _Backout = stackalloc byte[12];
         InitBackout((std._Uninitialized_backout_al_Submenu *) _Backout, _Dest, _Al);
@@ -1341,20 +1341,20 @@ internal unsafe partial class Module1
         }
         return Release((std._Uninitialized_backout_al_Submenu *) _Backout);
     }
-    internal static zalsalio.ui.RecentAccountData * UninitializedMove(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.afi * _Al)
+    internal static zalsalio.ui.RecentAccountData * UninitializedMove(zalsalio.ui.RecentAccountData * _First, zalsalio.ui.RecentAccountData * _Last, zalsalio.ui.RecentAccountData * _Dest, std.allocator_RecentAccountData * _Al)
     {
         byte * _Backout = stackalloc byte[12];
-        InitBackout((std.cap *) _Backout, _Dest, _Al);
+        InitBackout((std._Uninitialized_backout_RecentAccountData *) _Backout, _Dest, _Al);
         for (; _First != _Last; _First = (zalsalio.ui.RecentAccountData *) ((nint) _First + 52))
         {
-            EmplaceBack((std.cap *) _Backout, _First);
+            EmplaceBack((std._Uninitialized_backout_RecentAccountData *) _Backout, _First);
         }
-        return Release((std.cap *) _Backout);
+        return Release((std._Uninitialized_backout_RecentAccountData *) _Backout);
     }
-    internal static std.wstring * UninitializedMove(std.wstring * _First, std.wstring * _Last, std.wstring * _Dest, std.afj * _Al)
+    internal static std.wstring * UninitializedMove(std.wstring * _First, std.wstring * _Last, std.wstring * _Dest, std.allocator_wstring * _Al)
     {
         byte * _Backout = stackalloc byte[12];
-        InitBackout((std.cao *) _Backout, _Dest, _Al);
+        InitBackout((std._Uninitialized_backout_wstring *) _Backout, _Dest, _Al);
         for (; _First != _Last; _First = (std.wstring *) ((nint) _First + 24))
         {
             uint _Ptr = *((uint *) ((nint) _Backout + 4));
@@ -1364,13 +1364,13 @@ internal unsafe partial class Module1
             *(char *) _First = '\0';
             *(uint *) ((nint) _Backout + 4) = _Ptr + 24;
         }
-        return Release((std.cao *) _Backout);
+        return Release((std._Uninitialized_backout_wstring *) _Backout);
     }
     internal static void * DestroySubmenu(zalsalio.ui.tray.Submenu * a, uint __flags)
     {
-        DestroyContainer((std.bzb *) ((nint) a + 32));
-        DestroyContainer((std.bzd *) ((nint) a + 20));
-        DestroyContainer((std.bzc *) ((nint) a + 8));
+        DestroyContainer((std.vector_Submenu *) ((nint) a + 32));
+        DestroyContainer((std.vector_HBITMAP *) ((nint) a + 20));
+        DestroyContainer((std.vector_HICON *) ((nint) a + 8));
         if ((__flags & 1) != 0)
         {
             delete((void *) a, 44);

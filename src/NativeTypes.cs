@@ -444,69 +444,69 @@ namespace std
     internal struct _Zero_then_variadic_args_t { }
     internal struct aae { }
     internal struct aan { }
-    internal struct abk { }
+    internal struct _String_val_char { }
     internal struct acm { }
     internal struct acn { }
-    internal struct acp { }
-    internal struct acq { }
+    internal struct _Tree_val_uint_shared_ptr { }
+    internal struct allocator_Tree_node_uint_shared_ptr { }
     internal struct acw { }
     internal struct acx { }
     internal struct acy { }
     internal struct aej { }
-    internal struct aet { }
-    internal struct afi { }
-    internal struct afj { }
-    internal struct afw { }
-    internal struct afy { }
-    internal struct ago { }
-    internal struct agw { }
-    internal struct agx { }
-    internal struct agz { }
-    internal struct ahn { }
+    internal struct _String_iterator_wstring { }
+    internal struct allocator_RecentAccountData { }
+    internal struct allocator_wstring { }
+    internal struct _Compressed_pair_Tree_val_uint_shared_ptr { }
+    internal struct allocator_shared_ptr_void { }
+    internal struct tuple_uint_ref_int_ref { }
+    internal struct _Compressed_pair_vector_RecentAccountData { }
+    internal struct _Compressed_pair_vector_wstring { }
+    internal struct list_shared_ptr_connection_body { }
+    internal struct _List_node_shared_ptr_connection_body { }
     internal struct aho { }
-    internal struct ahs { }
+    internal struct pair_slot_meta_group_optional_int { }
     internal struct akk { }
     internal struct akz { }
-    internal struct ala { }
+    internal struct _Tree_node_uint_shared_ptr { }
     internal struct alq { }
     internal struct alr { }
-    internal struct amq { }
-    internal struct anr { }
-    internal struct ans { }
-    internal struct aos { }
+    internal struct unique_ptr_Facet_base { }
+    internal struct _Compressed_pair_unique_ptr_Facet_base { }
+    internal struct default_delete_Facet_base { }
+    internal struct _Tidy_guard_numpunct_char { }
     internal struct bdu { }
-    internal struct bfs { }
-    internal struct bgr { }
-    internal struct bgs { }
-    internal struct byx { }
-    internal struct byy { }
-    internal struct byz { }
-    internal struct bza { }
-    internal struct bzb { }
-    internal struct bzc { }
-    internal struct bzd { }
-    internal struct bze { }
-    internal struct bzf { }
-    internal struct bzg { }
-    internal struct bzh { }
-    internal struct bzi { }
-    internal struct bzk { }
-    internal struct bzm { }
-    internal struct bzt { }
-    internal struct bzu { }
-    internal struct bzv { }
-    internal struct bzw { }
-    internal struct cad { }
-    internal struct cae { }
-    internal struct cag { }
+    internal struct _Vector_val_RecentAccountData { }
+    internal struct vector_FavoriteAccountData { }
+    internal struct list_wstring { }
+    internal struct _Vector_const_iterator_RecentAccountData { }
+    internal struct _Vector_const_iterator_FavoriteAccountData { }
+    internal struct _Vector_iterator_FavoriteAccountData { }
+    internal struct _Vector_iterator_RecentAccountData { }
+    internal struct vector_Submenu { }
+    internal struct vector_HICON { }
+    internal struct vector_HBITMAP { }
+    internal struct _Tidy_guard_vector_HBITMAP { }
+    internal struct _Tidy_guard_vector_HICON { }
+    internal struct _Tidy_guard_vector_Submenu { }
+    internal struct allocator_FavoriteAccountData { }
+    internal struct allocator_Submenu { }
+    internal struct allocator_HICON { }
+    internal struct allocator_HBITMAP { }
+    internal struct _Compressed_pair_vector_FavoriteAccountData { }
+    internal struct _Compressed_pair_vector_Submenu { }
+    internal struct _Compressed_pair_vector_HICON { }
+    internal struct _Compressed_pair_vector_HBITMAP { }
+    internal struct _Vector_val_FavoriteAccountData { }
+    internal struct _List_node_wstring { }
+    internal struct allocator_List_node_wstring { }
     internal struct cah { }
     internal struct cai { }
     internal struct caj { }
-    internal struct cak { }
-    internal struct cal { }
-    internal struct cao { }
-    internal struct cap { }
-    internal struct caq { }
+    internal struct _Alloc_construct_ptr_List_node_wstring { }
+    internal struct _Compressed_pair_list_wstring { }
+    internal struct _Uninitialized_backout_wstring { }
+    internal struct _Uninitialized_backout_RecentAccountData { }
+    internal struct _Uninitialized_backout_HBITMAP { }
     internal struct _Uninitialized_backout_al_HICON { }
     internal struct _Uninitialized_backout_al_Submenu { }
     internal struct _List_unchecked_iterator_wstr_pair { }

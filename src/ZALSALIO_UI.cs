@@ -389,7 +389,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void DestroyContainer(std.tk* self)
 	{
-		DestroyTree((std.acp*)self, (std.acq*)self);
+		DestroyTree((std._Tree_val_uint_shared_ptr*)self, (std.allocator_Tree_node_uint_shared_ptr*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.tl* self)
@@ -970,13 +970,13 @@ internal unsafe partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)CreateTreeHead((std.acq*)self);
+		*(int*)self = (int)CreateTreeHead((std.allocator_Tree_node_uint_shared_ptr*)self);
 		return self;
 	}
 
 	internal unsafe static void DestroyContainer(std.vp* self)
 	{
-		DestroyTree((std.acp*)self, (std.acq*)self);
+		DestroyTree((std._Tree_val_uint_shared_ptr*)self, (std.allocator_Tree_node_uint_shared_ptr*)self);
 	}
 
 	internal unsafe static void DestroyContainer(std.vy* self)
@@ -1129,7 +1129,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-    internal static unsafe std.ala* AllocateNodes(std.acq* self, uint _Count)
+    internal static unsafe std._Tree_node_uint_shared_ptr* AllocateNodes(std.allocator_Tree_node_uint_shared_ptr* self, uint _Count)
     {
         if (_Count > 0x9241249)
         {
@@ -1149,7 +1149,7 @@ internal unsafe partial class Module1
         {
             _Ptr = null;
         }
-        return (std.ala*)_Ptr;
+        return (std._Tree_node_uint_shared_ptr*)_Ptr;
     }
 
     internal static uint FindSubstring(std.wstring* a, std.wstring* _Right, uint _Off)
@@ -1296,9 +1296,9 @@ internal unsafe partial class Module1
 		*(sbyte*)((nint)result + 13) = 1;
 		return result;
 	}
-	internal unsafe static std.ala* CreateTreeHead(std.acq* _Al)
+	internal unsafe static std._Tree_node_uint_shared_ptr* CreateTreeHead(std.allocator_Tree_node_uint_shared_ptr* _Al)
 	{
-		std.ala* result = AllocateNodes(_Al, 1u);
+		std._Tree_node_uint_shared_ptr* result = AllocateNodes(_Al, 1u);
 		*(int*)result = (int)result;
 		*(int*)((nint)result + 4) = (int)result;
 		*(int*)((nint)result + 8) = (int)result;
@@ -1667,7 +1667,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyTree(std.acp* self, std.acq* _Al)
+	internal unsafe static void DestroyTree(std._Tree_val_uint_shared_ptr* self, std.allocator_Tree_node_uint_shared_ptr* _Al)
 	{
 		DestroyTree((std.acm*)self, (std.acn*)_Al);
 	}

@@ -77,7 +77,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static tuple_group_key_ref* StoreThisArgument(tuple_group_key_ref* self, _Exact_args_t tag, ahs* _This_arg)
+	internal unsafe static tuple_group_key_ref* StoreThisArgument(tuple_group_key_ref* self, _Exact_args_t tag, pair_slot_meta_group_optional_int* _This_arg)
 	{
 		*(int*)self = (int)_This_arg;
 		return self;
@@ -109,12 +109,12 @@ internal partial class Module1
 		return (uint*)_Val;
 	}
 
-	internal unsafe static void Assign(ala** _Obj, ala** source)
+	internal unsafe static void Assign(_Tree_node_uint_shared_ptr** _Obj, _Tree_node_uint_shared_ptr** source)
 	{
 		*(int*)_Obj = *(int*)source;
 	}
 
-	internal unsafe static ala** Forward(ala** _Arg)
+	internal unsafe static _Tree_node_uint_shared_ptr** Forward(_Tree_node_uint_shared_ptr** _Arg)
 	{
 		return _Arg;
 	}
@@ -293,15 +293,15 @@ internal partial class Module1
 		DestroyForeignSharedPointer((foreign_void_shared_ptr*)storage, 0u);
 	}
 
-	internal unsafe static _Tuple_val_group_key_ref* StoreArgument(_Tuple_val_group_key_ref* self, ahs* _Arg)
+	internal unsafe static _Tuple_val_group_key_ref* StoreArgument(_Tuple_val_group_key_ref* self, pair_slot_meta_group_optional_int* _Arg)
 	{
 		*(int*)self = (int)_Arg;
 		return self;
 	}
 
-	internal unsafe static ahs* GetThisArgument(tuple_group_key_ref* _Tuple)
+	internal unsafe static pair_slot_meta_group_optional_int* GetThisArgument(tuple_group_key_ref* _Tuple)
 	{
-		return (ahs*)(*(int*)_Tuple);
+		return (pair_slot_meta_group_optional_int*)(*(int*)_Tuple);
 	}
 
 	internal unsafe static void CheckedDelete(grouped_list_int_connection_body* x)
@@ -333,7 +333,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ala** Move(ala** _Arg)
+	internal unsafe static _Tree_node_uint_shared_ptr** Move(_Tree_node_uint_shared_ptr** _Arg)
 	{
 		return _Arg;
 	}
@@ -749,12 +749,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint* GetSecond(ago* _Tuple)
+	internal unsafe static uint* GetSecond(tuple_uint_ref_int_ref* _Tuple)
 	{
 		return (uint*)(*(int*)((nint)_Tuple + 4));
 	}
 
-	internal unsafe static int* GetFirst(ago* _Tuple)
+	internal unsafe static int* GetFirst(tuple_uint_ref_int_ref* _Tuple)
 	{
 		return (int*)(*(int*)_Tuple);
 	}

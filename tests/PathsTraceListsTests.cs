@@ -239,7 +239,7 @@ public unsafe class PathsTraceListsTests
     public void PushBackFavoriteAccountKeepsThreeInOrder()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.InitFavoriteAccountVector((std.bgr*)v);
+        var vector = Module1.InitFavoriteAccountVector((std.vector_FavoriteAccountData*)v);
         Module1.PushBackFavoriteAccount(vector, (zalsalio.ui.FavoriteAccountData*)Account(28, 1, "bank"));
         Module1.PushBackFavoriteAccount(vector, (zalsalio.ui.FavoriteAccountData*)Account(28, 2, "mail.example.cc"));
         Module1.PushBackFavoriteAccount(vector, (zalsalio.ui.FavoriteAccountData*)Account(28, 3, "shop"));
@@ -258,11 +258,11 @@ public unsafe class PathsTraceListsTests
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 2, "mail.example.cc", "user.name@example.cc"));
         Module1.PushBackRecentAccount(vector, (zalsalio.ui.RecentAccountData*)Account(52, 3, "shop", "buyer"));
         int* it = stackalloc int[1], end = stackalloc int[1];
-        Module1.Begin(vector, (std.bza*)it);
-        Module1.End(vector, (std.bza*)end);
+        Module1.Begin(vector, (std._Vector_iterator_RecentAccountData*)it);
+        Module1.End(vector, (std._Vector_iterator_RecentAccountData*)end);
         var seen = new System.Collections.Generic.List<string>();
-        for (; Module1.IteratorNotEqual((std.byx*)it, (std.byx*)end); Module1.IteratorIncrement((std.byx*)it))
-            seen.Add(Recent((byte*)Module1.IteratorDereference((std.byx*)it)));
+        for (; Module1.IteratorNotEqual((std._Vector_const_iterator_RecentAccountData*)it, (std._Vector_const_iterator_RecentAccountData*)end); Module1.IteratorIncrement((std._Vector_const_iterator_RecentAccountData*)it))
+            seen.Add(Recent((byte*)Module1.IteratorDereference((std._Vector_const_iterator_RecentAccountData*)it)));
         Assert.Equal(new[] { "bank|user|1", "mail.example.cc|user.name@example.cc|2", "shop|buyer|3" }, seen);
         Assert.Equal(3u, Module1.Size(vector));
     }
@@ -271,7 +271,7 @@ public unsafe class PathsTraceListsTests
     public void FavoriteVectorGrowsByHalfCopiesAndTakesItsOwnElement()
     {
         byte* v = Native.Alloc(12);
-        var vector = Module1.InitFavoriteAccountVector((std.bgr*)v);
+        var vector = Module1.InitFavoriteAccountVector((std.vector_FavoriteAccountData*)v);
         var source = Account(28, 9, "a.long.account.name");
         var capacities = new System.Collections.Generic.List<int>();
         for (int i = 0; i < 6; i++)

@@ -238,9 +238,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.amb* msh(std.amb* a, std.ala* A_0, std.acp* A_1)
+    internal static unsafe std.amb* msh(std.amb* a, std._Tree_node_uint_shared_ptr* A_0, std._Tree_val_uint_shared_ptr* A_1)
     {
-        *(std.ala**)a = A_0;
+        *(std._Tree_node_uint_shared_ptr**)a = A_0;
         return a;
     }
 
@@ -267,9 +267,9 @@ internal partial class Module1
         return (std.amc*)v1;
     }
 
-    internal static unsafe std.ano* msm(std.ano* a, std.ala* _Pnode, std.acp* _Plist)
+    internal static unsafe std.ano* msm(std.ano* a, std._Tree_node_uint_shared_ptr* _Pnode, std._Tree_val_uint_shared_ptr* _Plist)
     {
-        *(std.ala**)a = _Pnode;
+        *(std._Tree_node_uint_shared_ptr**)a = _Pnode;
         return a;
     }
 
@@ -502,7 +502,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool muk(boost.signals2.detail.aew* a, std.ahs* arg1, std.ahs* arg2)
+    internal static unsafe bool muk(boost.signals2.detail.aew* a, std.pair_slot_meta_group_optional_int* arg1, std.pair_slot_meta_group_optional_int* arg2)
     {
         int v2;
         int index = *(int*)arg1;
@@ -579,7 +579,7 @@ internal partial class Module1
     internal static unsafe std.cmd* mva(std.cmd* a, std._Zero_then_variadic_args_t A_0)
     {
         *(eka.mr**)a = null;
-        *(std.afw**)((nint)a + 0x4) = null;
+        *(std._Compressed_pair_Tree_val_uint_shared_ptr**)((nint)a + 0x4) = null;
         return a;
     }
 
@@ -590,7 +590,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.afw* mvc(std.afw* a, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std._Compressed_pair_Tree_val_uint_shared_ptr* mvc(std._Compressed_pair_Tree_val_uint_shared_ptr* a, std._Zero_then_variadic_args_t A_0)
     {
         *(eka.objptr_t_ITraceStateProvider**)a = null;
         *(eka.ITracer**)((nint)a + 0x4) = null;
@@ -1010,21 +1010,21 @@ internal partial class Module1
         delete((void*)v3, 28);
     }
 
-    internal static unsafe void mye(std.acp* a, std.acq* _Al, std.ala* _Rootnode)
+    internal static unsafe void mye(std._Tree_val_uint_shared_ptr* a, std.allocator_Tree_node_uint_shared_ptr* _Al, std._Tree_node_uint_shared_ptr* _Rootnode)
     {
         if (*(sbyte*)((nint)_Rootnode + 0xd) == 0)
         {
             do
             {
-                mye(a, _Al, *(std.ala**)((nint)_Rootnode + 0x8));
-                std.ala* v1 = _Rootnode;
-                _Rootnode = *(std.ala**)_Rootnode;
+                mye(a, _Al, *(std._Tree_node_uint_shared_ptr**)((nint)_Rootnode + 0x8));
+                std._Tree_node_uint_shared_ptr* v1 = _Rootnode;
+                _Rootnode = *(std._Tree_node_uint_shared_ptr**)_Rootnode;
                 nii(_Al, v1);
             } while (*(sbyte*)((nint)_Rootnode + 0xd) == 0);
         }
     }
 
-    internal static unsafe void myf(std.acq* _Al, std.ala* _Ptr)
+    internal static unsafe void myf(std.allocator_Tree_node_uint_shared_ptr* _Al, std._Tree_node_uint_shared_ptr* _Ptr)
     {
         void* v1;
         const uint v2 = 0x1c;
@@ -1194,8 +1194,8 @@ internal partial class Module1
         *(std.akz**)_Obj = *(std.akz**)a;
     }
 
-    internal static unsafe void mzo(std.ala** _Obj, std.ala** a)
+    internal static unsafe void mzo(std._Tree_node_uint_shared_ptr** _Obj, std._Tree_node_uint_shared_ptr** a)
     {
-        *(std.ala**)_Obj = *(std.ala**)a;
+        *(std._Tree_node_uint_shared_ptr**)_Obj = *(std._Tree_node_uint_shared_ptr**)a;
     }
 }

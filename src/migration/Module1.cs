@@ -305,7 +305,7 @@ internal unsafe partial class Module1
     {
         ((int*)(a))[0] = 0;
         ((int*)(a))[1] = 0;
-        ((int*)(a))[0] = CreateTreeHead(((std.acq*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.allocator_Tree_node_uint_shared_ptr*)(a)));
         return a;
     }
     internal static std.acw* mbj(std.vy* a)
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
     }
     internal static void mer(std.vp* a)
     {
-        ((int*)(a))[0] = CreateTreeHead(((std.acq*)(a)));
+        ((int*)(a))[0] = CreateTreeHead(((std.allocator_Tree_node_uint_shared_ptr*)(a)));
     }
     internal static std.acx* met(std.agb* a)
     {
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
         ((int*)(a))[4] = ((int)(_Newsize));
         ((short*)(((nint)b + checked((int)((_Newsize * 2U))))))[0] = 0;
     }
-    internal static std.aet* mfg(std.wstring* a, std.aet* b)
+    internal static std._String_iterator_wstring* mfg(std.wstring* a, std._String_iterator_wstring* b)
     {
         char * c = (char*)a;
         if (((((((uint)((int)(((int*)a)[5])))) >= 8)) ? (((int)(1))) : (((int)(0)))) != 0)
@@ -659,12 +659,12 @@ internal unsafe partial class Module1
             ((sbyte*)(a))[0] = 0;
         }
     }
-    internal static std.aet* mfk(std.aet* a, char* A_0, std._Container_base0* A_1)
+    internal static std._String_iterator_wstring* mfk(std._String_iterator_wstring* a, char* A_0, std._Container_base0* A_1)
     {
         ((int*)a)[0] = (int)A_0;
         return a;
     }
-    internal static std.aet* mfl(std.aet* a, int _Off)
+    internal static std._String_iterator_wstring* mfl(std._String_iterator_wstring* a, int _Off)
     {
         ((int*)(a))[0] = checked(((int)(((int)(((nint)((int*)(a))[0]) + (_Off * 2))))));
         return a;
@@ -779,9 +779,9 @@ internal unsafe partial class Module1
         ((int*)(a))[1] = 0;
         return a;
     }
-    internal static std.ahs* mgs(boost.signals2.detail.aex* a)
+    internal static std.pair_slot_meta_group_optional_int* mgs(boost.signals2.detail.aex* a)
     {
-        return ((std.ahs*)((nint)a + 36));
+        return ((std.pair_slot_meta_group_optional_int*)((nint)a + 36));
     }
     internal static boost.signals2.detail.aex* mgt(boost.aht* a)
     {

@@ -442,14 +442,14 @@ internal partial class Module1
         return optional;
     }
 
-    internal static unsafe std.acp* VectorAllocator(std.vp* vector)
+    internal static unsafe std._Tree_val_uint_shared_ptr* VectorAllocator(std.vp* vector)
     {
-        return (std.acp*)vector;
+        return (std._Tree_val_uint_shared_ptr*)vector;
     }
 
-    internal static unsafe std.acq* VectorValue(std.vp* vector)
+    internal static unsafe std.allocator_Tree_node_uint_shared_ptr* VectorValue(std.vp* vector)
     {
-        return (std.acq*)vector;
+        return (std.allocator_Tree_node_uint_shared_ptr*)vector;
     }
 
     internal static unsafe void TrivialDestroy(boost.acr* value)
@@ -595,9 +595,9 @@ internal partial class Module1
         return (boost.signals2.mutex*)*(int*)pointer;
     }
 
-    internal static unsafe std.acq* ListValue(std.afw* list)
+    internal static unsafe std.allocator_Tree_node_uint_shared_ptr* ListValue(std._Compressed_pair_Tree_val_uint_shared_ptr* list)
     {
-        return (std.acq*)list;
+        return (std.allocator_Tree_node_uint_shared_ptr*)list;
     }
 
     internal static unsafe void* MembersAddress(boost.signals2.detail.auto_buffer_shared_ptr_void.members_type* members)
@@ -605,7 +605,7 @@ internal partial class Module1
         return (void*)members;
     }
 
-    internal static unsafe std.afy* AllocatorSelf(std.afy* allocator)
+    internal static unsafe std.allocator_shared_ptr_void* AllocatorSelf(std.allocator_shared_ptr_void* allocator)
     {
         return allocator;
     }
@@ -659,7 +659,7 @@ internal partial class Module1
         *(int*)((nint)pointer + 4) = (int)counter;
     }
 
-    internal static unsafe std._List_iterator_connection_body* ListHead(std.agz* list, std._List_iterator_connection_body* result)
+    internal static unsafe std._List_iterator_connection_body* ListHead(std.list_shared_ptr_connection_body* list, std._List_iterator_connection_body* result)
     {
         *(int*)result = *(int*)list;
         return result;
@@ -713,9 +713,9 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe std.ahs* ConnectionBodySlot(boost.signals2.detail.connection_body_void_uint_int* body)
+    internal static unsafe std.pair_slot_meta_group_optional_int* ConnectionBodySlot(boost.signals2.detail.connection_body_void_uint_int* body)
     {
-        return (std.ahs*)((nint)body + 36);
+        return (std.pair_slot_meta_group_optional_int*)((nint)body + 36);
     }
 
     internal static unsafe boost.signals2.detail.connection_body_void_uint_int* SharedPtrGet(boost.shared_ptr_connection_body* pointer)
@@ -738,9 +738,9 @@ internal partial class Module1
         return (void*)storage;
     }
 
-    internal static unsafe std.afy* AutoBufferAllocator(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer)
+    internal static unsafe std.allocator_shared_ptr_void* AutoBufferAllocator(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer)
     {
-        return (std.afy*)buffer;
+        return (std.allocator_shared_ptr_void*)buffer;
     }
 
     internal static unsafe void AutoBufferDestroyElement(boost.signals2.detail.auto_buffer_shared_ptr_void* buffer, boost.shared_ptr_void* @where)
@@ -782,7 +782,7 @@ internal partial class Module1
         return (void*)pointer;
     }
 
-    internal static unsafe std._List_iterator_connection_body* ListMakeIterator(std.agz* list, std._List_iterator_connection_body* result, std.ahn* _Where)
+    internal static unsafe std._List_iterator_connection_body* ListMakeIterator(std.list_shared_ptr_connection_body* list, std._List_iterator_connection_body* result, std._List_node_shared_ptr_connection_body* _Where)
     {
         *(int*)result = (int)_Where;
         return result;
@@ -794,7 +794,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ListNodeDestroy(std.aho* allocator, std.ahn* _Ptr)
+    internal static unsafe void ListNodeDestroy(std.aho* allocator, std._List_node_shared_ptr_connection_body* _Ptr)
     {
     }
 
@@ -949,7 +949,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.acp* Forward(std.acp* _Val)
+    internal static unsafe std._Tree_val_uint_shared_ptr* Forward(std._Tree_val_uint_shared_ptr* _Val)
     {
         return _Val;
     }
@@ -984,7 +984,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ago* IteratorConstruct(std.ago* iterator, uint* _This_arg, int* pointer)
+    internal static unsafe std.tuple_uint_ref_int_ref* IteratorConstruct(std.tuple_uint_ref_int_ref* iterator, uint* _This_arg, int* pointer)
     {
         *(int*)iterator = (int)pointer;
         *(int*)((nint)iterator + 4) = (int)_This_arg;

@@ -106,7 +106,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jlq(boost.signals2.detail.amv* self, std.ahs* key1, std.ahs* key2)
+    internal static unsafe bool jlq(boost.signals2.detail.amv* self, std.pair_slot_meta_group_optional_int* key1, std.pair_slot_meta_group_optional_int* key2)
     {
         int left = *(int*)key1;
         int right = *(int*)key2;
@@ -207,9 +207,9 @@ internal partial class Module1
         return *_Left < *_Right;
     }
 
-    internal static unsafe std.acp* pln(std.vp* self)
+    internal static unsafe std._Tree_val_uint_shared_ptr* pln(std.vp* self)
     {
-        return (std.acp*)self;
+        return (std._Tree_val_uint_shared_ptr*)self;
     }
 
     internal static unsafe void jmj(eka.CriticalSection* sync)
@@ -255,7 +255,7 @@ internal partial class Module1
         boost.shared_ptr_void* storage;
         if (new_capacity > 10)
         {
-            storage = jnf((std.afy*)self, new_capacity);
+            storage = jnf((std.allocator_shared_ptr_void*)self, new_capacity);
         }
         else
         {
@@ -267,7 +267,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jna(boost.signals2.detail.grouped_list_int_connection_body* self, std.ahs* arg1, std.ahs* arg2)
+    internal static unsafe bool jna(boost.signals2.detail.grouped_list_int_connection_body* self, std.pair_slot_meta_group_optional_int* arg1, std.pair_slot_meta_group_optional_int* arg2)
     {
         int key1 = *(int*)arg1;
         int key2 = *(int*)arg2;
@@ -298,12 +298,12 @@ internal partial class Module1
     {
         if (capacity_arg > 10)
         {
-            return jnf((std.afy*)self, capacity_arg);
+            return jnf((std.allocator_shared_ptr_void*)self, capacity_arg);
         }
         return (boost.shared_ptr_void*)self;
     }
 
-    internal static unsafe boost.shared_ptr_void* jnf(std.afy* self, uint _Count)
+    internal static unsafe boost.shared_ptr_void* jnf(std.allocator_shared_ptr_void* self, uint _Count)
     {
         if (_Count > 0x1FFFFFFF)
         {
@@ -326,7 +326,7 @@ internal partial class Module1
         return (boost.shared_ptr_void*)_Ptr;
     }
 
-    internal static unsafe std.ahs* jni(std.ahs* self)
+    internal static unsafe std.pair_slot_meta_group_optional_int* jni(std.pair_slot_meta_group_optional_int* self)
     {
         *(int*)self = 0;
         *(sbyte*)((byte*)self + 4) = 0;
@@ -416,7 +416,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ago* joc(std.ago* self, std._Exact_args_t exactArgs, uint* _This_arg, int* b)
+    internal static unsafe std.tuple_uint_ref_int_ref* joc(std.tuple_uint_ref_int_ref* self, std._Exact_args_t exactArgs, uint* _This_arg, int* b)
     {
         *(int**)self = b;
         *(uint**)((byte*)self + 4) = _This_arg;
@@ -458,7 +458,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jom(std._Tree_group_map* self, std.aib* _Bound, std.ahs* _Keyval)
+    internal static unsafe bool jom(std._Tree_group_map* self, std.aib* _Bound, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         if (*(sbyte*)((byte*)_Bound + 13) != 0)
         {
@@ -479,14 +479,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ahs* joo(std.ahs* _Arg)
+    internal static unsafe std.pair_slot_meta_group_optional_int* joo(std.pair_slot_meta_group_optional_int* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.apk* jop(std.apk* self, std.ahs* b)
+    internal static unsafe std.apk* jop(std.apk* self, std.pair_slot_meta_group_optional_int* b)
     {
-        *(std.ahs**)self = b;
+        *(std.pair_slot_meta_group_optional_int**)self = b;
         return self;
     }
 
@@ -502,9 +502,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ahs* jot(std.ahy* _Val)
+    internal static unsafe std.pair_slot_meta_group_optional_int* jot(std.ahy* _Val)
     {
-        return (std.ahs*)_Val;
+        return (std.pair_slot_meta_group_optional_int*)_Val;
     }
 
     internal static unsafe eka.remoting.Endpoint** jou(eka.remoting.Endpoint** _Arg)
@@ -541,7 +541,7 @@ internal partial class Module1
         *_Right = held;
     }
 
-    internal static unsafe std.acp* jpb(std.acp* _Val)
+    internal static unsafe std._Tree_val_uint_shared_ptr* jpb(std._Tree_val_uint_shared_ptr* _Val)
     {
         return _Val;
     }
@@ -575,10 +575,10 @@ internal partial class Module1
         return (void*)((byte*)self + 4);
     }
 
-    internal static unsafe std.ala* jpv(std.aqd* self)
+    internal static unsafe std._Tree_node_uint_shared_ptr* jpv(std.aqd* self)
     {
-        std.ala* _Ptr = *(std.ala**)((byte*)self + 4);
-        *(std.ala**)((byte*)self + 4) = null;
+        std._Tree_node_uint_shared_ptr* _Ptr = *(std._Tree_node_uint_shared_ptr**)((byte*)self + 4);
+        *(std._Tree_node_uint_shared_ptr**)((byte*)self + 4) = null;
         return _Ptr;
     }
 
@@ -622,7 +622,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint jqk(std.agz* self)
+    internal static unsafe uint jqk(std.list_shared_ptr_connection_body* self)
     {
         return 0xFFFFFFFu;
     }
@@ -676,17 +676,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.acq* plo(std.vp* self)
+    internal static unsafe std.allocator_Tree_node_uint_shared_ptr* plo(std.vp* self)
     {
-        return (std.acq*)self;
+        return (std.allocator_Tree_node_uint_shared_ptr*)self;
     }
 
-    internal static unsafe uint jqz(std.acq* allocator)
+    internal static unsafe uint jqz(std.allocator_Tree_node_uint_shared_ptr* allocator)
     {
         return 0x9241249u;
     }
 
-    internal static unsafe std.agz* gzw(std.agz* self)
+    internal static unsafe std.list_shared_ptr_connection_body* gzw(std.list_shared_ptr_connection_body* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -694,17 +694,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.acq* plp(std.afw* self)
+    internal static unsafe std.allocator_Tree_node_uint_shared_ptr* plp(std._Compressed_pair_Tree_val_uint_shared_ptr* self)
     {
-        return (std.acq*)self;
+        return (std.allocator_Tree_node_uint_shared_ptr*)self;
     }
 
-    internal static unsafe void jrc(std.agz* self)
+    internal static unsafe void jrc(std.list_shared_ptr_connection_body* self)
     {
-        std.ahn* head = hnc((std.aik*)self, 1u);
-        *(std.ahn**)head = head;
-        *(std.ahn**)((byte*)head + 4) = head;
-        *(std.ahn**)self = head;
+        std._List_node_shared_ptr_connection_body* head = hnc((std.aik*)self, 1u);
+        *(std._List_node_shared_ptr_connection_body**)head = head;
+        *(std._List_node_shared_ptr_connection_body**)((byte*)head + 4) = head;
+        *(std._List_node_shared_ptr_connection_body**)self = head;
     }
 
     internal static unsafe boost.signals2.detail.amv* jqy(boost.signals2.detail.amv* self)
@@ -714,7 +714,7 @@ internal partial class Module1
 
     internal static unsafe void jrd(std._Tree_group_map* self)
     {
-        *(std.ahn**)((byte*)self + 4) = (std.ahn*)hyi((std.amu*)((byte*)self + 4));
+        *(std._List_node_shared_ptr_connection_body**)((byte*)self + 4) = (std._List_node_shared_ptr_connection_body*)hyi((std.amu*)((byte*)self + 4));
     }
 
     internal static unsafe boost._mfi.mf_InterprocessMessaging* jre(boost._mfi.mf_InterprocessMessaging* _Arg)
@@ -763,7 +763,7 @@ internal partial class Module1
         kaz((boost._bi.bta*)((byte*)t + 4), visitor);
     }
 
-    internal static unsafe void jrt(std.ala** _Obj)
+    internal static unsafe void jrt(std._Tree_node_uint_shared_ptr** _Obj)
     {
     }
 
@@ -827,17 +827,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ala** jsb(std.ala** _Val)
+    internal static unsafe std._Tree_node_uint_shared_ptr** jsb(std._Tree_node_uint_shared_ptr** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void* jsc(std.ala** _It)
+    internal static unsafe void* jsc(std._Tree_node_uint_shared_ptr** _It)
     {
         return _It;
     }
 
-    internal static unsafe std.ala** jsd(std.ala** _Arg)
+    internal static unsafe std._Tree_node_uint_shared_ptr** jsd(std._Tree_node_uint_shared_ptr** _Arg)
     {
         return _Arg;
     }
@@ -851,9 +851,9 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.apk* jsh(std.apk* self, std.ahs* _This_arg)
+    internal static unsafe std.apk* jsh(std.apk* self, std.pair_slot_meta_group_optional_int* _This_arg)
     {
-        *(std.ahs**)self = _This_arg;
+        *(std.pair_slot_meta_group_optional_int**)self = _This_arg;
         return self;
     }
 
@@ -889,19 +889,19 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jsr(std.vp* self, std.ala* _Bound, uint* _Keyval)
+    internal static unsafe bool jsr(std.vp* self, std._Tree_node_uint_shared_ptr* _Bound, uint* _Keyval)
     {
         return *(sbyte*)((byte*)_Bound + 13) == 0 && !(*_Keyval < *(uint*)((byte*)_Bound + 16));
     }
 
-    internal static unsafe std.app* jss(std.app* self, std.ala** _Val1, bool* _Val2)
+    internal static unsafe std.app* jss(std.app* self, std._Tree_node_uint_shared_ptr** _Val1, bool* _Val2)
     {
         *(int*)self = *(int*)_Val1;
         *(byte*)((byte*)self + 4) = *(byte*)_Val2;
         return self;
     }
 
-    internal static unsafe std.app* jsu(std.app* self, std.ala** _Val1, bool* _Val2)
+    internal static unsafe std.app* jsu(std.app* self, std._Tree_node_uint_shared_ptr** _Val1, bool* _Val2)
     {
         *(int*)self = *(int*)_Val1;
         *(byte*)((byte*)self + 4) = *(byte*)_Val2;
@@ -957,7 +957,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void jtj(std.acq* allocator, std.amc* _Ptr)
+    internal static unsafe void jtj(std.allocator_Tree_node_uint_shared_ptr* allocator, std.amc* _Ptr)
     {
         uint _Size;
         boost.alm* held = (boost.alm*)((byte*)_Ptr + 4);
@@ -968,10 +968,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ala* jtk(std.ala** _Val, void** _New_val)
+    internal static unsafe std._Tree_node_uint_shared_ptr* jtk(std._Tree_node_uint_shared_ptr** _Val, void** _New_val)
     {
-        std.ala* _OldVal = *_Val;
-        *_Val = *(std.ala**)_New_val;
+        std._Tree_node_uint_shared_ptr* _OldVal = *_Val;
+        *_Val = *(std._Tree_node_uint_shared_ptr**)_New_val;
         return _OldVal;
     }
 
@@ -1015,9 +1015,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ahs* jtv(std.ahy* _Val)
+    internal static unsafe std.pair_slot_meta_group_optional_int* jtv(std.ahy* _Val)
     {
-        return (std.ahs*)_Val;
+        return (std.pair_slot_meta_group_optional_int*)_Val;
     }
 
     internal static unsafe void* jtw(boost.detail.atf* self)
@@ -1077,15 +1077,15 @@ internal partial class Module1
 
     internal static unsafe void jur(std.aqd* self)
     {
-        *(std.ala**)((byte*)self + 4) = null;
-        std.acq* allocator = *(std.acq**)self;
-        *(std.ala**)((byte*)self + 4) = AllocateNodes(allocator, 1u);
+        *(std._Tree_node_uint_shared_ptr**)((byte*)self + 4) = null;
+        std.allocator_Tree_node_uint_shared_ptr* allocator = *(std.allocator_Tree_node_uint_shared_ptr**)self;
+        *(std._Tree_node_uint_shared_ptr**)((byte*)self + 4) = AllocateNodes(allocator, 1u);
     }
 
-    internal static unsafe std.aqd* jus(std.aqd* self, std.acq* _Al_)
+    internal static unsafe std.aqd* jus(std.aqd* self, std.allocator_Tree_node_uint_shared_ptr* _Al_)
     {
-        *(std.acq**)self = _Al_;
-        *(std.ala**)((byte*)self + 4) = null;
+        *(std.allocator_Tree_node_uint_shared_ptr**)self = _Al_;
+        *(std._Tree_node_uint_shared_ptr**)((byte*)self + 4) = null;
         return self;
     }
 

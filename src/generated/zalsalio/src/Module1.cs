@@ -1161,7 +1161,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe void gbx(std.abk* a)
+    internal static unsafe void gbx(std._String_val_char* a)
     {
     }
 

@@ -101,18 +101,18 @@ internal partial class Module1
       return (uint)*(int*)value;
     }
 
-    internal static unsafe void PushBackFavoriteAccount(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _Val)
+    internal static unsafe void PushBackFavoriteAccount(std.vector_FavoriteAccountData* vector, zalsalio.ui.FavoriteAccountData* _Val)
     {
       EmplaceBackFavoriteAccount(vector, _Val);
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccount(std.bgr* vector,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccount(std.vector_FavoriteAccountData* vector,
         zalsalio.ui.FavoriteAccountData* _Val) {
       int last = *(int*)((byte*)vector + 4);
       return last != *(int*)((byte*)vector + 8) ? EmplaceBackFavoriteAccountInPlace(vector, _Val) : EmplaceReallocateFavoriteAccount(vector, last, _Val);
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccountInPlace(std.bgr* vector,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceBackFavoriteAccountInPlace(std.vector_FavoriteAccountData* vector,
         zalsalio.ui.FavoriteAccountData* _Val) {
       zalsalio.ui.FavoriteAccountData* last = (zalsalio.ui.FavoriteAccountData*)(*(int*)((byte*)vector + 4));
       CopyConstructFavoriteAccount(last, _Val);
@@ -120,7 +120,7 @@ internal partial class Module1
       return last;
     }
 
-    internal static unsafe std.bgr* InitFavoriteAccountVector(std.bgr* vector) {
+    internal static unsafe std.vector_FavoriteAccountData* InitFavoriteAccountVector(std.vector_FavoriteAccountData* vector) {
       *(int*)vector = 0;
       *(int*)((byte*)vector + 4) = 0;
       *(int*)((byte*)vector + 8) = 0;
@@ -260,7 +260,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyBuffer(eka.types.cvk* buffer) {}
 
-    internal static unsafe void DestroyFavoriteAccountRange(std.bgr* vector, zalsalio.ui.FavoriteAccountData* first,
+    internal static unsafe void DestroyFavoriteAccountRange(std.vector_FavoriteAccountData* vector, zalsalio.ui.FavoriteAccountData* first,
         zalsalio.ui.FavoriteAccountData* last) {}
 
     internal static unsafe void DestroyCryptoVector(zalsalio.crypto.cvl* vector) {}
@@ -337,7 +337,7 @@ internal partial class Module1
       ConstructWideString(target, data, size);
     }
 
-    internal static unsafe char* GetPointer(std.aet* pointer)
+    internal static unsafe char* GetPointer(std._String_iterator_wstring* pointer)
     {
       return (char*)(*(int*)pointer);
     }
@@ -554,12 +554,12 @@ internal partial class Module1
       return _Arg;
     }
 
-    internal static unsafe void ConstructFavoriteAccount(std.bzh* allocator, zalsalio.ui.FavoriteAccountData* _Ptr,
+    internal static unsafe void ConstructFavoriteAccount(std.allocator_FavoriteAccountData* allocator, zalsalio.ui.FavoriteAccountData* _Ptr,
         zalsalio.ui.FavoriteAccountData* source) {
       CopyConstructFavoriteAccount(_Ptr, source);
     }
 
-    internal static unsafe std.bzt* InitFavoriteAccountStorage(std.bzt* storage, std._Zero_then_variadic_args_t tag) {
+    internal static unsafe std._Compressed_pair_vector_FavoriteAccountData* InitFavoriteAccountStorage(std._Compressed_pair_vector_FavoriteAccountData* storage, std._Zero_then_variadic_args_t tag) {
       *(int*)storage = 0;
       *(int*)((byte*)storage + 4) = 0;
       *(int*)((byte*)storage + 8) = 0;
@@ -664,14 +664,14 @@ internal partial class Module1
 
     internal static unsafe void SwapAllocators(std.aej* _Left, std.aej* _Right) {}
 
-    internal static unsafe std.cad* InitVector(std.cad* vector) {
+    internal static unsafe std._Vector_val_FavoriteAccountData* InitVector(std._Vector_val_FavoriteAccountData* vector) {
       *(int*)vector = 0;
       *(int*)((byte*)vector + 4) = 0;
       *(int*)((byte*)vector + 8) = 0;
       return vector;
     }
 
-    internal static unsafe uint CalculateGrowth(std.bgr* vector, uint _Newsize) {
+    internal static unsafe uint CalculateGrowth(std.vector_FavoriteAccountData* vector, uint _Newsize) {
       uint num = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) / 28);
       uint num1 = num >> 1;
       if (num <= 153391689u - num1)
@@ -682,23 +682,23 @@ internal partial class Module1
       return 153391689u;
     }
 
-    internal static unsafe void MoveFavoriteAccounts(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _First,
+    internal static unsafe void MoveFavoriteAccounts(std.vector_FavoriteAccountData* vector, zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest) {
-      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
+      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.allocator_FavoriteAccountData*)vector);
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* UninitializedMoveFavoriteAccounts(std.bgr* vector,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* UninitializedMoveFavoriteAccounts(std.vector_FavoriteAccountData* vector,
         zalsalio.ui.FavoriteAccountData* _First, zalsalio.ui.FavoriteAccountData* _Last,
         zalsalio.ui.FavoriteAccountData* _Dest) {
-      return UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
+      return UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.allocator_FavoriteAccountData*)vector);
     }
 
-    internal static unsafe uint GetMaxSize(std.bgr* vector)
+    internal static unsafe uint GetMaxSize(std.vector_FavoriteAccountData* vector)
     {
       return 153391689u;
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* AllocateFavoriteAccounts(std.bzh* allocator, uint _Count) {
+    internal static unsafe zalsalio.ui.FavoriteAccountData* AllocateFavoriteAccounts(std.allocator_FavoriteAccountData* allocator, uint _Count) {
       if (_Count > 153391689u)
         ThrowBadArrayNewLength();
       uint num = _Count * 28u;
@@ -706,7 +706,7 @@ internal partial class Module1
         null);
     }
 
-    internal static unsafe std.bzh* GetAllocator(std.bzh* allocator)
+    internal static unsafe std.allocator_FavoriteAccountData* GetAllocator(std.allocator_FavoriteAccountData* allocator)
     {
       return allocator;
     }
@@ -749,29 +749,29 @@ internal partial class Module1
       return (eka.stream.ajn*)stream;
     }
 
-    internal static unsafe std.bzh* GetAllocator(std.bgr* vector)
+    internal static unsafe std.allocator_FavoriteAccountData* GetAllocator(std.vector_FavoriteAccountData* vector)
     {
-      return (std.bzh*)vector;
+      return (std.allocator_FavoriteAccountData*)vector;
     }
 
-    internal static unsafe void MoveFavoriteAccounts(std.bgr* vector, zalsalio.ui.FavoriteAccountData* _First,
+    internal static unsafe void MoveFavoriteAccounts(std.vector_FavoriteAccountData* vector, zalsalio.ui.FavoriteAccountData* _First,
         zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest,
         std.true_type tag) {
-      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.bzh*)vector);
+      UninitializedMoveFavoriteAccounts(_First, _Last, _Dest, (std.allocator_FavoriteAccountData*)vector);
     }
 
-    internal static unsafe uint GetFavoriteAccountCapacity(std.bgr* vector) {
+    internal static unsafe uint GetFavoriteAccountCapacity(std.vector_FavoriteAccountData* vector) {
       return (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) / 28);
     }
 
-    internal static unsafe uint GetMaxSize(std.bzh* allocator)
+    internal static unsafe uint GetMaxSize(std.allocator_FavoriteAccountData* allocator)
     {
       return 153391689u;
     }
 
-    internal static unsafe std.bzh* GetAllocator(std.bzt* storage)
+    internal static unsafe std.allocator_FavoriteAccountData* GetAllocator(std._Compressed_pair_vector_FavoriteAccountData* storage)
     {
-      return (std.bzh*)storage;
+      return (std.allocator_FavoriteAccountData*)storage;
     }
 
     internal static unsafe eka.secure_allocator* AssignAllocator(eka.secure_allocator* allocator, eka.secure_allocator* other)
@@ -943,7 +943,7 @@ internal partial class Module1
         FreeHeapMemory((void*)(*(int*)text));
     }
 
-    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceReallocateFavoriteAccount(std.bgr* vector, int _Whereptr,
+    internal static unsafe zalsalio.ui.FavoriteAccountData* EmplaceReallocateFavoriteAccount(std.vector_FavoriteAccountData* vector, int _Whereptr,
         zalsalio.ui.FavoriteAccountData* _Val) {
       zalsalio.ui.FavoriteAccountData* first = (zalsalio.ui.FavoriteAccountData*)(*(int*)vector);
       zalsalio.ui.FavoriteAccountData* last = (zalsalio.ui.FavoriteAccountData*)(*(int*)((byte*)vector + 4));
@@ -984,7 +984,7 @@ internal partial class Module1
     }
 
     internal static unsafe zalsalio.ui.FavoriteAccountData* UninitializedMoveFavoriteAccounts(zalsalio.ui.FavoriteAccountData* _First,
-        zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest, std.bzh* allocator) {
+        zalsalio.ui.FavoriteAccountData* _Last, zalsalio.ui.FavoriteAccountData* _Dest, std.allocator_FavoriteAccountData* allocator) {
       while (_First != _Last)
       {
         memmove(_Dest, _First, 28u);
