@@ -33,7 +33,7 @@ static unsafe class Host
         var call = NorveVia.Zalsalio.UI.EntryPoint.Calls.Last();
         Console.WriteLine($"UI received: {call[0]}(\"{call[1]}\", \"{call[2]}\")");
 
-        var path = (eka.types.mg*)Module1.@new(32);
+        var path = (eka.types.wstring_t*)Module1.@new(32);
         *(int*)path = (int)((byte*)path + 16);
         *(int*)((byte*)path + 4) = 0;
         *(int*)((byte*)path + 8) = 7;

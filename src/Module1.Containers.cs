@@ -90,7 +90,7 @@ internal partial class Module1
         free(*(int*)((nint)buffers + 20));
     }
 
-    internal static unsafe int CompareWith(eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
+    internal static unsafe int CompareWith(eka.types.wstring_t* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
     internal static unsafe std.unique_ptr_Facet_base* InitFacetHolder(std.unique_ptr_Facet_base* self, std._Facet_base* _Ptr)
     {
@@ -104,7 +104,7 @@ internal partial class Module1
         return ConvertIntToString(arg, result);
     }
 
-    internal static unsafe eka.types.ly* Forward(eka.types.ly* _Arg) => _Arg;
+    internal static unsafe eka.types.string_t* Forward(eka.types.string_t* _Arg) => _Arg;
 
     internal static unsafe std.allocator_FavoriteAccountData* Forward(std.allocator_FavoriteAccountData* _Arg) => _Arg;
 
@@ -326,7 +326,7 @@ internal partial class Module1
         return (std._List_node_wstring*)memory;
     }
 
-    internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.mg* self, g.bym* other) => ComparePathStrings(self, (char*)other);
+    internal static unsafe int CompareWith(eka.gp __unnamed000, eka.types.wstring_t* self, g.bym* other) => ComparePathStrings(self, (char*)other);
 
     internal static unsafe std._Compressed_pair_unique_ptr_Facet_base* InitCompressedPair(std._Compressed_pair_unique_ptr_Facet_base* self, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** facet)
     {
@@ -382,13 +382,13 @@ internal partial class Module1
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 52;
     }
 
-    internal static unsafe int CompareWith(eka.types.mg* self, char* other) => ComparePathStrings(self, other);
+    internal static unsafe int CompareWith(eka.types.wstring_t* self, char* other) => ComparePathStrings(self, other);
 
     internal static unsafe void Discard(boost.caw* self, void* argument)
     {
     }
 
-    internal static unsafe eka.basic_string_view_wchar* ToView(eka.types.mg* self, eka.basic_string_view_wchar* result)
+    internal static unsafe eka.basic_string_view_wchar* ToView(eka.types.wstring_t* self, eka.basic_string_view_wchar* result)
     {
         *(int*)result = *(int*)self;
         *(int*)((nint)result + 4) = *(int*)((nint)self + 4);
@@ -403,11 +403,11 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe char* GetData(eka.types.mg* self) => *(char**)self;
+    internal static unsafe char* GetData(eka.types.wstring_t* self) => *(char**)self;
 
     internal static unsafe std._Facet_base** Forward(std._Facet_base** _Arg) => _Arg;
 
-    internal static unsafe eka.types.cax* ConstructRange(eka.types.cax* self, std.basic_string_char* r)
+    internal static unsafe eka.types.range_t_string_const_iterator* ConstructRange(eka.types.range_t_string_const_iterator* self, std.basic_string_char* r)
     {
         InitConstBegin((std._String_const_iterator_char*)self, r);
         InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
@@ -456,9 +456,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void Resize(eka.types.ly* self, uint n) => Resize(self, n, 0);
+    internal static unsafe void Resize(eka.types.string_t* self, uint n) => Resize(self, n, 0);
 
-    internal static unsafe sbyte* GetData(eka.types.ly* self) => *(sbyte**)self;
+    internal static unsafe sbyte* GetData(eka.types.string_t* self) => *(sbyte**)self;
 
     internal static unsafe sbyte* Convert(boost.detail.lcast_put_unsigned_uint_char* self)
     {
@@ -481,7 +481,7 @@ internal partial class Module1
         return unchecked((uint)magnitude);
     }
 
-    internal static unsafe eka.types.cax* ConstructConstRange(eka.types.cax* self, std.basic_string_char* r)
+    internal static unsafe eka.types.range_t_string_const_iterator* ConstructConstRange(eka.types.range_t_string_const_iterator* self, std.basic_string_char* r)
     {
         InitConstBegin((std._String_const_iterator_char*)self, r);
         InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
@@ -504,7 +504,7 @@ internal partial class Module1
 
     internal static unsafe char* GetData(eka.basic_string_view_wchar* self) => *(char**)self;
 
-    internal static unsafe eka.types.cax* ConstructIteratorRange(eka.types.cax* self, std.basic_string_char* r)
+    internal static unsafe eka.types.range_t_string_const_iterator* ConstructIteratorRange(eka.types.range_t_string_const_iterator* self, std.basic_string_char* r)
     {
         InitConstBegin((std._String_const_iterator_char*)self, r);
         InitConstEnd((std._String_const_iterator_char*)((nint)self + 4), r);
@@ -666,7 +666,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int GetKnownFolderPath(_GUID* id, int csidl, eka.types.mg* path)
+    internal static unsafe int GetKnownFolderPath(_GUID* id, int csidl, eka.types.wstring_t* path)
     {
         int hr = GetShellFolderPath(id, csidl, path);
         if (hr < 0)
@@ -683,7 +683,7 @@ internal partial class Module1
 
 
 
-    internal static unsafe void ReleaseBuffer(eka.text.detail.ccv* self)
+    internal static unsafe void ReleaseBuffer(eka.text.detail.conversion_buffer* self)
     {
         uint buffer = (uint)*(int*)self;
         if (buffer != 0)
@@ -692,7 +692,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe eka.text.detail.ccv* InitEmpty(eka.text.detail.ccv* self)
+    internal static unsafe eka.text.detail.conversion_buffer* InitEmpty(eka.text.detail.conversion_buffer* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -736,7 +736,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe eka.types.mg* Assign(eka.types.mg* self, char* s)
+    internal static unsafe eka.types.wstring_t* Assign(eka.types.wstring_t* self, char* s)
     {
         Assign(self, s, WideStringLength(s));
         return self;
@@ -818,7 +818,7 @@ internal partial class Module1
 
     internal static unsafe char** GetData(std.cdr* self) => *(char***)self;
 
-    internal static unsafe void Resize(eka.types.mg* self, uint new_size)
+    internal static unsafe void Resize(eka.types.wstring_t* self, uint new_size)
     {
         uint size = (uint)*(int*)((nint)self + 4);
         if (new_size > size)
@@ -1035,7 +1035,7 @@ internal partial class Module1
     [DllImport("kernel32.dll", EntryPoint = "HeapAlloc", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     internal static extern unsafe void* HeapAlloc(void* p0, uint p1, uint p2);
 
-    internal static unsafe void InsertChars(eka.types.mg* self, int data, uint count, uint fill, uint pos)
+    internal static unsafe void InsertChars(eka.types.wstring_t* self, int data, uint count, uint fill, uint pos)
     {
         uint size = (uint)*(int*)((nint)self + 4);
         uint capacity = (uint)*(int*)((nint)self + 8);
@@ -1090,14 +1090,14 @@ internal partial class Module1
         *(int*)((nint)self + 4) = (int)newSize;
     }
 
-    internal static unsafe eka.types.mg* Assign(eka.types.mg* self, char* s, uint n)
+    internal static unsafe eka.types.wstring_t* Assign(eka.types.wstring_t* self, char* s, uint n)
     {
         *(int*)((nint)self + 4) = 0;
         InsertChars(self, (int)s, n, 0u, 0u);
         return self;
     }
 
-    internal static unsafe void TrimCharacter(eka.types.mg* self, uint mode, char ch)
+    internal static unsafe void TrimCharacter(eka.types.wstring_t* self, uint mode, char ch)
     {
         char* data = *(char**)self;
         uint begin = 0u;
@@ -1115,7 +1115,7 @@ internal partial class Module1
         data[end - begin] = '\0';
     }
 
-    internal static unsafe void Resize(eka.types.ly* self, uint n, sbyte ch)
+    internal static unsafe void Resize(eka.types.string_t* self, uint n, sbyte ch)
     {
         uint size = (uint)*(int*)((nint)self + 4);
         sbyte* data = *(sbyte**)self;
@@ -1230,8 +1230,8 @@ internal partial class Module1
         while (node != head)
         {
             std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
-            TidyString((eka.types.aau*)((nint)node + 40), 0);
-            TidyString((eka.types.aau*)((nint)node + 8), 0);
+            TidyString((eka.types.wstring_t_storage*)((nint)node + 40), 0);
+            TidyString((eka.types.wstring_t_storage*)((nint)node + 8), 0);
             DeallocateNode((std.allocator_List_node_wstr_pair*)self, node);
             node = next;
         }
@@ -1320,7 +1320,7 @@ internal partial class Module1
         *(int*)((nint)os + 24) = 0;
     }
 
-    internal static unsafe int GetShellFolderPath(_GUID* id, int csidl, eka.types.mg* path)
+    internal static unsafe int GetShellFolderPath(_GUID* id, int csidl, eka.types.wstring_t* path)
     {
         int hr;
         if (id != null)
@@ -1344,12 +1344,12 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsPathNotEmpty(eka.types.mg* path)
+    internal static unsafe bool IsPathNotEmpty(eka.types.wstring_t* path)
     {
         return *(int*)((nint)path + 4) != 0;
     }
 
-    internal static unsafe int GetStartImagePath(eka.types.mg* path, eka.windows.filesystem.detail.GetStartImagePathImpl __unnamed001)
+    internal static unsafe int GetStartImagePath(eka.types.wstring_t* path, eka.windows.filesystem.detail.GetStartImagePathImpl __unnamed001)
     {
         uint bufferSize = 260u;
         for (;;)
@@ -1371,7 +1371,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int GetStartDirectory(eka.types.mg* path, eka.windows.filesystem.detail.GetStartDirectoryImpl __unnamed001)
+    internal static unsafe int GetStartDirectory(eka.types.wstring_t* path, eka.windows.filesystem.detail.GetStartDirectoryImpl __unnamed001)
     {
         int hr = GetStartImagePath(path, default(eka.windows.filesystem.detail.GetStartImagePathImpl));
         if (hr < 0)

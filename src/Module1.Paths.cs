@@ -35,7 +35,7 @@ internal partial class Module1
 		void* memory = size >= 4096u ? AllocateAligned(size) : size == 0u ? null : @new(size);
 		return (std._List_node_wstr_pair*)memory;
 	}
-	internal static unsafe eka.types.mg* ForwardPath(eka.types.mg* _Arg) {
+	internal static unsafe eka.types.wstring_t* ForwardPath(eka.types.wstring_t* _Arg) {
 		return _Arg;
 	}
 	internal static unsafe uint* MaxOf(uint* _Left, uint* _Right) {
@@ -56,28 +56,28 @@ internal partial class Module1
 		return (uint)(*(char**)((nint)path + 4) - *(char**)path);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool PathsEqual(eka.types.mg* left, eka.types.mg* right) {
+	internal static unsafe bool PathsEqual(eka.types.wstring_t* left, eka.types.wstring_t* right) {
 		return ComparePathStrings(left, right) == 0;
 	}
 	internal static unsafe std.cdr* ConstructCharPointerHolder(std.cdr* self, char** _Val) {
 		*(char***)self = _Val;
 		return self;
 	}
-	internal static unsafe eka.types.mg* ProcessPath(eka.types.mg* path) {
+	internal static unsafe eka.types.wstring_t* ProcessPath(eka.types.wstring_t* path) {
 		return RemoveFileName(path);
 	}
-	internal static unsafe eka.types.mg* RemoveTrailingSeparator(eka.types.mg* path) {
+	internal static unsafe eka.types.wstring_t* RemoveTrailingSeparator(eka.types.wstring_t* path) {
 		return TrimTrailingSeparator(path);
 	}
-	internal static unsafe int GetStartImagePath(eka.types.mg* path) {
+	internal static unsafe int GetStartImagePath(eka.types.wstring_t* path) {
 		eka.windows.filesystem.detail.GetStartImagePathImpl imp = default;
 		return GetStartImagePath(path, imp);
 	}
-	internal static unsafe int GetStartDirectory(eka.types.mg* path) {
+	internal static unsafe int GetStartDirectory(eka.types.wstring_t* path) {
 		eka.windows.filesystem.detail.GetStartDirectoryImpl imp = default;
 		return GetStartDirectory(path, imp);
 	}
-	internal static unsafe char* GetInputData(eka.types.mg* @in, eka.text.detail.ccv* buffer) {
+	internal static unsafe char* GetInputData(eka.types.wstring_t* @in, eka.text.detail.conversion_buffer* buffer) {
 		return *(char**)@in;
 	}
 	internal static unsafe void FreeBuffer(void* ptr, uint n) {
@@ -203,7 +203,7 @@ internal partial class Module1
 		*(std._List_node_wstr_pair**)result = _Where;
 		return result;
 	}
-	internal static unsafe char* GetPathEnd(eka.types.mg* self) {
+	internal static unsafe char* GetPathEnd(eka.types.wstring_t* self) {
 		return *(char**)self + *(int*)((nint)self + 4);
 	}
 	internal static unsafe std._List_iterator_wstr_pair* ConstructIterator(std._List_iterator_wstr_pair* self, std._List_node_wstr_pair* node, std._List_val_wstr_pair* proxy) {
@@ -214,7 +214,7 @@ internal partial class Module1
 		*(std._List_node_wstr_pair**)self = node;
 		return self;
 	}
-	internal static unsafe char* GetPathBegin(eka.types.mg* @in) {
+	internal static unsafe char* GetPathBegin(eka.types.wstring_t* @in) {
 		return *(char**)@in;
 	}
 	internal static unsafe void FreeHeldNode(std._Alloc_construct_ptr_List_node_wstr_pair* self) {
@@ -255,7 +255,7 @@ internal partial class Module1
 		float maxLoadFactor = *(float*)self;
 		return (uint)Math.Ceiling((float)((float)_For_size / maxLoadFactor));
 	}
-	internal static unsafe uint GetBucketIndex(std._Hash_wstring_t_wstring_t* self, eka.types.mg* _Keyval) {
+	internal static unsafe uint GetBucketIndex(std._Hash_wstring_t_wstring_t* self, eka.types.wstring_t* _Keyval) {
 		uint hash = ComputeHash(_Keyval);
 		return (uint)*(int*)((nint)self + 24) & hash;
 	}
@@ -291,7 +291,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyNodeProxy(std._List_val_wstr_pair* self) {
 	}
-	internal static unsafe int ComparePaths(eka.types.mg* left, eka.types.mg* right) {
+	internal static unsafe int ComparePaths(eka.types.wstring_t* left, eka.types.wstring_t* right) {
 		return ComparePathStrings(left, right);
 	}
 	internal static unsafe std._Compressed_pair_equal_to_wstring_t* ConstructEqualityPair(std._Compressed_pair_equal_to_wstring_t* self, std._Zero_then_variadic_args_t tag, float* maxLoadFactor) {
@@ -301,7 +301,7 @@ internal partial class Module1
 	internal static unsafe std.allocator_List_node_wstr_pair* RebindNodeAllocator(std.allocator_List_node_wstr_pair* self, std.allocator_wstr_pair* source) {
 		return self;
 	}
-	internal static unsafe uint GetPathLength(eka.types.mg* path) {
+	internal static unsafe uint GetPathLength(eka.types.wstring_t* path) {
 		return (uint)(*(int*)((nint)path + 4) << 1 >> 1);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -311,10 +311,10 @@ internal partial class Module1
 	internal static unsafe char** ForwardCharPointer(char** _Arg) {
 		return _Arg;
 	}
-	internal static unsafe eka.types.mg* GetKeyFromValue(std.pair_wstring_t_wstring_t* _Val) {
-		return (eka.types.mg*)_Val;
+	internal static unsafe eka.types.wstring_t* GetKeyFromValue(std.pair_wstring_t_wstring_t* _Val) {
+		return (eka.types.wstring_t*)_Val;
 	}
-	internal static unsafe uint HashKey(std._Uhash_compare_wstring_t* self, eka.types.mg* _Keyval) {
+	internal static unsafe uint HashKey(std._Uhash_compare_wstring_t* self, eka.types.wstring_t* _Keyval) {
 		return ComputeHash(_Keyval);
 	}
 	internal static unsafe std.allocator_List_node_wstr_pair* ForwardNodeAllocator(std.allocator_List_node_wstr_pair* _Arg) {
@@ -360,7 +360,7 @@ internal partial class Module1
 		return _Val;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool KeysDiffer(std._Uhash_compare_wstring_t* self, eka.types.mg* _Keyval1, eka.types.mg* _Keyval2) {
+	internal static unsafe bool KeysDiffer(std._Uhash_compare_wstring_t* self, eka.types.wstring_t* _Keyval1, eka.types.wstring_t* _Keyval2) {
 		return ComparePathStrings(_Keyval1, _Keyval2) != 0;
 	}
 	internal static unsafe void AllocateHeldNode(std._Alloc_construct_ptr_List_node_wstr_pair* self) {
@@ -385,14 +385,14 @@ internal partial class Module1
 	internal static unsafe std.equal_to_wstring_t* GetKeyEquality(std._Compressed_pair_equal_to_wstring_t* self) {
 		return (std.equal_to_wstring_t*)self;
 	}
-	internal static unsafe uint HashWithHasher(std.hash_wstring_t* self, eka.types.mg* s) {
+	internal static unsafe uint HashWithHasher(std.hash_wstring_t* self, eka.types.wstring_t* s) {
 		return ComputeHash(s);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool KeysEqual(std.equal_to_wstring_t* self, eka.types.mg* _Left, eka.types.mg* _Right) {
+	internal static unsafe bool KeysEqual(std.equal_to_wstring_t* self, eka.types.wstring_t* _Left, eka.types.wstring_t* _Right) {
 		return ComparePathStrings(_Left, _Right) == 0;
 	}
-	internal static unsafe int ComparePathsOrdered(eka.gp tag, eka.types.mg* left, eka.types.mg* right) {
+	internal static unsafe int ComparePathsOrdered(eka.gp tag, eka.types.wstring_t* left, eka.types.wstring_t* right) {
 		return ComparePathStrings(left, right);
 	}
 	internal static unsafe std.allocator_wstr_pair_it* RebindWordAllocator(std.allocator_wstr_pair_it* self, std.allocator_wstr_pair* source) {
@@ -415,13 +415,13 @@ internal partial class Module1
 	internal static bool IsSlash(char ch) {
 		return '/' == ch;
 	}
-	internal static unsafe eka.types.mg* TrimTrailingSeparator(eka.types.mg* path) {
+	internal static unsafe eka.types.wstring_t* TrimTrailingSeparator(eka.types.wstring_t* path) {
 		if (HasTrailingSeparator(path)) {
 			ResizePath(path, (uint)((*(int*)((nint)path + 4) << 1 >> 1) - 1));
 		}
 		return path;
 	}
-	internal static unsafe void ConstructValue(std.allocator_List_node_wstr_pair* allocator, std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.mg* value) {
+	internal static unsafe void ConstructValue(std.allocator_List_node_wstr_pair* allocator, std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.wstring_t* value) {
 		ConstructStringPair(_Ptr, key, value);
 	}
 	internal static unsafe std._List_iterator_wstr_pair* ForwardIterator(std._List_iterator_wstr_pair* _Arg) {
@@ -430,7 +430,7 @@ internal partial class Module1
 	internal static unsafe std._List_unchecked_iterator_wstr_pair* ForwardListIterator(std._List_unchecked_iterator_wstr_pair* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe uint ComputeHash(eka.types.mg* s) {
+	internal static unsafe uint ComputeHash(eka.types.wstring_t* s) {
 		uint byteLength = (uint)(*(int*)((nint)s + 4) << 1);
 		return MurmurHash(*(char**)s, byteLength, 3339675911u);
 	}
@@ -438,13 +438,13 @@ internal partial class Module1
 		*(char**)((nint)self + 4) = *(char**)((nint)self + 4) + n;
 		return self;
 	}
-	internal static unsafe char* GetCharAt(eka.types.mg* self, uint pos) {
+	internal static unsafe char* GetCharAt(eka.types.wstring_t* self, uint pos) {
 		return *(char**)self + pos;
 	}
-	internal static unsafe int ComparePathTo(eka.types.mg* self, eka.types.mg* other) {
+	internal static unsafe int ComparePathTo(eka.types.wstring_t* self, eka.types.wstring_t* other) {
 		return ComparePathStrings(self, other);
 	}
-	internal static unsafe int CopyPathTo(eka.types.mg* inPath, eka.types.mg* outPath) {
+	internal static unsafe int CopyPathTo(eka.types.wstring_t* inPath, eka.types.wstring_t* outPath) {
 		CopyPath(outPath, inPath);
 		return 0;
 	}
@@ -471,7 +471,7 @@ internal partial class Module1
 	internal static bool IsDriveSeparator([MarshalAs(UnmanagedType.U2)] char ch) {
 		return ':' == ch;
 	}
-	internal static unsafe int TruncatePath(eka.types.mg* path, uint size) {
+	internal static unsafe int TruncatePath(eka.types.wstring_t* path, uint size) {
 		return ResizePath(path, size);
 	}
 	internal static unsafe void* GetValueAddress(std.pair_wstring_t_wstring_t* _It) {
@@ -491,7 +491,7 @@ internal partial class Module1
 		return (int)(_Last - _First);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsPathEmpty(eka.types.mg* path) {
+	internal static unsafe bool IsPathEmpty(eka.types.wstring_t* path) {
 		char* data = *(char**)path;
 		return data == data + *(int*)((nint)path + 4);
 	}
@@ -516,18 +516,18 @@ internal partial class Module1
 		*(char**)self = _Right;
 		return self;
 	}
-	internal static unsafe eka.types.mg* AssignPath(eka.types.mg* self, eka.types.mg* other) {
+	internal static unsafe eka.types.wstring_t* AssignPath(eka.types.wstring_t* self, eka.types.wstring_t* other) {
 		return AssignPathCore(self, other);
 	}
-	internal static unsafe eka.types.mg* AssignPathCore(eka.types.mg* self, eka.types.mg* other) {
+	internal static unsafe eka.types.wstring_t* AssignPathCore(eka.types.wstring_t* self, eka.types.wstring_t* other) {
 		if (self != other) {
-			TidyString((eka.types.aau*)self, 0);
+			TidyString((eka.types.wstring_t_storage*)self, 0);
 			AssignAllocator((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)other + 12));
-			TakeContents((eka.types.aau*)self, (eka.types.aau*)other);
+			TakeContents((eka.types.wstring_t_storage*)self, (eka.types.wstring_t_storage*)other);
 		}
 		return self;
 	}
-	internal static unsafe void AssignBuffer(eka.types.aau* self, eka.types.aau* src) {
+	internal static unsafe void AssignBuffer(eka.types.wstring_t_storage* self, eka.types.wstring_t_storage* src) {
 		TidyString(self, 0);
 		AssignAllocator((eka.abi_v1_allocator*)((nint)self + 12), (eka.abi_v1_allocator*)((nint)src + 12));
 		TakeContents(self, src);
@@ -542,7 +542,7 @@ internal partial class Module1
 	internal static unsafe bool IsNameSeparator(eka.filesystem.detail.ir.NameSeparatorCompare* comparer, [MarshalAs(UnmanagedType.U2)] char ch) {
 		return IsPathSeparator(ch);
 	}
-	internal static unsafe void TidyString(eka.types.aau* self, int keep) {
+	internal static unsafe void TidyString(eka.types.wstring_t_storage* self, int keep) {
 		char* data = *(char**)self;
 		char* inplace = (char*)((nint)self + 16);
 		if (data != inplace) {
@@ -561,7 +561,7 @@ internal partial class Module1
 		*(int*)((nint)self + 4) = keep;
 		inplace[keep] = '\0';
 	}
-	internal static unsafe void TakeContents(eka.types.aau* self, eka.types.aau* other) {
+	internal static unsafe void TakeContents(eka.types.wstring_t_storage* self, eka.types.wstring_t_storage* other) {
 		char* data = *(char**)other;
 		char* otherInplace = (char*)((nint)other + 16);
 		uint size = (uint)*(int*)((nint)other + 4);
@@ -646,7 +646,7 @@ internal partial class Module1
 		std._List_node_wstr_pair* node = *(std._List_node_wstr_pair**)head;
 		while (node != head) {
 			std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
-			std._List_node_wstr_pair** bucketLow = bucketsBegin + GetBucketIndex(self, (eka.types.mg*)((nint)node + 8)) * 2u;
+			std._List_node_wstr_pair** bucketLow = bucketsBegin + GetBucketIndex(self, (eka.types.wstring_t*)((nint)node + 8)) * 2u;
 			std._List_node_wstr_pair** bucketHigh = bucketLow + 1;
 			if (*bucketLow == head) {
 				*bucketLow = node;
@@ -672,8 +672,8 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 		while (node != head) {
 			std._List_node_wstr_pair* next = *(std._List_node_wstr_pair**)node;
-			TidyString((eka.types.aau*)((nint)node + 40), 0);
-			TidyString((eka.types.aau*)((nint)node + 8), 0);
+			TidyString((eka.types.wstring_t_storage*)((nint)node + 40), 0);
+			TidyString((eka.types.wstring_t_storage*)((nint)node + 8), 0);
 			DeallocateNode((std.allocator_List_node_wstr_pair*)((nint)self + 4), node);
 			node = next;
 		}
@@ -684,15 +684,15 @@ internal partial class Module1
 			bucket++;
 		}
 	}
-	internal static unsafe void ConstructStringPair(std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.mg* value) {
-		eka.types.mg* first = (eka.types.mg*)_Ptr;
+	internal static unsafe void ConstructStringPair(std.pair_wstring_t_wstring_t* _Ptr, char** key, eka.types.wstring_t* value) {
+		eka.types.wstring_t* first = (eka.types.wstring_t*)_Ptr;
 		*(int*)first = (int)((nint)first + 16);
 		*(int*)((nint)first + 4) = 0;
 		*(int*)((nint)first + 8) = 7;
 		*(int*)((nint)first + 12) = 0;
 		*(char*)((nint)first + 16) = '\0';
 		Assign(first, *key, WideStringLength(*key));
-		eka.types.mg* second = (eka.types.mg*)((nint)_Ptr + 32);
+		eka.types.wstring_t* second = (eka.types.wstring_t*)((nint)_Ptr + 32);
 		*(int*)second = (int)((nint)second + 16);
 		*(int*)((nint)second + 4) = 0;
 		*(int*)((nint)second + 8) = 7;
@@ -715,7 +715,7 @@ internal partial class Module1
 		}
 		return nameEnd;
 	}
-	internal static unsafe int ResizePath(eka.types.mg* path, uint size) {
+	internal static unsafe int ResizePath(eka.types.wstring_t* path, uint size) {
 		uint oldSize = (uint)*(int*)((nint)path + 4);
 		if (size > oldSize) {
 			InsertChars(path, 0, size - oldSize, 0u, oldSize);
@@ -725,13 +725,13 @@ internal partial class Module1
 		}
 		return 0;
 	}
-	internal static unsafe void CopyPath(eka.types.mg* outPath, eka.types.mg* inPath) {
+	internal static unsafe void CopyPath(eka.types.wstring_t* outPath, eka.types.wstring_t* inPath) {
 		if (outPath != inPath) {
 			Assign(outPath, *(char**)inPath, (uint)*(int*)((nint)inPath + 4));
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasTrailingSeparator(eka.types.mg* path) {
+	internal static unsafe bool HasTrailingSeparator(eka.types.wstring_t* path) {
 		uint size = (uint)*(int*)((nint)path + 4);
 		if (size == 0u) {
 			return false;
@@ -740,7 +740,7 @@ internal partial class Module1
 		char* last = begin + size - 1;
 		return IsPathSeparator(*last) && last > SkipRootName(begin, begin + size);
 	}
-	internal static unsafe eka.types.mg* RemoveFileName(eka.types.mg* path) {
+	internal static unsafe eka.types.wstring_t* RemoveFileName(eka.types.wstring_t* path) {
 		char* begin = *(char**)path;
 		char* end = begin + *(int*)((nint)path + 4);
 		char* root = SkipRootName(begin, end);

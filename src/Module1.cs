@@ -177,11 +177,11 @@ internal unsafe partial class Module1
         ListEmplace(a, *((uint *) a), _Val);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsNotNull(eka.uo * a)
+    internal static bool IsNotNull(eka.objptr_t_IUiStatistics * a)
     {
         return *((uint *) a) != 0;
     }
-    internal static zalsalio.statistics.IUiStatistics * ObjPtrArrow(eka.uo * a)
+    internal static zalsalio.statistics.IUiStatistics * ObjPtrArrow(eka.objptr_t_IUiStatistics * a)
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
     {
         return (zalsalio.ui.tray.ProductState *) *((uint *) a);
     }
-    internal static zalsalio.ui.IUiProvider * ObjPtrArrow(eka.ur * a)
+    internal static zalsalio.ui.IUiProvider * ObjPtrArrow(eka.objptr_t_IUiProvider * a)
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
@@ -310,13 +310,13 @@ internal unsafe partial class Module1
         Tidy(a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsNotEmpty(eka.types.ly * a)
+    internal static bool IsNotEmpty(eka.types.string_t * a)
     {
         return *((uint *) ((nint) a + 4)) != 0;
     }
-    internal static eka.types.ly * MoveAssign(eka.types.ly * a, eka.types.ly * other)
+    internal static eka.types.string_t * MoveAssign(eka.types.string_t * a, eka.types.string_t * other)
     {
-        MoveAssign((eka.types.aav *) a, (eka.types.aav *) other);
+        MoveAssign((eka.types.string_t_storage *) a, (eka.types.string_t_storage *) other);
         return a;
     }
     internal static eka.basic_string_view_wchar * InitView(eka.basic_string_view_wchar * a, char * data, uint size)
@@ -435,7 +435,7 @@ internal unsafe partial class Module1
     {
         return (std.allocator_FavoriteAccountData *) a;
     }
-    internal static zalsalio.statistics.IUiStatistics * PeekUiStatistics(eka.uo * a)
+    internal static zalsalio.statistics.IUiStatistics * PeekUiStatistics(eka.objptr_t_IUiStatistics * a)
     {
         return (zalsalio.statistics.IUiStatistics *) *((uint *) a);
     }
@@ -453,7 +453,7 @@ internal unsafe partial class Module1
     internal static void OrphanRange(std.vector_wstring * a, std.wstring * A_0, std.wstring * A_1)
     {
     }
-    internal static zalsalio.ui.IUiProvider * PeekUiProvider(eka.ur * a)
+    internal static zalsalio.ui.IUiProvider * PeekUiProvider(eka.objptr_t_IUiProvider * a)
     {
         return (zalsalio.ui.IUiProvider *) *((uint *) a);
     }
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
     {
         return a;
     }
-    internal static uint Capacity(eka.types.ly * a)
+    internal static uint Capacity(eka.types.string_t * a)
     {
         return *((uint *) ((nint) a + 8));
     }
@@ -741,11 +741,11 @@ internal unsafe partial class Module1
     {
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqual(eka.types.mg * a, g.bym * b)
+    internal static bool NotEqual(eka.types.wstring_t * a, g.bym * b)
     {
         return ComparePathStrings(a, (char*) b) != 0;
     }
-    internal static eka.detail.TraceStream2 * WriteString(eka.detail.TraceStream2 * os, eka.types.ly * str)
+    internal static eka.detail.TraceStream2 * WriteString(eka.detail.TraceStream2 * os, eka.types.string_t * str)
     {
         WritePaddedString(os, null, 0, *((uint *) str), *((uint *) ((nint) str + 4)));
         return os;
@@ -1071,7 +1071,7 @@ internal unsafe partial class Module1
         *(uint *) ((nint) a + 8) = 0;
         return a;
     }
-    internal static eka.types.ly * Assign(eka.types.ly * a, sbyte * s)
+    internal static eka.types.string_t * Assign(eka.types.string_t * a, sbyte * s)
     {
         sbyte * _Ptr = s;
         if (*(s) != 0)
@@ -1086,7 +1086,7 @@ internal unsafe partial class Module1
         TryAssign(a, s, (uint) _Count);
         return a;
     }
-    internal static eka.types.ly * Assign(eka.types.ly * a, eka.types.ly * str)
+    internal static eka.types.string_t * Assign(eka.types.string_t * a, eka.types.string_t * str)
     {
         TryAssign(a, (sbyte *) *((uint *) str), *((uint *) ((nint) str + 4)));
         return a;
@@ -1377,7 +1377,7 @@ internal unsafe partial class Module1
         }
         return a;
     }
-    internal static int ComparePathStrings(eka.types.mg * a, eka.types.mg * _Right)
+    internal static int ComparePathStrings(eka.types.wstring_t * a, eka.types.wstring_t * _Right)
     {
         char * _Left_ptr = (char *) *((uint *) a);
         char * _Left_end = _Left_ptr + *((uint *) ((nint) a + 4));
@@ -1417,11 +1417,11 @@ internal unsafe partial class Module1
         }
         return _Right_ptr != _Right_end ? -1 : 0;
     }
-    internal static int ComparePathStrings(eka.types.mg * a, char * s)
+    internal static int ComparePathStrings(eka.types.wstring_t * a, char * s)
     {
         byte * _View = stackalloc byte[8];
         InitView((eka.basic_string_view_wchar *) _View, s);
-        return ComparePathStrings(a, (eka.types.mg *) _View);
+        return ComparePathStrings(a, (eka.types.wstring_t *) _View);
     }
     internal static std.basic_string_char * Assign(std.basic_string_char * a, sbyte * _Ptr, uint _Count)
     {
@@ -1578,7 +1578,7 @@ internal unsafe partial class Module1
     {
         return HeapAlloc(GetProcessHeap(), 0u, size);
     }
-    internal static void FreeStringStorage(eka.types.aav * a, int A_1)
+    internal static void FreeStringStorage(eka.types.string_t_storage * a, int A_1)
     {
         uint _Data = *((uint *) a);
         if (_Data != 0 && _Data != (uint) ((nint) a + 16) && *((uint *) ((nint) a + 12)) == 0)
@@ -1587,7 +1587,7 @@ internal unsafe partial class Module1
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool TryAssign(eka.types.ly* a, sbyte* data, uint n)
+    internal static unsafe bool TryAssign(eka.types.string_t* a, sbyte* data, uint n)
     {
         sbyte* v2, v3;
         uint index = n;
@@ -1623,7 +1623,7 @@ internal unsafe partial class Module1
         *(sbyte*)((nint)v3 + (int)index) = 0;
         if (!(*(sbyte**)a == v3))
         {
-            FreeStringStorage((eka.types.aav*)a, 0);
+            FreeStringStorage((eka.types.string_t_storage*)a, 0);
             *(uint*)((nint)a + 0x8) = (uint)index;
             *(sbyte**)a = v3;
         }
@@ -1631,7 +1631,7 @@ internal unsafe partial class Module1
         return true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static void MoveAssign(eka.types.aav * a, eka.types.aav * other)
+    internal static void MoveAssign(eka.types.string_t_storage * a, eka.types.string_t_storage * other)
     {
         if (a == other)
         {

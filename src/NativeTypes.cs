@@ -319,17 +319,17 @@ namespace eka
         internal struct int_3 { }
         internal struct int_2 { }
         internal struct int_1 { }
-        internal struct gn { }
+        internal struct int_0 { }
     }
-    internal struct mr { }
+    internal struct objptr_t_ITracer { }
     namespace optional_detail
     {
-        internal struct bph { }
-        internal struct bpi { }
-        internal struct bpj { }
-        internal struct bpq { }
-        internal struct bps { }
-        internal struct bpv { }
+        internal struct optional_base_FileChannelConfig { }
+        internal struct optional_base_RotationFileChannelConfig { }
+        internal struct optional_base_SystemLogChannelConfig { }
+        internal struct optional_storage_SystemLogChannelConfig { }
+        internal struct optional_storage_RotationFileChannelConfig { }
+        internal struct optional_storage_FileChannelConfig { }
     }
     internal struct property_bag { }
     namespace rtti
@@ -341,23 +341,23 @@ namespace eka
     internal struct source_location { }
     namespace stream
     {
-        internal struct ajn { }
+        internal struct wstring_t_stream { }
         namespace detail
         {
             internal struct ajm { }
         }
         internal struct format_options_t { }
     }
-    internal struct su { }
-    internal struct sw { }
+    internal struct ScopedModuleHandle { }
+    internal struct ScopedLibrary { }
     namespace text
     {
-        internal struct ajw { }
+        internal struct code_unit_sequence_char_4 { }
         namespace detail
         {
-            internal struct ccv { }
+            internal struct conversion_buffer { }
         }
-        internal struct sv { }
+        internal struct code_unit_sequence_wchar_2 { }
     }
     namespace trace
     {
@@ -370,14 +370,14 @@ namespace eka
     }
     namespace types
     {
-        internal struct aao { }
-        internal struct aau { }
-        internal struct aav { }
+        internal struct vector_t_module_information_storage { }
+        internal struct wstring_t_storage { }
+        internal struct string_t_storage { }
         internal struct ait { }
         internal struct ajv { }
         internal struct bpm { }
         internal struct bqo { }
-        internal struct cax { }
+        internal struct range_t_string_const_iterator { }
         internal struct cuv { }
         internal struct cvb { }
         internal struct cvc { }
@@ -388,14 +388,14 @@ namespace eka
         internal struct cvk { }
         internal struct cvn { }
         internal struct cvu { }
-        internal struct lj { }
-        internal struct lt { }
-        internal struct lu { }
-        internal struct ly { }
-        internal struct mg { }
+        internal struct vector_t_uint8 { }
+        internal struct vector_t_uint64 { }
+        internal struct vector_t_module_information { }
+        internal struct string_t { }
+        internal struct wstring_t { }
     }
-    internal struct uo { }
-    internal struct ur { }
+    internal struct objptr_t_IUiStatistics { }
+    internal struct objptr_t_IUiProvider { }
     internal struct wf { }
     internal struct wg { }
     namespace windows
@@ -420,7 +420,7 @@ namespace eka
     internal struct wy { }
     internal struct xe { }
     internal struct xf { }
-    internal struct xg { }
+    internal struct fixed_string_storage_36 { }
 }
 namespace g
 {

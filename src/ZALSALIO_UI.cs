@@ -7,18 +7,18 @@ using System.Security;
 internal unsafe partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool RangeIsEmpty(eka.types.mg* r)
+	internal unsafe static bool RangeIsEmpty(eka.types.wstring_t* r)
 	{
 		int begin = *(int*)r;
 		return begin == *(int*)((byte*)r + 4) * 2 + begin;
 	}
 
-	internal unsafe static char* RangeEnd(eka.types.mg* c)
+	internal unsafe static char* RangeEnd(eka.types.wstring_t* c)
 	{
 		return *(char**)c + *(int*)((byte*)c + 4);
 	}
 
-	internal unsafe static char* RangeBegin(eka.types.mg* r)
+	internal unsafe static char* RangeBegin(eka.types.wstring_t* r)
 	{
 		return *(char**)r;
 	}
@@ -39,13 +39,13 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsRangeEmpty(eka.types.mg* r)
+	internal unsafe static bool IsRangeEmpty(eka.types.wstring_t* r)
 	{
 		int begin = *(int*)r;
 		return begin == *(int*)((byte*)r + 4) * 2 + begin;
 	}
 
-	internal unsafe static char* RangeData(eka.types.mg* c)
+	internal unsafe static char* RangeData(eka.types.wstring_t* c)
 	{
 		return *(char**)c;
 	}
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static eka.windows.system_result_t* GetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, eka.types.ly* name)
+	internal unsafe static eka.windows.system_result_t* GetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, eka.types.string_t* name)
 	{
 		uint bufferSize = 260u;
 		TryGetModuleFileName(self, module, 260u, name);
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal unsafe static eka.call_stack* ConstructCallStack(eka.call_stack* self, eka.types.lt* frames, eka.types.lu* modules)
+	internal unsafe static eka.call_stack* ConstructCallStack(eka.call_stack* self, eka.types.vector_t_uint64* frames, eka.types.vector_t_module_information* modules)
 	{
 		ConstructCallStackContext((eka.call_stack_context*)self, frames, modules);
 		return self;
@@ -285,10 +285,10 @@ internal unsafe partial class Module1
 	{
 		// Each vector is cleared, then swapped with the source's, which is left empty.
 		*(int*)((byte*)self + 4) = *(int*)self;
-		SwapFrames((eka.types.lt*)self, (eka.types.lt*)other);
-		eka.types.lu* modules = (eka.types.lu*)((byte*)self + 16);
+		SwapFrames((eka.types.vector_t_uint64*)self, (eka.types.vector_t_uint64*)other);
+		eka.types.vector_t_module_information* modules = (eka.types.vector_t_module_information*)((byte*)self + 16);
 		ClearModules(modules);
-		SwapModules(modules, (eka.types.lu*)((byte*)other + 16));
+		SwapModules(modules, (eka.types.vector_t_module_information*)((byte*)other + 16));
 		return self;
 	}
 
@@ -452,13 +452,13 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static eka.su* InitEmpty(eka.su* self)
+	internal unsafe static eka.ScopedModuleHandle* InitEmpty(eka.ScopedModuleHandle* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static void CheckModuleHolder(eka.su* self)
+	internal unsafe static void CheckModuleHolder(eka.ScopedModuleHandle* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -481,9 +481,9 @@ internal unsafe partial class Module1
 		DestroyTree((std._Tree_val_CmdArgValue_wstring*)self, (std.allocator_Tree_node_CmdArgValue_wstring*)self);
 	}
 
-	internal unsafe static eka.types.ly* GetPrefix(eka.trace.PrefixTracer* self)
+	internal unsafe static eka.types.string_t* GetPrefix(eka.trace.PrefixTracer* self)
 	{
-		return (eka.types.ly*)((byte*)self + 12);
+		return (eka.types.string_t*)((byte*)self + 12);
 	}
 
 	internal unsafe static eka.ITracer* GetInnerTracer(eka.trace.PrefixTracer* self)
@@ -900,12 +900,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static zalsalio.ui.IUiProvider** AddressOf(eka.ur* self)
+	internal unsafe static zalsalio.ui.IUiProvider** AddressOf(eka.objptr_t_IUiProvider* self)
 	{
 		return (zalsalio.ui.IUiProvider**)self;
 	}
 
-	internal unsafe static eka.ur* InitEmpty(eka.ur* self)
+	internal unsafe static eka.objptr_t_IUiProvider* InitEmpty(eka.objptr_t_IUiProvider* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -1008,7 +1008,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static int GetModuleHolderValue(eka.su* self)
+	internal unsafe static int GetModuleHolderValue(eka.ScopedModuleHandle* self)
 	{
 		return ResetModuleHandle((eka.detail.ModuleHandleHolder*)self);
 	}
@@ -1029,19 +1029,19 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static eka.ITracer* GetTracer(eka.mr* self)
+	internal unsafe static eka.ITracer* GetTracer(eka.objptr_t_ITracer* self)
 	{
 		return *(eka.ITracer**)self;
 	}
 
-	internal unsafe static eka.ITracer* Detach(eka.mr* self)
+	internal unsafe static eka.ITracer* Detach(eka.objptr_t_ITracer* self)
 	{
 		eka.ITracer* result = *(eka.ITracer**)self;
 		*(int*)self = 0;
 		return result;
 	}
 
-	internal unsafe static eka.ITracer* PeekTracer(eka.mr* self)
+	internal unsafe static eka.ITracer* PeekTracer(eka.objptr_t_ITracer* self)
 	{
 		return *(eka.ITracer**)self;
 	}
@@ -1082,7 +1082,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void Reserve(eka.detail.fixed_string_buffer_36* self, uint n)
 	{
-		SetFixedStringSize((eka.xg*)self, n);
+		SetFixedStringSize((eka.fixed_string_storage_36*)self, n);
 	}
 
 	internal unsafe static uint GetInlineCapacity(eka.detail.fixed_string_buffer_36* self)
@@ -1105,17 +1105,17 @@ internal unsafe partial class Module1
 		return (sbyte*)self + _Pos;
 	}
 
-	internal unsafe static eka.module_information* ModulesEnd(eka.types.lu* self)
+	internal unsafe static eka.module_information* ModulesEnd(eka.types.vector_t_module_information* self)
 	{
 		return *(eka.module_information**)((byte*)self + 4);
 	}
 
-	internal unsafe static eka.module_information* ModulesBegin(eka.types.lu* self)
+	internal unsafe static eka.module_information* ModulesBegin(eka.types.vector_t_module_information* self)
 	{
 		return *(eka.module_information**)self;
 	}
 
-	internal unsafe static eka.types.lu* MoveAssign(eka.types.lu* self, eka.types.lu* x)
+	internal unsafe static eka.types.vector_t_module_information* MoveAssign(eka.types.vector_t_module_information* self, eka.types.vector_t_module_information* x)
 	{
 		// Clear, then swap with x, which is left empty.
 		ClearModules(self);
@@ -1123,9 +1123,9 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal unsafe static eka.types.lu* MoveModules(eka.types.lu* self, eka.types.lu* other)
+	internal unsafe static eka.types.vector_t_module_information* MoveModules(eka.types.vector_t_module_information* self, eka.types.vector_t_module_information* other)
 	{
-		MoveVector((eka.types.aao*)self, (eka.types.aao*)other);
+		MoveVector((eka.types.vector_t_module_information_storage*)self, (eka.types.vector_t_module_information_storage*)other);
 		return self;
 	}
 
@@ -1189,12 +1189,12 @@ internal unsafe partial class Module1
 
         return result;
     }
-    internal static void SetFixedStringSize(eka.xg* a, uint size)
+    internal static void SetFixedStringSize(eka.fixed_string_storage_36* a, uint size)
     {
         ((sbyte*)a)[(int)size] = 0;
         ((sbyte*)a)[36] = (sbyte)(36 - (int)size);
     }
-    internal static void SwapModules(eka.types.lu* a, eka.types.lu* other)
+    internal static void SwapModules(eka.types.vector_t_module_information* a, eka.types.vector_t_module_information* other)
     {
         SwapAllocator(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
         eka.module_information * b;
@@ -1209,7 +1209,7 @@ internal unsafe partial class Module1
         ((int*)(a))[2] = ((int*)(other))[2];
         ((int*)(other))[2] = (int)b;
     }
-    internal static void SwapFrames(eka.types.lt* a, eka.types.lt* other)
+    internal static void SwapFrames(eka.types.vector_t_uint64* a, eka.types.vector_t_uint64* other)
     {
         SwapAllocator(((eka.abi_v1_allocator*)((nint)a + 12)), ((eka.abi_v1_allocator*)((nint)other + 12)));
         ulong * b;
@@ -1344,13 +1344,13 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void ClearModules(eka.types.lu* self)
+	internal unsafe static void ClearModules(eka.types.vector_t_module_information* self)
 	{
 		// clear(): destroy each 80-byte module_information (its name string at +0), then last = first.
 		byte* first = *(byte**)self;
 		for (byte* module = first; module != *(byte**)((byte*)self + 4); module += 80)
 		{
-			BasicStringDestroy((eka.types.ly*)module);
+			BasicStringDestroy((eka.types.string_t*)module);
 		}
 		*(int*)((byte*)self + 4) = (int)first;
 	}
@@ -1359,23 +1359,23 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal unsafe static eka.call_stack_context* ConstructCallStackContext(eka.call_stack_context* self, eka.types.lt* frames, eka.types.lu* modules)
+	internal unsafe static eka.call_stack_context* ConstructCallStackContext(eka.call_stack_context* self, eka.types.vector_t_uint64* frames, eka.types.vector_t_module_information* modules)
 	{
 		// Moves both vectors in: each member starts empty with the default allocator (+12) and swaps with its source.
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 		*(int*)((byte*)self + 12) = 0;
-		SwapFrames((eka.types.lt*)self, frames);
+		SwapFrames((eka.types.vector_t_uint64*)self, frames);
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
 		*(int*)((byte*)self + 24) = 0;
 		*(int*)((byte*)self + 28) = 0;
-		SwapModules((eka.types.lu*)((byte*)self + 16), modules);
+		SwapModules((eka.types.vector_t_module_information*)((byte*)self + 16), modules);
 		return self;
 	}
 
-	internal unsafe static eka.windows.system_result_t* TryGetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, uint size, eka.types.ly* name)
+	internal unsafe static eka.windows.system_result_t* TryGetModuleFileName(eka.windows.system_result_t* self, HINSTANCE__* module, uint size, eka.types.string_t* name)
 	{
 		char* buffer = (char*)@new(size * 2u);
 		uint length = GetModuleFileNameW(module, buffer, size);
@@ -1505,7 +1505,7 @@ internal unsafe partial class Module1
 			throw new InvalidOperationException("string too long");
 		}
 		memmove(self, data, size);
-		SetFixedStringSize((eka.xg*)self, size);
+		SetFixedStringSize((eka.fixed_string_storage_36*)self, size);
 		return self;
 	}
 
@@ -1569,7 +1569,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal unsafe static void MoveVector(eka.types.aao* self, eka.types.aao* other)
+	internal unsafe static void MoveVector(eka.types.vector_t_module_information_storage* self, eka.types.vector_t_module_information_storage* other)
 	{
 		AssignAllocator((eka.abi_v1_allocator*)((byte*)self + 12), (eka.abi_v1_allocator*)((byte*)other + 12));
 		*(int*)self = *(int*)other;

@@ -36,15 +36,15 @@ static unsafe class Native
     }
 
     /// <summary>An empty eka wide string: data +0 (its 8-char inline buffer at +16), size +4, capacity +8, allocator +12.</summary>
-    public static eka.types.mg* EkaString()
+    public static eka.types.wstring_t* EkaString()
     {
         byte* s = Alloc(32);
         *(int*)s = (int)(s + 16);
         *(int*)(s + 8) = 7;
-        return (eka.types.mg*)s;
+        return (eka.types.wstring_t*)s;
     }
 
-    public static string ReadEkaString(eka.types.mg* s) => new string(*(char**)s, 0, *(int*)((byte*)s + 4));
+    public static string ReadEkaString(eka.types.wstring_t* s) => new string(*(char**)s, 0, *(int*)((byte*)s + 4));
 
     public static char* Chars(string text) => (char*)Marshal.StringToHGlobalUni(text);
 }

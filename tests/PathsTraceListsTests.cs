@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class PathsTraceListsTests
 {
-    static eka.types.mg* Path(string text)
+    static eka.types.wstring_t* Path(string text)
     {
         var s = Native.EkaString();
         Module1.Assign(s, Native.Chars(text), (uint)text.Length);

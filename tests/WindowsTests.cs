@@ -187,7 +187,7 @@ public unsafe class WindowsTests
     static string ModuleFileName(HINSTANCE__* module, eka.windows.system_result_t* result)
     {
         byte* name = NarrowString();
-        Module1.GetModuleFileName(result, module, (eka.types.ly*)name);
+        Module1.GetModuleFileName(result, module, (eka.types.string_t*)name);
         return new string(*(sbyte**)name, 0, *(int*)(name + 4), Encoding.UTF8);
     }
 

@@ -59,15 +59,15 @@ internal partial class Module1
         return (eka.stream.format_options_t*)((nint)a + 0x4);
     }
 
-    internal static unsafe eka.types.ly* mrr(eka.stream.ajf* a)
+    internal static unsafe eka.types.string_t* mrr(eka.stream.ajf* a)
     {
-        eka.types.ly* retval = *(eka.types.ly**)a;
+        eka.types.string_t* retval = *(eka.types.string_t**)a;
         return retval;
     }
 
-    internal static unsafe eka.stream.ajf* mrs(eka.stream.ajf* a, eka.types.ly* buffer)
+    internal static unsafe eka.stream.ajf* mrs(eka.stream.ajf* a, eka.types.string_t* buffer)
     {
-        *(eka.types.ly**)a = buffer;
+        *(eka.types.string_t**)a = buffer;
         *(uint*)((nint)a + 0x4 + 0x0) = 0;
         *(int*)((nint)a + 0x4 + 0x4) = 10;
         *(int*)((nint)a + 0x4 + 0x8) = -1;
@@ -83,7 +83,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool mru(eka.types.lu* a, uint n)
+    internal static unsafe bool mru(eka.types.vector_t_module_information* a, uint n)
     {
         bool retval;
         if (n > 53687091)
@@ -107,7 +107,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool mrv(eka.types.lt* a, uint n)
+    internal static unsafe bool mrv(eka.types.vector_t_uint64* a, uint n)
     {
         bool retval;
         if (n > 0x1fffffff)
@@ -437,7 +437,7 @@ internal partial class Module1
         *(int*)((nint)a + 0x80) = *(int*)((nint)a + 0x80) + 1;
     }
 
-    internal static unsafe sbyte* pnt(eka.xg* a)
+    internal static unsafe sbyte* pnt(eka.fixed_string_storage_36* a)
     {
         return (sbyte*)a;
     }
@@ -578,7 +578,7 @@ internal partial class Module1
 
     internal static unsafe std.cmd* mva(std.cmd* a, std._Zero_then_variadic_args_t A_0)
     {
-        *(eka.mr**)a = null;
+        *(eka.objptr_t_ITracer**)a = null;
         *(std._Compressed_pair_Tree_val_uint_shared_ptr**)((nint)a + 0x4) = null;
         return a;
     }
@@ -624,16 +624,16 @@ internal partial class Module1
 
     internal static unsafe eka.stream.ajf* mvo(eka.stream.ajf* os, eka.lv* arg)
     {
-        nge(*(eka.types.ly**)os, (eka.stream.format_options_t*)((nint)os + 0x4), (eka.detail.fixed_string_buffer_36*)arg);
+        nge(*(eka.types.string_t**)os, (eka.stream.format_options_t*)((nint)os + 0x4), (eka.detail.fixed_string_buffer_36*)arg);
         return os;
     }
 
-    internal static unsafe uint mvp(eka.types.ly* os, eka.stream.format_options_t* options, sbyte* str)
+    internal static unsafe uint mvp(eka.types.string_t* os, eka.stream.format_options_t* options, sbyte* str)
     {
         return ngf(os, options, str);
     }
 
-    internal static unsafe uint mvp(eka.types.ly* os, eka.stream.format_options_t* options, uint value)
+    internal static unsafe uint mvp(eka.types.string_t* os, eka.stream.format_options_t* options, uint value)
     {
         int v3 = *(int*)((nint)options + 0x4);
         uint retval = ngg(os, options, value, (uint)v3, 0, 0u);
@@ -731,7 +731,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe eka.mr* mjq(eka.mr* a, eka.attach_ref_t __unnamed000, eka.ITracer* p)
+    internal static unsafe eka.objptr_t_ITracer* mjq(eka.objptr_t_ITracer* a, eka.attach_ref_t __unnamed000, eka.ITracer* p)
     {
         *(eka.ITracer**)a = p;
         return a;
@@ -742,7 +742,7 @@ internal partial class Module1
         return *(char**)r;
     }
 
-    internal static unsafe eka.ur* kou(eka.ur* a, eka.attach_ref_t __unnamed000, zalsalio.ui.IUiProvider* p)
+    internal static unsafe eka.objptr_t_IUiProvider* kou(eka.objptr_t_IUiProvider* a, eka.attach_ref_t __unnamed000, zalsalio.ui.IUiProvider* p)
     {
         *(zalsalio.ui.IUiProvider**)a = p;
         return a;
@@ -860,7 +860,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe eka.types.ly* mxa(eka.types.ly* a, sbyte* first, sbyte* last)
+    internal static unsafe eka.types.string_t* mxa(eka.types.string_t* a, sbyte* first, sbyte* last)
     {
         std.forward_iterator_tag v3 = default;
         ngx(a, first, last, v3);
@@ -875,12 +875,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe eka.mr* mxd(eka.mr* _Arg)
+    internal static unsafe eka.objptr_t_ITracer* mxd(eka.objptr_t_ITracer* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe eka.types.ly* mxe(eka.types.ly* _Arg)
+    internal static unsafe eka.types.string_t* mxe(eka.types.string_t* _Arg)
     {
         return _Arg;
     }
@@ -906,7 +906,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe eka.mr* mle(eka.mr* a, eka.attach_ref_t __unnamed000, eka.detail.TracerObject* p)
+    internal static unsafe eka.objptr_t_ITracer* mle(eka.objptr_t_ITracer* a, eka.attach_ref_t __unnamed000, eka.detail.TracerObject* p)
     {
         *(eka.detail.TracerObject**)a = p;
         return a;
@@ -944,7 +944,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe eka.uo* koe(eka.uo* a, eka.attach_ref_t __unnamed000, zalsalio.statistics.IUiStatistics* p)
+    internal static unsafe eka.objptr_t_IUiStatistics* koe(eka.objptr_t_IUiStatistics* a, eka.attach_ref_t __unnamed000, zalsalio.statistics.IUiStatistics* p)
     {
         *(zalsalio.statistics.IUiStatistics**)a = p;
         return a;

@@ -3,13 +3,13 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static eka.types.lt* lyv(eka.types.lt* a, eka.types.lt* x)
+    internal static eka.types.vector_t_uint64* lyv(eka.types.vector_t_uint64* a, eka.types.vector_t_uint64* x)
     {
         ((int*)a)[1] = ((int*)a)[0];
         SwapFrames(a, x);
         return a;
     }
-    internal static eka.types.lt* lyw(eka.types.lt* a, eka.types.lt* other)
+    internal static eka.types.vector_t_uint64* lyw(eka.types.vector_t_uint64* a, eka.types.vector_t_uint64* other)
     {
         mce(((eka.types.aap*)(a)), ((eka.types.aap*)(other)));
         return a;
@@ -351,53 +351,53 @@ internal unsafe partial class Module1
         eka.ITracer * old_value = result;
         return old_value;
     }
-    internal static void mbt(eka.mr* a, eka.mr* other)
+    internal static void mbt(eka.objptr_t_ITracer* a, eka.objptr_t_ITracer* other)
     {
         eka.ITracer * b = ((eka.ITracer*)(((int*)(a))[0]));
         ((int*)(a))[0] = ((int*)(other))[0];
         ((int*)(other))[0] = (int)b;
     }
-    internal static eka.ITracer* mbu(eka.mr* a)
+    internal static eka.ITracer* mbu(eka.objptr_t_ITracer* a)
     {
         return ((eka.ITracer*)(((int*)(a))[0]));
     }
-    internal static uint mbw(eka.xg* a)
+    internal static uint mbw(eka.fixed_string_storage_36* a)
     {
         uint result = 36U;
         return result;
     }
-    internal static sbyte* mbx(eka.xg* a)
+    internal static sbyte* mbx(eka.fixed_string_storage_36* a)
     {
         return ((sbyte*)((nint)a - ((byte*)a)[36] + 36));
     }
-    internal static sbyte* mby(eka.xg* a)
+    internal static sbyte* mby(eka.fixed_string_storage_36* a)
     {
         return ((sbyte*)(a));
     }
-    internal static uint mcb(eka.types.lu* a)
+    internal static uint mcb(eka.types.vector_t_module_information* a)
     {
         uint result = checked((uint)((((int)((((nint)((((int*)(a))[2])) - ((nint)((((int*)(a))[0])))))))) / 80));
         return result;
     }
-    internal static uint mcc(eka.types.lu* a)
+    internal static uint mcc(eka.types.vector_t_module_information* a)
     {
         uint result = 53687091U;
         return result;
     }
-    internal static void mcd(eka.types.lu* a)
+    internal static void mcd(eka.types.vector_t_module_information* a)
     {
     }
-    internal static uint mcg(eka.types.lt* a)
+    internal static uint mcg(eka.types.vector_t_uint64* a)
     {
         uint result = checked((uint)(((int)((((int*)(a))[2])) - ((int)((((int*)(a))[0])))) >> 3));
         return result;
     }
-    internal static uint mch(eka.types.lt* a)
+    internal static uint mch(eka.types.vector_t_uint64* a)
     {
         uint result = 536870911U;
         return result;
     }
-    internal static void mci(eka.types.lt* a)
+    internal static void mci(eka.types.vector_t_uint64* a)
     {
     }
     internal static uint mcl(eka.detail.cly* a)
@@ -576,7 +576,7 @@ internal unsafe partial class Module1
     {
         return ((std.acy*)(a));
     }
-    internal static uint mew(eka.xg* a)
+    internal static uint mew(eka.fixed_string_storage_36* a)
     {
         uint result = 36U - ((byte*)a)[36];
         return result;
@@ -586,7 +586,7 @@ internal unsafe partial class Module1
         uint result = 36U;
         return result;
     }
-    internal static void mez(eka.types.aao* a)
+    internal static void mez(eka.types.vector_t_module_information_storage* a)
     {
         ((int*)a)[0] = 0;
         ((int*)a)[1] = 0;
@@ -743,7 +743,7 @@ internal unsafe partial class Module1
         ((int*)(b))[0] = ((int*)(a))[0];
         return b;
     }
-    internal static uint mgj(eka.xg* a)
+    internal static uint mgj(eka.fixed_string_storage_36* a)
     {
         uint result = ((byte*)a)[36];
         return result;

@@ -208,13 +208,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe eka.sw* NullConstruct(eka.sw* library)
+    internal static unsafe eka.ScopedLibrary* NullConstruct(eka.ScopedLibrary* library)
     {
         *(int*)library = 0;
         return library;
     }
 
-    internal static unsafe void LibraryDestroy(eka.sw* library)
+    internal static unsafe void LibraryDestroy(eka.ScopedLibrary* library)
     {
         ScopedLibraryDestroy((eka.detail.ScopedLibraryHandle*)library);
     }
@@ -376,32 +376,32 @@ internal partial class Module1
 
     internal static unsafe void OptionalDestroy(eka.optional_FileChannelConfig* optional)
     {
-        FileChannelOptionalDestroy((eka.optional_detail.bpv*)optional);
+        FileChannelOptionalDestroy((eka.optional_detail.optional_storage_FileChannelConfig*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.optional_RotationFileChannelConfig* optional)
     {
-        RotationFileChannelOptionalDestroy((eka.optional_detail.bps*)optional);
+        RotationFileChannelOptionalDestroy((eka.optional_detail.optional_storage_RotationFileChannelConfig*)optional);
     }
 
     internal static unsafe void OptionalDestroy(eka.optional_SystemLogChannelConfig* optional)
     {
-        SystemLogChannelOptionalReset((eka.optional_detail.bpq*)optional);
+        SystemLogChannelOptionalReset((eka.optional_detail.optional_storage_SystemLogChannelConfig*)optional);
     }
 
-    internal static unsafe void OptionalDestroy(eka.optional_detail.bph* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_detail.optional_base_FileChannelConfig* optional)
     {
-        FileChannelOptionalDestroy((eka.optional_detail.bpv*)optional);
+        FileChannelOptionalDestroy((eka.optional_detail.optional_storage_FileChannelConfig*)optional);
     }
 
-    internal static unsafe void OptionalDestroy(eka.optional_detail.bpi* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_detail.optional_base_RotationFileChannelConfig* optional)
     {
-        RotationFileChannelOptionalDestroy((eka.optional_detail.bps*)optional);
+        RotationFileChannelOptionalDestroy((eka.optional_detail.optional_storage_RotationFileChannelConfig*)optional);
     }
 
-    internal static unsafe void OptionalDestroy(eka.optional_detail.bpj* optional)
+    internal static unsafe void OptionalDestroy(eka.optional_detail.optional_base_SystemLogChannelConfig* optional)
     {
-        SystemLogChannelOptionalReset((eka.optional_detail.bpq*)optional);
+        SystemLogChannelOptionalReset((eka.optional_detail.optional_storage_SystemLogChannelConfig*)optional);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -410,11 +410,11 @@ internal partial class Module1
         return *(int*)library != 0;
     }
 
-    internal static unsafe void SystemLogChannelOptionalReset(eka.optional_detail.bpq* optional)
+    internal static unsafe void SystemLogChannelOptionalReset(eka.optional_detail.optional_storage_SystemLogChannelConfig* optional)
     {
         if (*(byte*)((nint)optional + 44) != 0)
         {
-            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.string_t*)((nint)optional + 8));
         }
     }
 
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe void* SystemLogChannelConfigDelete(app_core.tracer_controller.SystemLogChannelConfig* config, uint flags)
     {
-        BasicStringDestroy((eka.types.ly*)((nint)config + 8));
+        BasicStringDestroy((eka.types.string_t*)((nint)config + 8));
         if ((flags & 1u) != 0u)
         {
             delete((void*)config, 44u);
@@ -526,7 +526,7 @@ internal partial class Module1
 
     internal static unsafe void SystemLogChannelConfigDestroy(app_core.tracer_controller.SystemLogChannelConfig* config)
     {
-        BasicStringDestroy((eka.types.ly*)((nint)config + 8));
+        BasicStringDestroy((eka.types.string_t*)((nint)config + 8));
     }
 
     internal static unsafe void ConnectionBodyUnlock(boost.signals2.detail.connection_body_void_uint_int* body)
@@ -574,7 +574,7 @@ internal partial class Module1
         return (app_core.tracer_controller.FileChannelConfig*)optional;
     }
 
-    internal static unsafe void OptionalAssign(eka.optional_detail.bph* optional, app_core.tracer_controller.FileChannelConfig* x)
+    internal static unsafe void OptionalAssign(eka.optional_detail.optional_base_FileChannelConfig* optional, app_core.tracer_controller.FileChannelConfig* x)
     {
         FileChannelConfigAssign((app_core.tracer_controller.FileChannelConfig*)optional, x);
     }
@@ -1090,7 +1090,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void BasicStringDestroy(eka.types.ly* text)
+    internal static unsafe void BasicStringDestroy(eka.types.string_t* text)
     {
         // ~basic_string_t: data +0, inline buffer +16, abi_v1_allocator (IAllocator*) +12;
         // without an allocator the process heap, else IAllocator::Free (slot 5) and IObject::Release (slot 1).
@@ -1160,22 +1160,22 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void RotationFileChannelOptionalDestroy(eka.optional_detail.bps* optional)
+    internal static unsafe void RotationFileChannelOptionalDestroy(eka.optional_detail.optional_storage_RotationFileChannelConfig* optional)
     {
         // optional<RotationFileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +52.
         if (*(byte*)((nint)optional + 52) != 0)
         {
-            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.string_t*)((nint)optional + 8));
             *(byte*)((nint)optional + 52) = 0;
         }
     }
 
-    internal static unsafe void FileChannelOptionalDestroy(eka.optional_detail.bpv* optional)
+    internal static unsafe void FileChannelOptionalDestroy(eka.optional_detail.optional_storage_FileChannelConfig* optional)
     {
         // optional<FileChannelConfig> destroy: value at +0 (string at +8), engaged flag at +44.
         if (*(byte*)((nint)optional + 44) != 0)
         {
-            BasicStringDestroy((eka.types.ly*)((nint)optional + 8));
+            BasicStringDestroy((eka.types.string_t*)((nint)optional + 8));
             *(byte*)((nint)optional + 44) = 0;
         }
     }
@@ -1185,7 +1185,7 @@ internal partial class Module1
         // FileChannelConfig::operator=: +0, +4, string at +8, +40.
         *(int*)config = *(int*)other;
         *(int*)((nint)config + 4) = *(int*)((nint)other + 4);
-        MoveAssign((eka.types.ly*)((nint)config + 8), (eka.types.ly*)((nint)other + 8));
+        MoveAssign((eka.types.string_t*)((nint)config + 8), (eka.types.string_t*)((nint)other + 8));
         *(int*)((nint)config + 40) = *(int*)((nint)other + 40);
         return config;
     }

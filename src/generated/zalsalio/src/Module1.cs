@@ -353,64 +353,64 @@ internal unsafe partial class Module1
         return (eka.objptr_t_IObject**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.ly* ftx(eka.types.variant_t* v)
+    internal static unsafe eka.types.string_t* ftx(eka.types.variant_t* v)
     {
-        return (eka.types.ly*)((nint)v + 8);
+        return (eka.types.string_t*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.ly* phz(eka.types.variant_t* v)
+    internal static unsafe eka.types.string_t* phz(eka.types.variant_t* v)
     {
-        return (eka.types.ly*)((nint)v + 8);
+        return (eka.types.string_t*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.ly** fty(eka.types.variant_t* v)
+    internal static unsafe eka.types.string_t** fty(eka.types.variant_t* v)
     {
-        return (eka.types.ly**)((nint)v + 8);
+        return (eka.types.string_t**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.ly** pia(eka.types.variant_t* v)
+    internal static unsafe eka.types.string_t** pia(eka.types.variant_t* v)
     {
-        return (eka.types.ly**)((nint)v + 8);
+        return (eka.types.string_t**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.mg* ftz(eka.types.variant_t* v)
+    internal static unsafe eka.types.wstring_t* ftz(eka.types.variant_t* v)
     {
-        return (eka.types.mg*)((nint)v + 8);
+        return (eka.types.wstring_t*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.mg* pib(eka.types.variant_t* v)
+    internal static unsafe eka.types.wstring_t* pib(eka.types.variant_t* v)
     {
-        return (eka.types.mg*)((nint)v + 8);
+        return (eka.types.wstring_t*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.mg** fua(eka.types.variant_t* v)
+    internal static unsafe eka.types.wstring_t** fua(eka.types.variant_t* v)
     {
-        return (eka.types.mg**)((nint)v + 8);
+        return (eka.types.wstring_t**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.mg** pic(eka.types.variant_t* v)
+    internal static unsafe eka.types.wstring_t** pic(eka.types.variant_t* v)
     {
-        return (eka.types.mg**)((nint)v + 8);
+        return (eka.types.wstring_t**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.lj* fub(eka.types.variant_t* v)
+    internal static unsafe eka.types.vector_t_uint8* fub(eka.types.variant_t* v)
     {
-        return (eka.types.lj*)((nint)v + 8);
+        return (eka.types.vector_t_uint8*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.lj* pid(eka.types.variant_t* v)
+    internal static unsafe eka.types.vector_t_uint8* pid(eka.types.variant_t* v)
     {
-        return (eka.types.lj*)((nint)v + 8);
+        return (eka.types.vector_t_uint8*)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.lj** fuc(eka.types.variant_t* v)
+    internal static unsafe eka.types.vector_t_uint8** fuc(eka.types.variant_t* v)
     {
-        return (eka.types.lj**)((nint)v + 8);
+        return (eka.types.vector_t_uint8**)((nint)v + 8);
     }
 
-    internal static unsafe eka.types.lj** pie(eka.types.variant_t* v)
+    internal static unsafe eka.types.vector_t_uint8** pie(eka.types.variant_t* v)
     {
-        return (eka.types.lj**)((nint)v + 8);
+        return (eka.types.vector_t_uint8**)((nint)v + 8);
     }
 
     internal static unsafe eka.types.sh* fud(eka.types.variant_t* v)
@@ -685,33 +685,33 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool fxg(eka.wn* a, void* from, void* to)
     {
-        gyx((eka.types.ly*)to, (eka.types.ly*)from);
+        gyx((eka.types.string_t*)to, (eka.types.string_t*)from);
         *(int*)((nint)to + 32) = *(int*)((nint)from + 32);
         return true;
     }
 
     internal static unsafe void fxh(eka.wn* a, void* from, void* to)
     {
-        gew((eka.types.ly*)to, (eka.types.ly*)from);
+        gew((eka.types.string_t*)to, (eka.types.string_t*)from);
         *(int*)((nint)to + 32) = *(int*)((nint)from + 32);
     }
 
     internal static unsafe void fxi(eka.wn* a, void* obj)
     {
-        BasicStringDestroy((eka.types.ly*)obj);
+        BasicStringDestroy((eka.types.string_t*)obj);
     }
 
-    internal static unsafe eka.ITracer** fxm(eka.mr* a)
+    internal static unsafe eka.ITracer** fxm(eka.objptr_t_ITracer* a)
     {
         return (eka.ITracer**)a;
     }
 
-    internal static unsafe eka.ITracer* fxn(eka.mr* a)
+    internal static unsafe eka.ITracer* fxn(eka.objptr_t_ITracer* a)
     {
         return (eka.ITracer*)(*(int*)a);
     }
 
-    internal static unsafe eka.mr* fxp(eka.mr* a)
+    internal static unsafe eka.objptr_t_ITracer* fxp(eka.objptr_t_ITracer* a)
     {
         *(int*)a = 0;
         return a;
@@ -794,22 +794,22 @@ internal unsafe partial class Module1
         return (eka.xf*)(*(int*)a);
     }
 
-    internal static unsafe eka.module_information* fyg(eka.types.lu* a)
+    internal static unsafe eka.module_information* fyg(eka.types.vector_t_module_information* a)
     {
         return (eka.module_information*)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe eka.module_information* fyh(eka.types.lu* a)
+    internal static unsafe eka.module_information* fyh(eka.types.vector_t_module_information* a)
     {
         return (eka.module_information*)(*(int*)a);
     }
 
-    internal static unsafe ulong* fyj(eka.types.lt* a)
+    internal static unsafe ulong* fyj(eka.types.vector_t_uint64* a)
     {
         return (ulong*)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe ulong* fyk(eka.types.lt* a)
+    internal static unsafe ulong* fyk(eka.types.vector_t_uint64* a)
     {
         return (ulong*)(*(int*)a);
     }
@@ -914,27 +914,27 @@ internal unsafe partial class Module1
         return (int)a;
     }
 
-    internal static unsafe uint fzi(eka.types.lj* a)
+    internal static unsafe uint fzi(eka.types.vector_t_uint8* a)
     {
         return (uint)(*(int*)((nint)a + 4) - *(int*)a);
     }
 
-    internal static unsafe byte* fzj(eka.types.lj* a)
+    internal static unsafe byte* fzj(eka.types.vector_t_uint8* a)
     {
         return (byte*)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe byte* fzk(eka.types.lj* a)
+    internal static unsafe byte* fzk(eka.types.vector_t_uint8* a)
     {
         return (byte*)(*(int*)a);
     }
 
-    internal static unsafe byte* pim(eka.types.lj* a)
+    internal static unsafe byte* pim(eka.types.vector_t_uint8* a)
     {
         return (byte*)(*(int*)a);
     }
 
-    internal static unsafe eka.abi_v1_allocator* fzl(eka.types.lj* a)
+    internal static unsafe eka.abi_v1_allocator* fzl(eka.types.vector_t_uint8* a)
     {
         return (eka.abi_v1_allocator*)((nint)a + 12);
     }
@@ -982,37 +982,37 @@ internal unsafe partial class Module1
         gec(a);
     }
 
-    internal static unsafe char* fzx(eka.types.mg* a)
+    internal static unsafe char* fzx(eka.types.wstring_t* a)
     {
         return (char*)(*(int*)a);
     }
 
-    internal static unsafe eka.types.mg* fzy(eka.types.mg* a, char* s)
+    internal static unsafe eka.types.wstring_t* fzy(eka.types.wstring_t* a, char* s)
     {
         gep(a, s, WideStringLength(s));
         return a;
     }
 
-    internal static unsafe eka.types.mg* fzy(eka.types.mg* a, eka.types.mg* str)
+    internal static unsafe eka.types.wstring_t* fzy(eka.types.wstring_t* a, eka.types.wstring_t* str)
     {
         gep(a, (char*)(*(int*)str), (uint)(*(int*)((nint)str + 4)));
         return a;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool fzz(eka.types.mg* a)
+    internal static unsafe bool fzz(eka.types.wstring_t* a)
     {
         return *(int*)((nint)a + 4) == 0;
     }
 
-    internal static unsafe uint gaa(eka.types.mg* a)
+    internal static unsafe uint gaa(eka.types.wstring_t* a)
     {
         return (uint)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe eka.types.mg* pin(eka.types.mg* a, eka.types.mg* other)
+    internal static unsafe eka.types.wstring_t* pin(eka.types.wstring_t* a, eka.types.wstring_t* other)
     {
-        gel((eka.types.aau*)a, (eka.types.aau*)other);
+        gel((eka.types.wstring_t_storage*)a, (eka.types.wstring_t_storage*)other);
         return a;
     }
 
@@ -1123,14 +1123,14 @@ internal unsafe partial class Module1
 
     internal static unsafe zalsalio.bl.EntityTypeCount* gbe(zalsalio.bl.EntityTypeCount* a, zalsalio.bl.EntityTypeCount* A_0)
     {
-        gew((eka.types.ly*)a, (eka.types.ly*)A_0);
+        gew((eka.types.string_t*)a, (eka.types.string_t*)A_0);
         *(int*)((nint)a + 32) = *(int*)((nint)A_0 + 32);
         return a;
     }
 
     internal static unsafe void* gbf(zalsalio.bl.EntityTypeCount* a, uint A_0)
     {
-        BasicStringDestroy((eka.types.ly*)a);
+        BasicStringDestroy((eka.types.string_t*)a);
         if ((A_0 & 1) != 0)
         {
             delete((void*)a, 36);
@@ -1140,7 +1140,7 @@ internal unsafe partial class Module1
 
     internal static unsafe zalsalio.bl.EntityTypeCount* gbg(zalsalio.bl.EntityTypeCount* a)
     {
-        gae((eka.types.ly*)a);
+        gae((eka.types.string_t*)a);
         return a;
     }
 
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void gbp(zalsalio.bl.EntityTypeCount* a)
     {
-        BasicStringDestroy((eka.types.ly*)a);
+        BasicStringDestroy((eka.types.string_t*)a);
     }
 
     internal static unsafe void gbw(std.abj* a)

@@ -131,7 +131,7 @@ internal partial class Module1
       DeleteString(*(int*)reference);
     }
 
-    internal static unsafe eka.owned_string_ptr* InitStringReference(eka.owned_string_ptr* reference, eka.types.mg* @string) {
+    internal static unsafe eka.owned_string_ptr* InitStringReference(eka.owned_string_ptr* reference, eka.types.wstring_t* @string) {
       *(int*)reference = (int)@string;
       return reference;
     }
@@ -227,7 +227,7 @@ internal partial class Module1
       return reference;
     }
 
-    internal static unsafe eka.ws* InitReference(eka.ws* reference, eka.types.mg* data)
+    internal static unsafe eka.ws* InitReference(eka.ws* reference, eka.types.wstring_t* data)
     {
       *(int*)reference = (int)data;
       return reference;
@@ -238,12 +238,12 @@ internal partial class Module1
       return (eka.IObject*)(*(int*)pointer);
     }
 
-    internal static unsafe byte* GetBytesAt(eka.types.lj* buffer, uint n)
+    internal static unsafe byte* GetBytesAt(eka.types.vector_t_uint8* buffer, uint n)
     {
       return (byte*)(*(int*)buffer + (int)n);
     }
 
-    internal static unsafe char* GetStringData(eka.types.mg* text)
+    internal static unsafe char* GetStringData(eka.types.wstring_t* text)
     {
       return (char*)(*(int*)text);
     }
@@ -322,7 +322,7 @@ internal partial class Module1
       return reference;
     }
 
-    internal static unsafe eka.adl* InitReference(eka.adl* reference, eka.types.mg* data)
+    internal static unsafe eka.adl* InitReference(eka.adl* reference, eka.types.wstring_t* data)
     {
       *(int*)reference = (int)data;
       return reference;
@@ -486,14 +486,14 @@ internal partial class Module1
       return range;
     }
 
-    internal static unsafe eka.stream.ajn* WriteUnsigned(eka.stream.detail.ajm* os, ulong* value)
+    internal static unsafe eka.stream.wstring_t_stream* WriteUnsigned(eka.stream.detail.ajm* os, ulong* value)
     {
       eka.stream.format_options_t* options = (eka.stream.format_options_t*)((byte*)os + 4);
-      AppendFormattedInteger((eka.types.mg*)(*(int*)os), options, *value, *(uint*)((byte*)options + 4), 0, 0u);
-      return (eka.stream.ajn*)os;
+      AppendFormattedInteger((eka.types.wstring_t*)(*(int*)os), options, *value, *(uint*)((byte*)options + 4), 0, 0u);
+      return (eka.stream.wstring_t_stream*)os;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, sbyte* b)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, sbyte* b)
     {
       *(sbyte*)sequence = 3;
       *((sbyte*)sequence + 1) = 0;
@@ -503,7 +503,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, sbyte* b, sbyte* c)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, sbyte* b, sbyte* c)
     {
       *(sbyte*)sequence = 2;
       *((sbyte*)sequence + 1) = 0;
@@ -513,7 +513,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, sbyte* b, sbyte* c, sbyte* d)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, sbyte* b, sbyte* c, sbyte* d)
     {
       *(sbyte*)sequence = 1;
       *((sbyte*)sequence + 1) = 0;
@@ -523,7 +523,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, sbyte* b, sbyte* c, sbyte* d, sbyte* e)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, sbyte* b, sbyte* c, sbyte* d, sbyte* e)
     {
       *(sbyte*)sequence = 0;
       *((sbyte*)sequence + 1) = *b;
@@ -533,7 +533,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, char* b)
+    internal static unsafe eka.text.code_unit_sequence_wchar_2* InitCharSequence(eka.text.code_unit_sequence_wchar_2* sequence, char* b)
     {
       *(sbyte*)sequence = 1;
       *(short*)((byte*)sequence + 2) = 0;
@@ -541,7 +541,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, char* b, char* c)
+    internal static unsafe eka.text.code_unit_sequence_wchar_2* InitCharSequence(eka.text.code_unit_sequence_wchar_2* sequence, char* b, char* c)
     {
       *(sbyte*)sequence = 0;
       *(ushort*)((byte*)sequence + 2) = *(ushort*)b;
@@ -566,7 +566,7 @@ internal partial class Module1
       return storage;
     }
 
-    internal static unsafe void SwapStrings(eka.types.mg* text, eka.types.mg* other) {
+    internal static unsafe void SwapStrings(eka.types.wstring_t* text, eka.types.wstring_t* other) {
       char* c = (char*)(*(int*)text);
       uint num = *(uint*)((byte*)text + 4);
       char* d = (char*)((byte*)text + 16);
@@ -722,17 +722,17 @@ internal partial class Module1
       return pointer;
     }
 
-    internal static unsafe eka.stream.format_options_t* GetFormatOptions(eka.stream.ajn* stream)
+    internal static unsafe eka.stream.format_options_t* GetFormatOptions(eka.stream.wstring_t_stream* stream)
     {
       return (eka.stream.format_options_t*)((byte*)stream + 4);
     }
 
-    internal static unsafe eka.types.mg* GetBuffer(eka.stream.ajn* stream)
+    internal static unsafe eka.types.wstring_t* GetBuffer(eka.stream.wstring_t_stream* stream)
     {
-      return (eka.types.mg*)(*(int*)stream);
+      return (eka.types.wstring_t*)(*(int*)stream);
     }
 
-    internal static unsafe eka.stream.ajn* InitStream(eka.stream.ajn* stream, eka.types.mg* buffer)
+    internal static unsafe eka.stream.wstring_t_stream* InitStream(eka.stream.wstring_t_stream* stream, eka.types.wstring_t* buffer)
     {
       *(int*)stream = (int)buffer;
       *(int*)((byte*)stream + 4) = 0;
@@ -744,9 +744,9 @@ internal partial class Module1
       return stream;
     }
 
-    internal static unsafe eka.stream.ajn* AsStream(eka.stream.detail.ajm* stream)
+    internal static unsafe eka.stream.wstring_t_stream* AsStream(eka.stream.detail.ajm* stream)
     {
-      return (eka.stream.ajn*)stream;
+      return (eka.stream.wstring_t_stream*)stream;
     }
 
     internal static unsafe std.allocator_FavoriteAccountData* GetAllocator(std.vector_FavoriteAccountData* vector)
@@ -792,10 +792,10 @@ internal partial class Module1
       return allocator;
     }
 
-    internal static unsafe eka.stream.ajn* WriteUnsigned(eka.stream.ajn* os, ulong* arg)
+    internal static unsafe eka.stream.wstring_t_stream* WriteUnsigned(eka.stream.wstring_t_stream* os, ulong* arg)
     {
       eka.stream.format_options_t* options = (eka.stream.format_options_t*)((byte*)os + 4);
-      AppendFormattedInteger((eka.types.mg*)(*(int*)os), options, *arg, *(uint*)((byte*)options + 4), 0, 0u);
+      AppendFormattedInteger((eka.types.wstring_t*)(*(int*)os), options, *arg, *(uint*)((byte*)options + 4), 0, 0u);
       return os;
     }
 
@@ -804,7 +804,7 @@ internal partial class Module1
       return _Arg;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_3 tag, sbyte* b)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, eka.mpl_v2.int_3 tag, sbyte* b)
     {
       *(sbyte*)sequence = 3;
       *((sbyte*)sequence + 1) = 0;
@@ -814,7 +814,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_2 tag, sbyte* b, sbyte* c)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, eka.mpl_v2.int_2 tag, sbyte* b, sbyte* c)
     {
       *(sbyte*)sequence = 2;
       *((sbyte*)sequence + 1) = 0;
@@ -824,7 +824,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.int_1 tag, sbyte* b, sbyte* c, sbyte* d)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, eka.mpl_v2.int_1 tag, sbyte* b, sbyte* c, sbyte* d)
     {
       *(sbyte*)sequence = 1;
       *((sbyte*)sequence + 1) = 0;
@@ -834,7 +834,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.ajw* InitByteSequence(eka.text.ajw* sequence, eka.mpl_v2.gn tag, sbyte* b, sbyte* c, sbyte* d, sbyte* e)
+    internal static unsafe eka.text.code_unit_sequence_char_4* InitByteSequence(eka.text.code_unit_sequence_char_4* sequence, eka.mpl_v2.int_0 tag, sbyte* b, sbyte* c, sbyte* d, sbyte* e)
     {
       *(sbyte*)sequence = 0;
       *((sbyte*)sequence + 1) = *b;
@@ -845,7 +845,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, eka.mpl_v2.int_1 tag, char* b)
+    internal static unsafe eka.text.code_unit_sequence_wchar_2* InitCharSequence(eka.text.code_unit_sequence_wchar_2* sequence, eka.mpl_v2.int_1 tag, char* b)
     {
       *(sbyte*)sequence = 1;
       *(short*)((byte*)sequence + 2) = 0;
@@ -853,7 +853,7 @@ internal partial class Module1
       return sequence;
     }
 
-    internal static unsafe eka.text.sv* InitCharSequence(eka.text.sv* sequence, eka.mpl_v2.gn tag, char* b, char* c)
+    internal static unsafe eka.text.code_unit_sequence_wchar_2* InitCharSequence(eka.text.code_unit_sequence_wchar_2* sequence, eka.mpl_v2.int_0 tag, char* b, char* c)
     {
       *(sbyte*)sequence = 0;
       *(ushort*)((byte*)sequence + 2) = *(ushort*)b;
@@ -979,7 +979,7 @@ internal partial class Module1
     internal static unsafe void DeleteString(int @string) {
       if (@string == 0)
         return;
-      FreeStringStorage((eka.types.aav*)@string, 0);
+      FreeStringStorage((eka.types.string_t_storage*)@string, 0);
       delete((void*)@string);
     }
 
@@ -997,7 +997,7 @@ internal partial class Module1
       return _Dest;
     }
 
-    internal static unsafe uint AppendFormattedInteger(eka.types.mg* buffer, eka.stream.format_options_t* options, ulong value,
+    internal static unsafe uint AppendFormattedInteger(eka.types.wstring_t* buffer, eka.stream.format_options_t* options, ulong value,
         uint radix, int prefix, uint prefixLength) {
       byte* digitStream = stackalloc byte[32];
       sbyte* digits = stackalloc sbyte[72];

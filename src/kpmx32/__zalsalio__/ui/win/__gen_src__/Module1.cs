@@ -5,12 +5,12 @@ using System.Security;
 
 internal partial class Module1
 {
-	internal unsafe static eka.types.lt* miv(eka.types.lt* _Arg)
+	internal unsafe static eka.types.vector_t_uint64* miv(eka.types.vector_t_uint64* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static eka.types.lu* miw(eka.types.lu* _Arg)
+	internal unsafe static eka.types.vector_t_module_information* miw(eka.types.vector_t_module_information* _Arg)
 	{
 		return _Arg;
 	}
@@ -77,7 +77,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static eka.mr* mjq(eka.mr* a, eka.mr* p)
+	internal unsafe static eka.objptr_t_ITracer* mjq(eka.objptr_t_ITracer* a, eka.objptr_t_ITracer* p)
 	{
 		eka.ITracer* result = (eka.ITracer*)(*(int*)p);
 		*(int*)p = 0;
@@ -115,7 +115,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static eka.ur* kou(eka.ur* a, eka.ur* p)
+	internal unsafe static eka.objptr_t_IUiProvider* kou(eka.objptr_t_IUiProvider* a, eka.objptr_t_IUiProvider* p)
 	{
 		zalsalio.ui.IUiProvider* result = (zalsalio.ui.IUiProvider*)(*(int*)p);
 		*(int*)p = 0;
@@ -256,7 +256,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static eka.mr* mle(eka.mr* a, eka.objptr_t_TracerObject* p)
+	internal unsafe static eka.objptr_t_ITracer* mle(eka.objptr_t_ITracer* a, eka.objptr_t_TracerObject* p)
 	{
 		eka.detail.TracerObject* result = (eka.detail.TracerObject*)(*(int*)p);
 		*(int*)p = 0;
@@ -285,7 +285,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static eka.uo* koe(eka.uo* a, eka.uo* p)
+	internal unsafe static eka.objptr_t_IUiStatistics* koe(eka.objptr_t_IUiStatistics* a, eka.objptr_t_IUiStatistics* p)
 	{
 		zalsalio.statistics.IUiStatistics* result = (zalsalio.statistics.IUiStatistics*)(*(int*)p);
 		*(int*)p = 0;
@@ -344,7 +344,7 @@ internal partial class Module1
 		*(int*)_Right = (int)num;
 	}
 
-	internal unsafe static eka.types.aao* mmx(eka.types.aao* _Arg)
+	internal unsafe static eka.types.vector_t_module_information_storage* mmx(eka.types.vector_t_module_information_storage* _Arg)
 	{
 		return _Arg;
 	}
@@ -603,7 +603,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static eka.TracerProvider* mpa(eka.TracerProvider* a, eka.mr* tracer)
+	internal unsafe static eka.TracerProvider* mpa(eka.TracerProvider* a, eka.objptr_t_ITracer* tracer)
 	{
 		eka.ITracer* result = (eka.ITracer*)(*(int*)tracer);
 		*(int*)tracer = 0;
@@ -889,19 +889,19 @@ internal partial class Module1
 		return nam(_Dest, _Count, (std.allocator_VirtualMemoryArea*)a);
 	}
 
-	internal unsafe static zalsalio.statistics.IUiStatistics* mqx(eka.uo* a)
+	internal unsafe static zalsalio.statistics.IUiStatistics* mqx(eka.objptr_t_IUiStatistics* a)
 	{
 		zalsalio.statistics.IUiStatistics* result = (zalsalio.statistics.IUiStatistics*)(*(int*)a);
 		*(int*)a = 0;
 		return result;
 	}
 
-	internal unsafe static zalsalio.statistics.IUiStatistics** mqy(eka.uo* a)
+	internal unsafe static zalsalio.statistics.IUiStatistics** mqy(eka.objptr_t_IUiStatistics* a)
 	{
 		return (zalsalio.statistics.IUiStatistics**)a;
 	}
 
-	internal unsafe static eka.uo* kjb(eka.uo* a)
+	internal unsafe static eka.objptr_t_IUiStatistics* kjb(eka.objptr_t_IUiStatistics* a)
 	{
 		*(int*)a = 0;
 		return a;
@@ -917,7 +917,7 @@ internal partial class Module1
 		*(int*)((nint)a + 4) = (int)result;
 	}
 
-	internal unsafe static zalsalio.ui.IUiProvider* mra(eka.ur* a)
+	internal unsafe static zalsalio.ui.IUiProvider* mra(eka.objptr_t_IUiProvider* a)
 	{
 		zalsalio.ui.IUiProvider* result = (zalsalio.ui.IUiProvider*)(*(int*)a);
 		*(int*)a = 0;

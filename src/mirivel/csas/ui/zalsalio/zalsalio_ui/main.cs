@@ -488,10 +488,10 @@ internal partial class Module1
 
 	internal static unsafe void fnu(eka.rtti.hh typeConcept, void* address)
 	{
-		fzm((eka.types.lj*)(address));
+		fzm((eka.types.vector_t_uint8*)(address));
 	}
 
-	internal static unsafe void* fnv(eka.types.lj* self, uint flags)
+	internal static unsafe void* fnv(eka.types.vector_t_uint8* self, uint flags)
 	{
 		fzm(self);
 		if ((flags & 1) != 0)
@@ -771,9 +771,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe eka.types.mg* fqo(eka.Exception* self)
+	internal static unsafe eka.types.wstring_t* fqo(eka.Exception* self)
 	{
-		return (eka.types.mg*)(((byte*)(self)) + 24);
+		return (eka.types.wstring_t*)(((byte*)(self)) + 24);
 	}
 
 	internal static unsafe int fqt(eka.ResultCodeException* self)
